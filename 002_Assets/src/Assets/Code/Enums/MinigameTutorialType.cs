@@ -1,0 +1,11 @@
+/*
+ * Which tutorial a minigame shows: none or the warning tutorial.
+ */
+namespace Assets.Code.Enums
+{
+    public enum MinigameTutorialType
+    {
+        NONE,
+        WARNING_TUTORIAL
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Kinds of minigame: normal, restart or boss.
+ */
+namespace Assets.Code.Enums
+{
+    public enum MinigameType
+    {
+        NORMAL,
+        RESTART,
+        BOSS
+    }
+}

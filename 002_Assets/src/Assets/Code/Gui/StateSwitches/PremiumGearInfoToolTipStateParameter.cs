@@ -1,0 +1,7 @@
+using Assets.Code.Utils.StateSwitches;
+
+namespace Assets.Code.Gui.StateSwitches
+{
+    [System.Serializable]
+    public class PremiumGearInfoToolTipStateParameter : StateParameters<PremiumGearInfoToolTipStateSwitch.State> { }
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+using Assets.Code.Utils.StateSwitches;
+
+namespace Assets.Code.Gui.StateSwitches
+{
+    [Serializable]
+    public class WeightBubblesStateParameter : StateParameters<WeightBubblesStateSwitch.State>
+    {
+
+    }
+
+    public class WeightBubblesStateSwitch : StateSwitch<WeightBubblesStateParameter, WeightBubblesStateSwitch.State>
+    {
+        public enum State
+        {
+            BASIC,
+            ACHIEVED,
+            ACTIVE,
+            BOSS_BASIC,
+            BOSS_ACTIVE,
+            BOSS_ACHIEVED
+        }
+
+        protected override State DefaultState
+        {
+            get
+            {
+                return State.BASIC;
+            }
+        }
+    }
+}

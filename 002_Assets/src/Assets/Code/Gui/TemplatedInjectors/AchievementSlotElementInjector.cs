@@ -1,0 +1,14 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.Model.Quest;
+  using Assets.Code.View.Elements;
+
+  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Quest.AchievementModel>;
+
+  public class AchievementSlotElementInjector : TemplatedInjector<AchievementSlotElement>, ISetupable
+  {
+    public void Setup(AchievementModel achievementModel) {
+      Component.Setup(achievementModel);
+    }
+  }
+}

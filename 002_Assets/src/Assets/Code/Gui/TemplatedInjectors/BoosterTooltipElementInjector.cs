@@ -1,0 +1,19 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using UnityEngine;
+
+  using Assets.Code.View.Elements;
+  using Assets.Code.View.TemplatedInjectors;
+
+  internal class BoosterTooltipElementInjector : TemplatedInjector<BoosterTooltipElement> {
+    #region Inspector
+    [SerializeField]
+    private bool flip;
+    #endregion
+
+    protected override void InitInstance() {
+      base.InitInstance();
+
+      Component.SetupFlip(flip);
+    }
+  }
+}

@@ -1,0 +1,28 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using UnityEngine;
+
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.View.Elements;
+  using Assets.Code.Model.Championship;
+
+  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Championship.ChampionshipRankingEntryModel>;
+
+  public class ChampionshipRankingEntryElementInjector : TemplatedInjector<ChampionshipRankingEntryElement>, ISetupable {
+    [SerializeField]
+    private bool showGreenHighlightOnMe;
+
+    [SerializeField]
+    private bool allowTapPlayer = true;
+
+    public void Setup(ChampionshipRankingEntryModel data) {
+      Component.Setup(data);
+    }
+
+    protected override void InitInstance () {
+      base.InitInstance();
+      Component.AllowTapPlayer(allowTapPlayer);
+      Component.SetShowGreenHighlightOnMe(showGreenHighlightOnMe);
+    }
+
+  }
+}

@@ -1,0 +1,10 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using UnityEngine;
+
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.View.Elements;
+  using Assets.Code.Model.Player;
+
+  public class CollectionRewardSlotInjector : TemplatedInjector<CollectionRewardSlot> {
+  }
+}

@@ -1,0 +1,16 @@
+namespace Assets.Code.Gui.TemplatedInjectors
+{
+  using UnityEngine;
+
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.Model.Player;
+
+  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Player.FishCollectionModel>;
+
+  public class CollectionSlotElementInjector : TemplatedInjector<CollectionSlotElement>, ISetupable
+  {
+    public void Setup(FishCollectionModel collectionModel) {
+      Component.Setup(collectionModel);
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.View.Elements;
+
+    /// <summary>
+    /// Contest fish thumbail element injector.
+    /// </summary>
+    public class ContestFishThumbailElementInjector : TemplatedInjector<ContestFishThumbailElement> {
+    }
+}

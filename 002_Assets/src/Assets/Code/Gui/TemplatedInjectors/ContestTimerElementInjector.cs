@@ -1,0 +1,21 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using UnityEngine;
+
+  using Assets.Code.View.Elements;
+
+  using Assets.Code.View.TemplatedInjectors;
+
+  /// <summary>
+  /// Contest timer element injector.
+  /// </summary>
+  internal class ContestTimerElementInjector : TemplatedInjector<ContestTimerElement> {
+    [SerializeField]
+    private bool useWarning = true;
+    
+    protected override void Awake() {
+      base.Awake();
+
+      Component.SetUseWarning(useWarning);
+    }
+  }
+}

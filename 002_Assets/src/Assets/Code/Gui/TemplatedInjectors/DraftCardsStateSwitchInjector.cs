@@ -1,0 +1,10 @@
+namespace Assets.Code.Gui.TemplatedInjectors
+{
+  using Assets.Code.View.Elements;
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.Gui.StateSwitches;
+
+  internal class DraftCardsStateSwitchInjector : TemplatedInjector<DraftCardsStateSwitch>
+  {
+  }
+}

@@ -1,0 +1,22 @@
+namespace Assets.Code.Gui.TemplatedInjectors
+{
+  using UnityEngine;
+
+  using Assets.Code.View.Elements;
+  using Assets.Code.View.TemplatedInjectors;
+
+  internal class FTUE_LureElementInjector : TemplatedInjector<FTUE_LureElement>
+  {
+    #region Inspector
+
+    [SerializeField]
+    private bool colorFrame = true;
+    #endregion
+
+    protected override void InitInstance()
+    {
+      base.InitInstance();
+      Component.SetColorFrame(colorFrame);
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.View.Elements;
+
+    /// <summary>
+    /// Fish trophie element injector.
+    /// </summary>
+    public class FishTrophieElementInjector : TemplatedInjector<FishTrophieElement> {
+    }
+}

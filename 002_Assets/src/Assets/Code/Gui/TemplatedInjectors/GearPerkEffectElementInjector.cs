@@ -1,0 +1,22 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using UnityEngine;
+
+  using Assets.Code.Enums;
+  using Assets.Code.View.Elements;
+  using Assets.Code.View.TemplatedInjectors;
+
+  internal class GearPerkEffectElementInjector : TemplatedInjector<GearPerkEffectElement> {
+    #region Inspector
+
+    [SerializeField]
+    private GearPerkEffectType effectType;
+    #endregion
+
+    protected override void InitInstance() {
+      base.InitInstance();
+
+      Component.SetupEffectType(effectType);
+    }
+
+  }
+}

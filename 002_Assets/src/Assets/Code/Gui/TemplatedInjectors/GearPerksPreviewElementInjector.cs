@@ -1,0 +1,10 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using UnityEngine;
+
+  using Assets.Code.Enums;
+  using Assets.Code.View.Elements;
+  using Assets.Code.View.TemplatedInjectors;
+
+  internal class GearPerksPreviewElementInjector : TemplatedInjector<GearPerksPreviewElement> {
+  }
+}

@@ -1,0 +1,13 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+	using Assets.Code.View.TemplatedInjectors;
+	using Assets.Code.View.Elements;
+
+	using ISetupable = Dallato.ISetupable<Assets.Code.Model.RankInfoEntryModel>;
+	using Assets.Code.Model;
+
+	internal class LeagueDetailsElementInjector : TemplatedInjector<LeagueDetailsElement>, ISetupable {
+		public void Setup(RankInfoEntryModel model) {
+			Component.Setup(model);
+		}
+	}
+}

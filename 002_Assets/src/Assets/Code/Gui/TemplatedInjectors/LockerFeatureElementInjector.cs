@@ -1,0 +1,8 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.View.Elements;
+
+    public class LockerFeatureElementInjector : TemplatedInjector<LockerFeatureElement>
+    {
+    }
+}

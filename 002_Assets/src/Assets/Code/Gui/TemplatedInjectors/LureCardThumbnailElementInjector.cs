@@ -1,0 +1,21 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+	using Assets.Code.View.TemplatedInjectors;
+	using Assets.Code.Model.Player;
+	using Assets.Code.View.Elements;
+
+	using ISetupable = Dallato.ISetupable<Assets.Code.Model.Player.LureModel>;
+
+	internal class LureCardThumbnailElementInjector : TemplatedInjector<LureCardThumbnailElement>
+	{
+		#region Inspector
+
+		#endregion
+
+		protected override void Awake()
+		{
+			base.Awake();
+
+			Component.Init();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+
+  using Assets.Code.View.TemplatedInjectors;
+  using Assets.Code.View.Elements;
+
+    internal class PerkInRealTimePanelInjector : TemplatedInjector<PerkInRealTimePanel>
+    {
+    }
+}

@@ -1,0 +1,16 @@
+namespace Assets.Code.Gui.TemplatedInjectors {
+	using UnityEngine;
+
+	using Assets.Code.View.TemplatedInjectors;
+	using Assets.Code.Model.Player;
+
+	using ISetupable = Dallato.ISetupable<Assets.Code.Model.Player.FisheryModel>;
+	using Assets.Code.View.Elements;
+
+	internal class ProfileProgressSlotElementInjector : TemplatedInjector<ProfileProgressSlotElement>, ISetupable {
+
+		public void Setup(FisheryModel model) {
+			Component.Setup(model);
+		}
+	}
+}

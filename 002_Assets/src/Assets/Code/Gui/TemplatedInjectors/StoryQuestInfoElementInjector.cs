@@ -1,0 +1,9 @@
+namespace Assets.Code.Gui.TemplatedInjectors
+{
+    using Assets.Code.View.Elements.Mainscreen;
+    using Dallato;
+
+    public class StoryQuestInfoElementInjector : TemplatedInjector<StoryQuestInfoElement>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets.Code.Gui.TemplatedInjectors
+{
+    using Assets.Code.View.Elements;
+    using Dallato;
+
+    internal class ThumbnailElementInjector : TemplatedInjector<ThumbnailElement>
+    {
+    }
+}

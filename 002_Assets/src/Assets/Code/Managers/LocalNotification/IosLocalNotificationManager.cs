@@ -1,0 +1,11 @@
+namespace Assets.Code.Managers.LocalNotification
+{
+    using UnityEngine;
+
+    public class IosLocalNotificationManager : UnityLocalNotificationManager
+    {
+		public IosLocalNotificationManager()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Assets.Code.Model.Proto;
+
+
+namespace Assets.Code.Managers.Network
+{
+    public class StubInAppProcessor : StubRequestProcessor
+    {
+    }
+}

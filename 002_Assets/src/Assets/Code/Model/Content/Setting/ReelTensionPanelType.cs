@@ -1,0 +1,12 @@
+/*
+ * Reel tension panel styles: circular, linear or button.
+ */
+namespace Assets.Code.Model.Content.Setting
+{
+    public enum ReelTensionPanelType
+    {
+        Circular,
+        Linear,
+        Button,
+    }
+}

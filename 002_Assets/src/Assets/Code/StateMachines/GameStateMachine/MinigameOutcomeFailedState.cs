@@ -1,0 +1,91 @@
+using Assets.Code.Controllers.Popup;
+using Assets.Code.Model;
+using Assets.Code.Model.Duels;
+using Assets.Code.Model.Minigame;
+using Assets.Code.View.Windows;
+using UnityEngine;
+using Assets.Code.Enums;
+using Assets.Code.Model.Content.Chest;
+using Assets.Code.Model.Content.Fish;
+using Assets.Code.Model.Content.GameQueue;
+using Assets.Code.Model.Content.Price;
+using Assets.Code.Model.Content.Setting;
+using Assets.Code.Model.Content.Trophy;
+using Assets.Code.Model.Map;
+using Assets.Code.Model.Player;
+using Assets.Code.Model.Proto;
+using Assets.Code.Model.Rewards;
+using Assets.Code.Model.Rewards.Additional;
+using Assets.Code.Utils;
+using Assets.Code.Utils.Localization;
+using Assets.Code.View.Elements.Chest;
+using GameBalance.Content;
+using GameBalance.Model.Fightpass;
+using Dallato;
+using Dallato.Shop.Wallet;
+using UnityEngine.Purchasing;
+using UnityEngine.UI;
+
+namespace Assets.Code.StateMachines.GameStateMachine
+{
+    public class MinigameOutcomeFailedState : WindowState<MinigameOutcomeFailedWindow>
+    {
+        private MinigameModel minigame;
+        private DuelModel duelModel;
+
+        protected override bool ShouldShowThrobberOnLoad()
+        {
+            return false;
+        }
+
+        public void Setup(MinigameModel minigame, DuelModel duelModel)
+        {
+            this.minigame = minigame;
+            this.duelModel = duelModel;
+
+            NotifyExternalStateModel();
+        }
+        protected override void OnWindowSetup()
+        {
+            base.OnWindowSetup();
+            window.Setup(Game.FishManager.Fish, Game.FishManager.FishAnimationController, minigame.Fish, minigame.FailureFishInfo, Content.Settings.RestartFishingPrice.DefaultPrice);
+        }
+
+        protected override void OnResumeState()
+        {
+            base.OnResumeState();
+            window.buttonOkClickedEvent += OnButtonOkClicked;
+            window.buttonRestartFishingClickedEvent += OnRestartFishingClicked;
+        }
+
+        protected override void OnPauseState()
+        {
+            base.OnPauseState();
+            window.buttonOkClickedEvent -= OnButtonOkClicked;
+            window.buttonRestartFishingClickedEvent -= OnRestartFishingClicked;
+        }
+
+        private void OnButtonOkClicked()
+        {
+            Game.FishingManager.OutcomeWindowClosed();
+            GoBackToPreviousState();
+        }
+
+        private void OnRestartFishingClicked()
+        {
+            Game.ShopManager.CheckResources(Content.Settings.RestartFishingPrice, RestartFishing, ShopEnterModel.FromResourceDeficiency.ToRestartFishing);
+        }
+
+
+        private void RestartFishing(SinglePriceContentModel price)
+        {
+            Game.FishingManager.OutcomeWindowClosed();
+            ChangeStateAndRemoveMeFromHistory<MinigameWaitForCatchState>().Setup(MinigameType.RESTART, price, Game.PlayerManager.Player.Equipment, duelModel);
+        }
+
+        protected override bool NeedExternalStateModel
+        {
+            get { return true; }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace Assets.Code.StateMachines.GameStateMachine
+{
+    using View.Windows;
+
+    public class ReloadWindowState : WindowState<ReloadWindow, ReloadWindow.Model>
+    {
+        public ReloadWindowState()
+            : base()
+        {
+
+        }
+
+        protected override void OnResumeState()
+        {
+            base.OnRestartState();
+            window.onReloadButtonClicked += Reload;
+        }
+
+        protected override void OnPauseState()
+        {
+            base.OnPauseState();
+            window.onReloadButtonClicked -= Reload;
+        }
+
+        private void Reload()
+        {
+            Game.Restart(window.ReloadMessage);
+        }
+        
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+using Assets.Code.Enums;
+
+using UnityEngine;
+
+namespace Assets.Code.Utils.SerializableDictionaries
+{
+    [Serializable]
+    public class LureRarityColorDictionary : SerializableDictionary<LureRarity, Color>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+using Assets.Code.Model.Minigame;
+
+using UnityEngine;
+
+namespace Assets.Code.Utils.SerializableDictionaries
+{
+    [Serializable]
+    public class MinigameModelFishBadgeGameObjectDictionary : SerializableDictionary<MinigameModel.FishBadge, GameObject>
+    {
+    }
+}

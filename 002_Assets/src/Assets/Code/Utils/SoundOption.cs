@@ -1,0 +1,14 @@
+using Assets.Code.Enums;
+
+using Dallato.Options;
+
+using System;
+
+
+namespace Assets.Code.Utils
+{
+    [Serializable]
+    public class SoundOption : Option<SoundName>
+    {
+    }
+}

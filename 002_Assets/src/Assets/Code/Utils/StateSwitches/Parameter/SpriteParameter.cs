@@ -1,0 +1,23 @@
+using UnityEngine;
+
+namespace Assets.Code.Utils.StateSwitches.Parameter
+{
+    [System.Serializable]
+    public class SpriteParameter : NonLerpableParameter<Dallato.SpriteQuadContent, Sprite>
+    {
+        public SpriteParameter(Dallato.SpriteQuadContent target, Sprite param)
+            : base(target, param)
+        {
+        }
+
+        public override void EndApply()
+        {
+            target.Sprite = param;
+        }
+
+        public override InStateParameter GetBaseCurrentValueCopy()
+        {
+            return new SpriteParameter(target, target.Sprite);
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using Dallato.Input.Events;
+using UnityEngine;
+
+namespace Assets.Code.View.Elements
+{
+	public class DragableElement : MenuElement
+	{
+		[SerializeField]
+		private bool useDallatoPosition = true;
+		[SerializeField]
+		private bool moveX = true;
+		[SerializeField]
+		private bool moveY = true;
+		private bool isPressed;
+		private Vector3 offsetFromCenter;
+		private DragableElementLimit[] limits;
+		private TweenDelegates.GetValueDelegate<Vector3> getPosition;
+		private TweenDelegates.SetValueDelegate<Vector3> setPosition;
+		protected override void Awake()
+		{
+			base.Awake();
+			this.limits = base.GetComponents<DragableElementLimit>();
+			this.getPosition = TweenValue.GetPositionGetter((!this.useDallatoPosition) ? TweenPositionMode.Unity : TweenPositionMode.Dallato);
+			this.setPosition = TweenValue.GetPositionSetter((!this.useDallatoPosition) ? TweenPositionMode.Unity : TweenPositionMode.Dallato);
+		}
+		protected override bool OnTouchDown(TouchDownInfo ti)
+		{
+			if (!base.enabled)
+			{
+				return false;
+			}
+			this.isPressed = true;
+			this.offsetFromCenter = ti.WorldPosition - this.getPosition(base.gameObject);
+			return base.OnTouchDown(ti);
+		}
+		protected override bool OnPan(PanInfo ti)
+		{
+			if (!base.enabled)
+			{
+				return false;
+			}
+			if (this.isPressed)
+			{
+				Vector3 rhs = ti.WorldPosition - this.getPosition(base.gameObject);
+				Vector3 vector = this.getPosition(base.gameObject);
+				Vector3 vector2 = this.getPosition(base.gameObject) + (rhs - this.offsetFromCenter);
+				vector2.z = vector.z;
+				if (!this.moveX)
+				{
+					vector2.x = vector.x;
+				}
+				if (!this.moveY)
+				{
+					vector2.y = vector.y;
+				}
+                for (int i = 0; i < this.limits.Length; i++)
+                {
+                    DragableElementLimit dragableElementLimit = this.limits[i];
+                    vector2 = dragableElementLimit.Filter(this, vector2);
+                }
+                this.setPosition(base.gameObject, vector2);
+                Vector3 vector3 = base.gameObject.transform.parent.worldToLocalMatrix.MultiplyPoint(vector2);
+                base.BroadcastEvent("drag", new object[] { 
+				"position", vector2, 
+				"position.x", vector2.x, 
+				"position.y", vector2.y, 
+				"position.z", vector2.z, 
+				"localPosition", vector3, 
+				"localPosition.x", vector3.x, 
+				"localPosition.y", vector3.y, 
+				"localPosition.z", vector3.z
+				});
+			}
+			return base.OnPan(ti);
+		}
+		protected override bool OnPanStop(PanStopInfo ti)
+		{
+			this.isPressed = false;
+			return base.OnPanStop(ti);
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace Assets.Code.View.Elements.Mainscreen
+{
+	public class EquipmentButtonInjector : Injectors.TemplatedButtonInjector<EquipmentButton>
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using Assets.Dallato;
+using Assets.Code.View.Injectors;
+
+namespace Assets.Code.View.Elements.Mainscreen {
+	public class ShortEventButtonInjector : TemplatedButtonInjector<ShortEventButton>
+	{
+	}
+}

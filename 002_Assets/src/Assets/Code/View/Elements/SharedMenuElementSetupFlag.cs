@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace Assets.Code.View.Elements
+{
+    [ExecuteInEditMode]
+	public class SharedMenuElementSetupFlag : MonoBehaviour
+	{
+		
+	}
+}

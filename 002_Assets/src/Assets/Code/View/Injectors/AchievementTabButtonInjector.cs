@@ -1,0 +1,13 @@
+using Assets.Code.View.Elements.Profile;
+using UnityEngine;
+
+namespace Assets.Code.View.Injectors
+{
+    public class AchievementTabButtonInjector : TabButtonInjector
+    {
+        [SerializeField]
+        AchievementPanelInjector tabbedPanelInjector;
+
+        protected override Dallato.Interfaces.IActivatable TabPanelInjector { get { return tabbedPanelInjector; } }
+    }
+}

@@ -1,0 +1,8 @@
+using Assets.Code.Gui;
+
+namespace Assets.Code.View.Injectors
+{
+    public class RadioButtonInjector : TemplatedRadioButtonInjector<Button>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Assets.Code.Gui;
+
+namespace Assets.Code.View.Popups
+{
+    public abstract class Popup : Window
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Assets.Code.Enums;
+using Assets.Code.Utils;
+
+namespace Assets.Code.View.Sliders
+{
+    public class SoundSlider : DisablingSlider
+    {
+        public override void Switch()
+        {
+            base.Switch();
+
+            Sound.PlaySoundEffect(visible ? SoundName.SlideIn : SoundName.SlideOut);
+        }
+    }
+}

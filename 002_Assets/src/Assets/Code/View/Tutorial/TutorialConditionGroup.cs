@@ -1,0 +1,8 @@
+namespace Assets.Code.View.Tutorial
+{
+	[System.Serializable]
+	public class TutorialConditionGroup
+	{
+		public TutorialCondition[] conditions;
+	}
+}

@@ -1,0 +1,5 @@
+namespace Dallato.Input.Events
+{
+	public class MoveInInfo : GestureInfo<MoveInInfo>
+	{}
+}

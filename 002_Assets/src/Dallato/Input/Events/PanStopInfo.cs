@@ -1,0 +1,5 @@
+namespace Dallato.Input.Events
+{
+	public class PanStopInfo : PointerGestureInfo<PanStopInfo>
+	{}
+}

@@ -1,0 +1,7 @@
+namespace Dallato.Input.Events {
+
+    public class TouchDownInfo : PointerGestureInfo<TouchDownInfo>  {
+
+    }
+
+}

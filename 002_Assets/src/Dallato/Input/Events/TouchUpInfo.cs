@@ -1,0 +1,7 @@
+namespace Dallato.Input.Events {
+
+    public class TouchUpInfo : PointerGestureInfo<TouchUpInfo>  {
+
+    }
+
+}

@@ -1,0 +1,7 @@
+/*
+ * Parameterless bool-returning delegate, unlike System.Predicate<T>, which takes an argument.
+ */
+namespace Dallato
+{
+	public delegate bool Predicate();
+}

@@ -1,0 +1,43 @@
+using Dallato.State;
+using UnityEngine;
+using Dallato.Extensions;
+using Dallato.Tables;
+using Dallato.Tables.Controls;
+using UnityEngine.EventSystems;
+using Dallato.Controls.Scrolls;
+using UnityEngine.Events;
+using Dallato.Input.Events;
+
+namespace Dallato
+{
+    [ExecuteInEditMode]
+    [AddComponentMenu ("Dallato/Scroll")]
+    public class Scroll : AbstractScroll
+    {
+        private DragListener dragListener;
+
+        protected override void Awake()
+        {
+            Util.GetGestureHandlers(this.gameObject).touchDown.Add(OnTouchDown);
+            Util.GetGestureHandlers(this.gameObject).move.Add(OnTouchMoved);
+            Util.GetGestureHandlers(this.gameObject).touchUp.Add(OnTouchUp);
+            base.Awake();
+        }
+
+        private bool OnTouchDown(TouchDownInfo ti)
+        {
+            return OnDragStarted(ti.WorldPosition);
+        }
+
+        protected virtual bool OnTouchMoved(PanInfo ti)
+        {
+            return OnDragMoved(ti.WorldPosition);
+        }
+
+        protected virtual bool OnTouchUp(TouchUpInfo ti)
+        {
+
+            return OnDragEnded(ti.WorldPosition, null);
+        }
+    }
+}

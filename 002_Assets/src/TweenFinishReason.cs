@@ -1,0 +1,10 @@
+/// <summary>
+/// Why a tween ended: standard, canceled, or owner destroyed; None is the zero default.
+/// </summary>
+public enum TweenFinishReason
+{
+    None,
+    Standard,
+    Canceled,
+    OwnerDestroyed
+}
