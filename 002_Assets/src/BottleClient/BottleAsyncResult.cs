@@ -57,7 +57,7 @@ namespace BottleClient
 
 			if (callback != null)
 			{
-				callback.BeginInvoke(this, null, null);
+				ThreadPool.QueueUserWorkItem(o => callback(this));
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace BottleClient
 
 			if (callback != null)
 			{
-				callback.BeginInvoke(this, null, null);
+				ThreadPool.QueueUserWorkItem(o => callback(this));
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace BottleClient
 
 			if (callback != null)
 			{
-				callback.BeginInvoke(this, null, null);
+				ThreadPool.QueueUserWorkItem(o => callback(this));
 			}
 		}
 

@@ -8,7 +8,7 @@ namespace BottleClient
 	{
 		void Start();
 		
-		State GetState();
+		BottleClient.State GetState();
 		
 		void SendRequest(int code, int requestNo, byte[] payload);
 		

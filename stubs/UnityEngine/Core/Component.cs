@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine's UnityEngine.Component: a part attached to a GameObject.
+namespace UnityEngine
+{
+	public class Component : Object
+	{
+		internal GameObject owner;
+
+		public GameObject gameObject { get { return owner; } }
+	}
+}
