@@ -18,7 +18,7 @@ using ProtoBuf.Meta;
 /// type. Adding a message type therefore means adding both a Write and a Read overload with
 /// matching field numbers.
 /// </summary>
-public sealed class ProtoSerializer : ProtoBuf.Meta.TypeModel
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
 	/// Serialises one championship reward as fields 1 (maxPlace), 2 (minPlace) and 3 (rewardId).

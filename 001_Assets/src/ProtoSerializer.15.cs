@@ -16,7 +16,7 @@ using System.Collections.Generic;
 /// the Read overload that matches each table's element type. Because the class is sealed, this
 /// reading behaviour cannot be changed by subclassing.
 /// </summary>
-public sealed class ProtoSerializer: TypeModel
+public sealed partial class ProtoSerializer: TypeModel
 {
 	/// <summary>
 	/// Reads fields until ReadFieldHeader returns zero, which happens at the end of the data or at

@@ -115,7 +115,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Content.StoreEnumProto value, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
             case global::Assets.Code.Model.Proto.Content.StoreEnumProto.GoogleStore:
@@ -198,7 +198,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         if (obj.storeSpecified)
         {
             global::Assets.Code.Model.Proto.Content.StoreEnumProto store = obj.store;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             switch (store)
             {
                 case global::Assets.Code.Model.Proto.Content.StoreEnumProto.GoogleStore:
@@ -330,7 +330,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         if (obj.levelSpecified)
         {
             int level = obj.level;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(level, dest);
         }
 
@@ -428,7 +428,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         if (obj.orderSpecified)
         {
             int order = obj.order;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(order, dest);
         }
 
@@ -860,7 +860,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         if (obj.unlockTimeSpecified)
         {
             int unlockTime = obj.unlockTime;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(unlockTime, dest);
         }
 

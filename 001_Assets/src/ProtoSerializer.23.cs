@@ -106,7 +106,7 @@ public sealed partial class ProtoSerializer : TypeModel
         _result = instance.result;
         // result has no presence flag and is written even when false. A false reply therefore
         // costs two bytes, the key 0x08 followed by the value 0x00.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(_result, dest);
         // Extension data goes after the known fields. These are the fields the matching Read kept
         // because it had no case for them.
@@ -216,7 +216,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         bool _result;
         _result = instance.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(_result, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -374,7 +374,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         bool _result;
         _result = instance.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(_result, dest);
         string _lureId;
         if ((_lureId = instance.lureId) != null)
@@ -611,7 +611,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         int _place;
         _place = instance.place;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_place, dest);
         Assets.Code.Model.Proto.ClanInfo _clanInfo;
         if ((_clanInfo = instance.clanInfo) != null)
@@ -627,7 +627,7 @@ public sealed partial class ProtoSerializer : TypeModel
         }
         int _points;
         _points = instance.points;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(_points, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -712,28 +712,28 @@ public sealed partial class ProtoSerializer : TypeModel
         {
             int _myPlace;
             _myPlace = instance.myPlace;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(_myPlace, dest);
         }
         if (instance.myScoreSpecified)
         {
             int _myScore;
             _myScore = instance.myScore;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(_myScore, dest);
         }
         if (instance.myClanPlaceSpecified)
         {
             int _myClanPlace;
             _myClanPlace = instance.myClanPlace;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(_myClanPlace, dest);
         }
         if (instance.myClanScoreSpecified)
         {
             int _myClanScore;
             _myClanScore = instance.myClanScore;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(_myClanScore, dest);
         }
         // Each member entry becomes its own length-delimited field 5 record, written by the

@@ -31,7 +31,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             int val = obj.place;
             // The integer is written even when it is zero, so place is always on the wire. A
             // negative value takes ten varint bytes because WriteInt32 sign-extends it to 64 bits.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
 
@@ -145,7 +145,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             // currentPlace
             int val = obj.currentPlace;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
         ProtoWriter.AppendExtensionData(obj,dest);   
@@ -224,7 +224,7 @@ public sealed partial class ProtoSerializer : TypeModel {
             int val = obj.myPlace;
             // myPlace and score are written even when zero, unlike the nullable fields around
             // them.
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
 
@@ -247,7 +247,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             // score
             int val = obj.score;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
         // Kept unknown fields follow score, after every known field.
@@ -354,7 +354,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             // place
             int val = obj.place;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
 
@@ -377,7 +377,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             // points
             int val = obj.points;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
 
@@ -665,14 +665,14 @@ public sealed partial class ProtoSerializer : TypeModel {
         {
             // place
             int val = obj.place;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
 
         {
             // score
             int val = obj.score;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
         // Kept unknown fields follow the two known ones.

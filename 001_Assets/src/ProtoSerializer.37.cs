@@ -4,6 +4,8 @@ using ProtoBuf.Meta;
 
 public sealed partial class ProtoSerializer : TypeModel
 {
+    private static readonly Dictionary<Type, int> knownTypes;
+
     static ProtoSerializer()
     {
         knownTypes = new Dictionary<Type, int>(615);

@@ -40,7 +40,7 @@ public sealed partial class ProtoSerializer : TypeModel
             // type. For field 1 as Varint (0) that gives 1<<3|0 = 8, and for field 2 as String (2)
             // it gives 2<<3|2 = 18. Under the protobuf wire format, a negative int32 written as a
             // plain varint takes ten bytes.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(bucketsSize, writer);
         }
         if (value.descriptionSpecified)
@@ -58,7 +58,7 @@ public sealed partial class ProtoSerializer : TypeModel
         if (value.durationSpecified)
         {
             int duration = value.duration;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(duration, writer);
         }
         if (value.fishSpecified)
@@ -131,7 +131,7 @@ public sealed partial class ProtoSerializer : TypeModel
         if (value.topSizeSpecified)
         {
             int topSize = value.topSize;
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt32(topSize, writer);
         }
         // Unknown fields captured earlier by Read are appended after the known ones, so data with
@@ -389,13 +389,13 @@ public sealed partial class ProtoSerializer : TypeModel
         if (value.maxPlaceSpecified)
         {
             int maxPlace = value.maxPlace;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(maxPlace, writer);
         }
         if (value.minPlaceSpecified)
         {
             int minPlace = value.minPlace;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(minPlace, writer);
         }
         if (value.rewardIdSpecified)
@@ -605,7 +605,7 @@ public sealed partial class ProtoSerializer : TypeModel
         if (value.amountSpecified)
         {
             int amount = value.amount;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(amount, writer);
         }
         if (value.fisheryIdSpecified)
@@ -860,7 +860,7 @@ public sealed partial class ProtoSerializer : TypeModel
         if (value.topSizeSpecified)
         {
             int topSize = value.topSize;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(topSize, writer);
         }
         ProtoWriter.AppendExtensionData(value, writer);

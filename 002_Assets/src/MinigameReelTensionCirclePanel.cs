@@ -16,8 +16,6 @@ public class MinigameReelTensionCirclePanel : MinigameReelTensionStandardPanel
 	private Widget grabElement;
 
 	private float originalArrowWidth;
-	private MinigameStatus minigameStatus;
-	private bool touchDown;
 	private float grabElementZPosition;
 
 	protected override void Start()

@@ -15,8 +15,6 @@ public class MinigameReelTensionLinePanel : MinigameReelTensionStandardPanel
 	private Widget grabElement;
 
 	private float originalArrowWidth;
-	private MinigameStatus minigameStatus;
-	private bool touchDown;
 	private Vector3 initGrabElementPosition;
 
 	private static readonly int SWIPE_SHOW_BOOL_HASH_ID = Animator.StringToHash("swipeShow");

@@ -17,7 +17,7 @@ public class MinigameReelTensionStandardPanel : MinigameReelTensionPanel
 	private Animator swipeAnimator;
 
 	private float originalArrowWidth;
-	private bool touchDown;
+	protected bool touchDown;
 	private float grabElementZPosition;
 
 	private bool isTutorialFishing;

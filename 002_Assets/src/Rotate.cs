@@ -2,8 +2,6 @@
  * Spins the object about Y at 100 degrees per second, keeping the X and Z angles it started with.
  */
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
 
 public class Rotate : MonoBehaviour
 {

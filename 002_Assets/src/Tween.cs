@@ -16,7 +16,7 @@ public abstract class Tween
     public TweenFinishReason Reason { get { return finishReason; } }
     public TweenManager Manager { get {return manager;} }
 
-    public object Target { get { return obj; } }
+    public object Target { get { return target; } }
     public object OriginalObject { get { return obj; } }
 
     public override string ToString()

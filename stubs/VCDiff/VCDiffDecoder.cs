@@ -1,6 +1,7 @@
 // Stand-in for the VCDiff decoder library: a small decoder of VCDIFF patches (RFC 3284) with the
-// default code table, as ContentManager applies a content patch to its cached copy. Secondary
-// compression and custom code tables are not supported and are refused.
+// default code table (interleaved sections and a window checksum are read too), as ContentManager
+// applies a content patch to its cached copy. Secondary compression and custom code tables are
+// refused.
 using System;
 using System.IO;
 
@@ -83,51 +84,55 @@ public static class VCDiffDecoder
 			int addressesLength = ReadInt(patch, ref pos);
 			if ((window & VCD_ADLER32) != 0)
 			{
-				pos += 4;
+				ReadInt(patch, ref pos);
 			}
-			int data = pos, instructions = data + dataLength, addresses = instructions + instructionsLength;
-			pos = addresses + addressesLength;
-			byte[] decoded = DecodeWindow(source, targetLength, patch, data, instructions, instructions + instructionsLength, addresses);
+			int[] at = { pos, pos + dataLength, pos + dataLength + instructionsLength };
+			pos = at[2] + addressesLength;
+			bool interleaved = dataLength == 0 && addressesLength == 0;
+			byte[] decoded = DecodeWindow(source, targetLength, patch, at, interleaved ? 1 : 0, interleaved ? 1 : 2, at[2]);
 			target.Write(decoded, 0, decoded.Length);
 		}
 		target.WriteTo(output);
 	}
 
-	private static byte[] DecodeWindow(byte[] source, int targetLength, byte[] patch, int data, int instructions, int instructionsEnd, int addresses)
+	// at holds the read positions of the data, instructions and addresses sections; an interleaved
+	// window reads its data and addresses from the instructions section too.
+	private static byte[] DecodeWindow(byte[] source, int targetLength, byte[] patch, int[] at, int data, int addresses, int instructionsEnd)
 	{
+		const int instructions = 1;
 		byte[] window = new byte[targetLength];
 		int written = 0;
 		int[] near = new int[NearSize];
 		int[] same = new int[SameSize * 256];
 		int nextSlot = 0;
-		while (instructions < instructionsEnd)
+		while (at[instructions] < instructionsEnd)
 		{
-			int code = patch[instructions++];
+			int code = patch[at[instructions]++];
 			for (int half = 0; half < 2; half++)
 			{
 				byte inst = half == 0 ? inst1[code] : inst2[code];
 				if (inst == NOOP) continue;
 				int size = half == 0 ? size1[code] : size2[code];
-				if (size == 0) size = ReadInt(patch, ref instructions);
+				if (size == 0) size = ReadInt(patch, ref at[instructions]);
 				switch (inst)
 				{
 					case ADD:
-						Array.Copy(patch, data, window, written, size);
-						data += size;
+						Array.Copy(patch, at[data], window, written, size);
+						at[data] += size;
 						written += size;
 						break;
 					case RUN:
-						byte value = patch[data++];
+						byte value = patch[at[data]++];
 						for (int k = 0; k < size; k++) window[written++] = value;
 						break;
 					case COPY:
 						int mode = half == 0 ? mode1[code] : mode2[code];
 						int here = source.Length + written;
 						int address;
-						if (mode == 0) address = ReadInt(patch, ref addresses);
-						else if (mode == 1) address = here - ReadInt(patch, ref addresses);
-						else if (mode < 2 + NearSize) address = near[mode - 2] + ReadInt(patch, ref addresses);
-						else address = same[(mode - 2 - NearSize) * 256 + patch[addresses++]];
+						if (mode == 0) address = ReadInt(patch, ref at[addresses]);
+						else if (mode == 1) address = here - ReadInt(patch, ref at[addresses]);
+						else if (mode < 2 + NearSize) address = near[mode - 2] + ReadInt(patch, ref at[addresses]);
+						else address = same[(mode - 2 - NearSize) * 256 + patch[at[addresses]++]];
 						near[nextSlot] = address;
 						nextSlot = (nextSlot + 1) % NearSize;
 						same[address % (SameSize * 256)] = address;

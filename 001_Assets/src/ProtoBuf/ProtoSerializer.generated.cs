@@ -8,8 +8,6 @@
  * Nested messages are bracketed by sub-item tokens and handed to the overload for their type, so
  * every Start call must stay paired with its End call.
  */
-namespace ProtoBuf
-{
 	public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
@@ -209,7 +207,7 @@ namespace ProtoBuf
 				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)claimableReward, dest);
 				// Delegates to the ClaimableReward overload, so the reward's own layout is handled
 				// there and not in this method.
-				global::ProtoBuf.ProtoSerializer.Write(claimableReward, dest);
+				global::ProtoSerializer.Write(claimableReward, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				break;
 			}
@@ -492,7 +490,7 @@ namespace ProtoBuf
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)fish, dest);
-				global::ProtoBuf.ProtoSerializer.Write(fish, dest);
+				global::ProtoSerializer.Write(fish, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
 				break;
 			}
@@ -506,7 +504,7 @@ namespace ProtoBuf
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)playerInfo, dest);
-				global::ProtoBuf.ProtoSerializer.Write(playerInfo, dest);
+				global::ProtoSerializer.Write(playerInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
 				break;
 			}
@@ -576,7 +574,7 @@ namespace ProtoBuf
 					// consecutive field-1 items.
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)item, dest);
-					global::ProtoBuf.ProtoSerializer.Write(item, dest);
+					global::ProtoSerializer.Write(item, dest);
 					global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
 				}
 				break;
@@ -587,7 +585,7 @@ namespace ProtoBuf
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)myRecord, dest);
-				global::ProtoBuf.ProtoSerializer.Write(myRecord, dest);
+				global::ProtoSerializer.Write(myRecord, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
 				break;
 			}
@@ -603,4 +601,3 @@ namespace ProtoBuf
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
 		}
 	}
-}

@@ -1,11 +1,5 @@
-using Dallato.State;
 using UnityEngine;
-using Dallato.Extensions;
-using Dallato.Tables;
-using Dallato.Tables.Controls;
-using UnityEngine.EventSystems;
 using Dallato.Controls.Scrolls;
-using UnityEngine.Events;
 using Dallato.Input.Events;
 
 namespace Dallato

@@ -26,7 +26,7 @@ namespace UnityEngine
 		public AddComponentMenu(string menuName) { componentMenu = menuName; }
 	}
 
-	// The components a component needs; engine-core's AddComponent adds them first.
+	// The components a component needs; GameObject.AddComponent adds them first.
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
 	{

@@ -13,9 +13,9 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		public float distance { get; set; }
-		public Collider collider { get; set; }
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
+		public float distance { get; }
+		public Collider collider { get; }
+		public Transform transform { get; }
 	}
 
 	public static class Physics

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dallato.Input.Events;
-using Extensions;
 using UnityEngine;
-using Logger = Dallato.Utils.Logger;
 
 namespace Dallato.Input {
 

@@ -1,7 +1,7 @@
 using System;
 using Dallato.Options;
 using UnityEngine;
-using Util = Dallato.Utils.Util;
+using Util = Dallato.Util;
 
 namespace Dallato.Input {
 

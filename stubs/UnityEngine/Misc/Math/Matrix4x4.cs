@@ -11,7 +11,7 @@ namespace UnityEngine
 		public static Matrix4x4 identity { get { return new Matrix4x4 { m00 = 1f, m11 = 1f, m22 = 1f, m33 = 1f }; } }
 		public static Matrix4x4 zero { get { return new Matrix4x4(); } }
 
-		public float this[int row, int column]
+		internal float this[int row, int column]
 		{
 			get
 			{

@@ -7,7 +7,6 @@
  * therefore pair each key with a value of its bound type. Keys below 0 or above 614 leave the
  * writer untouched.
  */
-namespace Assets.Code.Model {
   public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Each case does three things: it casts value, C# overload resolution picks Write by the
@@ -15,9 +14,9 @@ namespace Assets.Code.Model {
     /// bound to key, the conversion throws InvalidCastException, and that case's Write never runs.
     /// Output the caller wrote to dest earlier stays as it was. dest is only passed along and is
     /// never flushed, reset or replaced here, so the caller keeps ownership of the writer and its
-    /// position. protected internal makes the method reachable from code in the same assembly.
+    /// position.
     /// </summary>
-    protected internal void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest) {
       // The switch reads a local copy of key. Both hold the same int, so switching on key directly
       // would behave the same way.
       int typeKey = key;
@@ -782,4 +781,3 @@ namespace Assets.Code.Model {
       }
     }
   } // class ProtoSerializer
-} // namespace Assets.Code.Model

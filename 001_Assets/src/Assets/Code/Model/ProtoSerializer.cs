@@ -11,11 +11,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Assets.Code.Model
-{
 
-	namespace Proto
-	{
 
 		public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		{
@@ -601,7 +597,7 @@ namespace Assets.Code.Model
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(reward, dest);
-					global::Assets.Code.Model.Proto.ProtoSerializer.Write(reward, dest);
+					global::ProtoSerializer.Write(reward, dest);
 					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 				global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -645,7 +641,7 @@ namespace Assets.Code.Model
 								// the sub-message's end instead of running into the outer
 								// message's fields.
 								global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-								Assets.Code.Model.Proto.ClaimableReward claimableReward = global::Assets.Code.Model.Proto.ProtoSerializer.Read(obj, source);
+								Assets.Code.Model.Proto.ClaimableReward claimableReward = global::ProtoSerializer.Read(obj, source);
 								global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 								Assets.Code.Model.Proto.ClaimableReward claimableReward2 = claimableReward;
 								if (claimableReward2 != null)
@@ -817,7 +813,7 @@ namespace Assets.Code.Model
 						// repeats its tag, 0x1A, before every element.
 						global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
 						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(current, dest);
-						global::Assets.Code.Model.Proto.ProtoSerializer.Write(current, dest);
+						global::ProtoSerializer.Write(current, dest);
 						global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 					}
 				}
@@ -910,5 +906,3 @@ namespace Assets.Code.Model
 				return instance;
 			}
 		}
-	}
-}

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Assets.Code.Managers;
-using OneSignalPush.MiniJSON;
 
 namespace Assets.Code.Analytics
 {

@@ -47,8 +47,8 @@ namespace Assets.Code.Gui
 			}
 
 			collectionSlotStateSwitch.Switch(model.State == ClaimableModelState.READY_TO_CLAIM
-				? CollectionSlotStateSwitch.State.BLINK
-				: CollectionSlotStateSwitch.State.NORMAL);
+				? CollectionSlotStateSwitch.State.CLAIM_REWARD
+				: CollectionSlotStateSwitch.State.BASIC);
 		}
 
 		private void Awake()

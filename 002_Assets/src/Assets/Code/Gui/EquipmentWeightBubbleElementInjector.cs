@@ -1,11 +1,10 @@
 namespace Assets.Code.Gui {
   using Assets.Code.Gui.TemplatedInjectors;
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Gui.StateSwitches;
   using Assets.Code.View.Elements;
   using Assets.Code.Enums;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Enums.GearSlotEnum>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Enums.GearSlotEnum>;
 
   public class EquipmentWeightBubbleElementInjector : TemplatedInjector<EquipmentWeightBubbleElement> {
   }

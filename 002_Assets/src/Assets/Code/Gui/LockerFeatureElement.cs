@@ -58,7 +58,7 @@ namespace Assets.Code.Gui
 			this.hintBubble.Component.SetupModels(new object[]
 			{
 				string.Format(Lockit.GetLockit(this.model.Hint), this.model.UnlockLevel.ToString()),
-				this.Convert(base.gameObject.AutoChoosePosition())
+				this.Convert(TutorialElementHelper.AutoChoosePosition(base.gameObject))
 			});
 			this.hintBubble.Component.Show();
 			Sound.PlaySoundEffect(SoundName.PRESS_BUTTON_2, false);

@@ -63,8 +63,7 @@ namespace Assets.Code.Gui
             {
                 get
                 {
-                    return this.pack.Pack.Type == Enums.PackElementType.PREMIUM_ROD 
-                        || this.pack.Pack.Type == Enums.PackElementType.PREMIUM_GEAR;
+                    return this.pack.Pack.Type == Enums.PackElementType.PREMIUM_GEAR;
                 }
             }
 
@@ -129,7 +128,7 @@ namespace Assets.Code.Gui
         [SerializeField]
         private RewardAmountTextContent amountText;
         [SerializeField]
-        private Dallato.LockitTextContent nameText;
+        private global::Dallato.LockitTextContent nameText;
         [SerializeField]
         private AssetBundleSpriteQuadContent icon;
         [SerializeField]

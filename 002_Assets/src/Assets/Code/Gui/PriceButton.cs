@@ -1,10 +1,8 @@
-using Assets.Code.Environments;
 using Assets.Code.Model.Content.Item.Booster;
 using Assets.Code.Model.Content.Price;
 using Dallato;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.View.Elements;
-using Assets.Code.Server;
 using Assets.Code.Model;
 
 namespace Assets.Code.Gui

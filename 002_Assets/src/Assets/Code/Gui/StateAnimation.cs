@@ -77,7 +77,7 @@ namespace Assets.Code.Gui {
         public AnimatedProperty.CustomData GetCustomProperty(string customName = null) {
             AnimatedProperty.CustomData result = null;
             propertyGroups.ForEach(g => {
-                var p = g.Properties.Find( p => p.Type == AnimationType.Code && (customName == null || p.CustomName == customName));
+                var p = g.Properties.Find( property => property.Type == AnimationType.Code && (customName == null || property.CustomName == customName));
                 if(p != null) {
                     result = p.Custom;
                 }

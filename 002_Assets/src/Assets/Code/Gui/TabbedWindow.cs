@@ -4,9 +4,7 @@ namespace Assets.Code.Gui {
   using UnityEngine;
 
   using Assets.Code.Model;
-  using Assets.Code.Gui.Lists;
   using Assets.Code.View.TabbedPanels;
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Gui.TemplatedInjectors;
   using Assets.Code.View.Buttons;
 

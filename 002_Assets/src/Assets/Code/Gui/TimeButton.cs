@@ -1,7 +1,7 @@
 namespace Assets.Code.Gui
 {
   using Assets.Code.Utils;
-  using Dallato;
+  using global::Dallato;
   using UnityEngine;
 
   public class TimeButton : Button

@@ -1,7 +1,7 @@
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
-using ProtoModel;
+using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
 
 namespace Assets.Code.Managers

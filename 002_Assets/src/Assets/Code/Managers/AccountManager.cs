@@ -10,7 +10,6 @@ using Assets.Code.Model.Content.Lure;
 using Assets.Code.Model.Content.Item;
 using Assets.Code.Session;
 using ProtoBuf;
-using ProtoModel;
 using GameManager = Assets.Code.Managers.GameManager;
 using Assets.Code.Model.Proto;
 using Assets.Code.Managers.Network;

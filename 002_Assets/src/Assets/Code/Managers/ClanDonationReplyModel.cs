@@ -1,7 +1,5 @@
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Proto;
-using Code.Common;
-using Rotorz.MaterialUI;
 
 namespace Assets.Code.Managers
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using Assets.Code.Model.Content;
-using Rotorz.MaterialUI;
 using UnityEngine;
 
 namespace Assets.Code.Managers

@@ -5,7 +5,6 @@ using Assets.Code.Utils;
 using ProtoBuf;
 using UnityEngine;
 using UnityEngine.Audio;
-using UnityEngine.UI;
 
 namespace Assets.Code.Managers
 {

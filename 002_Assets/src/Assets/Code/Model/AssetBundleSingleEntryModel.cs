@@ -85,7 +85,7 @@ namespace Assets.Code.Model
                 match = value == contextValue;
             }
 
-            if (type == AssetBundleEntryConditionType.GREATER || type == AssetBundleEntryConditionType.LOWER)
+            if (type == AssetBundleEntryConditionType.GREATER || type == AssetBundleEntryConditionType.SMALLER)
             {
                 float reference = float.Parse(value);
                 float current = float.Parse(contextValue);

@@ -74,6 +74,7 @@ namespace Assets.Code.Model
     public abstract class BaseOfferShopItem<TContentModel, TModel> : BaseOfferShopItem where TContentModel : BaseOfferContentModel where TModel : BaseOfferedModel<TContentModel>
     {
         protected TModel item;
+        private MinMaxModel amount;
 
         public BaseOfferShopItem(TModel item)
         {

@@ -7,8 +7,6 @@ namespace Assets.Code.Model
 {
     using Assets.Code.Model;
     using Assets.Code.Model.Content.Reward;
-    using Assets.Code.Model.Resource;
-    using Assets.Code.Model.Asset;
 	public class ChallengeRewardsContentModel
     {
         private List<Content.RankingRewardContentModel> rewards;

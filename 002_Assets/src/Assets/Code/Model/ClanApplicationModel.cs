@@ -1,6 +1,5 @@
 using Assets.Code.Model.Proto;
 using Assets.Code.Model.Content;
-using Assets.Code.Model.Content.Item.Drawer;
 using Assets.Code.Model.Player;
 
 namespace Assets.Code.Model

@@ -4,6 +4,7 @@ using Assets.Code.Model.Content;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
+using Lockit = Assets.Code.Utils.Lockit;
 using System.Collections.Generic;
 
 namespace Assets.Code.Model
@@ -306,6 +307,111 @@ namespace Assets.Code.Model
 				}
 				return Lockit.GetLockit(text);
 			}
+		}
+	}
+
+	public class ClanWallModel : BaseUpdatableModel
+	{
+		public event Action<ClanWallMessage> newMessageArrived;
+
+		private long lastSeenOrder;
+		private int chatBlockTaskId = Timer.UNINITIALIZED_TASK_ID;
+
+		public ClanWallModel()
+		{
+			Messages = new List<ClanWallMessage>();
+			CanChatBeSend = true;
+		}
+
+		public List<ClanWallMessage> Messages { get; private set; }
+		public bool HasFullHistory { get; private set; }
+		public bool CanChatBeSend { get; private set; }
+		public long MaxOrder { get { return Messages.Count == 0 ? lastSeenOrder : Messages.Max(m => m.Order); } }
+
+		public int GetUnreadMessageCount()
+		{
+			return Messages.Count(m => m.Order > lastSeenOrder && m.IsVisible);
+		}
+
+		public void SetLastSeen(long order)
+		{
+			lastSeenOrder = order;
+			SignalUpdate();
+		}
+
+		public void Update(ClanWallUpdateMessage msg, ICollection<LureModel> lures, ContentModel content)
+		{
+			msg.chats.ForEach(m => Add(new ClanChatWallMessage(m, content)));
+			msg.donations.ForEach(m => Add(new ClanCardRequestWallMessage(m, lures, content)));
+			msg.announcements.ForEach(m => Add(new ClanMemberActionWallMessage(m, content)));
+			msg.achievements.ForEach(m => Add(new ClanMemberActionWallMessage(m, content)));
+			HasFullHistory = true;
+			SignalUpdate();
+		}
+
+		public void Update(ClanLuresRequestsUpdatesInfo info)
+		{
+			foreach (var update in info.updates)
+			{
+				var request = FindRequest(update.requestId);
+				if (request != null)
+					request.Update(update);
+			}
+			SignalUpdate();
+		}
+
+		public void Update(ClanDonationsInfo msg, ICollection<LureModel> lures, ContentModel content)
+		{
+			var request = FindRequest(msg.requestId);
+			if (request != null)
+				request.Update(msg, lures, content);
+			else
+				AddNew(new ClanCardRequestWallMessage(msg, lures, content));
+		}
+
+		public void Update(ClanAnnouncement msg, ContentModel content)
+		{
+			AddNew(new ClanMemberActionWallMessage(msg, content));
+		}
+
+		public void Update(ClanChatInfo msg, ContentModel content)
+		{
+			AddNew(new ClanChatWallMessage(msg, content));
+		}
+
+		public void BlockChatForTime(float seconds)
+		{
+			Timer.RemoveTask(chatBlockTaskId);
+			CanChatBeSend = false;
+			chatBlockTaskId = Timer.AddTask(() => { CanChatBeSend = true; SignalUpdate(); }, seconds);
+			SignalUpdate();
+		}
+
+		public void Clear()
+		{
+			Messages.Clear();
+			HasFullHistory = false;
+			SignalUpdate();
+		}
+
+		private ClanCardRequestWallMessage FindRequest(long requestId)
+		{
+			return Messages.OfType<ClanCardRequestWallMessage>().FirstOrDefault(m => m.RequestId == requestId);
+		}
+
+		private void AddNew(ClanWallMessage message)
+		{
+			Add(message);
+			if (newMessageArrived != null)
+				newMessageArrived(message);
+			SignalUpdate();
+		}
+
+		private void Add(ClanWallMessage message)
+		{
+			Messages.RemoveAll(m => m.Order == message.Order);
+			Messages.Add(message);
+			Messages.Sort((m1, m2) => m1.Order.CompareTo(m2.Order));
 		}
 	}
 }

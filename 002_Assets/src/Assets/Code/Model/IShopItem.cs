@@ -9,7 +9,6 @@ using Assets.Code.Enums;
 using Assets.Code.Managers.LockFeature;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Player;
-using Assets.Code.Managers.Localization;
 using Assets.Code.Model.Content.Price;
 
 namespace Assets.Code.Model

@@ -1,4 +1,3 @@
-using Assets.Code.Managers.Results;
 using Assets.Code.Model.Player;
 
 namespace Assets.Code.Model

@@ -8,7 +8,7 @@ namespace Assets.Code.Model
         {
         }
 
-        public static PurchaseDataModel CreateFromItemWithTransactionId(Item item, string transactionId)
+        public static PurchaseDataModel CreateFromItemWithTransactionId(Managers.InAppPurchase.Models.Item item, string transactionId)
         {
             return new PurchaseDataModel()
             {
@@ -22,7 +22,7 @@ namespace Assets.Code.Model
             };
         }
 
-        public static PurchaseDataModel CreateFromItem(Item item)
+        public static PurchaseDataModel CreateFromItem(Managers.InAppPurchase.Models.Item item)
         {
             return PurchaseDataModel.CreateFromItemWithTransactionId(item, item.TransactionId);
         }

@@ -1,4 +1,3 @@
-using Dallato.NotificationSystem;
 using Assets.Code.Model;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using UnityEngine.UI;
 using UnityEngine;
 using System;
 using Assets.Code.Gui.StateSwitches;

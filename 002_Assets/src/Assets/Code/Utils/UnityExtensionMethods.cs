@@ -50,5 +50,14 @@ namespace Assets.Code.Utils
 				action.Invoke(item);
 			}
 		}
+
+		public static T Pop<T>(this LinkedList<T> list)
+		{
+			if (list.Count == 0)
+				return default(T);
+			T value = list.First.Value;
+			list.RemoveFirst();
+			return value;
+		}
 	}
 }

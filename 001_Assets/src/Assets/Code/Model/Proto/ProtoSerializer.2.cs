@@ -14,7 +14,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 using pbc=global::ProtoBuf.Meta;
-namespace Assets.Code.Model.Proto {
 	public sealed partial class ProtoSerializer : TypeModel {
 		//Write
 		static void Write(Assets.Code.Model.Proto.GetEventReply msg, ProtoWriter writer) {
@@ -601,4 +600,3 @@ namespace Assets.Code.Model.Proto {
 			ProtoWriter.AppendExtensionData(msg, writer);
 		}
 	}
-}

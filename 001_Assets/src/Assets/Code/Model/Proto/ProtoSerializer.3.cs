@@ -13,8 +13,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-namespace Assets.Code.Model.Proto
-{
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -874,4 +872,3 @@ namespace Assets.Code.Model.Proto
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}

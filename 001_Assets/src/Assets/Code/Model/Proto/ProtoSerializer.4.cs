@@ -9,8 +9,6 @@
  * declared type.
  */
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace Assets.Code.Model.Proto
-{
 
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {
@@ -87,7 +85,7 @@ namespace Assets.Code.Model.Proto
                         string newVal = reader.ReadString();
                         // A null result leaves any existing chat unchanged rather than clearing
                         // it.
-                        if (newVal is not null) obj.chat = newVal;
+                        if (newVal != null) obj.chat = newVal;
                         break;
                     default:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.SendClanChatRequest(), reader);
@@ -134,7 +132,7 @@ namespace Assets.Code.Model.Proto
                         ProtoBuf.ProtoReader.EndSubItem(tok, reader);
                         // Only a non-null result replaces the reward, so the existing one is kept
                         // otherwise.
-                        if (newReward is not null) obj.reward = newReward;
+                        if (newReward != null) obj.reward = newReward;
                         break;
                     default:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.SendClanDonationReply(), reader);
@@ -222,7 +220,7 @@ namespace Assets.Code.Model.Proto
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.SendDuelChatRequest(), reader);
                         string newVal = reader.ReadString();
                         // As with the other strings, a null read keeps the previous id.
-                        if (newVal is not null) obj.id = newVal;
+                        if (newVal != null) obj.id = newVal;
                         break;
                     default:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.SendDuelChatRequest(), reader);
@@ -262,7 +260,7 @@ namespace Assets.Code.Model.Proto
                         // data, concatenates. For example, 3 existing bytes plus 2 incoming bytes
                         // yield a 5-byte array.
                         var newVal = ProtoBuf.ProtoReader.AppendBytes(obj.data, reader);
-                        if (newVal is not null) obj.data = newVal;
+                        if (newVal != null) obj.data = newVal;
                         break;
                     default:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.SerializedMessage(), reader);
@@ -295,12 +293,12 @@ namespace Assets.Code.Model.Proto
                         // which is why case 2 can assign it without declaring it. Wrapping case 1
                         // in braces or deleting it would stop case 2 from compiling.
                         string newVal = reader.ReadString();
-                        if (newVal is not null) obj.type = newVal;
+                        if (newVal != null) obj.type = newVal;
                         break;
                     case 2:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.ServerError(), reader);
                         newVal = reader.ReadString();
-                        if (newVal is not null) obj.message = newVal;
+                        if (newVal != null) obj.message = newVal;
                         break;
                     default:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.ServerError(), reader);
@@ -411,7 +409,7 @@ namespace Assets.Code.Model.Proto
                     case 1:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.SetDifficultyRequest(), reader);
                         string newVal = reader.ReadString();
-                        if (newVal is not null) obj.id = newVal;
+                        if (newVal != null) obj.id = newVal;
                         break;
                     case 2:
                         if (obj is null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.SetDifficultyRequest(), reader);
@@ -486,6 +484,5 @@ namespace Assets.Code.Model.Proto
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace Assets.Code.Model.Proto {
 	public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 
 		/// <summary>
@@ -750,4 +749,3 @@ namespace Assets.Code.Model.Proto {
 
 	}
 
-}

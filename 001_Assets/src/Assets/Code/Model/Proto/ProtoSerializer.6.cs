@@ -10,7 +10,6 @@
  */
 using System;
 using System.Collections.Generic;
-namespace Assets.Code.Model.Proto {
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
         
         /// <summary>
@@ -749,4 +748,3 @@ namespace Assets.Code.Model.Proto {
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
     }
-}

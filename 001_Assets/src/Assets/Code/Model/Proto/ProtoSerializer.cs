@@ -10,8 +10,6 @@
  * outside the declared members throws instead of passing through.
  */
 #pragma warning disable CS1591, CS0612, NotAccessedField.Local
-namespace Assets.Code.Model.Proto
-{
     public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -30,29 +28,29 @@ namespace Assets.Code.Model.Proto
             // Negative values are accepted, but as a plain int32 varint a negative number is
             // sign-extended to ten bytes on the wire rather than being zig-zag encoded.
             int noOfWins = (int)obj.noOfWins;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(noOfWins, dest);
             int bestSeasonPlace = (int)obj.bestSeasonPlace;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(bestSeasonPlace, dest);
             int lastSeasonPlace = (int)obj.lastSeasonPlace;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(lastSeasonPlace, dest);
             int legendaryTrophies = (int)obj.legendaryTrophies;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(legendaryTrophies, dest);
             int highestTrophies = (int)obj.highestTrophies;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(highestTrophies, dest);
             int todayWinReward = (int)obj.todayWinReward;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(todayWinReward, dest);
             int timeToResetLimit = (int)obj.timeToResetLimit;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(timeToResetLimit, dest);
             // A bool goes out as a one-byte varint, 0 for false and 1 for true.
             bool reachedLimit = (bool)obj.reachedLimit;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(reachedLimit, dest);
             // This comes after the known fields, so the unknown fields that Read captured on this
             // object are sent on unchanged.
@@ -150,7 +148,7 @@ namespace Assets.Code.Model.Proto
             if(((object)actual) != ((object)typeof(global::Assets.Code.Model.Proto.DuelStartMessage)))
                 ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.DuelStartMessage), actual);
             int lifeTime = (int)obj.lifeTime;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(lifeTime, dest);
             var tmp1_fishIds = (global::System.Collections.Generic.List<string>)obj.fishIds;
             // A null list and an empty list both produce no field-2 records, so the reader cannot
@@ -231,7 +229,7 @@ namespace Assets.Code.Model.Proto
             if(((object)actual) != ((object)typeof(global::Assets.Code.Model.Proto.DuelStatusMessage)))
                 ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.DuelStatusMessage), actual);
             int lifeTime = (int)obj.lifeTime;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(lifeTime, dest);
             var tmp1_playerFishScores = (global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelFishScore>)obj.playerFishScores;
             if(tmp1_playerFishScores != null)
@@ -265,10 +263,10 @@ namespace Assets.Code.Model.Proto
                 }
             }
             bool isOpponentFishing = (bool)obj.isOpponentFishing;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(isOpponentFishing, dest);
             bool hasOpponentFailedFishing = (bool)obj.hasOpponentFailedFishing;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(hasOpponentFailedFishing, dest);
             // caughtFish is optional: when it is null, no field-6 record is written at all.
             var tmp5_caughtFish = (global::Assets.Code.Model.Proto.DuelOpponentCaughtFish)obj.caughtFish;
@@ -422,7 +420,7 @@ namespace Assets.Code.Model.Proto
             if(((object)actual) != ((object)typeof(global::Assets.Code.Model.Proto.EditClanReply)))
                 ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.EditClanReply), actual);
             var tmp1_status = (global::Assets.Code.Model.Proto.EditClanReply.Status)obj.status;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             var tmp2_value = (global::Assets.Code.Model.Proto.EditClanReply.Status)tmp1_status;
             // Only the three declared members pass. Any other value, such as one produced by
             // casting an arbitrary int to Status, reaches ThrowEnumException and aborts the write.
@@ -532,7 +530,7 @@ namespace Assets.Code.Model.Proto
         /// </summary>
         private static void Write(global::Assets.Code.Model.Proto.EditClanReply.Status obj, ProtoBuf.ProtoWriter dest)
         {
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             // The enum is converted to int before the switch, so the cases compare the integer
             // values of the declared members.
             var tmp0_value = (int)((global::Assets.Code.Model.Proto.EditClanReply.Status)obj);
@@ -597,13 +595,13 @@ ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
             if(obj.badgeSpecified)
             {
                 int badge = (int)obj.badge;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(badge, dest);
             }
             if(obj.locationSpecified)
             {
                 int location = (int)obj.location;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(location, dest);
             }
             // description needs both the flag and a non-null string. A flagged null description
@@ -622,7 +620,7 @@ ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
             if(obj.typeSpecified)
             {
                 var tmp12_type = (global::Assets.Code.Model.Proto.ClanType)obj.type;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 var tmp13_value = (global::Assets.Code.Model.Proto.ClanType)tmp12_type;
                 // ClanType is mapped through the same member-by-member switch as Status, and an
                 // undeclared value throws instead of being written.
@@ -653,7 +651,7 @@ ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
             if(obj.requiredTrophiesAmountSpecified)
             {
                 int requiredTrophiesAmount = (int)obj.requiredTrophiesAmount;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(requiredTrophiesAmount, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -752,24 +750,23 @@ ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
             // place is written as a signed int32 varint, so a negative place would be
             // sign-extended to ten bytes like the other counts.
             int place = (int)obj.place;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(place, dest);
             int baseLegendaryTrophies = (int)obj.baseLegendaryTrophies;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(baseLegendaryTrophies, dest);
             // The base and final trophy values go out as separate fields, 2 and 3 and then 4 and
             // 5; no difference between them is computed here.
             int finalLegendaryTrophies = (int)obj.finalLegendaryTrophies;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(finalLegendaryTrophies, dest);
             int baseTrophies = (int)obj.baseTrophies;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(baseTrophies, dest);
             int finalTrophies = (int)obj.finalTrophies;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(finalTrophies, dest);
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
     }
-}
 #pragma warning restore CS1591, CS0612

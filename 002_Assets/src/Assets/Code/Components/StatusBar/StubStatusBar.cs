@@ -1,9 +1,7 @@
-using Assets.Code.Authorization;
 using Assets.Code.Model;
 using Assets.Code.Model.Championship;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Item;
-using Assets.Code.Model.Local;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Quest;
 using Assets.Code.Utils;
@@ -11,6 +9,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Assets.Code.Gui;
+using Dallato;
 
 namespace Assets.Code.Components.StatusBar
 {

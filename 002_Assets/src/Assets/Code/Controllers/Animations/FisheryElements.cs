@@ -50,7 +50,7 @@ namespace Assets.Code.Controllers.Animations
         AudioSource ambient = null;
 
         [SerializeField]
-        private Dallato.GameObjectInjector chlapInjector = null;
+        private global::Dallato.GameObjectInjector chlapInjector = null;
 
         [SerializeField]
         private Transform[] fishSwimConstraint;

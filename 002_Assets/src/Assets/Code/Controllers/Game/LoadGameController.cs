@@ -50,7 +50,7 @@ namespace Assets.Code.Controllers.Game
 
 			Lockit.SetupTempLockit(lockitModel);
 
-            Dallato.LockitTextContent.NotifyLockitChange();
+            global::Dallato.LockitTextContent.NotifyLockitChange();
 
 			counter.Count();
 		}

@@ -5,7 +5,7 @@ namespace Assets.Code.Controllers.Game
 	public class SplashScreenController : MonoBehaviour 
 	{
         [SerializeField]
-        Dallato.TextContent hintTextContent;
+        global::Dallato.TextContent hintTextContent;
 
         [SerializeField]
         ProgressBar progressBar;

@@ -19,7 +19,8 @@ namespace Assets.Code.Gui.StateSwitches
             ACTIVE,
             BOSS_BASIC,
             BOSS_ACTIVE,
-            BOSS_ACHIEVED
+            BOSS_ACHIEVED,
+            NORMAL, NOTIFICATION, WARNING, EPIC_NORMAL, EPIC_NOTIFICATION, EPIC_WARNING
         }
 
         protected override State DefaultState

@@ -1,9 +1,8 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Model.Quest;
   using Assets.Code.View.Elements;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Quest.AchievementModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Quest.AchievementModel>;
 
   public class AchievementSlotElementInjector : TemplatedInjector<AchievementSlotElement>, ISetupable
   {

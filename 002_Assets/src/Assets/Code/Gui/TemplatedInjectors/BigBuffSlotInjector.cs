@@ -2,11 +2,10 @@ namespace Assets.Code.Gui.TemplatedInjectors {
   // --------------------------------------------------------------------------------
   //  Dependencies
   // --------------------------------------------------------------------------------
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Model.Player;
   using Assets.Code.View.Elements.Buffs;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Player.BuffModel, Assets.Code.Model.Player.EquipmentModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Player.BuffModel, Assets.Code.Model.Player.EquipmentModel>;
 
   public class BigBuffSlotInjector : TemplatedInjector<BigBuffSlot>, ISetupable {
     // --------------------------------------------------------------------------------

@@ -2,7 +2,6 @@ namespace Assets.Code.Gui.TemplatedInjectors {
   // --------------------------------------------------------------------------------
   //  Dependencies
   // --------------------------------------------------------------------------------
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.View.Elements.Buffs;
 
   public class BuffSlotElementInjector : TemplatedInjector<BuffSlotElement> {

@@ -2,10 +2,9 @@ namespace Assets.Code.Gui.TemplatedInjectors
 {
   using UnityEngine;
 
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Model.Player;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Player.FishCollectionModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Player.FishCollectionModel>;
 
   public class CollectionSlotElementInjector : TemplatedInjector<CollectionSlotElement>, ISetupable
   {

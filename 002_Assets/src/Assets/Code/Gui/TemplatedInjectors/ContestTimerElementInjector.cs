@@ -3,7 +3,6 @@ namespace Assets.Code.Gui.TemplatedInjectors {
 
   using Assets.Code.View.Elements;
 
-  using Assets.Code.View.TemplatedInjectors;
 
   /// <summary>
   /// Contest timer element injector.

@@ -1,7 +1,6 @@
 namespace Assets.Code.Gui.TemplatedInjectors
 {
   using Assets.Code.View.Elements;
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Gui.StateSwitches;
 
   internal class DraftCardsStateSwitchInjector : TemplatedInjector<DraftCardsStateSwitch>

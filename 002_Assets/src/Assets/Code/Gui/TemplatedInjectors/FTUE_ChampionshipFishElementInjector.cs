@@ -2,7 +2,6 @@ namespace Assets.Code.Gui.TemplatedInjectors
 {
   using UnityEngine;
 
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.View.Elements;
 
     /// <summary>

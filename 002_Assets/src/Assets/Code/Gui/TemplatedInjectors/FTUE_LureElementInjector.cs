@@ -3,7 +3,6 @@ namespace Assets.Code.Gui.TemplatedInjectors
   using UnityEngine;
 
   using Assets.Code.View.Elements;
-  using Assets.Code.View.TemplatedInjectors;
 
   internal class FTUE_LureElementInjector : TemplatedInjector<FTUE_LureElement>
   {

@@ -2,7 +2,6 @@ namespace Assets.Code.Gui.TemplatedInjectors {
   using UnityEngine;
 
   using Assets.Code.View.Elements;
-  using Assets.Code.View.TemplatedInjectors;
 
   /// <summary>
   /// Fishery progress element injector.

@@ -1,6 +1,5 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using Assets.Code.View.Elements.Mainscreen;
-  using Assets.Code.View.TemplatedInjectors;
 
   public class FreeBoosterElementInjector : TemplatedInjector<FreeBoosterElement> {
   }

@@ -3,7 +3,6 @@ namespace Assets.Code.Gui.TemplatedInjectors {
 
   using Assets.Code.Enums;
   using Assets.Code.View.Elements;
-  using Assets.Code.View.TemplatedInjectors;
 
   internal class GearPerksPreviewElementInjector : TemplatedInjector<GearPerksPreviewElement> {
   }

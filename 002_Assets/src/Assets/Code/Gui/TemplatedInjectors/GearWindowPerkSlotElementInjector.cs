@@ -4,10 +4,9 @@ namespace Assets.Code.Gui.TemplatedInjectors
 
 	using Assets.Code.Enums;
 	using Assets.Code.View.Elements;
-	using Assets.Code.View.TemplatedInjectors;
 	using Assets.Code.Model.Player;
 
-	using ISetupable = Dallato.ISetupable<Assets.Code.Model.Player.GearPerkSlotModel>;
+	using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Player.GearPerkSlotModel>;
 
 	internal class GearWindowPerkSlotElementInjector : TemplatedInjector<GearWindowPerkSlotElement>, ISetupable
 	{

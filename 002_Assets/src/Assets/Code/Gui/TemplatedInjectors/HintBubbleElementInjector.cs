@@ -1,11 +1,10 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using UnityEngine;
 
-  using Dallato;
-  using Dallato.Options;
+  using global::Dallato;
+  using global::Dallato.Options;
 
   using Assets.Code.View.Elements;
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Gui.StateSwitches;
   using Assets.Code.Utils;
 

@@ -1,9 +1,8 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using UnityEngine;
 
-  using Dallato;
+  using global::Dallato;
 
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Utils;
 
   internal class KeyboardInputInjector : TemplatedInjector<KeyboardInput> {

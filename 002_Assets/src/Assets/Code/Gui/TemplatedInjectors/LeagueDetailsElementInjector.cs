@@ -1,8 +1,7 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
-	using Assets.Code.View.TemplatedInjectors;
 	using Assets.Code.View.Elements;
 
-	using ISetupable = Dallato.ISetupable<Assets.Code.Model.RankInfoEntryModel>;
+	using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.RankInfoEntryModel>;
 	using Assets.Code.Model;
 
 	internal class LeagueDetailsElementInjector : TemplatedInjector<LeagueDetailsElement>, ISetupable {

@@ -1,10 +1,9 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using UnityEngine;
 
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.View.Elements;
 
-  using Dallato;
+  using global::Dallato;
 
   internal class LureCardInjector : TemplatedInjector<LureCardElement> {
     #region Inspector

@@ -3,12 +3,11 @@ namespace Assets.Code.Gui.TemplatedInjectors {
 
   using UnityEngine;
 
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.View.Elements.Mainscreen;
   using Assets.Code.Model.Player;
   using Assets.Code.View.Elements;
 
-  using ISetupable = Dallato.ISetupable<System.Collections.Generic.List<Assets.Code.Model.Player.LureModel>>;
+  using ISetupable = global::Dallato.ISetupable<System.Collections.Generic.List<Assets.Code.Model.Player.LureModel>>;
 
   /// <summary>
   /// Lure cards page injector.

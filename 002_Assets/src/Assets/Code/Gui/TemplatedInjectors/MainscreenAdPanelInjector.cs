@@ -1,5 +1,4 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.View.Elements;
 
   public class MainscreenAdPanelInjector : TemplatedInjector<MainscreenAdPanel> {

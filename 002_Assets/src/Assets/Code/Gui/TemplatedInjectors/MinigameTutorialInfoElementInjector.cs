@@ -1,9 +1,8 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
-  using Assets.Code.View.TemplatedInjectors;
   using UnityEngine;
   using Assets.Code.View.Elements.Tutorials;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Championship.PromotionModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Championship.PromotionModel>;
 
   public class MinigameTutorialInfoElementInjector : TemplatedInjector<MinigameTutorialInfoElement> {
     #region Inspector

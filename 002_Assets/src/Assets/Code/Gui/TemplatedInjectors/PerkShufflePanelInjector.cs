@@ -1,6 +1,5 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
 
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.View.Elements.Perk;
 
     public class PerkShufflePanelInjector : TemplatedInjector<PerkShufflePanel>

@@ -1,9 +1,8 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Model.Player;
   using Assets.Code.View.Elements;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Player.HunterLevelModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Player.HunterLevelModel>;
 
   /// <summary>
   /// Player profile level element injector.

@@ -1,11 +1,10 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using UnityEngine;
 
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.View.Injectors;
   using Assets.Code.Model.Content.Price;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Content.Price.SinglePriceContentModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Content.Price.SinglePriceContentModel>;
 
   public class PriceButtonInjector : TemplatedButtonInjector<PriceButton>, ISetupable {
     #region Inspector

@@ -2,10 +2,9 @@ namespace Assets.Code.Gui.TemplatedInjectors {
   using UnityEngine;
 
   using Assets.Code.View.Elements;
-  using Assets.Code.View.TemplatedInjectors;
   using Assets.Code.Model.Duels;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.Duels.DuelRankingEntryModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Duels.DuelRankingEntryModel>;
 
   internal class RankWindowPlayerEntryElementInjector : TemplatedInjector<RankWindowPlayerEntryElement>, ISetupable {
     #region Inspector

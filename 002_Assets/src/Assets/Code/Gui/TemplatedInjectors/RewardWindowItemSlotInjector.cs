@@ -1,7 +1,6 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using Assets.Code.View.Elements;
   
-  using Assets.Code.View.TemplatedInjectors;
 
   /// <summary>
   /// Rewards window item slot injector.

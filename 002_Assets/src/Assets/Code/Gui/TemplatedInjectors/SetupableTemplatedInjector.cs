@@ -1,9 +1,8 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
-	using Assets.Code.View.TemplatedInjectors;
 
 	using UnityEngine;
 
-	public class SetupableTemplatedInjector<T, U> : TemplatedInjector<T>, Dallato.ISetupable<U> where T : Component, Dallato.ISetupable<U>
+	public class SetupableTemplatedInjector<T, U> : TemplatedInjector<T>, global::Dallato.ISetupable<U> where T : Component, global::Dallato.ISetupable<U>
 	{
 		private U model;
 		private bool modelSetup = false;

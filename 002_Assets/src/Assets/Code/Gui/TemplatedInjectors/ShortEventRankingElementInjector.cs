@@ -1,9 +1,8 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using Assets.Code.View.Elements;
   using Assets.Code.Model;
-  using Assets.Code.View.TemplatedInjectors;
 
-  using ISetupable = Dallato.ISetupable<Assets.Code.Model.ShortEventRankingEntryModel>;
+  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.ShortEventRankingEntryModel>;
 
   internal class ShortEventRankingElementInjector : TemplatedInjector<ShortEventRankingElement>, ISetupable {
     public void Setup(ShortEventRankingEntryModel model) {

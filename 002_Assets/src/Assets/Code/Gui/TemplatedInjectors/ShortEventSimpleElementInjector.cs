@@ -1,6 +1,5 @@
 namespace Assets.Code.Gui.TemplatedInjectors {
   using Assets.Code.View.Elements;
-  using Assets.Code.View.TemplatedInjectors;
 
   internal class ShortEventSimpleElementInjector : TemplatedInjector<ShortEventSimpleElement> {
   }

@@ -1,7 +1,7 @@
 namespace Assets.Code.Gui.TemplatedInjectors
 {
 	using Assets.Code.Controllers.Game;
-	using Dallato;
+	using global::Dallato;
 	using UnityEngine;
 
 	public class SplashScreenControllerInjector : TemplatedInjector<SplashScreenController>

@@ -1,7 +1,7 @@
 namespace Assets.Code.Gui.TemplatedInjectors
 {
     using Assets.Code.View.Elements.Mainscreen;
-    using Dallato;
+    using global::Dallato;
 
     public class StoryQuestInfoElementInjector : TemplatedInjector<StoryQuestInfoElement>
     {

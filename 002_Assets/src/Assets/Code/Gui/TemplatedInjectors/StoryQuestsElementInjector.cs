@@ -2,7 +2,7 @@ namespace Assets.Code.Gui.TemplatedInjectors
 {
     using Assets.Code.View.Elements.Mainscreen;
 
-    using Dallato;
+    using global::Dallato;
 
     internal class StoryQuestsElementInjector : TemplatedInjector<StoryQuestsElement>
     {

@@ -2,7 +2,7 @@ namespace Assets.Code.Gui.TemplatedInjectors
 {
 	using System;
 
-	using Dallato;
+	using global::Dallato;
 
 	using UnityEngine;
 

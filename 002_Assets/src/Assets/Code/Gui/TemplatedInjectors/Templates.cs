@@ -1,7 +1,7 @@
 namespace Assets.Code.Gui.TemplatedInjectors
 {
     using Assets.Code.View.Elements;
-    using Dallato;
+    using global::Dallato;
     using UnityEngine;
 
     internal class ShortEventThreesholdRewardElementInjector : TemplatedInjector<ShortEventThreesholdRewardElement>

@@ -1,6 +1,5 @@
 namespace Assets.Code.Gui.TemplatedInjectors
 {
-    using Assets.Code.Gui.Elements;
     using UnityEngine;
 
     internal class TimeHintBubble : HintBubbleElementInjector

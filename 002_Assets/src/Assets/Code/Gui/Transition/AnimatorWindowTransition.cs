@@ -6,7 +6,7 @@ namespace Assets.Code.Gui.Transition
 
 	using Code.Controllers.Animators;
 	using Controllers.Animators;
-	using StateMachines;
+	using CoreStateMachine = StateMachines.CoreStateMachine;
 
 	using UnityEngine;
 

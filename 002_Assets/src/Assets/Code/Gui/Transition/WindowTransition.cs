@@ -2,7 +2,7 @@ namespace Assets.Code.Gui.Transition
 {
 	using System;
 
-	using Assets.Code.StateMachines;
+	using CoreStateMachine = Assets.Code.StateMachines.CoreStateMachine;
 
 	using UnityEngine;
 

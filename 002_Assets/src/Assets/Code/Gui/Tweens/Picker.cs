@@ -6,7 +6,7 @@ namespace Assets.Code.Gui.Tweens
 
     using Assets.Code.View.Injectors;
 
-    using Dallato;
+    using global::Dallato;
 
 	using UnityEngine;
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Assets.Code.Gui.StateSwitches;
+using Assets.Code.Utils.StateSwitches;
 using UnityEngine;
 namespace Assets.Code.Gui.Tweens
 {

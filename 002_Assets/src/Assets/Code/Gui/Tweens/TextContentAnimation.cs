@@ -13,7 +13,7 @@ namespace Assets.Code.Gui.Tweens
         protected override void DoRun(Hashtable parameters, Action onFinish)
         {
             var go = TextContentObject.Pick(this.gameObject);
-            var tc = go.GetComponent<Dallato.TextContent>();
+            var tc = go.GetComponent<global::Dallato.TextContent>();
 
             if (AnimateText)
                 tc.Text = TargetText;

@@ -39,7 +39,7 @@ namespace Assets.Code.Gui.Tweens
             }
         }
 
-        [Dallato.StubEditorMethod(null, true)] 
+        [global::Dallato.StubEditorMethod(null, true)] 
         public void Run()
         {
             this.Run(new Hashtable(), (Action)null);

@@ -1,5 +1,4 @@
 using Assets.Code.Managers.Network;
-using Code.Managers;
 using System;
 using System.Linq;
 using UnityEngine;

@@ -3,7 +3,6 @@ using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using BottleClient;
 using ProtoBuf;
-using ProtoModel;
 using SimpleJson;
 using System;
 using System.Collections.Generic;

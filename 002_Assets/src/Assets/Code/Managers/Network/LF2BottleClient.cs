@@ -1,6 +1,5 @@
 using BottleClient;
 using UnityEngine;
-using ProtoModel;
 using ProtoBuf;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;

@@ -2,7 +2,7 @@ using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using BottleClient;
 using ProtoBuf;
-using ProtoModel;
+using Assets.Code.Model.Proto;
 using SimpleJson;
 using System;
 using System.Collections.Generic;

@@ -4,8 +4,6 @@ namespace Assets.Code.Model.Championship
 {
 	using Assets.Code.Model.Content.Championship;
 	using Assets.Code.Model.Content.Reward;
-	using Assets.Code.Model.Resource;
-	using Assets.Code.Model.Asset;
 	
 	
 	public class ChampionshipRewardModel

@@ -6,6 +6,7 @@ using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.Model.Content;
 using Assets.Code.Enums;
+using ResourceType = Assets.Code.Enums.ResourceType;
 using Assets.Code.Utils;
 
 namespace Assets.Code.Model.ClaimableRewards

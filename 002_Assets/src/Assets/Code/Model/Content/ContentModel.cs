@@ -6,14 +6,12 @@ using Assets.Code.Model.Content.Item.Booster;
 using Assets.Code.Model.Content.Item.Buff;
 using Assets.Code.Model.Content.Item.Gear;
 using Assets.Code.Model.Content.Item.Lure;
-using Assets.Code.Model.Content.Item.Pet;
 using Assets.Code.Model.Content.Quest;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Content.Setting;
 using Assets.Code.Model.Content.ShortEvents;
 using Assets.Code.Model.Content.Shop;
 using Assets.Code.Model.Content.Tutorial;
-using AssetsScripts.Data.Model.Content;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -357,7 +355,7 @@ namespace Assets.Code.Model.Content
 
         public RewardedAdContentModel GetRewardedAdForTimedBooster(string timedBoosterId)
         {
-            return rewardedAds.Values.FirstOrDefault(b => b.Type == RewardedAdContentModel.RewardedAdType.PACK && ((RewardedAdTimedBoosterContentModel)b).TimedBoosterId == timedBoosterId);
+            return rewardedAds.Values.FirstOrDefault(b => b.Type == RewardedAdType.TimedBoosterOpen && ((RewardedAdTimedBoosterContentModel)b).TimedBoosterId == timedBoosterId);
         }
 
         public IEnumerable<ShopPackAdRewardedContentModel> AllShopRewardedAds

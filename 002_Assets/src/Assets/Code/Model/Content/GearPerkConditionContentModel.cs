@@ -8,7 +8,7 @@ namespace Assets.Code.Model.Content
 	{
 		public GearPerkConditionContentModel(GearPerkConditionMsg msg)
 		{
-			Type = msg.conditionType;
+			Type = (GearPerkConditionType)msg.conditionType;
 			Value = msg.value;
 		}
 

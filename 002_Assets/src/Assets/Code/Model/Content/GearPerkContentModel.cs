@@ -94,7 +94,7 @@ namespace Assets.Code.Model.Content
 	{
 		public GearPerkEffectContentModel(GearPerkEffectMsg msg)
 		{
-			Type = msg.effectType;
+			Type = (GearPerkEffectType)msg.effectType;
 			EffectProperties = new MinMaxModel(msg.effectProperties);
 		}
 

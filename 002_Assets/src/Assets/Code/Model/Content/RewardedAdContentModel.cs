@@ -40,9 +40,9 @@ namespace Assets.Code.Model.Content
                     return new RewardedAdFishingRewardMultiplierContentModel(manager, msg);
                 case RewardedAdTypeEnumProto.SHOP_PACK:
                     return new ShopPackAdRewardedContentModel(manager, msg, rewards);
-                case RewardedAdTypeEnumProto.REWARD:
+                case RewardedAdTypeEnumProto.SIMPLE_REWARD:
                     return new RewardedAdWithRewardContentModel(manager, msg, rewards);
-                case RewardedAdTypeEnumProto.TIMED_BOOSTER:
+                case RewardedAdTypeEnumProto.TIMED_BOOSTER_OPEN:
                     return new RewardedAdTimedBoosterContentModel(manager, msg);
                 case RewardedAdTypeEnumProto.TIMED_BOOSTER_SPEED_UP:
                     return new RewardedAdTimedBoosterSpeedUpContentModel(manager, msg);

@@ -236,7 +236,7 @@ namespace Assets.Code.Model.Duels
 			Player.update += SignalUpdate;
 			Opponent.update += SignalUpdate;
 
-			ScReward = reward != null ? reward.SC : 0;
+			ScReward = reward != null ? (uint)reward.SC : 0;
 			DuelReward = duelReward;
 			if (duelReward != null && duelReward.TimedBooster != null)
 			{

@@ -1,5 +1,4 @@
 using Assets.Code.Enums;
-using Assets.Code.Managers.Results;
 
 namespace Assets.Code.Model.Messages
 {

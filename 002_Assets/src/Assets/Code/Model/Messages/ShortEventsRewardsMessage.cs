@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Code.Enums;
-using Assets.Code.Managers.Results;
 using Assets.Code.Model.Proto;
 
 namespace Assets.Code.Model.Messages

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Assets.Code.Enums;
-using Assets.Code.Managers.Results;
 using Assets.Code.Model.Quest;
 
 namespace Assets.Code.Model.Messages
@@ -11,7 +10,7 @@ namespace Assets.Code.Model.Messages
         public TutorQuestMessage(TutorQuestModel model, ICollection<string> texts)
         {
             this.Model = model;
-            this.Type = model.IsCompleted ? AsynchronousMessageType.TUTOR_QUEST_COMPLETED : AsynchronousMessageType.TUTOR_QUEST_INTRODUCTION;
+            this.Type = model.IsCompleted ? AsynchronousMessageType.COMPLETED_QUEST_TUTOR : AsynchronousMessageType.STARTED_QUEST_TUTOR;
             Texts = texts;
         }
 

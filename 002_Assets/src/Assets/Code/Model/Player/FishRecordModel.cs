@@ -1,6 +1,6 @@
 using Assets.Code.Enums;
 using Assets.Code.Model.Item;
-using Assets.Code.Model.Proto; using MiscUtil.Conversion; using ProtoBuf; using System.Collections.Generic;
+using Assets.Code.Model.Proto; using ProtoBuf; using System.Collections.Generic;
 using Assets.Code.Model.Content.Fish;
 
 namespace Assets.Code.Model.Player

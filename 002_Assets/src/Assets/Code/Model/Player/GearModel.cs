@@ -5,7 +5,6 @@ using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Equipement;
 using Assets.Code.Model.Item;
 using ProtoBuf;
-using ProtoBuf.Extensions;
 using Assets.Code.Model.Messages;
 
 namespace Assets.Code.Model.Player

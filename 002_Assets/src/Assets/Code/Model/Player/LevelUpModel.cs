@@ -1,7 +1,7 @@
 using Assets.Code.Enums;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Content;
-using Assets.Code.Model.Proto; using MiscUtil.Conversion; using ProtoBuf; using System.Collections.Generic;
+using Assets.Code.Model.Proto; using ProtoBuf; using System.Collections.Generic;
 using Assets.Code.Model.Content.Fish;
 
 namespace Assets.Code.Model.Player

@@ -1,7 +1,6 @@
 using System;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
-using ProtoBuf.Extensions;
 
 namespace Assets.Code.Model.Player
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Assets.Code.Enums;
+using ResourceType = Assets.Code.Enums.ResourceType;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
 

@@ -3,6 +3,7 @@ using System.Linq;
 using Assets.Code.Model.Content.ShortEvents;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
+using Lockit = Assets.Code.Utils.Lockit;
 
 namespace Assets.Code.Model.Player
 {

@@ -1,6 +1,7 @@
 namespace Assets.Code.Model.Player
 {
     using Assets.Code.Enums;
+    using ResourceType = Assets.Code.Enums.ResourceType;
     using Assets.Code.Model.Content;
     using Assets.Code.Model.Content.Item.Booster;
     using Assets.Code.Model.Content.Price;

@@ -3,7 +3,6 @@ using Assets.Code.Utils;
 using Assets.Code.Model.Content.Quest;
 using Assets.Code.Model.Proto;
 using Assets.Code.Enums;
-using GameDataEditor;
 using UnityEngine;
 using Assets.Code.Model.Content.Reward;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
-using Assets.Code.Config;
 using Assets.Code.Model.Content.Quest;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Content.Item.Lure;
@@ -47,7 +46,7 @@ namespace Assets.Code.Model.Quest
 			get;
 		}
 
-		public void Update(Quest questProto)
+		public void Update(Proto.Quest questProto)
 		{
 			CurrentValue = Math.Min((float) questProto.progress, TargetValue);
             forceFinished = questProto.finished;

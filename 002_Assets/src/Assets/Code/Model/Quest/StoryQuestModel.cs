@@ -3,8 +3,6 @@ using Assets.Code.Utils;
 using Assets.Code.Model.Item;
 using Assets.Code.Model.Reward;
 using Assets.Code.Model.Content;
-using GameDataEditor;
-using Assets.Code.Config;
 using Assets.Code.Model.Content.Quest;
 using Assets.Code.Model.Content.Tutor;
 using Assets.Code.Model.Content.Item.Lure;

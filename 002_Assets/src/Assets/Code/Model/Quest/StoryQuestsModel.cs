@@ -5,13 +5,10 @@ using Assets.Code.Utils;
 using Assets.Code.Model.Item;
 using Assets.Code.Model.Reward;
 using Assets.Code.Model.Content;
-using GameDataEditor;
-using Assets.Code.Config;
 using Assets.Code.Model.Content.Quest;
 using Assets.Code.Model.Content.Tutor;
 using Assets.Code.Model.Content.Item.Lure;
 using Assets.Code.Model.Content.Reward;
-using Assets.Code.Exceptions;
 
 namespace Assets.Code.Model.Quest
 {

@@ -1,8 +1,6 @@
-using GameDataEditor;
 using System.Collections.Generic;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
-using Assets.Code.Config;
 using Assets.Code.Model.Content.Quest;
 using Assets.Code.Model.Content.Tutor;
 

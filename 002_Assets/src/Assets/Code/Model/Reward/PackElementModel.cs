@@ -2,7 +2,6 @@ using Assets.Code.Enums;
 using Assets.Code.Model.Content.Item;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Item;
-using GameDataEditor;
 using System;
 
 namespace Assets.Code.Model.Reward

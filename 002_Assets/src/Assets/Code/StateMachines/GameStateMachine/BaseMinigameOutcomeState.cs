@@ -29,8 +29,6 @@ using Assets.Code.View.Elements.Chest;
 using Assets.Code.Model;
 using Assets.Code.Utils.SocialSharing;
 using Dallato;
-using GameBalance.Content;
-using GameBalance.Model.Fightpass;
 using System;
 using Assets.Code.Model.Content.Event.Weather;
 using Assets.Code.Model.Rewards.Common;

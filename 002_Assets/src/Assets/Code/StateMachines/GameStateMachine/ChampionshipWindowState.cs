@@ -4,7 +4,6 @@ using Assets.Code.Model.Championship;
 using Assets.Code.Model.Content.Championship;
 using Assets.Code.Utils;
 using Assets.Code.View.Windows;
-using Pelnevo.Helpers;
 using UnityEngine;
 
 namespace Assets.Code.StateMachines.GameStateMachine

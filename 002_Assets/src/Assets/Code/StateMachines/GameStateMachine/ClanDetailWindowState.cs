@@ -2,7 +2,6 @@ using Assets.Code.Enums;
 using Assets.Code.Managers;
 using Assets.Code.Model;
 using Assets.Code.View.Windows;
-using strange.extensions.signal.impl;
 using UnityEngine;
 
 namespace Assets.Code.StateMachines.GameStateMachine

@@ -19,12 +19,9 @@ using Assets.Code.Model.Rewards.Additional;
 using Assets.Code.Utils;
 using Assets.Code.Utils.Localization;
 using Assets.Code.View.Elements.Chest;
-using GameBalance.Content;
-using GameBalance.Model.Fightpass;
 using Dallato;
 using Dallato.Shop.Wallet;
 using UnityEngine.Purchasing;
-using UnityEngine.UI;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

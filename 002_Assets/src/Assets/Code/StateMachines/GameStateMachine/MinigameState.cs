@@ -16,7 +16,6 @@ using Assets.Code.Model.Tutorial;
 using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using Assets.Code.View.Windows;
-using GameBalance.Model.Fightpass;
 using UnityEngine;
 
 namespace Assets.Code.StateMachines.GameStateMachine

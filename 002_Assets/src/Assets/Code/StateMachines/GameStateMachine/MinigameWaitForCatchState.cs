@@ -31,7 +31,6 @@ using Assets.Code.Utils.Promise;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Duels;
 using Assets.Code.Utils.Localization;
-using GameBalance.Content;
 using Dallato.Popup.Elements.Dialog;
 using Assets.Code.View.Elements.Location.NetPositionWindow;
 using Assets.Code.View.Windows.Social;

@@ -18,7 +18,6 @@ using Assets.Code.Model.Player;
 using Assets.Code.Model.Content;
 using Assets.Code.Enums;
 using Assets.Code.Model.Content.Achievement;
-using Zenject;
 
 namespace Assets.Code.StateMachines.MinigameStateMachine
 {

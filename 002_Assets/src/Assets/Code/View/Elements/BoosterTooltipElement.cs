@@ -3,10 +3,8 @@ namespace Assets.Code.View.Elements
     using System.Collections.Generic;
     using Assets.Code.Gui.StateSwitches;
     using Assets.Code.Gui.TemplatedInjectors;
-    using Assets.Code.Model.Asset;
     using Assets.Code.Model.Content.Item.Booster;
     using Assets.Code.Model.Player;
-    using Assets.Code.Net.Protocol.Response;
     using Assets.Code.Utils;
     using Dallato;
     using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using Assets.Code.Gui;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Model.Content;
-using Assets.Code.Utility;
 using Dallato;
 using UnityEngine;
 
@@ -17,7 +16,7 @@ namespace Assets.Code.View.Elements
         [SerializeField]
         private Button button;
         [SerializeField]
-        private StateSwitches.ToggleStateSwitch choosenStateSwitch;
+        private Gui.StateSwitches.ToggleStateSwitch choosenStateSwitch;
 
         public event Action<CountryContentModel> clicked;
         private CountryContentModel selected;

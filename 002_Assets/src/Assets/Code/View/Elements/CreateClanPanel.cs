@@ -5,9 +5,7 @@ using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Setting;
-using Assets.Code.Model.Prices;
 using Assets.Code.StateMachines;
-using Assets.Code.Utility;
 using Dallato;
 using UnityEngine;
 

@@ -4,7 +4,6 @@ using Assets.Code.Gui;
 using Assets.Code.Model;
 using Dallato;
 using UnityEngine;
-using UnityEngine.Events;
 namespace Assets.Code.View.Elements
 {
     public class FreeBoosterCardSlotElement : MonoBehaviour, ISetupable<AssetBundleEntryModel>

@@ -5,8 +5,6 @@ namespace Assets.Code.View.Elements
     using Assets.Code.Gui;
     using Assets.Code.Gui.StateSwitches;
     using Assets.Code.Gui.TemplatedInjectors;
-    using Assets.Code.Gui.Tweens.Fsm;
-    using Assets.Code.Model.Campaign;
     using Assets.Code.Model.Player;
     using Assets.Code.Utils;
     using Assets.Code.Utils.SerializableDictionaries;

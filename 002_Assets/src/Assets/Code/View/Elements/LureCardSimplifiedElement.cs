@@ -4,7 +4,6 @@ namespace Assets.Code.View.Elements
     using Assets.Code.Model.Player;
     using Assets.Code.Utils;
     using Dallato;
-    using Tween;
     using System;
     using UnityEngine;
     using Assets.Code.Gui.TemplatedInjectors;

@@ -1,7 +1,6 @@
 namespace Assets.Code.View.Elements
 {
     using Assets.Code.Gui.AssetBundleObjects;
-    using Assets.Code.Gui.Fetchers;
     using Assets.Code.Model.Player;
     using Assets.Code.Utils;
     using Dallato;

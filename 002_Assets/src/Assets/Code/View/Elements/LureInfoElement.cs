@@ -3,7 +3,6 @@ namespace Assets.Code.View.Elements
     using Assets.Code.Enums;
     using Assets.Code.Gui.AssetBundleObjects;
     using Assets.Code.Model.Player;
-    using Assets.Code.Model.Tournament;
     using Assets.Code.Utils;
     using Dallato;
     using UnityEngine;

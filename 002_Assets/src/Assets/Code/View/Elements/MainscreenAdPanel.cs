@@ -1,21 +1,12 @@
 using System;
 using System.Linq;
-using Assets.Code.Controllers.Helpers;
 using Assets.Code.Enums;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Gui.Tweens;
-using Assets.Code.Model.Configuration;
 using Assets.Code.Model.Content.Reward;
-using Assets.Code.Services.Asset;
-using Assets.Code.Services.Asset.Contracts;
-using Assets.Code.Services.Gui;
-using Assets.Code.Services.Gui.Contracts;
-using Assets.Code.Services.Settings;
-using Assets.Code.Services.Settings.Contracts;
 using Assets.Code.Utils;
 using Assets.Code.Utils.SerializableDictionaries;
 using Dallato;
-using Dallato.Button;
 using UnityEngine;
 
 namespace Assets.Code.View.Elements

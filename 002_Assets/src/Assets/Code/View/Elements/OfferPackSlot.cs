@@ -6,7 +6,6 @@ using Assets.Code.Model;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Item;
 using Assets.Code.Model.Content.Price;
-using Assets.Code.View.TimerUpdaters;
 using Dallato;
 using Dallato.Input.Events;
 using UnityEngine;
@@ -269,7 +268,7 @@ namespace Assets.Code.View.Elements
             itemsLeftLabel.Text = purchaseLeft.ToString();
         }
 
-        private void SetupPackElements(Reward.PackContentModel pack)
+        private void SetupPackElements(Model.Content.Reward.PackContentModel pack)
         {
             for (int i = 0; i < pack.UnsortedPackElementModels.Count; i++)
             {

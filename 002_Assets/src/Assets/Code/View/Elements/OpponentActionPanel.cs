@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Assets.Code.Contest.OppponentStates;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Duels;
 using Assets.Code.Model.Equipement;
-using Assets.Code.Model.Equipement.Item;
-using Assets.Code.Model.Fish;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
-using Assets.Code.Utils.Timers;
 using UnityEngine;
 
 namespace Assets.Code.View.Elements

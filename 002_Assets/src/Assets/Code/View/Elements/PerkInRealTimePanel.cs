@@ -1,4 +1,3 @@
-using Assets.Code.Contest.OppponentStates;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model.Content;

@@ -5,7 +5,6 @@ using Assets.Code.Model.Player;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Utils;
-using Assets.Code.Utils.Extensions;
 using Dallato;
 using Dallato.Input.Events;
 using UnityEngine;

@@ -1,25 +1,19 @@
 using System;
 using System.Linq;
 using Assets.Code.Controllers;
-using Assets.Code.Controllers.Actions;
-using Assets.Code.Controllers.Actions.Items;
+using Assets.Code.Gui;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model;
 using Assets.Code.Model.Content.Price;
 using Assets.Code.Enums;
 using Assets.Code.Gui.AssetBundleObjects;
-using Assets.Code.Controllers.GUI;
 using Assets.Code.Utils;
 using Assets.Code.Model.Player;
 using UnityEngine;
-using Assets.Code.Controllers.Tutorial;
-using Assets.Code.Libs;
+using Dallato;
 using Dallato.Input.Events;
-using Assets.Code.Protocol.MessageContent;
-using Assets.Code.Controllers.PublicLib;
 using Assets.Code.Controllers.Animators;
-using Gear = Assets.Code.Model.Gear;
 
 namespace Assets.Code.View.Elements
 {

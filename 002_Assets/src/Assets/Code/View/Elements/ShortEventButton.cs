@@ -1,7 +1,4 @@
 using UnityEngine;
-using Dallato.Api;
-using Assets.Code.PackageLoadScreens.Client;
-using Assets.Code.BaseApi;
 using Assets.Code.Gui;
  
 namespace Assets.Code.View.Elements

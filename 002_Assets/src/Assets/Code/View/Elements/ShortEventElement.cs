@@ -1,9 +1,6 @@
 using System;
-using Dallato.Input.Handlers;
 using Dallato.Input;
 using Dallato.Input.Events;
-using Assets.Code.Api;
-using Dallato.Api;
 using UnityEngine;
 using Assets.Code.Utils;
 using Assets.Code.Model.Player;

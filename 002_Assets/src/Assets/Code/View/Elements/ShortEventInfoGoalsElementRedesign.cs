@@ -1,10 +1,7 @@
 using Assets.Code.Gui;
-using Assets.Code.Gui.StateMachines;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model.Player;
-using Assets.Code.PackageLoadScreens.Client;
 using Assets.Code.Utils;
-using Dallato.Api;
 using System;
 using System.Linq;
 using UnityEngine;

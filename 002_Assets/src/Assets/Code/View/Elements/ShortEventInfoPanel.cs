@@ -1,4 +1,5 @@
 using Assets.Code.Gui;
+using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model.Player;
 using Assets.Code.View.TabbedPanels;
 using System;

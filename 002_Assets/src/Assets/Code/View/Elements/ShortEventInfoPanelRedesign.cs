@@ -1,7 +1,6 @@
 using Assets.Code.Gui;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Model.Player;
-using Assets.Code.PackageLoadScreens.Client;
 using Assets.Code.View.TabbedPanels;
 using Dallato;
 using System;

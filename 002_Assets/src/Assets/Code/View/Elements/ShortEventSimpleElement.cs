@@ -3,7 +3,6 @@ using Assets.Code.Gui;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model.Player;
-using Common;
 using Dallato;
 using UnityEngine;
 

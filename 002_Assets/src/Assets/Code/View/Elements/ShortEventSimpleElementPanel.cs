@@ -4,7 +4,6 @@ using Assets.Code.Gui;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Player;
-using Common;
 using Dallato.Input;
 using Dallato;
 using UnityEngine;

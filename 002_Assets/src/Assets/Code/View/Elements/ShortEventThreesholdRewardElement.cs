@@ -5,7 +5,6 @@ using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model.Item;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
-using Common;
 using Dallato;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using System;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Equipement;
-using Common;
 using Dallato;
 using Dallato.Input.Events;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using Assets.Code.Gui;
 using Dallato.Input;
 using Dallato.Input.Events;
-using Common;
 using Dallato;
 using UnityEngine;
 

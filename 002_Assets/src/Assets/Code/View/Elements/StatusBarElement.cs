@@ -10,7 +10,6 @@ using Assets.Code.Model.Player;
 using Assets.Code.Model.Quest;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements.StatusBar;
-using Common;
 using Dallato;
 using UnityEngine;
 

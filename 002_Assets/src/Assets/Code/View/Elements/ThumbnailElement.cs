@@ -1,6 +1,5 @@
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
-using Common;
 using Dallato;
 using UnityEngine;
 using Assets.Code.Gui.AssetBundleObjects;

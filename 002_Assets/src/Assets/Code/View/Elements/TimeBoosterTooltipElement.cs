@@ -3,8 +3,6 @@ using UnityEngine;
 using Dallato.Options;
 using Assets.Code.Model;
 using Assets.Code.Model.Content;
-using Assets.Code.Model.BoosterTemplates;
-using Assets.Code.Model.Location;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
 using Assets.Code.Enums;

@@ -6,8 +6,6 @@ using Dallato.Options;
 using Assets.Code.Enums;
 using Assets.Code.Model;
 using Assets.Code.Model.Player;
-using Assets.Code.Model.Location;
-using Assets.Code.Model.BoosterTemplates;
 using Assets.Code.Gui;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Utils;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using TweenDelegates;
 
 namespace Assets.Code.View.Elements
 {

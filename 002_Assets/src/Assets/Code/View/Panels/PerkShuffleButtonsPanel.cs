@@ -8,7 +8,7 @@ using Assets.Code.Model.Player;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Buffs;
-using Assets.Code.View.Elements.Perk.PerkShufflePanel;
+using static Assets.Code.View.Elements.Perk.PerkShufflePanel;
 using Dallato;
 using UnityEngine;
 

@@ -2,6 +2,7 @@ using System;
 using System.Text.RegularExpressions;
 using Assets.Code.Gui;
 using Assets.Code.Gui.StateSwitches;
+using Assets.Code.Utils.StateSwitches;
 using Assets.Code.Model.Tutorial;
 
 namespace Assets.Code.View.Tutorial

@@ -11,7 +11,7 @@ namespace Assets.Code.View.Windows {
     using Assets.Code.Model.Proto;
     using Assets.Code.Model.Player;
     using Assets.Code.Gui.TemplatedInjectors;
-using Assets.Code.Utils.UI;
+    using GameObject = UnityEngine.GameObject;
 
     public class ChallengeWindow : Window, ISetupable<ChallengeRankingModel, ChallengeStatusModel, ChallengeContentModel> {
         [SerializeField]

@@ -4,7 +4,6 @@ using Assets.Code.Utils;
 using Assets.Code.View.Elements;
 using Dallato;
 using Dallato.Input.Events;
-using Dallato.UiMask.Genies.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

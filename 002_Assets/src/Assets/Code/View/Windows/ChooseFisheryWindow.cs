@@ -1,3 +1,4 @@
+using Assets.Code.Gui;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Player;
 using Dallato;

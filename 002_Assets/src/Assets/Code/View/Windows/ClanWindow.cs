@@ -233,7 +233,7 @@ namespace Assets.Code.View.Windows
             highlightTabSelection(tab);
         }
 
-        public void ShowDonationReward(long requestId, ClaimableRewards.ClaimableRewardModel reward)
+        public void ShowDonationReward(long requestId, Assets.Code.Model.ClaimableRewards.ClaimableRewardModel reward)
         {
             this.wallPanel.ShowDonationReward(requestId, reward);
         }

@@ -5,7 +5,6 @@ using Assets.Code.Model;
 using Assets.Code.Model.Championship;
 using Assets.Code.Model.Content.Championship;
 using Assets.Code.Model.Player;
-using Assets.Code.Utils.ObjectPool;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Championship;
 using Dallato;

@@ -3,7 +3,6 @@ namespace Assets.Code.View.Windows
     using System;
     using System.Collections.Generic;
 
-    using Assets.Code.Components.RewardPanel;
     using Assets.Code.Gui;
     using Assets.Code.Model;
     using Assets.Code.Model.ClaimableRewards;

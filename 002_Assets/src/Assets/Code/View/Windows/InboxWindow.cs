@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using Dallato;
 using Assets.Code.Model;
-using Assets.Code.Model.Timer;
 using Assets.Code.Utils;
 using Assets.Code.Gui;
 using Assets.Code.Model.Content.Reward;
-using Assets.Code.View.Components.Reward;
 using Assets.Code.Model.Content;
 using Assets.Code.View.Elements;
 

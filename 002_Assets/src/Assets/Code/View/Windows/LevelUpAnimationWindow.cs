@@ -6,9 +6,7 @@ using Assets.Code.Model.Player;
 using Dallato;
 using System;
 using UnityEngine;
-using Assets.Code.Model.List;
 using Assets.Code.Gui.TemplatedInjectors;
-using Assets.Code.Utils.List;
 using Assets.Code.Model.Content.Reward;
 
 namespace Assets.Code.View.Windows

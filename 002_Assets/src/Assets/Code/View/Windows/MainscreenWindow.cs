@@ -6,15 +6,11 @@ using UnityEngine;
 using Dallato;
 using System;
 
-using Assets.Code.Components.Tutorial;
-using Assets.Code.Conditions;
 using Assets.Code.Gui;
 using Assets.Code.Gui.StateSwitches;
-using Assets.Code.Macro;
 using Assets.Code.Model;
 using Assets.Code.Utils;
 using Assets.Code.Model.Content.Fish;
-using Assets.Code.View.Components;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Item;
 using Assets.Code.Components.StatusBar;
@@ -22,10 +18,8 @@ using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Content;
 using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.Model.Content.Reward;
-using Assets.Code.Utils.List;
 using Assets.Code.Gui.Tweens;
 using Assets.Code.View.Elements;
-using Assets.Code.Model.Content.Achievement;
 using Dallato.Input.Events;
 
 namespace Assets.Code.View.Windows

@@ -6,7 +6,6 @@ namespace Assets.Code.View.Windows
 
     using Assets.Code.Controllers.Animations;
     using Assets.Code.Enums;
-    using Assets.Code.Events;
     using Assets.Code.Gui;
     using Assets.Code.Model;
     using Assets.Code.Model.Content.Fish;

@@ -6,15 +6,12 @@ namespace Assets.Code.View.Windows
     using Assets.Code.Components.StatusBar;
     using Assets.Code.Controllers.Animations;
     using Assets.Code.Controllers.Animators;
-    using Assets.Code.Controllers.Leaderboards;
     using Assets.Code.Enums;
-    using Assets.Code.Events;
     using Assets.Code.Gui;
     using Assets.Code.Gui.StateSwitches;
     using Assets.Code.Gui.TemplatedInjectors;
     using Assets.Code.Model;
     using Assets.Code.Model.Content.Fish;
-    using Assets.Code.Model.Content.ResourceAction;
     using Assets.Code.Model.Content.Setting;
     using Assets.Code.Model.Minigame;
     using Assets.Code.Utils;

@@ -3,13 +3,10 @@ namespace Assets.Code.View.Windows
     using System;
     using System.Collections.Generic;
     using UnityEngine;
-    using Assets.Code.Components.Contests;
-    using Assets.Code.Controllers.Contest;
     using Assets.Code.Gui;
     using Assets.Code.Gui.StateSwitches;
     using Assets.Code.Gui.TemplatedInjectors;
     using Assets.Code.Model;
-    using Assets.Code.Model.Content.ResourceAction;
     using Assets.Code.Model.Duels;
     using Assets.Code.Model.Player;
     using Assets.Code.Utils;

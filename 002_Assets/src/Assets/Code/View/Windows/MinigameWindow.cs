@@ -1,16 +1,11 @@
 using Assets.Code.Enums;
-using Assets.Code.Event;
-using Assets.Code.Event.EventSystem;
-using Assets.Code.Event.EventSystem.EventType.Input;
 using Assets.Code.Gui;
-using Assets.Code.Gui.ScrollControllers;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Duels;
 using Assets.Code.Model.Content.Setting;
 using Assets.Code.Model.Duels;
-using Assets.Code.Model.Input;
 using Assets.Code.Utils;
 using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Elements;

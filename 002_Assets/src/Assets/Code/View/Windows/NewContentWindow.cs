@@ -3,8 +3,6 @@ using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Gui.WrappedPageScrolls;
 using Assets.Code.Model;
 using Assets.Code.Model.Content;
-using Assets.Code.Model.Content.Event;
-using Assets.Code.View.ContentCreator.Inventory;
 using Dallato;
 using System;
 using UnityEngine;

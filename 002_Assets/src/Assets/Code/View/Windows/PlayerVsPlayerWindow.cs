@@ -1,3 +1,4 @@
+using Assets.Code.Gui;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Model.Duels;
 using Assets.Code.Model.Player;

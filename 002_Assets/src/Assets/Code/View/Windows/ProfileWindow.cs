@@ -1,7 +1,7 @@
+using Assets.Code.Gui;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements.Profile;
-using Assets.Code.View.Elements.Profile.FishCollection;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

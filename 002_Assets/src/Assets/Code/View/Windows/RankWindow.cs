@@ -8,7 +8,6 @@ namespace Assets.Code.View.Windows {
 	using Utils;
 	using Model.Duels;
 	using Model;
-	using View.Elements.Ranking;
 	using Gui.TemplatedInjectors;
 	using System.Collections.Generic;
 	using Model.Ranking;

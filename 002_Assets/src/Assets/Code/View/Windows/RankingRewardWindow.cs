@@ -3,7 +3,6 @@ namespace Assets.Code.View.Windows {
     using Model.Content;
     using Dallato.Scrolls;
     using UnityEngine;
-    using UnityEngine.UI;
     using Gui;
     using Utils;
     using View.Elements;

@@ -6,7 +6,6 @@ namespace Assets.Code.View.Windows {
 	using System;
 	using UnityEngine;
 	using Utils;
-    using UnityEngine.UI;
     using Assets.Code.Gui.StateSwitches;
     using Assets.Code.Model.Content.Reward;
     using Assets.Code.Enums;

@@ -13,7 +13,6 @@ namespace Assets.Code.View.Windows {
     using System.Collections.Generic;
     using View.Elements;
     using Gui.TemplatedInjectors;
-    using UnityEngine.UI;
     using Gui.StateSwitches;
     using Model.Minigame;
     using Model.ClaimableRewards;

@@ -1,7 +1,5 @@
 using System;
 using Assets.Code.Gui;
-using Assets.Code.Gui.Notifications;
-using Assets.Code.Model.Notifications;
 using Assets.Code.Utils;
 using UnityEngine;
 

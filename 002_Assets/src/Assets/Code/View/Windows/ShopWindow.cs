@@ -7,7 +7,6 @@ using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model;
 using Assets.Code.Utils;
 using Assets.Code.View.Elements;
-using Assets.Code.View.Elements.Animations;
 using Dallato;
 using Dallato.Scrolls;
 using UnityEngine;

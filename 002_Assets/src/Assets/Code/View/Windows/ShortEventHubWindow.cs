@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Assets.Code.Controllers.Windows;
-using Assets.Code.Controllers.Windows.Switchers;
 using Assets.Code.Gui;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;

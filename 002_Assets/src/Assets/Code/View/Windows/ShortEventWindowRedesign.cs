@@ -8,7 +8,6 @@ using Assets.Code.Gui;
 using Dallato;
 using UnityEngine;
 using Assets.Code.Utils;
-using Player;
 using Assets.Code.Controllers.Animators;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Gui.StateSwitches;

@@ -1,8 +1,7 @@
 using System;
 
-using Assets.Code.Controllers.Windows;
 using Assets.Code.Gui;
-using Assets.Code.Gui.Switchers;
+using Assets.Code.Model;
 using Assets.Code.Model.Player;
 using Assets.Code.View.Buttons;
 using Assets.Code.View.Elements;

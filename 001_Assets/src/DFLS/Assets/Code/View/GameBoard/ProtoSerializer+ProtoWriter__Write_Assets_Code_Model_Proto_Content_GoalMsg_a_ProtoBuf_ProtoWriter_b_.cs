@@ -7,8 +7,6 @@
  * directions reject goal-type values outside the listed members by throwing.
  */
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace DFLS.Assets.Code.View.GameBoard
-{
     public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Assets.Code.Model.Proto.Content.GoalMsg obj, global::ProtoBuf.ProtoWriter writer)
@@ -27,7 +25,7 @@ namespace DFLS.Assets.Code.View.GameBoard
                 // The header for field 1 with varint wire type encodes as the single byte 0x08,
                 // because (1 << 3) | 0 = 8. It is written before the switch, so an unknown value
                 // throws after the header is already in the output.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // Each member is mapped to an explicit wire number rather than cast to int. For
                 // example, TierCatch is written as varint 16 and WinNConsecutiveOfGivenType as 19,
                 // whatever the enum's own numeric values are.
@@ -198,5 +196,4 @@ namespace DFLS.Assets.Code.View.GameBoard
             return obj;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

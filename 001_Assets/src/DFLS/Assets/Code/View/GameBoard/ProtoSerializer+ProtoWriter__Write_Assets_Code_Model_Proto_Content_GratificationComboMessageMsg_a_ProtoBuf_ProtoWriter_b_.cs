@@ -6,8 +6,6 @@
  * unknown fields round-trip through the object's extension data.
  */
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace DFLS.Assets.Code.View.GameBoard
-{
     public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Assets.Code.Model.Proto.Content.GratificationComboMessageMsg obj, global::ProtoBuf.ProtoWriter writer)
@@ -47,7 +45,7 @@ namespace DFLS.Assets.Code.View.GameBoard
             {
                 var
         val = obj.multiplier;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // Unknown fields kept from an earlier Read are appended last, after all known fields.
@@ -113,5 +111,4 @@ namespace DFLS.Assets.Code.View.GameBoard
             return obj;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

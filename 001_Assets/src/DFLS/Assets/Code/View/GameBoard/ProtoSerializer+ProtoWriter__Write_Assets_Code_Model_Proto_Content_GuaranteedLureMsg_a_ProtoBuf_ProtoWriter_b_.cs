@@ -5,8 +5,6 @@
  * Unrecognized fields are kept as extension data and appended on the next write.
  */
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace DFLS.Assets.Code.View.GameBoard
-{
     public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Assets.Code.Model.Proto.Content.GuaranteedLureMsg obj, global::ProtoBuf.ProtoWriter writer)
@@ -18,7 +16,7 @@ namespace DFLS.Assets.Code.View.GameBoard
             {
                 var
         val = obj.amount;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // The id is written as a length-prefixed UTF-8 string, tag byte (2 << 3) | 2 = 18, and
@@ -76,5 +74,4 @@ namespace DFLS.Assets.Code.View.GameBoard
             return obj;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -6,8 +6,6 @@
  * rarity value throws in either direction.
  */
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace DFLS.Assets.Code.View.GameBoard
-{
     public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Assets.Code.Model.Proto.Content.GuaranteedRankMsg obj, global::ProtoBuf.ProtoWriter writer)
@@ -38,14 +36,14 @@ namespace DFLS.Assets.Code.View.GameBoard
             {
                 var
         val = obj.amount;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.rankSpecified)
             {
                 var
         val = obj.rank;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // Rarity is mapped to explicit wire numbers: Common is 0 through Mythic at 4. None
                 // is written as 5, not 0.
                 switch (val)
@@ -174,5 +172,4 @@ namespace DFLS.Assets.Code.View.GameBoard
             return obj;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -6,8 +6,6 @@
  * fields stored on the object are appended last.
  */
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace DFLS.Assets.Code.View.GameBoard
-{
     public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     {
         private static void Write(global::Assets.Code.Model.Proto.Content.InAppPurchasePackMsg obj, global::ProtoBuf.ProtoWriter writer)
@@ -21,7 +19,7 @@ namespace DFLS.Assets.Code.View.GameBoard
             {
                 var
         val = obj.bestOffer;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
             // String fields such as frameColor, id, reward and translationId are skipped when
@@ -77,14 +75,14 @@ namespace DFLS.Assets.Code.View.GameBoard
             {
                 var
         val = obj.mostPopular;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
             if (obj.orderSpecified)
             {
                 var
         val = obj.order;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.rewardSpecified)
@@ -113,7 +111,7 @@ namespace DFLS.Assets.Code.View.GameBoard
             {
                 var
         val = obj.store;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 switch (val)
                 {
                     // Stores map to explicit wire numbers 0 to 3, and Undefined is written as 4
@@ -154,7 +152,7 @@ namespace DFLS.Assets.Code.View.GameBoard
             {
                 var
         val = obj.type;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
                 switch (val)
                 {
                     case global::Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.Normal:
@@ -179,5 +177,4 @@ namespace DFLS.Assets.Code.View.GameBoard
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

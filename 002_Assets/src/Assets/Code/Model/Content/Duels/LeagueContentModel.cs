@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Assets.Code.Enums;
-using Assets.Code.GameApi;
 using Assets.Code.Model.Content.Item;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Proto.Content;

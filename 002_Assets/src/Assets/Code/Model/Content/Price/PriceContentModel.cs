@@ -5,7 +5,7 @@ using Assets.Code.Model.Content.Item;
 using Assets.Code.Model.Proto;
 using Assets.Code.Model.Proto.Content;
 using Assets.Code.Utils;
-using Logger = Assets.Code.Utils.Logger;
+using ResourceType = Assets.Code.Enums.ResourceType;
 
 namespace Assets.Code.Model.Content.Price
 {

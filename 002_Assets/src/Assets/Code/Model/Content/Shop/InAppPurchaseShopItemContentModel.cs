@@ -1,5 +1,6 @@
 using Assets.Code.Enums;
 using Assets.Code.Managers.InAppPurchase.Enums;
+using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Proto.Content;
 using System;
@@ -16,6 +17,11 @@ namespace Assets.Code.Model.Content.Shop
             this.IsCurrency = inAppPurchasePackMsg.type == PurchasePackTypeEnumProto.CURRENCY || inAppPurchasePackMsg.type == PurchasePackTypeEnumProto.AD_REMOVAL;
             this.Store = (Store)Enum.Parse(typeof(Store), inAppPurchasePackMsg.store.ToString());
             this.SetOrder(inAppPurchasePackMsg.order);
+        }
+
+        public override PriceContentModel GetPrice(string fisheryId)
+        {
+            return null;
         }
 
         public Store Store { get; private set; }

@@ -3,9 +3,9 @@ using UnityEngine;
 namespace Assets.Code.Utils.StateSwitches.Parameter
 {
     [System.Serializable]
-    public class SpriteParameter : NonLerpableParameter<Dallato.SpriteQuadContent, Sprite>
+    public class SpriteParameter : NonLerpableParameter<global::Dallato.SpriteQuadContent, Sprite>
     {
-        public SpriteParameter(Dallato.SpriteQuadContent target, Sprite param)
+        public SpriteParameter(global::Dallato.SpriteQuadContent target, Sprite param)
             : base(target, param)
         {
         }

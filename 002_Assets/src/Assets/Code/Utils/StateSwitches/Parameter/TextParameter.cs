@@ -3,9 +3,9 @@ using UnityEngine;
 namespace Assets.Code.Utils.StateSwitches.Parameter
 {
     [System.Serializable]
-    public class TextParameter : NonLerpableParameter<Dallato.TextContent, string>
+    public class TextParameter : NonLerpableParameter<global::Dallato.TextContent, string>
     {
-        public TextParameter(Dallato.TextContent target, string param)
+        public TextParameter(global::Dallato.TextContent target, string param)
             : base(target, param)
         {
         }

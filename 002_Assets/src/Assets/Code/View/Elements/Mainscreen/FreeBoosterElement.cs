@@ -1,8 +1,6 @@
-using Assets.Code.Coordinator;
 using Assets.Code.Model.Player;
 using Dallato;
 using Assets.Code.Gui.StateSwitches;
-using Assets.Code.View.EventHandlers;
 using System;
 using UnityEngine;
 

@@ -1,9 +1,6 @@
 using Assets.Code.Controllers;
-using Assets.Code.Controllers.Helpers;
 using Assets.Code.Enums;
 using Assets.Code.Model.Minigame;
-using Assets.Code.Services.Gui;
-using Assets.Code.Services.Gui.Contracts;
 using Dallato;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System;
-using Assets.Code.Contest.OppponentStates;
 using Assets.Code.Gui;
 using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Gui.TemplatedInjectors;
@@ -7,8 +6,6 @@ using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Item;
 using Assets.Code.Model.Content.Item.Gear;
 using Assets.Code.Model.Equipement;
-using Assets.Code.Model.Equipement.Item;
-using Assets.Code.Model.Fish;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
 using Dallato;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.Code.Gui;
 using Assets.Code.Model.Quest;
-using Assets.Code.View.Misc;
 using Assets.Code.View.TabbedPanels;
 using Dallato;
 using UnityEngine;

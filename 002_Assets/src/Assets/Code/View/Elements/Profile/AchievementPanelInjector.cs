@@ -4,7 +4,6 @@ namespace Assets.Code.View.Elements.Profile
 {
     using System.Collections.Generic;
     using Assets.Code.Model.Quest;
-    using Assets.Code.View.Misc;
 
     public class AchievementPanelInjector : TabbedWindowPanelInjector<AchievementPanel, IEnumerable<AchievementModel>>
     {

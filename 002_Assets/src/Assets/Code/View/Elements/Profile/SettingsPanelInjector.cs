@@ -1,4 +1,3 @@
-using Assets.Code.Injectors.FacebookConnector;
 using Assets.Code.View.TabbedPanels;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using System;
 using Assets.Code.Gui;
 using Assets.Code.Model.Player;
-using Common;
 using Dallato;
 using UnityEngine;
 

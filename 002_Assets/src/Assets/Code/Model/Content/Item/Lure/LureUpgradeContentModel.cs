@@ -4,7 +4,6 @@ using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Content.Setting;
 using Assets.Code.Model.Proto.Content;
 using UnityEngine;
-using Logger = Assets.Code.Utils.Logger;
 
 namespace Assets.Code.Model.Content.Item.Lure
 {

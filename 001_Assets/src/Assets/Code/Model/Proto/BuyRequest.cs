@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class BuyRequest : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "packId", DataFormat = DataFormat.Default)]
+        public string packId { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "priceId", DataFormat = DataFormat.Default)]
+        public string priceId { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class ChallengeStatusReply : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "state", DataFormat = DataFormat.TwosComplement)]
+        public Assets.Code.Model.Proto.ChallengeStatusReply.State state { get; set; } = Assets.Code.Model.Proto.ChallengeStatusReply.State.NO_CHALLENGE_CREATED;
+
+        [ProtoMember(2, IsRequired = false, Name = "challengeId", DataFormat = DataFormat.Default)]
+        public string challengeId { get; set; }
+
+        [ProtoIgnore]
+        public bool challengeIdSpecified { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "timeToEnd", DataFormat = DataFormat.TwosComplement)]
+        public int timeToEnd { get; set; }
+
+        [ProtoIgnore]
+        public bool timeToEndSpecified { get; set; }
+
+        [ProtoMember(4, IsRequired = false, Name = "place", DataFormat = DataFormat.TwosComplement)]
+        public int place { get; set; }
+
+        [ProtoIgnore]
+        public bool placeSpecified { get; set; }
+
+        public enum State {
+            NO_CHALLENGE_CREATED = 1,
+            WAIT_FOR_OPPONENT = 2,
+            COMPETITION = 3
+        }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

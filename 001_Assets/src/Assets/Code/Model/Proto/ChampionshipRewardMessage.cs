@@ -1,0 +1,24 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class ChampionshipRewardMessage : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "place", DataFormat = DataFormat.TwosComplement)]
+        public int place { get; set; }
+
+        [ProtoIgnore]
+        public bool placeSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "reward", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.ClaimableReward reward { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "championshipId", DataFormat = DataFormat.Default)]
+        public string championshipId { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class ClaimFishCollectionRequest : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "fishCollectionId", DataFormat = DataFormat.Default)]
+        public string fishCollectionId { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "fisheryId", DataFormat = DataFormat.Default)]
+        public string fisheryId { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

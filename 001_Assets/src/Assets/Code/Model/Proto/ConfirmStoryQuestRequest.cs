@@ -1,0 +1,12 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class ConfirmStoryQuestRequest : IExtensible {
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto.Content {
+    [Serializable]
+    [ProtoContract]
+    public class ConditionMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "conditionType", DataFormat = DataFormat.TwosComplement)]
+        public Assets.Code.Model.Proto.Content.QuestConditionTypeEnumProto conditionType { get; set; } = Assets.Code.Model.Proto.Content.QuestConditionTypeEnumProto.TreatAsInDescription;
+
+        [ProtoIgnore]
+        public bool conditionTypeSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "value", DataFormat = DataFormat.Default)]
+        public string value { get; set; }
+
+        [ProtoIgnore]
+        public bool valueSpecified { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto.Content {
+    [Serializable]
+    [ProtoContract]
+    public class FacebookProductMsg : IExtensible {
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

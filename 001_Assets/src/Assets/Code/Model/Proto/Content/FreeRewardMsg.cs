@@ -1,0 +1,36 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto.Content {
+    [Serializable]
+    [ProtoContract]
+    public class FreeRewardMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "maxAmount", DataFormat = DataFormat.TwosComplement)]
+        public int maxAmount { get; set; }
+
+        [ProtoIgnore]
+        public bool maxAmountSpecified { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "reward", DataFormat = DataFormat.Default)]
+        public string reward { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool rewardSpecified { get; set; }
+
+        [ProtoMember(4, IsRequired = false, Name = "translationId", DataFormat = DataFormat.Default)]
+        public string translationId { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool translationIdSpecified { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

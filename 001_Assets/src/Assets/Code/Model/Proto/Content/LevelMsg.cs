@@ -1,0 +1,36 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto.Content {
+    [Serializable]
+    [ProtoContract]
+    public class LevelMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "expNeeded", DataFormat = DataFormat.TwosComplement)]
+        public int expNeeded { get; set; }
+
+        [ProtoIgnore]
+        public bool expNeededSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "order", DataFormat = DataFormat.TwosComplement)]
+        public int order { get; set; }
+
+        [ProtoIgnore]
+        public bool orderSpecified { get; set; }
+
+        [ProtoMember(4, IsRequired = false, Name = "rewardId", DataFormat = DataFormat.Default)]
+        public string rewardId { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool rewardIdSpecified { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

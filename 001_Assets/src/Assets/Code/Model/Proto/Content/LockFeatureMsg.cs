@@ -1,0 +1,27 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto.Content {
+    [Serializable]
+    [ProtoContract]
+    public class LockFeatureMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "hint", DataFormat = DataFormat.Default)]
+        public string hint { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool hintSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "unlockLevel", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.Content.PlayerLevelMsg unlockLevel { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,7 @@
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto.Content {
+    [ProtoContract]
+    public enum OfferPackTriggerEnumProto {
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto.Content {
+    [Serializable]
+    [ProtoContract]
+    public class StoryQuestsGroupMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "storyQuests", DataFormat = DataFormat.Default)]
+        public List<Assets.Code.Model.Proto.Content.StoryQuestMsg> storyQuests { get; set; } = new List<Assets.Code.Model.Proto.Content.StoryQuestMsg>();
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

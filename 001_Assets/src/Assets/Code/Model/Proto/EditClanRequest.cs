@@ -1,0 +1,42 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class EditClanRequest : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "badge", DataFormat = DataFormat.TwosComplement)]
+        public int badge { get; set; }
+
+        [ProtoIgnore]
+        public bool badgeSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "location", DataFormat = DataFormat.TwosComplement)]
+        public int location { get; set; }
+
+        [ProtoIgnore]
+        public bool locationSpecified { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "description", DataFormat = DataFormat.Default)]
+        public string description { get; set; }
+
+        [ProtoIgnore]
+        public bool descriptionSpecified { get; set; }
+
+        [ProtoMember(4, IsRequired = false, Name = "type", DataFormat = DataFormat.TwosComplement)]
+        public Assets.Code.Model.Proto.ClanType type { get; set; }
+
+        [ProtoIgnore]
+        public bool typeSpecified { get; set; }
+
+        [ProtoMember(5, IsRequired = false, Name = "requiredTrophiesAmount", DataFormat = DataFormat.TwosComplement)]
+        public int requiredTrophiesAmount { get; set; }
+
+        [ProtoIgnore]
+        public bool requiredTrophiesAmountSpecified { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

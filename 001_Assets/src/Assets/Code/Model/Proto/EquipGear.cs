@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class EquipGear : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; }
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

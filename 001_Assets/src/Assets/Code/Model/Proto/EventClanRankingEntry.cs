@@ -1,0 +1,21 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class EventClanRankingEntry : IExtensible {
+        [ProtoMember(1, IsRequired = true, Name = "place", DataFormat = DataFormat.TwosComplement)]
+        public int place { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "clanInfo", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.ClanInfo clanInfo { get; set; }
+
+        [ProtoMember(3, IsRequired = true, Name = "points", DataFormat = DataFormat.TwosComplement)]
+        public int points { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

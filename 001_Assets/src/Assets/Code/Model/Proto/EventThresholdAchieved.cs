@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class EventThresholdAchieved : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "eventId", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.EventInstanceId eventId { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "achievedThreshold", DataFormat = DataFormat.Default)]
+        public string achievedThreshold { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class FishInCollection : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "fishId", DataFormat = DataFormat.Default)]
+        public string fishId { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "fishSizeId", DataFormat = DataFormat.Default)]
+        public string fishSizeId { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class GivenRankingShortEventReward : IExtensible {
+        [ProtoMember(1, IsRequired = true, Name = "place", DataFormat = DataFormat.TwosComplement)]
+        public int place { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "reward", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.ClaimableReward reward { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class InAppPurchaseVerifyReceiptRequest : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "itemId", DataFormat = DataFormat.Default)]
+        public string itemId { get; set; }
+
+        [ProtoMember(2, IsRequired = true, Name = "store", DataFormat = DataFormat.TwosComplement)]
+        public Assets.Code.Model.Proto.Store store { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "transactionId", DataFormat = DataFormat.Default)]
+        public string transactionId { get; set; }
+
+        [ProtoMember(4, IsRequired = false, Name = "receipt", DataFormat = DataFormat.Default)]
+        public string receipt { get; set; }
+
+        [ProtoMember(5, IsRequired = false, Name = "currency", DataFormat = DataFormat.Default)]
+        public string currency { get; set; }
+
+        [ProtoIgnore]
+        public bool currencySpecified { get; set; }
+
+        [ProtoMember(6, IsRequired = false, Name = "countryCode", DataFormat = DataFormat.Default)]
+        public string countryCode { get; set; }
+
+        [ProtoIgnore]
+        public bool countryCodeSpecified { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

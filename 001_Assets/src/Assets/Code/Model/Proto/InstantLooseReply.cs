@@ -1,0 +1,15 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class InstantLooseReply : IExtensible {
+        [ProtoMember(1, IsRequired = true, Name = "result", DataFormat = DataFormat.Default)]
+        public bool result { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class MultiMessageReply : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "replies", DataFormat = DataFormat.Default)]
+        public List<Assets.Code.Model.Proto.SerializedMessage> replies { get; set; } = new List<Assets.Code.Model.Proto.SerializedMessage>();
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

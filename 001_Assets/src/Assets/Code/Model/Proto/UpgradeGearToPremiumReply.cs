@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace Assets.Code.Model.Proto {
+    [Serializable]
+    [ProtoContract]
+    public class UpgradeGearToPremiumReply : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "result", DataFormat = DataFormat.Default)]
+        public bool result { get; set; }
+
+        [ProtoIgnore]
+        public bool resultSpecified { get; set; }
+
+        private IExtension _extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);
+    }
+}

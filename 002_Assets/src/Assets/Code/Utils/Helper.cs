@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+namespace Assets.Code.Utils
+{
+    public static class Helper
+    {
+        public static void OpenURL(string url)
+        {
+            Application.OpenURL(url);
+        }
+
+        public static IEnumerable<T> GetAllEnumValues<T>()
+        {
+            return Enum.GetValues(typeof(T)).Cast<T>();
+        }
+
+        /// <summary>
+        /// Applies the function to the value, or gives the default where the value is null.
+        /// </summary>
+        public static TResult SafeCast<T, TResult>(T value, Func<T, TResult> function)
+        {
+            return value == null ? default(TResult) : function(value);
+        }
+    }
+}
