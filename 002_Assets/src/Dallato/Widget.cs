@@ -4,7 +4,8 @@ namespace Dallato
 {
 	/// <summary>
 	/// Rectangular box of a UI element: size, pivot and colour. Revalidate places the volume around the pivot,
-	/// derives the colour from the parent widget and lets the contents of the object update themselves.
+	/// derives the colour from the parent widget, fits the collider that gestures hit to the volume and lets the
+	/// contents of the object update themselves.
 	/// </summary>
 	[ExecuteInEditMode]
 	[AddComponentMenu("Dallato/Widget")]
@@ -97,6 +98,20 @@ namespace Dallato
 			UpdateVolume();
 			lastPivot = pivot;
 			isInitialized = true;
+
+			if (isColliderEnabled)
+			{
+				BoxCollider box = GetComponent<BoxCollider>();
+				if (box == null)
+				{
+					box = gameObject.AddComponent<BoxCollider>();
+				}
+				if (isColliderAutoResizeEnabled)
+				{
+					box.center = volume.Center;
+					box.size = volume.Size;
+				}
+			}
 
 			foreach (Content content in GetComponents<Content>())
 			{

@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -20,6 +21,7 @@ namespace UnityEngine
 			if (depth >= MaxDepth) return;
 			depth++;
 			try { FillFields(script, script, 0); }
+			catch (Exception e) { Debug.LogException(e); }
 			finally { depth--; }
 		}
 
@@ -75,7 +77,8 @@ namespace UnityEngine
 				if (type == typeof(GameObject)) return go;
 				return type == typeof(Transform) ? go.transform : go.AddComponent(type);
 			}
-			var asset = (Object)Activator.CreateInstance(type, true);
+			ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+			var asset = (Object)(ctor != null ? ctor.Invoke(null) : RuntimeHelpers.GetUninitializedObject(type));
 			asset.name = name;
 			return asset;
 		}

@@ -17,7 +17,7 @@ namespace Assets.Code.View.Elements
 
         public override void Setup(T model)
         {
-            if (mode == AnimatedUpdatableElementMode.NoAnimation || !isInitialized)
+            if (mode == AnimatedUpdatableElementMode.AutomaticUpdate || !isInitialized)
             {
                 isInitialized = true;
                 modelToAnimate = null;
@@ -43,7 +43,7 @@ namespace Assets.Code.View.Elements
             }
 
             this.mode = mode;
-            if (mode == AnimatedUpdatableElementMode.NoAnimation && modelToAnimate != null)
+            if (mode == AnimatedUpdatableElementMode.AutomaticUpdate && modelToAnimate != null)
             {
                 DoStopAnimation();
                 Setup(modelToAnimate);

@@ -66,7 +66,7 @@ namespace Assets.Code.View.Elements
         void UpdateUpgradeButton()
         {
             if (this.lure != null &&
-                this.lure.Item.UpgradeableStatus == LureModel.LureUpgradestatus.UPGRADEABLE)
+                this.lure.Item.UpgradeableStatus == Enums.UpgradeableStatus.UPGRADEABLE)
             {
                 upgradeButton.gameObject.SetActive(true);
                 upgradeButton.Component.Setup(this.lure.Item.NextUpgrade.UpgradePrice.DefaultPrice);

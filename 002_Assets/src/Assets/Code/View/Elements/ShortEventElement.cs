@@ -1,4 +1,5 @@
 using System;
+using Dallato;
 using Dallato.Input;
 using Dallato.Input.Events;
 using UnityEngine;

@@ -7,7 +7,7 @@ namespace Assets.Code.View.Tutorial
 	{
 		public static PositionMode GetPosition(PositionMode positionMode, GameObject go)
 		{
-			if (positionMode == PositionMode.DEFAULT)
+			if (positionMode == PositionMode.Auto)
 			{
 				return AutoChoosePosition(go);
 			}
@@ -25,13 +25,13 @@ namespace Assets.Code.View.Tutorial
 			screenPosition = new Vector3(screenPosition.x / (float)Screen.width, screenPosition.y / (float)Screen.height, screenPosition.z);
 			if (screenPosition.x < num)
 			{
-				return ((screenPosition.y < num) ? PositionMode.RIGHT_ABOVE : ((!(screenPosition.y > 1f - num)) ? PositionMode.RIGHT : PositionMode.RIGHT_BELOW));
+				return ((screenPosition.y < num) ? PositionMode.LeftBottom : ((!(screenPosition.y > 1f - num)) ? PositionMode.MiddleLeft : PositionMode.LeftTop));
 			}
 			if (screenPosition.x > 1f - num)
 			{
-				return ((screenPosition.y < num) ? PositionMode.LEFT_ABOVE : ((!(screenPosition.y > 1f - num)) ? PositionMode.LEFT : PositionMode.LEFT_BELOW));
+				return ((screenPosition.y < num) ? PositionMode.RightBottom : ((!(screenPosition.y > 1f - num)) ? PositionMode.MiddleRight : PositionMode.RightTop));
 			}
-			return (screenPosition.y < 0.5f) ? PositionMode.ABOVE : PositionMode.BELOW;
+			return (screenPosition.y < 0.5f) ? PositionMode.MiddleBottom : PositionMode.MiddleTop;
 		}
 	}
 }

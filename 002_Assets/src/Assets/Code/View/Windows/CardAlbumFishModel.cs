@@ -54,7 +54,7 @@ namespace Assets.Code.View.Windows
 		public void Setup(LureModel lureModel, bool visible)
 		{
 			this.fishVisible = visible;
-			this.fishModelAnimation.Setup((lureModel.Rarity != Rarity.basic) ? "normal" : "basic", lureModel, false);
+			this.fishModelAnimation.Setup((lureModel.Rarity != Enums.LureRarity.BASIC) ? "normal" : "basic", lureModel, false);
 		}
 		public void ShowFuse()
 		{

@@ -203,7 +203,7 @@ namespace Assets.Code.View.Windows
                 buffSlot.Component.buffUnequiped += OnBuffUnequiped;
             }
             fuseButton.clicked += OnFusionButtonClicked;
-            Util.GetGestureHandlers(howToPlayButton).tap.Add(new EventHandler<TapInfo>.EventHandlerDelegate(OnHowToPlayClicked));
+            Util.GetGestureHandlers(howToPlayButton).tap.Add(new global::Dallato.EventHandler<TapInfo>.EventHandlerDelegate(OnHowToPlayClicked));
         }
 
         protected override void OnDestroy()
@@ -374,7 +374,7 @@ namespace Assets.Code.View.Windows
         {
             // The button is ON only for UPGRADEABLE lures, priced at the next upgrade's default
             // price. Every other status switches it OFF without touching the price.
-            if (model.EquipedLure.UpgradeableStatus == LureUpgradeableStatus.UPGRADEABLE)
+            if (model.EquipedLure.UpgradeableStatus == Enums.UpgradeableStatus.UPGRADEABLE)
             {
                 fuseStateSwitch.Switch(ContestMainscreenFuseButtonStateSwitch.State.ON);
                 fuseButton.Setup(model.EquipedLure.NextUpgrade.UpgradePrice.DefaultPrice);

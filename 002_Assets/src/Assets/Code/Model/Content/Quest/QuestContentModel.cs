@@ -32,7 +32,7 @@ namespace Assets.Code.Model.Content.Quest
         {
             get
             {
-                return questConditions.Where(condition => (condition.Type == QuestConditionTypeEnumProto.FISH_TYPE_CATEGORY)).
+                return questConditions.Where(condition => (condition.Type == QuestConditionTypeEnumProto.FISH)).
                     Select(condition => (FishQuestConditionContentModel)condition).FirstOrDefault();
             }
         }
@@ -49,7 +49,7 @@ namespace Assets.Code.Model.Content.Quest
         {
             get
             {
-                return questConditions.Any(condition => condition.Type == QuestConditionTypeEnumProto.FISH_SIZE_CATEGORY);
+                return questConditions.Any(condition => condition.Type == QuestConditionTypeEnumProto.SIZE);
             }
         }
 
