@@ -63,15 +63,16 @@ namespace Game.Tests
         {
             var go = new GameObject("reel tension");
             var panel = go.AddComponent<MinigameReelTensionLinePanel>();
-            Get<Widget>(panel, "minPosition").transform.position = new Vector3(0, 0, 0);
-            Get<Widget>(panel, "maxPosition").transform.position = new Vector3(0, 8, 0);
+            var camera = Root.GetInstance().MainCamera;
+            Get<Widget>(panel, "minPosition").transform.position = camera.transform.position + new Vector3(0, 0, 10);
+            Get<Widget>(panel, "maxPosition").transform.position = camera.transform.position + new Vector3(0, 8, 10);
             var tensions = new List<float>();
             panel.RegisterOnChangeCallback(tensions.Add);
             panel.SetupMinigameState(MinigameStatus.WAIT_FOR_ACTION);
             EngineLoop.RunFrame(0.1f);
 
             var handlers = go.GetGestureHandlers();
-            var screenPoint = Root.GetInstance().MainCamera.WorldToScreenPoint(new Vector3(0, 2, 0));
+            var screenPoint = camera.WorldToScreenPoint(camera.transform.position + new Vector3(0, 2, 10));
             handlers.touchDown.Invoke(new TouchDownInfo().Init(handlers, screenPoint, 0));
             handlers.move.Invoke(new PanInfo().Init(handlers, screenPoint, 0, Vector2.zero));
             EngineLoop.RunFrame(0.1f);

@@ -4,7 +4,6 @@ namespace Assets.Code.Gui {
   using Assets.Code.View.Elements;
   using Assets.Code.Enums;
 
-  using ISetupable = global::Dallato.ISetupable<Assets.Code.Enums.GearSlotEnum>;
 
   public class EquipmentWeightBubbleElementInjector : TemplatedInjector<EquipmentWeightBubbleElement> {
   }

@@ -3,7 +3,6 @@ namespace Assets.Code.Gui.TemplatedInjectors {
 
   using Assets.Code.Model.Player;
 
-  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Player.HunterLevelModel>;
 
   internal class AnimatorInjector : TemplatedInjector<Animator> {
 

@@ -2,7 +2,6 @@ namespace Assets.Code.Gui.TemplatedInjectors {
   using Assets.Code.Model.Player;
   using Assets.Code.View.Elements;
 
-  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Player.HunterLevelModel>;
 
   /// <summary>
   /// Level star element injector.

@@ -2,7 +2,6 @@ namespace Assets.Code.Gui.TemplatedInjectors {
   using UnityEngine;
   using Assets.Code.View.Elements.Tutorials;
 
-  using ISetupable = global::Dallato.ISetupable<Assets.Code.Model.Championship.PromotionModel>;
 
   public class MinigameTutorialInfoElementInjector : TemplatedInjector<MinigameTutorialInfoElement> {
     #region Inspector

@@ -48,8 +48,8 @@ namespace Assets.Code.View.Elements
 			{
 				fishIcon.AssetBundleEntryModel = model.IconAssetBundleEntry;
 			}
-			fishCaughtStateSwitch.Switch((!model.WasCatch) ? ChampionshipFishThumbnailStateSwitch.State.OFF : ChampionshipFishThumbnailStateSwitch.State.ON);
-			lockedStateSwitch.Switch((!model.Visible) ? ChampionshipWindowFishLockedStateSwitch.State.LOCKED : ChampionshipWindowFishLockedStateSwitch.State.UNLOCKED);
+			fishCaughtStateSwitch.Switch((!model.WasCatch) ? ChampionshipFishThumbnailStateSwitch.State.BASIC : ChampionshipFishThumbnailStateSwitch.State.FISH_CAUGHT);
+			lockedStateSwitch.Switch((!model.Visible) ? ChampionshipWindowFishLockedStateSwitch.State.FISH_LOCKED : ChampionshipWindowFishLockedStateSwitch.State.BASIC);
 			fishIconButton.Setup(model.ContentModel);
 			starsPanel.Setup((model.SizeCategory == null) ? 0 : model.SizeCategory.StarsCount);
 		}

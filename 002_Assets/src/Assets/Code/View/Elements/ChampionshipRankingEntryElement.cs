@@ -59,7 +59,7 @@ namespace Assets.Code.View.Elements
 			perkPreview.Component.Setup(model.Perks);
 			if (showGreenHighlightOnMe)
 			{
-				greenHighlightStateSwitch.Switch((!model.IsMe) ? ActivePlayerSlotStateSwitch.State.OFF : ActivePlayerSlotStateSwitch.State.GREEN_HIGHLIGHT);
+				greenHighlightStateSwitch.Switch((!model.IsMe) ? ActivePlayerSlotStateSwitch.State.BASIC : ActivePlayerSlotStateSwitch.State.GREEN_HIGHLIGHT);
 			}
 			base.OnModelChanged();
 		}

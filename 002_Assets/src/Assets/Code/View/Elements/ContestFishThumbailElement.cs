@@ -81,7 +81,7 @@ namespace Assets.Code.View.Elements
           
             if (activeSwitch != null)
             {
-                activeSwitch.Switch(playerModel.GetPointsForFish(fishModel.Id) > 0 ? ContestFishThumbnailStateSwitch.State.BASIC : ContestFishThumbnailStateSwitch.State.NOT_CAUGHT_YET);
+                activeSwitch.Switch(playerModel.GetPointsForFish(fishModel.Id) > 0 ? ContestFishThumbnailStateSwitch.State.BASIC : ContestFishThumbnailStateSwitch.State.FISH_HIDDEN);
             }
 
             if(nameText != null)

@@ -6,6 +6,7 @@ using Assets.Code.Model;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Setting;
 using Assets.Code.StateMachines;
+using Assets.Code.Utils;
 using Dallato;
 using UnityEngine;
 

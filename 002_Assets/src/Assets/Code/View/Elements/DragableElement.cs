@@ -20,8 +20,8 @@ namespace Assets.Code.View.Elements
 		{
 			base.Awake();
 			this.limits = base.GetComponents<DragableElementLimit>();
-			this.getPosition = TweenValue.GetPositionGetter((!this.useDallatoPosition) ? TweenPositionMode.Unity : TweenPositionMode.Dallato);
-			this.setPosition = TweenValue.GetPositionSetter((!this.useDallatoPosition) ? TweenPositionMode.Unity : TweenPositionMode.Dallato);
+			this.getPosition = TweenValue.GetPositionGetter((!this.useDallatoPosition) ? TweenPositionMode.Global : TweenPositionMode.DallatoGlobal);
+			this.setPosition = TweenValue.GetPositionSetter((!this.useDallatoPosition) ? TweenPositionMode.Global : TweenPositionMode.DallatoGlobal);
 		}
 		protected override bool OnTouchDown(TouchDownInfo ti)
 		{

@@ -50,7 +50,7 @@ namespace Assets.Code.View.Elements {
         private void SetupText(DropDownElement.Model text) {
 			mainLabel.Text = text.text;
 			mainLabel.Color = text.color;
-			elementChoosenStateSwitch.Switch(text == defaultText ? ElementVisibilityStateSwitch.State.INVISIBLE : ElementVisibilityStateSwitch.State.VISIBLE);
+			elementChoosenStateSwitch.Switch(text == defaultText ? ElementVisibilityStateSwitch.State.HIDDEN : ElementVisibilityStateSwitch.State.VISIBLE);
 		}
 		private void Awake() {
 			if(!initialized) {

@@ -43,7 +43,7 @@ namespace Assets.Code.View.Elements
             this.icon.AssetBundleEntryModel = this.model.FishIcon;
             if (this.colorFrame)
             {
-                this.frame.Color = this.model.Rarity.GetLureRarityColor();
+                this.frame.Color = Static.GetLureRarityColor(this.model.Rarity);
             }
             this.nameText.Text = this.model.NameText;
         }

@@ -26,7 +26,7 @@ namespace Assets.Code.View.Elements
 			if (model.Reward.CurrentPack.FirstPackElement.Pack.Type != PackElementType.RESOURCE) {
 				return;
 			}
-			var type = model.Reward.CurrentPack.FirstPackElement.Pack.Id.Contains("HARD_CURRENCY") ? ResourceType.HARD : ResourceType.SOFT;
+			var type = model.Reward.CurrentPack.FirstPackElement.Pack.Id.Contains("HARD_CURRENCY") ? ResourceType.HARD_CURRENCY : ResourceType.SOFT_CURRENCY;
 			var container = GetComponentInParent<Window>();
 			ClaimResourceAnimation.Instance.Animate(type, (int)model.Reward.CurrentPack.FirstPackElement.Amount.Min, reward.GetComponent<Widget>(), container);
 		}

@@ -24,7 +24,7 @@ namespace Assets.Code.View.Elements
                 this.fishNameText.Text = fishContentModel.TranslationId;
             }
             this.fishRarityText.Text = fishContentModel.Rarity.ToString();
-            this.fishRarityText.Color = fishContentModel.Rarity.GetFishRarityColor();
+            this.fishRarityText.Color = Static.GetFishRarityColor(fishContentModel.Rarity);
         }
     }
 }

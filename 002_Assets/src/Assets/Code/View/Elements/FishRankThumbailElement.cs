@@ -41,7 +41,7 @@ namespace Assets.Code.View.Elements
             this.fishIcon.AssetBundleEntryModel = this.model.Fish.Fish.Lure.FishIcon;
             this.showFullRankButtonStateSwitch.Switch(Code.Gui.StateSwitches.ElementVisibilityStateSwitch.State.VISIBLE);
             this.pointsText.Text = this.model.Fish.Points.ToString();
-            this.rarityLabel.Color = this.model.Fish.Fish.Rarity.GetFishRarityColor();
+            this.rarityLabel.Color = Static.GetFishRarityColor(this.model.Fish.Fish.Rarity);
         }
 
         private bool OnShowFullRankButtonClicked(TapInfo ti)

@@ -30,7 +30,7 @@ namespace Assets.Code.View.Elements
             }
             base.gameObject.SetActive(true);
             this.fishIconAssetBundle.AssetBundleEntryModel = fishModel.Fish.LargeIcon;
-            this.fishCollectionTrophieStateSwitch.Switch((!fishModel.IsVisible) ? FishCollectionTrophieStateSwitch.State.NOTCATCH : FishCollectionTrophieStateSwitch.State.CATCH);
+            this.fishCollectionTrophieStateSwitch.Switch((!fishModel.IsVisible) ? FishCollectionTrophieStateSwitch.State.FISH_LOCKED : FishCollectionTrophieStateSwitch.State.FISH_ACHIEVED);
             this.fishNameText.Text = ((!fishModel.IsVisible) ? HIDDEN_FISH_TRANSLATION_ID : fishModel.Fish.TranslationId);
             this.starsPanel.Setup(fishModel.FishSizeIntValue);
             this.fishIconButton.Setup(fishModel.Fish);

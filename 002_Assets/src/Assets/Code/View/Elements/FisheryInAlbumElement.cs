@@ -146,7 +146,7 @@ namespace Assets.Code.View.Elements
         public void SetupIsSelected(bool selected)
         {
             isSelected = selected;
-            selectedStateSwitch.Switch(selected ? ElementVisibilityStateSwitch.State.SELECTED : ElementVisibilityStateSwitch.State.BASIC);
+            selectedStateSwitch.Switch(selected ? ElementVisibilityStateSwitch.State.VISIBLE : ElementVisibilityStateSwitch.State.BASIC);
             SetupHand();
         }
     }

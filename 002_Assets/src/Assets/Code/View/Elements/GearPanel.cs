@@ -77,7 +77,7 @@ namespace Assets.Code.View.Elements
 			swipeNavitation.Setup(modelCount, modelIndex);
 
 			fisheryAvailableStateSwitch.Switch(fisheryModel.IsUnlocked ? 
-			                                   GearWindowFisheryAvailableStateSwitch.State.UNLOCKED : GearWindowFisheryAvailableStateSwitch.State.LOCKED);
+			                                   GearWindowFisheryAvailableStateSwitch.State.AVAILABLE : GearWindowFisheryAvailableStateSwitch.State.BASIC);
 		}
 
 		private void SetupIcons()
@@ -105,7 +105,7 @@ namespace Assets.Code.View.Elements
 			nextUpgradeNumberText.Text = (gearModel.NextUpgradeIndex + 1).ToString ();
 
 			maxLevelStateSwitch.Switch (progressBar.CurrentValue >= progressBar.MaxValue ? 
-			                            GearMaxLevelStateSwitch.State.MAXED : GearMaxLevelStateSwitch.State.NOT_MAXED);
+			                            GearMaxLevelStateSwitch.State.MAX_LEVEL : GearMaxLevelStateSwitch.State.BASIC);
         }
 
 		private void SetupBonus()

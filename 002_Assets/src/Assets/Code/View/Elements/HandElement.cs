@@ -12,7 +12,7 @@ namespace Assets.Code.View.Elements
 
         public void SetVisible(bool visible)
         {
-            visibleStateSwitch.Switch(visible ? ShowTutorialStateSwitch.State.TUTORIAL : ShowTutorialStateSwitch.State.NO_TUTORIAL);
+            visibleStateSwitch.Switch(visible ? ShowTutorialStateSwitch.State.TUTORIAL_VISIBLE : ShowTutorialStateSwitch.State.TUTORIAL_HIDDEN);
         }
 
         public void StartTaping()

@@ -34,7 +34,7 @@ namespace Assets.Code.View.Elements
         protected override void OnModelChanged()
         {
             leagueIcon.Setup(model.League);
-            currentLeagueStateSwitch.Switch(model.IsCurrentLeague ? CurrentLeagueFrameStateSwitch.State.CURRENT : CurrentLeagueFrameStateSwitch.State.NORMAL);
+            currentLeagueStateSwitch.Switch(model.IsCurrentLeague ? CurrentLeagueFrameStateSwitch.State.CURRENT_LEAGUE : CurrentLeagueFrameStateSwitch.State.BASIC);
             requiredFisheryNameText.Text = model.Fishery.TranslationId;
 
             if (!model.Fishery.IsUnlocked)

@@ -16,7 +16,7 @@ namespace Assets.Code.View.Elements
         {
             this.active = active;
             this.lastStar = lastStar;
-            stateSwitch.Switch(active ? (lastStar ? LevelStarStateSwitch.State.FULL : LevelStarStateSwitch.State.NORMAL) : LevelStarStateSwitch.State.EMPTY);
+            stateSwitch.Switch(active ? (lastStar ? LevelStarStateSwitch.State.LAST_STAR : LevelStarStateSwitch.State.ACTIVE) : LevelStarStateSwitch.State.DISABLED);
         }
 
         public void SetAdditional()

@@ -28,7 +28,7 @@ namespace Assets.Code.View.Elements
 
         private RankingPlaceStateSwitch.State GetRankState(int place)
         {
-            return place == 1 ? RankingPlaceStateSwitch.State.FIRST : place == 2 ? RankingPlaceStateSwitch.State.SECOND : place == 3 ? RankingPlaceStateSwitch.State.THIRD : RankingPlaceStateSwitch.State.DEFAULT;
+            return place == 1 ? RankingPlaceStateSwitch.State.FIRST : place == 2 ? RankingPlaceStateSwitch.State.SECOND : place == 3 ? RankingPlaceStateSwitch.State.THIRD : RankingPlaceStateSwitch.State.BASIC;
         }
 
         private bool OnClicked(TapInfo ti)

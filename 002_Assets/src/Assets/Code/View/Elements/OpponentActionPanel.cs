@@ -71,7 +71,7 @@ namespace Assets.Code.View.Elements
                 isDuringShowResult = false;
 
                 fishPanelStateSwitch.Visible = false;
-                fishingDoneStateSwitch.Switch(model.IsOpponentFishing ? ContestOpponentFishingStatusStateSwitch.State.NO_RESULT_IN_QUEUE : ContestOpponentFishingStatusStateSwitch.State.DEFAULT);
+                fishingDoneStateSwitch.Switch(model.IsOpponentFishing ? ContestOpponentFishingStatusStateSwitch.State.FISHING : ContestOpponentFishingStatusStateSwitch.State.BASIC);
 
                 bonuses.ForEach(b => b.Component.Hide());
             }

@@ -29,7 +29,7 @@ namespace Assets.Code.View.Elements
         // ================================================================================================================
         public void SetIsPlayer(bool isPlayer)
 		{
-			activePlayerSlotState.Switch(isPlayer ? ActivePlayerSlotStateSwitch.State.ACTIVE : ActivePlayerSlotStateSwitch.State.NON_ACTIVE);
+			activePlayerSlotState.Switch(isPlayer ? ActivePlayerSlotStateSwitch.State.GREEN_HIGHLIGHT : ActivePlayerSlotStateSwitch.State.BASIC);
 		}
 		// ================================================================================================================
 	}

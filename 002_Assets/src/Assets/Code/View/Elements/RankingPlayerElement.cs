@@ -15,7 +15,7 @@ namespace Assets.Code.View.Elements
 		// ================================================================================================================
 		public void ShowRank(bool showRank)
 		{
-			stateSwitch.Switch(showRank ? PlayerSlotRankVisibilityStateSwitch.State.SHOW : PlayerSlotRankVisibilityStateSwitch.State.HIDE);
+			stateSwitch.Switch(showRank ? PlayerSlotRankVisibilityStateSwitch.State.BASIC : PlayerSlotRankVisibilityStateSwitch.State.RANK_HIDDEN);
 		}
 		// ================================================================================================================
         public void Setup(PlayerProfileModel model)

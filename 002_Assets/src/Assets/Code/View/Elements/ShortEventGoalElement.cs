@@ -55,13 +55,13 @@ namespace Assets.Code.View.Elements
 			description.Text = model.Description;
 			points.Text = (model.PointsSpecified ? (model.Points.ToString() + Utils.Lockit.GetLockit("pts")) : string.Empty);
 			score.Text = (model.Score.ToString() + Utils.Lockit.GetLockit("pts"));
-			achieveLimitStateSwitch.Switch((EventGoalSlotStateSwitch.State)(model.Infinity ? EventGoalSlotStateSwitch.State.Infinity : model.AchievedNumber == model.Limit ? EventGoalSlotStateSwitch.State.COMPLETED : EventGoalSlotStateSwitch.State.BASIC));
+			achieveLimitStateSwitch.Switch((EventGoalSlotStateSwitch.State)(model.Infinity ? EventGoalSlotStateSwitch.State.INFINITIVE_GOAL : model.AchievedNumber == model.Limit ? EventGoalSlotStateSwitch.State.GOAL_DONE : EventGoalSlotStateSwitch.State.BASIC));
 			achieved.Text = (model.AchievedNumber.ToString() + "/" + model.Limit.ToString());
 			achieveProgress.Setup((float)model.AchievedNumber / (float)model.Limit);
 
 			duelInactiveStateSwitch.Switch(ToggleStateSwitch.State.BASIC);
 
-			if (model.Shortcut == ShortEventGoalShortcut.NONE)
+			if (model.Shortcut == ShortEventGoalShortcut.None)
 			{
 				showGoalLinkStateSwitch.Switch(false);
 				duelLinkStateSwitch.Switch(false);

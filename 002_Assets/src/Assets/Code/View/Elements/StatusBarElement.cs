@@ -91,8 +91,8 @@ namespace Assets.Code.View.Elements
 
                 pvpVisibleStateSwitch.Switch(
                     pvpVisible ?
-                    StatusBarPvpVisibleStateSwitch.State.VISIBLE :
-                    StatusBarPvpVisibleStateSwitch.State.INVISIBLE);
+                    StatusBarPvpVisibleStateSwitch.State.ON :
+                    StatusBarPvpVisibleStateSwitch.State.OFF);
             }
         }
 

@@ -101,7 +101,7 @@ namespace Assets.Code.View.Elements
 
             lureText.SetAmount( Model.BoosterModel.LureCardsAmount );
 
-            buttonStateSwitch.Switch( Model.CanBeStarted ? ContestBoosterPopupButtonStateSwitch.State.STARTABLE : ContestBoosterPopupButtonStateSwitch.State.UNLOCK_IN_STADIUM );
+            buttonStateSwitch.Switch( Model.CanBeStarted ? ContestBoosterPopupButtonStateSwitch.State.NORMAL : ContestBoosterPopupButtonStateSwitch.State.BASIC );
 
             leagueElement.Setup( Model.League );
             MinMaxModel amounts = Model.BoosterModel.PackElements.GetResourceAmount( ResourceType.SOFT_CURRENCY );

@@ -16,7 +16,7 @@ namespace Assets.Code.View.MenuElementListeners
 
         public T Get(Hashtable parameters)
         {
-            return source == GetterSource.AbsoluteValue ? value : (T) parameters[parameterName];
+            return source == GetterSource.ConstantValue ? value : (T) parameters[parameterName];
         }
     }
 

@@ -9,7 +9,7 @@ namespace Assets.Code.View.Sliders
         {
             base.Switch();
 
-            Sound.PlaySoundEffect(visible ? SoundName.SlideIn : SoundName.SlideOut);
+            Sound.PlaySoundEffect(visible ? SoundName.SLIDE_IN_GEAR : SoundName.SLIDE_OUT_GEAR);
         }
     }
 }

@@ -62,7 +62,7 @@ namespace Assets.Code.View.Windows
                     .Replace("{NAME}", otherPlayerName);
             }
 
-            stateSwitch.Switch(onlySaveStateToSocial ? AccountAlertPopupTypeStateSwitch.State.ONLY_SAVE_TO_FB : AccountAlertPopupTypeStateSwitch.State.DEFAULT);
+            stateSwitch.Switch(onlySaveStateToSocial ? AccountAlertPopupTypeStateSwitch.State.CONNECT_SOCIAL : AccountAlertPopupTypeStateSwitch.State.BASIC);
         }
 
         private void OnYesButtonClicked()

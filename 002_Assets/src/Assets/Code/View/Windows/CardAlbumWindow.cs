@@ -375,9 +375,9 @@ namespace Assets.Code.View.Windows
             fisheryIcon.AssetBundleEntryModel = selectedFishery.SmallIcon;
             fisheryLockStateSwitch.Switch(selectedFishery.IsActive
                 ? (selectedFishery.IsUnlocked
-                    ? FisheryLevelLockStateSwitch.State.UNLOCKED
-                    : FisheryLevelLockStateSwitch.State.LOCKED)
-                : FisheryLevelLockStateSwitch.State.NOT_AVAILABLE);
+                    ? FisheryLevelLockStateSwitch.State.BASIC
+                    : FisheryLevelLockStateSwitch.State.LEVEL_LOCK)
+                : FisheryLevelLockStateSwitch.State.INACTIVE);
             basicCardDescription.Text = selectedFishery.IsUnlocked
                 ? Lockit.GetLockit("basicCardDescription")
                 : Lockit.GetLockit("basicCardDescriptionLocked").Replace("{level}",

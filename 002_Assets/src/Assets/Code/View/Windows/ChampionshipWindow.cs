@@ -159,18 +159,18 @@ using System;
         private void SetupRankingVisible() {
             if (championshipModel != null) {
                 rankingVisibleStateSwitch.SwitchImmediately(championshipModel.Fish.Count <= 6
-                                                               ? ChampionshipRankingSwitchStateSwitch.State.ONLY_INFO 
+                                                               ? ChampionshipRankingSwitchStateSwitch.State.VISIBLE 
                                                                : ChampionshipRankingSwitchStateSwitch.State.HIDDEN);
         
                 only6Fish.SwitchImmediately(championshipModel.Fish.Count <= 6 
-                                                ? ChampionshipOnly6FishStateSwitch.State.ONLY_6_FISH 
-                                                : ChampionshipOnly6FishStateSwitch.State.MORE_THAN_6_FISH);
+                                                ? ChampionshipOnly6FishStateSwitch.State.ON 
+                                                : ChampionshipOnly6FishStateSwitch.State.OFF);
             }
         }
 
         private void SetupWindowState() {
             if (championshipModel == null) {
-                stateSwitch.Switch(nextChampionshipStartTimestamp != -1 ? ChampionshipWindowStateSwitch.State.COMING_SOON : ChampionshipWindowStateSwitch.State.EMPTY);
+                stateSwitch.Switch(nextChampionshipStartTimestamp != -1 ? ChampionshipWindowStateSwitch.State.WAITING : ChampionshipWindowStateSwitch.State.UNDEFINED);
                 return;
             }
 

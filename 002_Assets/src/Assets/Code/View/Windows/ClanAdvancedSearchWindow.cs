@@ -58,11 +58,11 @@ namespace Assets.Code.View.Windows
 
 			minTrophiesCombo.OnSelectionChanged.Add((c, v) =>
 			{
-				model.MinThropies = v;
+				model.MinThropies = (int)v;
 			});
 
-			minMembersAmountCombo.OnSelectionChanged.Add(OnMinMembersAmountChanged);
-			maxMembersAmountCombo.OnSelectionChanged.Add(OnMaxMembersAmountChanged);
+			minMembersAmountCombo.OnSelectionChanged.Add((c, v) => OnMinMembersAmountChanged(c, (int)v));
+			maxMembersAmountCombo.OnSelectionChanged.Add((c, v) => OnMaxMembersAmountChanged(c, (int)v));
 		}
 
 		private void OnMinMembersAmountChanged(ComboBox comboBox, int value)

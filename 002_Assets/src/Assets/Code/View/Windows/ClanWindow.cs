@@ -129,8 +129,8 @@ namespace Assets.Code.View.Windows
             this.clanInfoPanel.discard += (ClanMemberModel member) => { if (clanDiscard != null) clanDiscard(member); };
             this.clanPackPanel.openChest += () => { if (clanOpenChest != null) clanOpenChest(); };
 
-            navigationBar.OnButtonSetup.Add(OnTabSetup);
-            navigationBar.OnSelectionChanged.Add((r, d) => ShowCategory(d, true));
+            navigationBar.OnButtonSetup.Add<ClanWindowTabButtons, TabButtonWithNotification, TabType>(OnTabSetup);
+            navigationBar.OnSelectionChanged.Add((r, d) => ShowCategory((TabType)d, true));
         }
 
         private Sprite getSpriteFromType(TabType type) {
@@ -172,7 +172,7 @@ namespace Assets.Code.View.Windows
         }
 
         private void ShowCategory(TabType type, bool animate = false) {
-            navigationBar.enumerateButtons((button, buttonType) => {
+            navigationBar.enumerateButtons<TabType>((button, buttonType) => {
                 if (buttonType == type) {
                     setButtonIcon(button, getActiveSpriteFromType(buttonType));
                 }
@@ -217,11 +217,11 @@ namespace Assets.Code.View.Windows
         public void AttachInitSearchTab()
         {
             if (!initSearchTabAttached) {
-                this.navigationBar.OnSelectionChanged.Add(OnSelectionChanged);
+                this.navigationBar.OnSelectionChanged.Add((b, t) => OnSelectionChanged((ClanWindowTabButtons)b, (TabType)t));
                 initSearchTabAttached = true;
             }
 
-            OnSelectionChanged(navigationBar, navigationBar.GetSelected());
+            OnSelectionChanged(navigationBar, navigationBar.GetSelected<TabType>());
         }
 
         bool searchInit = false;

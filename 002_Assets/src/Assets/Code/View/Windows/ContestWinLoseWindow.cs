@@ -214,7 +214,7 @@ namespace Assets.Code.View.Windows
                 boosterStateSwich.Switch(ContestWinLoseWindowBoosterFullStateSwitch.State.NOT_HAVING);
             }
             else
-                boosterStateSwich.Switch(duelModel.Booster != null ? ContestWinLoseWindowBoosterFullStateSwitch.State.HAVING : ContestWinLoseWindowBoosterFullStateSwitch.State.FULL);
+                boosterStateSwich.Switch(duelModel.Booster != null ? ContestWinLoseWindowBoosterFullStateSwitch.State.NOT_FULL : ContestWinLoseWindowBoosterFullStateSwitch.State.FULL);
 
             // The icon depends only on whether a booster exists: its large icon, or else the gray
             // empty icon.

@@ -61,7 +61,7 @@ namespace Assets.Code.View.Windows
         {
             if (failureModel != null)
             {
-                this.sizeStateSwitch.Switch(failureModel.AtLeastSize >= 0 ? Gui.StateSwitches.FishAtLeastSizeInfoStateSwitch.State.Visn_Fish : Gui.StateSwitches.FishAtLeastSizeInfoStateSwitch.State.Visn_NoFish);
+                this.sizeStateSwitch.Switch(failureModel.AtLeastSize >= 0 ? Gui.StateSwitches.FishAtLeastSizeInfoStateSwitch.State.NOT_LESS_THAN : Gui.StateSwitches.FishAtLeastSizeInfoStateSwitch.State.BASIC);
             }
             else
             {

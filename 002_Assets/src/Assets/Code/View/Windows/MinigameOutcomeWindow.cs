@@ -235,7 +235,7 @@ namespace Assets.Code.View.Windows
 
         void OnAdClicked()
         {
-            this.watchAd.TryToInvoke();
+            DelegateHelper.Invoke(this.watchAd);
         }
 
         protected override void OnEnable()
@@ -296,7 +296,7 @@ namespace Assets.Code.View.Windows
                 {
                     this.DoAnimateAd();
                 } 
-                this.animationFinished.TryToInvoke();
+                DelegateHelper.Invoke(this.animationFinished);
                 if (automaticPlayAnimationSC)
                 {
                     this.ShowSoftCurrencyAnimationIfNeeded();

@@ -64,7 +64,7 @@ namespace Assets.Code.View.Windows
                 this.buffUsePanelPackLayout.Revalidate();
             }
 
-            if (duelModel != null && duelModel.State == DuelModel.DuelState.NowPlaying)
+            if (duelModel != null && duelModel.State == Enums.DuelState.IN_PROGRESS)
             {
                 if (duelModel.Settings.ShowOpponentFish)
                 {
@@ -79,7 +79,7 @@ namespace Assets.Code.View.Windows
                 }
             }
 
-			if (duelModel != null && duelModel.State == DuelModel.DuelState.NowPlaying && duelModel.Settings.ChatEnabled && !duelModel.IsTutorialDuel)
+			if (duelModel != null && duelModel.State == Enums.DuelState.IN_PROGRESS && duelModel.Settings.ChatEnabled && !duelModel.IsTutorialDuel)
 			{
 				this.chat.SetupFirstTime<DuelChatPanelElement>((c) =>
 				{
@@ -99,7 +99,7 @@ namespace Assets.Code.View.Windows
                 });
 			}
 
-			if (duelModel != null && duelModel.State == DuelModel.DuelState.NowPlaying)
+			if (duelModel != null && duelModel.State == Enums.DuelState.IN_PROGRESS)
 			{
 				this.playerElement.gameObject.SetActive(true);
 				this.opponentElement.gameObject.SetActive(true);
@@ -120,7 +120,7 @@ namespace Assets.Code.View.Windows
 				this.opponentElement.gameObject.SetActive(false);
 			}
 
-			if (duelModel != null && duelModel.State == DuelModel.DuelState.NowPlaying && !isInTutorial)
+			if (duelModel != null && duelModel.State == Enums.DuelState.IN_PROGRESS && !isInTutorial)
 			{
 				this.contestTimer.gameObject.SetActive(true);
 				this.contestTimer.SetupFirstTime<ContestTimerElement>((t) =>
@@ -136,7 +136,7 @@ namespace Assets.Code.View.Windows
 
         public void SetupBossFight(bool boss)
         {
-            bossStateSwitch.Switch(boss ? BossFightMinigameAnimationStateSwitch.State.FightingWithBoss : BossFightMinigameAnimationStateSwitch.State.StandardFight);
+            bossStateSwitch.Switch(boss ? BossFightMinigameAnimationStateSwitch.State.BOSS_FIGHT : BossFightMinigameAnimationStateSwitch.State.BASIC);
         }
 
         public void SetupSonar(SonarModel model)
@@ -199,7 +199,7 @@ namespace Assets.Code.View.Windows
 
         private void OnChatItemClicked(DuelChatItemContentModel itemModel)
         {
-            chatItemClicked.TryToInvoke(itemModel);
+            DelegateHelper.Invoke(chatItemClicked, itemModel);
         }
     }
 }

@@ -354,7 +354,7 @@ namespace Assets.Code.View.Windows
 
         public void SetupBoss(bool boss)
         {
-            bossStateSwitch.Switch(boss ? BossFightMinigameAnimationStateSwitch.State.BossIsFighting : BossFightMinigameAnimationStateSwitch.State.FishIsFighting);
+            bossStateSwitch.Switch(boss ? BossFightMinigameAnimationStateSwitch.State.BOSS_FIGHT : BossFightMinigameAnimationStateSwitch.State.BASIC);
         }
 
         protected override void Awake()

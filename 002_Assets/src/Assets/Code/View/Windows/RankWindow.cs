@@ -183,7 +183,7 @@ namespace Assets.Code.View.Windows {
 
 		private void OnDuelRankModeChanged(Button button) {
 			duelGlobal = button == duelGlobalButton.Component;
-			NotifyStateChanged(duelGlobal ? DuelRankDownloadModel.GLOBAL : DuelRankDownloadModel.LOCAL);
+			NotifyStateChanged(duelGlobal ? DuelRankDownloadModel.GLOBAL : DuelRankDownloadModel.COUNTRY);
 			DoSetup();
 		}
 
@@ -193,7 +193,7 @@ namespace Assets.Code.View.Windows {
 			if (button == biggestFishRadioButton.Component && onBiggestFishShown != null)
 				onBiggestFishShown();
 			if (button == duelRadioButton.Component)
-				NotifyStateChanged(duelGlobal ? DuelRankDownloadModel.GLOBAL : DuelRankDownloadModel.LOCAL);
+				NotifyStateChanged(duelGlobal ? DuelRankDownloadModel.GLOBAL : DuelRankDownloadModel.COUNTRY);
 			if (button == clanRadioButton.Component && onClanRankingShown != null)
 				onClanRankingShown();
 		}

@@ -131,7 +131,7 @@ namespace Assets.Code.View.Windows {
         }
 
         private void SetupModel(ClaimableRewardModel model) {
-            scaleParameter.Switch(model.Summary.Items.Count < 4 ? RewardsWindowScaleRewardsStateSwitch.State.HORIZONTAL_LAYOUT : RewardsWindowScaleRewardsStateSwitch.State.VERTICAL_LAYOUT);
+            scaleParameter.Switch(model.Summary.Items.Count < 4 ? RewardsWindowScaleRewardsStateSwitch.State.MAX_THREE_REWARDS : RewardsWindowScaleRewardsStateSwitch.State.FOUR_REWARDS);
 
             for (var i = 0; i < rewardElements.Count; i++) {
                 SetupElement(i, i < model.Summary.Items.Count ? model.Summary.Items[i] : null );

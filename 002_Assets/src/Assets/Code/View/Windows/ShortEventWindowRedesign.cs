@@ -65,7 +65,7 @@ namespace Assets.Code.View.Windows
         {
             base.Awake();
 
-            this.navigationBars.OnSelectionChanged.Add(this.OnTabSelected);
+            this.navigationBars.OnSelectionChanged.Add((b, t) => this.OnTabSelected((DynamicRadioButtons)b, (TabType)t));
             this.ranksPanel.showReward += this.OnShowRewardClicked;
             this.infoPanel.goalClicked += this.OnGoalClicked;
         }

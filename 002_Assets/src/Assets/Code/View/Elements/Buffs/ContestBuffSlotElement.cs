@@ -95,7 +95,7 @@ namespace Assets.Code.View.Elements.Buffs
 
             if (buffModel.Amount > 0)
             {
-                if (buffModel.Type != Enums.BuffType.FISH_PROBABILITY || equipement.LureModel.Rarity != Enums.RarityType.Basic)
+                if (buffModel.Type != Enums.BuffType.FISH_PROBABILITY || equipement.LureModel.Rarity != Enums.LureRarity.BASIC)
                 {
                     if (buffEquiped != null)
                     {
@@ -152,11 +152,11 @@ namespace Assets.Code.View.Elements.Buffs
             windowHasButtons = showButtons;
             isMinimenuOpen = true;
             stateSwitch.Switch(showButtons
-                ? ContestBuffElementStateSwitch.State.WITH_BUTTON
-                : ContestBuffElementStateSwitch.State.WITHOUT_BUTTON);
+                ? ContestBuffElementStateSwitch.State.BUFF_PRESSED
+                : ContestBuffElementStateSwitch.State.BUFF_PRESSED_NO_BUTTONS);
             miniMenuPositionStateSwitch.Switch(minimenuPositon == MinimenuPosition.LEFT
-                ? BuffTooltipStateSwitch.State.RIGHT
-                : BuffTooltipStateSwitch.State.DEFAULT);
+                ? BuffTooltipStateSwitch.State.TOOLTIP_LEFT
+                : BuffTooltipStateSwitch.State.TOOLTIP_CENTER);
             tooltip.Show();
         }
 

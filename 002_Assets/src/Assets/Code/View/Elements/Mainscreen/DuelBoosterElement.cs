@@ -42,7 +42,7 @@ namespace Assets.Code.View.Elements.Mainscreen
                 this.Initialize();
             }
 
-            this.stateSwitch.Switch(this.model.IsReadyToClaim ? DuelBoosterPanelStateSwitch.State.READY_TO_CLAIM : (this.model.Amount > 0 ? DuelBoosterPanelStateSwitch.State.ACTIVE_BOOSTER : DuelBoosterPanelStateSwitch.State.AWAITING_BOOSTER));
+            this.stateSwitch.Switch(this.model.IsReadyToClaim ? DuelBoosterPanelStateSwitch.State.BOOSTER_CLAIM : (this.model.Amount > 0 ? DuelBoosterPanelStateSwitch.State.BOOSTER_IN_HAND : DuelBoosterPanelStateSwitch.State.BOOSTER_AWAITING));
             this.timer.Timestamp = this.model.NextOneTimestamp;
 
             if (this.progressBar.CurrentValue >= model.EarnedAnchors) {

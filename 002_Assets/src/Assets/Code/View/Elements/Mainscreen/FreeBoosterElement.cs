@@ -24,7 +24,7 @@ namespace Assets.Code.View.Elements.Mainscreen
 
 		protected override void OnModelUpdated()
 		{
-			stateSwitch.Switch(model.Amount > 0 ? FreeBoosterStateSwitch.State.BOUNTY_ARRIVED : FreeBoosterStateSwitch.State.REWARD_TIME_STATE_SWITCH);
+			stateSwitch.Switch(model.Amount > 0 ? FreeBoosterStateSwitch.State.BOOSTER_ARRIVED : FreeBoosterStateSwitch.State.BOOSTER_AWAITING);
 			if (animator.isActiveAndEnabled)
 			{
 				animator.SetBool(BOOSTER_ARRIVED_BOOL_HASH, model.Amount > 0);
@@ -32,7 +32,7 @@ namespace Assets.Code.View.Elements.Mainscreen
 
 			for(int i = 0; i < freeRewards.Length; i++)
 			{
-				freeRewards[i].Switch(i < model.Amount ? FreeBoosterIconStateSwitch.State.BOUNTY_ARRIVED : FreeBoosterIconStateSwitch.State.REWARD_TIME_STATE_SWITCH);
+				freeRewards[i].Switch(i < model.Amount ? FreeBoosterIconStateSwitch.State.BOOSTER_ARRIVED : FreeBoosterIconStateSwitch.State.BOOSTER_AWAITING);
 			}
 
 			timer.Timestamp = model.NextRewardTimestamp;

@@ -65,8 +65,8 @@ namespace Assets.Code.View.Elements.Mainscreen
 		{
 			questsInProgress = model.CurrentStoryQuest != null;
 
-			feedPanelStateSwitch.Switch(questsInProgress ? QuestFeedPanelStateSwitch.State.QUEST : QuestFeedPanelStateSwitch.State.QUEST_ALWAYS_DONE);
-			questStateSwitch.Switch(questsInProgress && model.StoryQuestsModel.Locked ? FabularQuestLockStateSwitch.State.LOCKED : FabularQuestLockStateSwitch.State.NOT_LOCKED);
+			feedPanelStateSwitch.Switch(questsInProgress ? QuestFeedPanelStateSwitch.State.IN_PROGRESS : QuestFeedPanelStateSwitch.State.DONE);
+			questStateSwitch.Switch(questsInProgress && model.StoryQuestsModel.Locked ? FabularQuestLockStateSwitch.State.QUEST_LOCKED : FabularQuestLockStateSwitch.State.BASIC);
 			if (questsInProgress && model.StoryQuestsModel.RequiredLure != null)
 			{
 				lureStateSwitch.Switch(FabularQuestLureRequirementStateSwitch.State.FISH_QUEST);

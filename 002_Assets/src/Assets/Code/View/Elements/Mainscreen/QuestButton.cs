@@ -30,7 +30,7 @@ namespace Assets.Code.View.Elements.Mainscreen
 		private void OnFisheryChange()
 		{
 			radialProgress.Setup((float)model.CompletedStoryQuestCount / (float)model.StoryQuestCount);
-			notification.Switch(model.StoryQuestsModel.DoneNotification() ? QuestButtonNotificationStateSwitch.State.DONE : model.StoryQuestsModel.NewNotification() ? QuestButtonNotificationStateSwitch.State.NEW : QuestButtonNotificationStateSwitch.State.IDLE);
+			notification.Switch(model.StoryQuestsModel.DoneNotification() ? QuestButtonNotificationStateSwitch.State.VISIBLE : model.StoryQuestsModel.NewNotification() ? QuestButtonNotificationStateSwitch.State.NEW : QuestButtonNotificationStateSwitch.State.BASIC);
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace Assets.Code.View.Elements.Minigame
 		{
 			progressText.Text = (Model.Limit - Model.Caught) + "/" + Model.Limit;
 			resetText.Timestamp = Model.ResetTimestamp;
-			cappedStateSwitch.Switch(Model.Capped ? ScBoostTooltipStateSwitch.State.CAPPED : ScBoostTooltipStateSwitch.State.UNCAPPED);
+			cappedStateSwitch.Switch(Model.Capped ? ScBoostTooltipStateSwitch.State.SHOW_TIMER : ScBoostTooltipStateSwitch.State.BASIC);
 			progressElement.Setup(1f - Model.Progress);
 		}
 	}

@@ -127,7 +127,7 @@ namespace Assets.Code.View.Elements.Profile
 
         public void SetFishWasCaught(bool wasCaught)
         {
-            fishLockedSwitch.Switch(wasCaught ? ProfileWindowFishLockedStateSwitch.State.WAS_CAUGHT : ProfileWindowFishLockedStateSwitch.State.WAS_NOT_CAUGHT);
+            fishLockedSwitch.Switch(wasCaught ? ProfileWindowFishLockedStateSwitch.State.FISH_ACHIEVED : ProfileWindowFishLockedStateSwitch.State.FISH_LOCKED);
         }
 
         private void SetupLureCard(PlayerProfileModel data)

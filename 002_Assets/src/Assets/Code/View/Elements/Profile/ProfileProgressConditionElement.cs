@@ -44,7 +44,7 @@ namespace Assets.Code.View.Elements.Profile
             int value, maxValue;
             GetValueAndMaxValue(out value, out maxValue);
             valueText.Text = value + "/" + maxValue;
-            progressStateSwitch.Switch(value < maxValue ? FisheryProgressConditionStateSwitch.State.NOT_COMPLEATED : FisheryProgressConditionStateSwitch.State.COMPLEATED);
+            progressStateSwitch.Switch(value < maxValue ? FisheryProgressConditionStateSwitch.State.BASIC : FisheryProgressConditionStateSwitch.State.DONE);
         }
 
         private string GetTranslationId()

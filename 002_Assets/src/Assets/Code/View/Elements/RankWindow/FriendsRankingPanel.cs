@@ -38,7 +38,7 @@ namespace Assets.Code.View.Elements.RankWindow
         protected override void SetupPanel(Model model)
 		{
 			scrollPage.SetupPages(model.data);
-			facebookButtonStateSwitch.Switch(model.isConnectedToFacebook ? RankWindowFacebookConnectStateSwitch.State.CONNECTED : RankWindowFacebookConnectStateSwitch.State.NOT_CONNECTED);
+			facebookButtonStateSwitch.Switch(model.isConnectedToFacebook ? RankWindowFacebookConnectStateSwitch.State.ON : RankWindowFacebookConnectStateSwitch.State.OFF);
 		}
 		// ================================================================================================================
 	}

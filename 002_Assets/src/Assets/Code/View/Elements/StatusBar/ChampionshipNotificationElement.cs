@@ -59,7 +59,7 @@ namespace Assets.Code.View.Elements.StatusBar
             var now = Timer.TimeFromStart;
             var activeSwitch = (now < model.CurrentChampionshipFinishTimestamp && !isLocked);
 
-            championshipActiveNotification.Switch(activeSwitch ? ChampionshipActiveNotificationStateSwitch.State.ACTIVE : ChampionshipActiveNotificationStateSwitch.State.INACTIVE);
+            championshipActiveNotification.Switch(activeSwitch ? ChampionshipActiveNotificationStateSwitch.State.ACTIVE : ChampionshipActiveNotificationStateSwitch.State.BASIC);
 
             if (activeSwitch)
             {

@@ -12,7 +12,7 @@ namespace Assets.Code.View.Elements.lureAlbum
         {
             this.useLast = useLast;
             if (model.Level < model.MaxLevel && 
-                model.UpgradeableStatus == LureModel.Status.Fine || 
+                model.UpgradeableStatus == Enums.UpgradeableStatus.UPGRADEABLE || 
                 useLast)
             {
                 this.model = model;
