@@ -212,7 +212,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 					// Passing null makes every element a new instance, never merged into one
 					// already in the list.
-					Assets.Code.Model.Proto.ParametrizedTranslationParameter elem = Read(null, reader);
+					Assets.Code.Model.Proto.ParametrizedTranslationParameter elem = Read((Assets.Code.Model.Proto.ParametrizedTranslationParameter)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					list.Add(elem);
 				}
@@ -474,7 +474,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				do
 				{
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-					Assets.Code.Model.Proto.PerkEffect elem = Read(null, reader);
+					Assets.Code.Model.Proto.PerkEffect elem = Read((Assets.Code.Model.Proto.PerkEffect)null, reader);
 					ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					list.Add(elem);
 				}

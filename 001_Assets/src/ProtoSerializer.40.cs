@@ -4,7 +4,6 @@
  */
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
-
 	private static void Write(Assets.Code.Model.Proto.Content.MatchingParamsMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.MatchingParamsMsg))
@@ -39,12 +38,56 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.MinigameComboMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.MinigameComboMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.MinigameComboMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.gratificationMessages != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.GratificationComboMessageMsg item in obj.gratificationMessages)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.maxAccumulationSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.maxAccumulation, writer);
+		}
+		if (obj.maxPercentBonusPointsSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.maxPercentBonusPoints, writer);
+		}
+		if (obj.multiplierAnimGainSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.multiplierAnimGain, writer);
+		}
+		if (obj.multiplierCenterSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.multiplierCenter, writer);
+		}
+		if (obj.multiplierDecreseRateSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.multiplierDecreseRate, writer);
+		}
+		if (obj.multiplierGainSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.multiplierGain, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -61,6 +104,41 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.gratificationMessages.Add(Read((Assets.Code.Model.Proto.Content.GratificationComboMessageMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+					obj.maxAccumulation = reader.ReadSingle();
+					obj.maxAccumulationSpecified = true;
+					break;
+				case 4:
+					obj.maxPercentBonusPoints = reader.ReadInt32();
+					obj.maxPercentBonusPointsSpecified = true;
+					break;
+				case 5:
+					obj.multiplierAnimGain = reader.ReadSingle();
+					obj.multiplierAnimGainSpecified = true;
+					break;
+				case 6:
+					obj.multiplierCenter = reader.ReadSingle();
+					obj.multiplierCenterSpecified = true;
+					break;
+				case 7:
+					obj.multiplierDecreseRate = reader.ReadSingle();
+					obj.multiplierDecreseRateSpecified = true;
+					break;
+				case 8:
+					obj.multiplierGain = reader.ReadSingle();
+					obj.multiplierGainSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -74,12 +152,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.MinMaxMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.MinMaxMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.MinMaxMsg), obj.GetType());
+		}
+		if (obj.minSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.min, writer);
+		}
+		if (obj.maxSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.max, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -96,6 +183,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.min = reader.ReadSingle();
+					obj.minSpecified = true;
+					break;
+				case 2:
+					obj.max = reader.ReadSingle();
+					obj.maxSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -109,12 +204,53 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.OfferPackMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.OfferPackMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.OfferPackMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.bundleIdSpecified && obj.bundleId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.bundleId, writer);
+		}
+		if (obj.mainscreenIconAssetBundleEntry != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(obj.mainscreenIconAssetBundleEntry, writer);
+			Write(obj.mainscreenIconAssetBundleEntry, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+		}
+		if (obj.offerPackWindowModelSpecified && obj.offerPackWindowModel != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.offerPackWindowModel, writer);
+		}
+		if (obj.popupDescriptionTranslationIdSpecified && obj.popupDescriptionTranslationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.popupDescriptionTranslationId, writer);
+		}
+		if (obj.popupTitleTranslationIdSpecified && obj.popupTitleTranslationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.popupTitleTranslationId, writer);
+		}
+		if (obj.shopModelSpecified && obj.shopModel != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.shopModel, writer);
+		}
+		if (obj.shopTitleTranslationIdSpecified && obj.shopTitleTranslationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.shopTitleTranslationId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -131,6 +267,41 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.bundleId = reader.ReadString();
+					obj.bundleIdSpecified = true;
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.mainscreenIconAssetBundleEntry = Read(obj.mainscreenIconAssetBundleEntry, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+					obj.offerPackWindowModel = reader.ReadString();
+					obj.offerPackWindowModelSpecified = true;
+					break;
+				case 5:
+					obj.popupDescriptionTranslationId = reader.ReadString();
+					obj.popupDescriptionTranslationIdSpecified = true;
+					break;
+				case 6:
+					obj.popupTitleTranslationId = reader.ReadString();
+					obj.popupTitleTranslationIdSpecified = true;
+					break;
+				case 7:
+					obj.shopModel = reader.ReadString();
+					obj.shopModelSpecified = true;
+					break;
+				case 8:
+					obj.shopTitleTranslationId = reader.ReadString();
+					obj.shopTitleTranslationIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -144,7 +315,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.OfferPackTriggerEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -155,7 +325,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	{
 		return (Assets.Code.Model.Proto.Content.OfferPackTriggerEnumProto)reader.ReadInt32();
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.OfferPackTriggerMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -191,7 +360,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.OfferPackTriggerParamMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.OfferPackTriggerParamMsg))
@@ -225,7 +393,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.OptionalIntegerMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -261,7 +428,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.OptionalStringMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.OptionalStringMsg))
@@ -296,12 +462,26 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.PackElementMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.PackElementMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.PackElementMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.amountSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.amount, writer);
+		}
+		if (obj.packElementTypeSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32((int)obj.packElementType, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -318,6 +498,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.amount = reader.ReadInt32();
+					obj.amountSpecified = true;
+					break;
+				case 3:
+					obj.packElementType = (Assets.Code.Model.Proto.Content.PackElementTypeEnumProto)reader.ReadInt32();
+					obj.packElementTypeSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -331,7 +523,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.PackElementTypeEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -343,12 +534,31 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.PackElementTypeEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.PackMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.PackMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.PackMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.packElements != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.PackElementMsg item in obj.packElements)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.translationIdSpecified && obj.translationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -365,6 +575,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.packElements.Add(Read((Assets.Code.Model.Proto.Content.PackElementMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+					obj.translationId = reader.ReadString();
+					obj.translationIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -377,7 +602,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.ParametrizedTranslationMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -413,12 +637,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.PlayerLevelMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.PlayerLevelMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.PlayerLevelMsg), obj.GetType());
+		}
+		if (obj.levelSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.level, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -435,6 +663,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.level = reader.ReadInt32();
+					obj.levelSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -447,7 +679,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.PlayerLevelRangeMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -483,7 +714,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.PointMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.PointMsg))
@@ -517,7 +747,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.PremiumBoosterShopItemMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -553,12 +782,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.PriceModelMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.PriceModelMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.PriceModelMsg), obj.GetType());
+		}
+		if (obj.prices != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.SinglePriceModelMsg item in obj.prices)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -575,6 +813,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.prices.Add(Read((Assets.Code.Model.Proto.Content.SinglePriceModelMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -588,7 +833,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -600,12 +844,31 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.QualityAdaptMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.QualityAdaptMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.QualityAdaptMsg), obj.GetType());
+		}
+		if (obj.UpperTargetFPSMaxOffsetSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.UpperTargetFPSMaxOffset, writer);
+		}
+		if (obj.lowerFPSThresholdSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.lowerFPSThreshold, writer);
+		}
+		if (obj.numberOfSamplesToAdoptSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.numberOfSamplesToAdopt, writer);
+		}
+		if (obj.requiredStabilityLevelSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.requiredStabilityLevel, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -622,6 +885,22 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.UpperTargetFPSMaxOffset = reader.ReadInt32();
+					obj.UpperTargetFPSMaxOffsetSpecified = true;
+					break;
+				case 2:
+					obj.lowerFPSThreshold = reader.ReadInt32();
+					obj.lowerFPSThresholdSpecified = true;
+					break;
+				case 3:
+					obj.numberOfSamplesToAdopt = reader.ReadInt32();
+					obj.numberOfSamplesToAdoptSpecified = true;
+					break;
+				case 4:
+					obj.requiredStabilityLevel = reader.ReadInt32();
+					obj.requiredStabilityLevelSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -635,7 +914,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.QualityLevelEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -647,12 +925,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.QualityLevelEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.QualityLevelMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.QualityLevelMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.QualityLevelMsg), obj.GetType());
+		}
+		if (obj.assetBundleVariantSpecified && obj.assetBundleVariant != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.assetBundleVariant, writer);
+		}
+		if (obj.iosDeviceSpecified && obj.iosDevice != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.iosDevice, writer);
+		}
+		if (obj.levelSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32((int)obj.level, writer);
+		}
+		if (obj.minimalGpuRamSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.minimalGpuRam, writer);
+		}
+		if (obj.targetFrameRateSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.targetFrameRate, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -669,6 +971,26 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.assetBundleVariant = reader.ReadString();
+					obj.assetBundleVariantSpecified = true;
+					break;
+				case 2:
+					obj.iosDevice = reader.ReadString();
+					obj.iosDeviceSpecified = true;
+					break;
+				case 3:
+					obj.level = (Assets.Code.Model.Proto.Content.QualityLevelEnumProto)reader.ReadInt32();
+					obj.levelSpecified = true;
+					break;
+				case 4:
+					obj.minimalGpuRam = reader.ReadInt32();
+					obj.minimalGpuRamSpecified = true;
+					break;
+				case 5:
+					obj.targetFrameRate = reader.ReadInt32();
+					obj.targetFrameRateSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -681,7 +1003,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.QualityLimitMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -717,7 +1038,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.QuestConditionTypeEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -728,7 +1048,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	{
 		return (Assets.Code.Model.Proto.Content.QuestConditionTypeEnumProto)reader.ReadInt32();
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
@@ -741,12 +1060,48 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.QuestMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.QuestMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.QuestMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.conditions != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.ConditionMsg item in obj.conditions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.goal != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(obj.goal, writer);
+			Write(obj.goal, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+		}
+		if (obj.isFTUEChampionshipQuestSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.isFTUEChampionshipQuest, writer);
+		}
+		if (obj.rewardSpecified && obj.reward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.reward, writer);
+		}
+		if (obj.translationIdSpecified && obj.translationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -763,6 +1118,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.conditions.Add(Read((Assets.Code.Model.Proto.Content.ConditionMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.goal = Read(obj.goal, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+					obj.isFTUEChampionshipQuest = reader.ReadBoolean();
+					obj.isFTUEChampionshipQuestSpecified = true;
+					break;
+				case 5:
+					obj.reward = reader.ReadString();
+					obj.rewardSpecified = true;
+					break;
+				case 6:
+					obj.translationId = reader.ReadString();
+					obj.translationIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -776,7 +1161,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.RarityEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -788,12 +1172,30 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.RarityEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ResourceIconMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ResourceIconMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ResourceIconMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.largeIconAssetBundleEntry != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.largeIconAssetBundleEntry, writer);
+			Write(obj.largeIconAssetBundleEntry, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+		}
+		if (obj.smallIconAssetBundleEntry != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(obj.smallIconAssetBundleEntry, writer);
+			Write(obj.smallIconAssetBundleEntry, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -810,6 +1212,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.largeIconAssetBundleEntry = Read(obj.largeIconAssetBundleEntry, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.smallIconAssetBundleEntry = Read(obj.smallIconAssetBundleEntry, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -823,7 +1243,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ResourceTypeEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -835,12 +1254,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.ResourceTypeEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.RewardCategoryMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.RewardCategoryMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.RewardCategoryMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.packIdSpecified && obj.packId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.packId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -857,6 +1285,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.packId = reader.ReadString();
+					obj.packIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -870,12 +1306,38 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.RewardedAdMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.RewardedAdMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.RewardedAdMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.largeIcon != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.largeIcon, writer);
+			Write(obj.largeIcon, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+		}
+		if (obj.parameters != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.DictStringItemMsg item in obj.parameters)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
+		}
+		if (obj.typeSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32((int)obj.type, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -892,6 +1354,28 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.largeIcon = Read(obj.largeIcon, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.parameters.Add(Read((Assets.Code.Model.Proto.Content.DictStringItemMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+					obj.type = (Assets.Code.Model.Proto.Content.RewardedAdTypeEnumProto)reader.ReadInt32();
+					obj.typeSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -905,7 +1389,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.RewardedAdTypeEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -917,12 +1400,46 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.RewardedAdTypeEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.RewardMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.RewardMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.RewardMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.defaultPackSpecified && obj.defaultPack != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.defaultPack, writer);
+		}
+		if (obj.rewardsForFishery != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.RewardCategoryMsg item in obj.rewardsForFishery)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
+		}
+		if (obj.rewardsForLeague != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.RewardCategoryMsg item in obj.rewardsForLeague)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token4, writer);
+			}
+		}
+		if (obj.translationIdSpecified && obj.translationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -939,6 +1456,32 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.defaultPack = reader.ReadString();
+					obj.defaultPackSpecified = true;
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.rewardsForFishery.Add(Read((Assets.Code.Model.Proto.Content.RewardCategoryMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.rewardsForLeague.Add(Read((Assets.Code.Model.Proto.Content.RewardCategoryMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 5:
+					obj.translationId = reader.ReadString();
+					obj.translationIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -951,7 +1494,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.ScheduledChampionshipParamMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -987,7 +1529,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ScheduledLureShopParamMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ScheduledLureShopParamMsg))
@@ -1022,7 +1563,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ScheduledShortEventMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ScheduledShortEventMsg))
@@ -1056,7 +1596,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.SettingsMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -1648,12 +2187,60 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShopBundleMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShopBundleMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShopBundleMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.contentTranslationIdSpecified && obj.contentTranslationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.contentTranslationId, writer);
+		}
+		if (obj.inGamePrice != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(obj.inGamePrice, writer);
+			Write(obj.inGamePrice, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+		}
+		if (obj.price != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(obj.price, writer);
+			Write(obj.price, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token4, writer);
+		}
+		if (obj.rewardIdSpecified && obj.rewardId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.rewardId, writer);
+		}
+		if (obj.shopModelSpecified && obj.shopModel != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.shopModel, writer);
+		}
+		if (obj.titleTranslationIdSpecified && obj.titleTranslationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.titleTranslationId, writer);
+		}
+		if (obj.valueMultiplierSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.valueMultiplier, writer);
+		}
+		if (obj.valuePercentSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.valuePercent, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1670,6 +2257,48 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.contentTranslationId = reader.ReadString();
+					obj.contentTranslationIdSpecified = true;
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.inGamePrice = Read(obj.inGamePrice, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.price = Read(obj.price, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 5:
+					obj.rewardId = reader.ReadString();
+					obj.rewardIdSpecified = true;
+					break;
+				case 6:
+					obj.shopModel = reader.ReadString();
+					obj.shopModelSpecified = true;
+					break;
+				case 7:
+					obj.titleTranslationId = reader.ReadString();
+					obj.titleTranslationIdSpecified = true;
+					break;
+				case 8:
+					obj.valueMultiplier = reader.ReadSingle();
+					obj.valueMultiplierSpecified = true;
+					break;
+				case 9:
+					obj.valuePercent = reader.ReadSingle();
+					obj.valuePercentSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1683,12 +2312,41 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShopCategoryMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShopCategoryMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShopCategoryMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.orderSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.order, writer);
+		}
+		if (obj.shopItemTypeSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32((int)obj.shopItemType, writer);
+		}
+		if (obj.shopItems != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.ShopItemRefMsg item in obj.shopItems)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token4, writer);
+			}
+		}
+		if (obj.translationIdSpecified && obj.translationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1705,6 +2363,29 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.order = reader.ReadInt32();
+					obj.orderSpecified = true;
+					break;
+				case 3:
+					obj.shopItemType = (Assets.Code.Model.Proto.Content.ShopItemTypeEnumProto)reader.ReadInt32();
+					obj.shopItemTypeSpecified = true;
+					break;
+				case 4:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.shopItems.Add(Read((Assets.Code.Model.Proto.Content.ShopItemRefMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 5:
+					obj.translationId = reader.ReadString();
+					obj.translationIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1718,12 +2399,23 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShopItemForFisheryMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShopItemForFisheryMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShopItemForFisheryMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.priceModel != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.priceModel, writer);
+			Write(obj.priceModel, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1740,6 +2432,17 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.priceModel = Read(obj.priceModel, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1753,12 +2456,62 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShopItemMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShopItemMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShopItemMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.bestOfferSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.bestOffer, writer);
+		}
+		if (obj.defaultPrice != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(obj.defaultPrice, writer);
+			Write(obj.defaultPrice, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+		}
+		if (obj.largeIconAssetBundleEntry != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(obj.largeIconAssetBundleEntry, writer);
+			Write(obj.largeIconAssetBundleEntry, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token4, writer);
+		}
+		if (obj.lockIdSpecified && obj.lockId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.lockId, writer);
+		}
+		if (obj.mostPopularSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.mostPopular, writer);
+		}
+		if (obj.rewardSpecified && obj.reward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.reward, writer);
+		}
+		if (obj.smallIconAssetBundleEntry != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token8 = ProtoBuf.ProtoWriter.StartSubItem(obj.smallIconAssetBundleEntry, writer);
+			Write(obj.smallIconAssetBundleEntry, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token8, writer);
+		}
+		if (obj.translationIdSpecified && obj.translationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1775,6 +2528,51 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.bestOffer = reader.ReadBoolean();
+					obj.bestOfferSpecified = true;
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.defaultPrice = Read(obj.defaultPrice, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.largeIconAssetBundleEntry = Read(obj.largeIconAssetBundleEntry, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 5:
+					obj.lockId = reader.ReadString();
+					obj.lockIdSpecified = true;
+					break;
+				case 6:
+					obj.mostPopular = reader.ReadBoolean();
+					obj.mostPopularSpecified = true;
+					break;
+				case 7:
+					obj.reward = reader.ReadString();
+					obj.rewardSpecified = true;
+					break;
+				case 8:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.smallIconAssetBundleEntry = Read(obj.smallIconAssetBundleEntry, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 9:
+					obj.translationId = reader.ReadString();
+					obj.translationIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1788,12 +2586,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShopItemRefMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShopItemRefMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShopItemRefMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.orderSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.order, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1810,6 +2617,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.order = reader.ReadInt32();
+					obj.orderSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1823,7 +2638,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShopItemTypeEnumProto value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -1835,12 +2649,41 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Content.ShopItemTypeEnumProto)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventBasketMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventBasketMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventBasketMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.rankingIdSpecified && obj.rankingId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.rankingId, writer);
+		}
+		if (obj.targetsGroup != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.ShortEventTargetsGroupMsg item in obj.targetsGroup)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
+		}
+		if (obj.thresholds != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.ShortEventThresholdRefMsg item in obj.thresholds)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token4, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1857,6 +2700,28 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.rankingId = reader.ReadString();
+					obj.rankingIdSpecified = true;
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.targetsGroup.Add(Read((Assets.Code.Model.Proto.Content.ShortEventTargetsGroupMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.thresholds.Add(Read((Assets.Code.Model.Proto.Content.ShortEventThresholdRefMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1870,12 +2735,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventBoolTargetMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventBoolTargetMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventBoolTargetMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.conditions != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventConditionMsg item in obj.conditions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.goals != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventBoolGoalMsg item in obj.goals)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1892,6 +2781,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.conditions.Add(Read((Assets.Code.Model.Proto.Content.EventConditionMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.goals.Add(Read((Assets.Code.Model.Proto.Content.EventBoolGoalMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1905,12 +2812,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventChampionshipTargetMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventChampionshipTargetMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventChampionshipTargetMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.conditions != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventConditionMsg item in obj.conditions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.goals != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventChampionshipGoalMsg item in obj.goals)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1927,6 +2858,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.conditions.Add(Read((Assets.Code.Model.Proto.Content.EventConditionMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.goals.Add(Read((Assets.Code.Model.Proto.Content.EventChampionshipGoalMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1940,12 +2889,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.conditions != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventConditionMsg item in obj.conditions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.goals != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventIdGoalMsg item in obj.goals)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1962,6 +2935,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.conditions.Add(Read((Assets.Code.Model.Proto.Content.EventConditionMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.goals.Add(Read((Assets.Code.Model.Proto.Content.EventIdGoalMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -1975,12 +2966,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventIntTargetMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventIntTargetMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventIntTargetMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.conditions != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventConditionMsg item in obj.conditions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.goals != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventIntGoalMsg item in obj.goals)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -1997,6 +3012,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.conditions.Add(Read((Assets.Code.Model.Proto.Content.EventConditionMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.goals.Add(Read((Assets.Code.Model.Proto.Content.EventIntGoalMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2010,12 +3043,41 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.baskets != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventBasketRefMsg item in obj.baskets)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.levelDifficultySpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.levelDifficulty, writer);
+		}
+		if (obj.showPrioritySpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.showPriority, writer);
+		}
+		if (obj.titleIdSpecified && obj.titleId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.titleId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2032,6 +3094,29 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.baskets.Add(Read((Assets.Code.Model.Proto.Content.EventBasketRefMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+					obj.levelDifficulty = reader.ReadInt32();
+					obj.levelDifficultySpecified = true;
+					break;
+				case 4:
+					obj.showPriority = reader.ReadInt32();
+					obj.showPrioritySpecified = true;
+					break;
+				case 5:
+					obj.titleId = reader.ReadString();
+					obj.titleIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2045,12 +3130,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventNoneTargetMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventNoneTargetMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventNoneTargetMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.conditions != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventConditionMsg item in obj.conditions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.goals != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventNoneGoalMsg item in obj.goals)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2067,6 +3176,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.conditions.Add(Read((Assets.Code.Model.Proto.Content.EventConditionMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.goals.Add(Read((Assets.Code.Model.Proto.Content.EventNoneGoalMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2080,12 +3207,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventPerkTargetMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventPerkTargetMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventPerkTargetMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.conditions != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventConditionMsg item in obj.conditions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.goals != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.EventPerkGoalMsg item in obj.goals)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2102,6 +3253,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.conditions.Add(Read((Assets.Code.Model.Proto.Content.EventConditionMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.goals.Add(Read((Assets.Code.Model.Proto.Content.EventPerkGoalMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2115,12 +3284,51 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventRankingMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventRankingMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventRankingMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.clanRewards != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.ShortEventRankingRewardMsg item in obj.clanRewards)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.rewards != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.ShortEventRankingRewardMsg item in obj.rewards)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
+		}
+		if (obj.showClanRankingSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.showClanRanking, writer);
+		}
+		if (obj.showRankingSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.showRanking, writer);
+		}
+		if (obj.showRankingInClanSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.showRankingInClan, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2137,6 +3345,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.clanRewards.Add(Read((Assets.Code.Model.Proto.Content.ShortEventRankingRewardMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.rewards.Add(Read((Assets.Code.Model.Proto.Content.ShortEventRankingRewardMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+					obj.showClanRanking = reader.ReadBoolean();
+					obj.showClanRankingSpecified = true;
+					break;
+				case 5:
+					obj.showRanking = reader.ReadBoolean();
+					obj.showRankingSpecified = true;
+					break;
+				case 6:
+					obj.showRankingInClan = reader.ReadBoolean();
+					obj.showRankingInClanSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2150,12 +3388,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventRankingRewardMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventRankingRewardMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventRankingRewardMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.orderSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.order, writer);
+		}
+		if (obj.rangeInPercentSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.rangeInPercent, writer);
+		}
+		if (obj.rangeMaxSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.rangeMax, writer);
+		}
+		if (obj.rewardIdSpecified && obj.rewardId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.rewardId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2172,6 +3434,26 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.order = reader.ReadInt32();
+					obj.orderSpecified = true;
+					break;
+				case 3:
+					obj.rangeInPercent = reader.ReadBoolean();
+					obj.rangeInPercentSpecified = true;
+					break;
+				case 4:
+					obj.rangeMax = reader.ReadInt32();
+					obj.rangeMaxSpecified = true;
+					break;
+				case 5:
+					obj.rewardId = reader.ReadString();
+					obj.rewardIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2184,7 +3466,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventScheduleMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -2220,7 +3501,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventScheduleRangeMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventScheduleRangeMsg))
@@ -2255,12 +3535,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventTargetRefMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventTargetRefMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventTargetRefMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.targetTypeSpecified && obj.targetType != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.targetType, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2277,6 +3566,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.targetType = reader.ReadString();
+					obj.targetTypeSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2290,12 +3587,72 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventTargetsGroupMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventTargetsGroupMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventTargetsGroupMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.coverPhoto != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.coverPhoto, writer);
+			Write(obj.coverPhoto, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+		}
+		if (obj.descriptionIdSpecified && obj.descriptionId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.descriptionId, writer);
+		}
+		if (obj.detailIdSpecified && obj.detailId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.detailId, writer);
+		}
+		if (obj.icon != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token5 = ProtoBuf.ProtoWriter.StartSubItem(obj.icon, writer);
+			Write(obj.icon, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token5, writer);
+		}
+		if (obj.startTimeSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.startTime, writer);
+		}
+		if (obj.targets != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.ShortEventTargetRefMsg item in obj.targets)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token7 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token7, writer);
+			}
+		}
+		if (obj.thumbnail != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token8 = ProtoBuf.ProtoWriter.StartSubItem(obj.thumbnail, writer);
+			Write(obj.thumbnail, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token8, writer);
+		}
+		if (obj.translationIdSpecified && obj.translationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationId, writer);
+		}
+		if (obj.translationParameterSpecified && obj.translationParameter != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationParameter, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2312,6 +3669,58 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.coverPhoto = Read(obj.coverPhoto, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+					obj.descriptionId = reader.ReadString();
+					obj.descriptionIdSpecified = true;
+					break;
+				case 4:
+					obj.detailId = reader.ReadString();
+					obj.detailIdSpecified = true;
+					break;
+				case 5:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.icon = Read(obj.icon, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 6:
+					obj.startTime = reader.ReadInt32();
+					obj.startTimeSpecified = true;
+					break;
+				case 7:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.targets.Add(Read((Assets.Code.Model.Proto.Content.ShortEventTargetRefMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 8:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.thumbnail = Read(obj.thumbnail, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 9:
+					obj.translationId = reader.ReadString();
+					obj.translationIdSpecified = true;
+					break;
+				case 10:
+					obj.translationParameter = reader.ReadString();
+					obj.translationParameterSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2325,12 +3734,45 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventThresholdMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventThresholdMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventThresholdMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.arrow != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.arrow, writer);
+			Write(obj.arrow, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+		}
+		if (obj.colorSpecified && obj.color != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.color, writer);
+		}
+		if (obj.icon != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(obj.icon, writer);
+			Write(obj.icon, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token4, writer);
+		}
+		if (obj.rewardSpecified && obj.reward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.reward, writer);
+		}
+		if (obj.titleIdSpecified && obj.titleId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.titleId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2347,6 +3789,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.arrow = Read(obj.arrow, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+					obj.color = reader.ReadString();
+					obj.colorSpecified = true;
+					break;
+				case 4:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.icon = Read(obj.icon, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 5:
+					obj.reward = reader.ReadString();
+					obj.rewardSpecified = true;
+					break;
+				case 6:
+					obj.titleId = reader.ReadString();
+					obj.titleIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2360,12 +3832,26 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.ShortEventThresholdRefMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ShortEventThresholdRefMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ShortEventThresholdRefMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.goalSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.goal, writer);
+		}
+		if (obj.positionOnBarSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.positionOnBar, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2382,6 +3868,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.goal = reader.ReadInt32();
+					obj.goalSpecified = true;
+					break;
+				case 3:
+					obj.positionOnBar = reader.ReadSingle();
+					obj.positionOnBarSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2395,12 +3893,26 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.SinglePriceModelMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.SinglePriceModelMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.SinglePriceModelMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.priceSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.price, writer);
+		}
+		if (obj.resourceSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32((int)obj.resource, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2417,6 +3929,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.price = reader.ReadInt32();
+					obj.priceSpecified = true;
+					break;
+				case 3:
+					obj.resource = (Assets.Code.Model.Proto.Content.ResourceTypeEnumProto)reader.ReadInt32();
+					obj.resourceSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2429,7 +3953,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.SpecialPerkScheduleMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -2465,7 +3988,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.SpecialPerksMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.SpecialPerksMsg))
@@ -2500,12 +4022,26 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.StarsPerRarityPerLevelMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.StarsPerRarityPerLevelMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.StarsPerRarityPerLevelMsg), obj.GetType());
+		}
+		if (obj.levelSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.level, writer);
+		}
+		if (obj.rankSpecified && obj.rank != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.rank, writer);
+		}
+		if (obj.starsSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
+			ProtoBuf.ProtoWriter.WriteSingle(obj.stars, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -2522,6 +4058,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.level = reader.ReadInt32();
+					obj.levelSpecified = true;
+					break;
+				case 2:
+					obj.rank = reader.ReadString();
+					obj.rankSpecified = true;
+					break;
+				case 3:
+					obj.stars = reader.ReadSingle();
+					obj.starsSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -2534,7 +4082,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.StartDurationRangeMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -2570,7 +4117,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.StartingBoosterMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.StartingBoosterMsg))
@@ -2604,7 +4150,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.StartingLureMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -2640,7 +4185,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.StartingPlayerMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.StartingPlayerMsg))
@@ -2675,7 +4219,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.StartingResourceMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.StartingResourceMsg))
@@ -2694,7 +4237,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
-
 
 	private static Assets.Code.Model.Proto.Content.TimedBoosterMsg Read(Assets.Code.Model.Proto.Content.TimedBoosterMsg obj, ProtoBuf.ProtoReader reader)
 	{
@@ -2775,7 +4317,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TimeLimitedLureMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TimeLimitedLureMsg))
@@ -2809,7 +4350,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.TranslationMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -2845,7 +4385,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TranslationParameterMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TranslationParameterMsg))
@@ -2880,7 +4419,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialAfterPlayerStateMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TutorialAfterPlayerStateMsg))
@@ -2914,7 +4452,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static Assets.Code.Model.Proto.Content.TutorialDuelEndMsg Read(Assets.Code.Model.Proto.Content.TutorialDuelEndMsg obj, ProtoBuf.ProtoReader reader)
 	{
@@ -2963,7 +4500,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialDuelStartMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TutorialDuelStartMsg))
@@ -2997,7 +4533,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialEnemyDataMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3033,7 +4568,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialEnemyFishMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TutorialEnemyFishMsg))
@@ -3067,7 +4601,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialFishMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3103,12 +4636,54 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialMiniStepMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TutorialMiniStepMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.TutorialMiniStepMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.availableLures != null)
+		{
+			foreach (string item in obj.availableLures)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(item, writer);
+			}
+		}
+		if (obj.character != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(obj.character, writer);
+			Write(obj.character, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+		}
+		if (obj.orderSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.order, writer);
+		}
+		if (obj.stepTypeSpecified && obj.stepType != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.stepType, writer);
+		}
+		if (obj.translationTagSpecified && obj.translationTag != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationTag, writer);
+		}
+		if (obj.translations != null)
+		{
+			foreach (string item in obj.translations)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(item, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3125,6 +4700,35 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.availableLures.Add(reader.ReadString());
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.character = Read(obj.character, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+					obj.order = reader.ReadInt32();
+					obj.orderSpecified = true;
+					break;
+				case 5:
+					obj.stepType = reader.ReadString();
+					obj.stepTypeSpecified = true;
+					break;
+				case 6:
+					obj.translationTag = reader.ReadString();
+					obj.translationTagSpecified = true;
+					break;
+				case 7:
+					obj.translations.Add(reader.ReadString());
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3138,12 +4742,41 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TutorialMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.TutorialMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.chooseFishAfterCastButtonSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.chooseFishAfterCastButton, writer);
+		}
+		if (obj.showAllHandsSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.showAllHands, writer);
+		}
+		if (obj.skipStepSpecified && obj.skipStep != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.skipStep, writer);
+		}
+		if (obj.steps != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.TutorialStepMsg item in obj.steps)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token5 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token5, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3160,6 +4793,29 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.chooseFishAfterCastButton = reader.ReadBoolean();
+					obj.chooseFishAfterCastButtonSpecified = true;
+					break;
+				case 3:
+					obj.showAllHands = reader.ReadBoolean();
+					obj.showAllHandsSpecified = true;
+					break;
+				case 4:
+					obj.skipStep = reader.ReadString();
+					obj.skipStepSpecified = true;
+					break;
+				case 5:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.steps.Add(Read((Assets.Code.Model.Proto.Content.TutorialStepMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3172,7 +4828,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialPlayerBuffMsg obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3208,7 +4863,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialPlayerLureMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TutorialPlayerLureMsg))
@@ -3243,12 +4897,36 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.TutorialStepMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.TutorialStepMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.TutorialStepMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.canSkipSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteBoolean(obj.canSkip, writer);
+		}
+		if (obj.miniSteps != null)
+		{
+			foreach (Assets.Code.Model.Proto.Content.TutorialMiniStepMsg item in obj.miniSteps)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
+		}
+		if (obj.orderSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.order, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3265,6 +4943,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.canSkip = reader.ReadBoolean();
+					obj.canSkipSpecified = true;
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.miniSteps.Add(Read((Assets.Code.Model.Proto.Content.TutorialMiniStepMsg)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+					obj.order = reader.ReadInt32();
+					obj.orderSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3278,12 +4975,26 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.UI_DisableMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.UI_DisableMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.UI_DisableMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.minFishCaughtSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.minFishCaught, writer);
+		}
+		if (obj.minLevelSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.minLevel, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3300,6 +5011,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+					obj.minFishCaught = reader.ReadInt32();
+					obj.minFishCaughtSpecified = true;
+					break;
+				case 3:
+					obj.minLevel = reader.ReadInt32();
+					obj.minLevelSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3313,12 +5036,28 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Content.WindowIntroductionMsg obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.WindowIntroductionMsg))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.WindowIntroductionMsg), obj.GetType());
+		}
+		if (obj.idSpecified && obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.character != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.character, writer);
+			Write(obj.character, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+		}
+		if (obj.translationIdSpecified && obj.translationId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.translationId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3335,6 +5074,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					obj.idSpecified = true;
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.character = Read(obj.character, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+					obj.translationId = reader.ReadString();
+					obj.translationIdSpecified = true;
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3348,12 +5102,225 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.PlayerInfo obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.PlayerInfo))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.PlayerInfo), obj.GetType());
+		}
+		if (obj.generalInfo != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(obj.generalInfo, writer);
+			Write(obj.generalInfo, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
+		}
+		if (obj.achievementQuest != null)
+		{
+			foreach (Assets.Code.Model.Proto.Quest item in obj.achievementQuest)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
+		}
+		if (obj.achievements != null)
+		{
+			foreach (Assets.Code.Model.Proto.Achievement item in obj.achievements)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
+			}
+		}
+		if (obj.activationElements != null)
+		{
+			foreach (Assets.Code.Model.Proto.ActivationElementCollectionInfo item in obj.activationElements)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token4, writer);
+			}
+		}
+		if (obj.availableRewardedAds != null)
+		{
+			foreach (string item in obj.availableRewardedAds)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(item, writer);
+			}
+		}
+		if (obj.backpack != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token6 = ProtoBuf.ProtoWriter.StartSubItem(obj.backpack, writer);
+			Write(obj.backpack, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token6, writer);
+		}
+		if (obj.bestFish != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token7 = ProtoBuf.ProtoWriter.StartSubItem(obj.bestFish, writer);
+			Write(obj.bestFish, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token7, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.caughtFishAmount, writer);
+		if (obj.currentFisherySpecified && obj.currentFishery != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.currentFishery, writer);
+		}
+		if (obj.duelBoosterInfo != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token10 = ProtoBuf.ProtoWriter.StartSubItem(obj.duelBoosterInfo, writer);
+			Write(obj.duelBoosterInfo, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token10, writer);
+		}
+		if (obj.duelsInfo != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token11 = ProtoBuf.ProtoWriter.StartSubItem(obj.duelsInfo, writer);
+			Write(obj.duelsInfo, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token11, writer);
+		}
+		if (obj.equipment != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token12 = ProtoBuf.ProtoWriter.StartSubItem(obj.equipment, writer);
+			Write(obj.equipment, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token12, writer);
+		}
+		if (obj.favouriteLure != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token13 = ProtoBuf.ProtoWriter.StartSubItem(obj.favouriteLure, writer);
+			Write(obj.favouriteLure, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token13, writer);
+		}
+		if (obj.fishRecords != null)
+		{
+			foreach (Assets.Code.Model.Proto.FishInstance item in obj.fishRecords)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token14 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token14, writer);
+			}
+		}
+		if (obj.fisheries != null)
+		{
+			foreach (Assets.Code.Model.Proto.Fishery item in obj.fisheries)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token15 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token15, writer);
+			}
+		}
+		if (obj.freeReward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token16 = ProtoBuf.ProtoWriter.StartSubItem(obj.freeReward, writer);
+			Write(obj.freeReward, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token16, writer);
+		}
+		if (obj.gears != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token17 = ProtoBuf.ProtoWriter.StartSubItem(obj.gears, writer);
+			Write(obj.gears, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token17, writer);
+		}
+		if (obj.lastUnlockedFisherySpecified && obj.lastUnlockedFishery != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.lastUnlockedFishery, writer);
+		}
+		if (obj.offerPacksInfos != null)
+		{
+			foreach (string item in obj.offerPacksInfos)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.String, writer);
+				ProtoBuf.ProtoWriter.WriteString(item, writer);
+			}
+		}
+		if (obj.offeredBundles != null)
+		{
+			foreach (Assets.Code.Model.Proto.OfferedBundle item in obj.offeredBundles)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token20 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token20, writer);
+			}
+		}
+		if (obj.recordMinigameComboSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.recordMinigameCombo, writer);
+		}
+		if (obj.resources != null)
+		{
+			foreach (Assets.Code.Model.Proto.Resource item in obj.resources)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token22 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token22, writer);
+			}
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.rewardedAdsEnabled, writer);
+		if (obj.storyQuests != null)
+		{
+			foreach (Assets.Code.Model.Proto.Quest item in obj.storyQuests)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token24 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token24, writer);
+			}
+		}
+		if (obj.timeLimitedLureInfo != null)
+		{
+			foreach (Assets.Code.Model.Proto.TimeLimitedLureInfo item in obj.timeLimitedLureInfo)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token25 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token25, writer);
+			}
+		}
+		if (obj.timedBoosterInfo != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token26 = ProtoBuf.ProtoWriter.StartSubItem(obj.timedBoosterInfo, writer);
+			Write(obj.timedBoosterInfo, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token26, writer);
+		}
+		if (obj.tutorial != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token27 = ProtoBuf.ProtoWriter.StartSubItem(obj.tutorial, writer);
+			Write(obj.tutorial, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token27, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.uniqueLureAmount, writer);
+		if (obj.windowIntroductions != null)
+		{
+			foreach (Assets.Code.Model.Proto.WindowIntroduction item in obj.windowIntroductions)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token29 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token29, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3370,6 +5337,180 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.generalInfo = Read(obj.generalInfo, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.achievementQuest.Add(Read((Assets.Code.Model.Proto.Quest)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.achievements.Add(Read((Assets.Code.Model.Proto.Achievement)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 4:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.activationElements.Add(Read((Assets.Code.Model.Proto.ActivationElementCollectionInfo)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 5:
+					obj.availableRewardedAds.Add(reader.ReadString());
+					break;
+				case 6:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.backpack = Read(obj.backpack, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 7:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.bestFish = Read(obj.bestFish, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 8:
+					obj.caughtFishAmount = reader.ReadInt32();
+					break;
+				case 9:
+					obj.currentFishery = reader.ReadString();
+					obj.currentFisherySpecified = true;
+					break;
+				case 10:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.duelBoosterInfo = Read(obj.duelBoosterInfo, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 11:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.duelsInfo = Read(obj.duelsInfo, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 12:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.equipment = Read(obj.equipment, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 13:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.favouriteLure = Read(obj.favouriteLure, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 14:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.fishRecords.Add(Read((Assets.Code.Model.Proto.FishInstance)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 15:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.fisheries.Add(Read((Assets.Code.Model.Proto.Fishery)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 16:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.freeReward = Read(obj.freeReward, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 17:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.gears = Read(obj.gears, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 18:
+					obj.lastUnlockedFishery = reader.ReadString();
+					obj.lastUnlockedFisherySpecified = true;
+					break;
+				case 19:
+					obj.offerPacksInfos.Add(reader.ReadString());
+					break;
+				case 20:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.offeredBundles.Add(Read((Assets.Code.Model.Proto.OfferedBundle)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 21:
+					obj.recordMinigameCombo = reader.ReadInt32();
+					obj.recordMinigameComboSpecified = true;
+					break;
+				case 22:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.resources.Add(Read((Assets.Code.Model.Proto.Resource)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 23:
+					obj.rewardedAdsEnabled = reader.ReadBoolean();
+					break;
+				case 24:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.storyQuests.Add(Read((Assets.Code.Model.Proto.Quest)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 25:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.timeLimitedLureInfo.Add(Read((Assets.Code.Model.Proto.TimeLimitedLureInfo)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 26:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.timedBoosterInfo = Read(obj.timedBoosterInfo, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 27:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.tutorial = Read(obj.tutorial, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 28:
+					obj.uniqueLureAmount = reader.ReadInt32();
+					break;
+				case 29:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.windowIntroductions.Add(Read((Assets.Code.Model.Proto.WindowIntroduction)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3383,12 +5524,20 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.PlayerProfileReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.PlayerProfileReply))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.PlayerProfileReply), obj.GetType());
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.result, writer);
+		if (obj.profile != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.profile, writer);
+			Write(obj.profile, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3405,6 +5554,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.result = reader.ReadBoolean();
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.profile = Read(obj.profile, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3418,12 +5577,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.PlayerProfileRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.PlayerProfileRequest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.PlayerProfileRequest), obj.GetType());
+		}
+		if (obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3440,6 +5603,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3453,12 +5619,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Price obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Price))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Price), obj.GetType());
+		}
+		if (obj.prices != null)
+		{
+			foreach (Assets.Code.Model.Proto.SinglePrice item in obj.prices)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3475,6 +5650,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.prices.Add(Read((Assets.Code.Model.Proto.SinglePrice)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3488,12 +5670,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.PurchaseOfferedBundle obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.PurchaseOfferedBundle))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.PurchaseOfferedBundle), obj.GetType());
+		}
+		if (obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		if (obj.priceId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.priceId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3510,6 +5701,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					break;
+				case 2:
+					obj.priceId = reader.ReadString();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3523,12 +5720,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.PurchaseOfferedBundleReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.PurchaseOfferedBundleReply))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.PurchaseOfferedBundleReply), obj.GetType());
+		}
+		if (obj.reward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(obj.reward, writer);
+			Write(obj.reward, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3545,6 +5748,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.reward = Read(obj.reward, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3557,7 +5767,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.PurchaseWaitingForClaimReply obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3593,13 +5802,23 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Quest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Quest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Quest), obj.GetType());
 		}
+		if (obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.finished, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt64(obj.progress, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.type, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -3615,6 +5834,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					break;
+				case 2:
+					obj.finished = reader.ReadBoolean();
+					break;
+				case 3:
+					obj.progress = reader.ReadInt64();
+					break;
+				case 4:
+					obj.type = (Assets.Code.Model.Proto.Quest.Type)reader.ReadInt32();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3628,7 +5859,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Quest.Type value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -3640,12 +5870,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.Quest.Type)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.QuestCompletedMessage obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.QuestCompletedMessage))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.QuestCompletedMessage), obj.GetType());
+		}
+		if (obj.questId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.questId, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.questType, writer);
+		if (obj.reward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(obj.reward, writer);
+			Write(obj.reward, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token3, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3662,6 +5905,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.questId = reader.ReadString();
+					break;
+				case 2:
+					obj.questType = (Assets.Code.Model.Proto.Quest.Type)reader.ReadInt32();
+					break;
+				case 3:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.reward = Read(obj.reward, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3674,7 +5930,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.RandomLuresReward obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3710,7 +5965,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RateUsMessage obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.RateUsMessage))
@@ -3745,12 +5999,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RateUsReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.RateUsReply))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.RateUsReply), obj.GetType());
+		}
+		if (obj.reward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(obj.reward, writer);
+			Write(obj.reward, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3767,6 +6027,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.reward = Read(obj.reward, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3780,12 +6047,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RateUsRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.RateUsRequest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.RateUsRequest), obj.GetType());
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.fiveStars, writer);
+		if (obj.comment != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.comment, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -3802,6 +6075,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.fiveStars = reader.ReadBoolean();
+					break;
+				case 2:
+					obj.comment = reader.ReadString();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -3814,7 +6093,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.RefreshReply obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3850,7 +6128,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RefreshRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.RefreshRequest))
@@ -3884,7 +6161,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.RemovedFromQueueMessage obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3920,7 +6196,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.ReportLoadingTimeReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.ReportLoadingTimeReply))
@@ -3954,7 +6229,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.ReportLoadingTimeRequest obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -3990,13 +6264,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.Resource obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.Resource))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Resource), obj.GetType());
 		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.type, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt64(obj.value, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4012,6 +6289,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.type = (Assets.Code.Model.Proto.ResourceType)reader.ReadInt32();
+					break;
+				case 2:
+					obj.value = reader.ReadInt64();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4025,13 +6308,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.ResourceReward obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.ResourceReward))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ResourceReward), obj.GetType());
 		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.type, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteUInt32(obj.amount, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4047,6 +6333,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.type = (Assets.Code.Model.Proto.ResourceType)reader.ReadInt32();
+					break;
+				case 2:
+					obj.amount = reader.ReadUInt32();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4060,7 +6352,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.ResourceType value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -4072,12 +6363,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.ResourceType)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RestartFishingRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.RestartFishingRequest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.RestartFishingRequest), obj.GetType());
+		}
+		if (obj.priceId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.priceId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -4094,6 +6389,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.priceId = reader.ReadString();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4106,7 +6404,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.RewardedAdPlacementCheckReply obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -4142,13 +6439,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RewardedAdPlacementCheckRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.RewardedAdPlacementCheckRequest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.RewardedAdPlacementCheckRequest), obj.GetType());
 		}
+		if (obj.placementId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.placementId, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.placementStatus, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4164,6 +6467,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.placementId = reader.ReadString();
+					break;
+				case 2:
+					obj.placementStatus = (Assets.Code.Model.Proto.RewardedAdPlacementCheckRequest.PlacementStatus)reader.ReadInt32();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4177,7 +6486,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RewardedAdPlacementCheckRequest.PlacementStatus value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -4188,7 +6496,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	{
 		return (Assets.Code.Model.Proto.RewardedAdPlacementCheckRequest.PlacementStatus)reader.ReadInt32();
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.RewardedAdShowAttemptReply obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -4224,12 +6531,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.RewardedAdShowAttemptRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.RewardedAdShowAttemptRequest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.RewardedAdShowAttemptRequest), obj.GetType());
+		}
+		if (obj.placementId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.placementId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -4246,6 +6557,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.placementId = reader.ReadString();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4258,7 +6572,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.RewardedAdShowResultReply obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -4294,7 +6607,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static Assets.Code.Model.Proto.ShortEventRewardsMessage Read(Assets.Code.Model.Proto.ShortEventRewardsMessage obj, ProtoBuf.ProtoReader reader)
 	{
 		int field;
@@ -4326,7 +6638,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.ShowPlayerChangesMessage obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -4362,12 +6673,23 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.ShuffledPerk obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.ShuffledPerk))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ShuffledPerk), obj.GetType());
+		}
+		if (obj.shuffledId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.shuffledId, writer);
+		}
+		if (obj.info != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(obj.info, writer);
+			Write(obj.info, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -4384,6 +6706,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.shuffledId = reader.ReadString();
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.info = Read(obj.info, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4397,12 +6729,23 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.ShuffleGearPerkReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.ShuffleGearPerkReply))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ShuffleGearPerkReply), obj.GetType());
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.result, writer);
+		if (obj.perkInfo != null)
+		{
+			foreach (Assets.Code.Model.Proto.ShuffledPerk item in obj.perkInfo)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -4419,6 +6762,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.result = reader.ReadBoolean();
+					break;
+				case 2:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.perkInfo.Add(Read((Assets.Code.Model.Proto.ShuffledPerk)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4432,12 +6785,28 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.ShuffleGearPerkRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.ShuffleGearPerkRequest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ShuffleGearPerkRequest), obj.GetType());
+		}
+		if (obj.gearId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.gearId, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.slotIndex, writer);
+		if (obj.shuffleId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.shuffleId, writer);
+		}
+		if (obj.priceId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.priceId, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -4454,6 +6823,18 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.gearId = reader.ReadString();
+					break;
+				case 2:
+					obj.slotIndex = reader.ReadInt32();
+					break;
+				case 3:
+					obj.shuffleId = reader.ReadString();
+					break;
+				case 4:
+					obj.priceId = reader.ReadString();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4467,12 +6848,68 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.SingleEventInfo obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.SingleEventInfo))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.SingleEventInfo), obj.GetType());
+		}
+		if (obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(obj.id, writer);
+			Write(obj.id, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
+		}
+		if (obj.basketId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.basketId, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.status, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.timeToStart, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.timeToEnd, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.progress, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.myPlace, writer);
+		if (obj.achievedThresholdSpecified && obj.achievedThreshold != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.achievedThreshold, writer);
+		}
+		if (obj.targetsGroupProgress != null)
+		{
+			foreach (Assets.Code.Model.Proto.EventTargetsGroupProgress item in obj.targetsGroupProgress)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token9 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token9, writer);
+			}
+		}
+		if (obj.rankRewardRanges != null)
+		{
+			foreach (Assets.Code.Model.Proto.EventRankRewardRange item in obj.rankRewardRanges)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token10 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token10, writer);
+			}
+		}
+		if (obj.rankClanRewardRanges != null)
+		{
+			foreach (Assets.Code.Model.Proto.EventRankRewardRange item in obj.rankClanRewardRanges)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token11 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token11, writer);
+			}
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -4489,6 +6926,56 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.id = Read(obj.id, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 2:
+					obj.basketId = reader.ReadString();
+					break;
+				case 3:
+					obj.status = (Assets.Code.Model.Proto.SingleEventInfo.Status)reader.ReadInt32();
+					break;
+				case 4:
+					obj.timeToStart = reader.ReadInt32();
+					break;
+				case 5:
+					obj.timeToEnd = reader.ReadInt32();
+					break;
+				case 6:
+					obj.progress = reader.ReadInt32();
+					break;
+				case 7:
+					obj.myPlace = reader.ReadInt32();
+					break;
+				case 8:
+					obj.achievedThreshold = reader.ReadString();
+					obj.achievedThresholdSpecified = true;
+					break;
+				case 9:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.targetsGroupProgress.Add(Read((Assets.Code.Model.Proto.EventTargetsGroupProgress)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 10:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.rankRewardRanges.Add(Read((Assets.Code.Model.Proto.EventRankRewardRange)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 11:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.rankClanRewardRanges.Add(Read((Assets.Code.Model.Proto.EventRankRewardRange)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4502,7 +6989,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.SingleEventInfo.Status value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -4514,13 +7000,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.SingleEventInfo.Status)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.SingleLock obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.SingleLock))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.SingleLock), obj.GetType());
 		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.type, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt64(obj.parameter, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4536,6 +7025,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.type = (Assets.Code.Model.Proto.LockType)reader.ReadInt32();
+					break;
+				case 2:
+					obj.parameter = reader.ReadInt64();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4549,13 +7044,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.SinglePrice obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.SinglePrice))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.SinglePrice), obj.GetType());
 		}
+		if (obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.resource, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.price, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4571,6 +7074,15 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					break;
+				case 2:
+					obj.resource = (Assets.Code.Model.Proto.ResourceType)reader.ReadInt32();
+					break;
+				case 3:
+					obj.price = reader.ReadInt32();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4584,13 +7096,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.SkipTutorialReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.SkipTutorialReply))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.SkipTutorialReply), obj.GetType());
 		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.result, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4606,6 +7119,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.result = reader.ReadBoolean();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4619,12 +7135,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.SkipTutorialRequest obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.SkipTutorialRequest))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.SkipTutorialRequest), obj.GetType());
+		}
+		if (obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -4641,6 +7161,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4654,13 +7177,52 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.StartFishingReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.StartFishingReply))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.StartFishingReply), obj.GetType());
 		}
+		if (obj.id != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.id, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
+		ProtoBuf.ProtoWriter.WriteSingle(obj.weight, writer);
+		if (obj.fishSizeCategoryId != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(obj.fishSizeCategoryId, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
+		ProtoBuf.ProtoWriter.WriteSingle(obj.lineMax, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
+		ProtoBuf.ProtoWriter.WriteSingle(obj.damageModifier, writer);
+		if (obj.fishAggression != null)
+		{
+			foreach (Assets.Code.Model.Proto.FishAggression item in obj.fishAggression)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+				ProtoBuf.SubItemToken token6 = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+				Write(item, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(token6, writer);
+			}
+		}
+		if (obj.minPointsSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.minPoints, writer);
+		}
+		if (obj.maxPointsSpecified)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
+			ProtoBuf.ProtoWriter.WriteInt32(obj.maxPoints, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.instantFishing, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32((int)obj.tutorialType, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4676,6 +7238,42 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.id = reader.ReadString();
+					break;
+				case 2:
+					obj.weight = reader.ReadSingle();
+					break;
+				case 3:
+					obj.fishSizeCategoryId = reader.ReadString();
+					break;
+				case 4:
+					obj.lineMax = reader.ReadSingle();
+					break;
+				case 5:
+					obj.damageModifier = reader.ReadSingle();
+					break;
+				case 6:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.fishAggression.Add(Read((Assets.Code.Model.Proto.FishAggression)null, reader));
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 7:
+					obj.minPoints = reader.ReadInt32();
+					obj.minPointsSpecified = true;
+					break;
+				case 8:
+					obj.maxPoints = reader.ReadInt32();
+					obj.maxPointsSpecified = true;
+					break;
+				case 9:
+					obj.instantFishing = reader.ReadBoolean();
+					break;
+				case 10:
+					obj.tutorialType = (Assets.Code.Model.Proto.StartFishingReply.TutorialType)reader.ReadInt32();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4689,7 +7287,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.StartFishingReply.ErrorType value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -4701,7 +7298,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return (Assets.Code.Model.Proto.StartFishingReply.ErrorType)reader.ReadInt32();
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.StartFishingReply.TutorialType value, ProtoBuf.ProtoWriter writer)
 	{
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -4712,7 +7308,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	{
 		return (Assets.Code.Model.Proto.StartFishingReply.TutorialType)reader.ReadInt32();
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.StartFishingRequest obj, ProtoBuf.ProtoWriter writer)
 	{
@@ -4748,13 +7343,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		return obj;
 	}
 
-
 	private static void Write(Assets.Code.Model.Proto.StartOpenTimedBoosterReply obj, ProtoBuf.ProtoWriter writer)
 	{
 		if (obj.GetType() != typeof(Assets.Code.Model.Proto.StartOpenTimedBoosterReply))
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.StartOpenTimedBoosterReply), obj.GetType());
 		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteBoolean(obj.result, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -4770,6 +7366,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+					obj.result = reader.ReadBoolean();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;
@@ -4782,7 +7381,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		return obj;
 	}
-
 
 	private static void Write(Assets.Code.Model.Proto.StartOpenTimedBoosterRequest obj, ProtoBuf.ProtoWriter writer)
 	{

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
+    [Collection("EngineLoop")]
     public class ToolkitTests
     {
         // Sets a serialized field as a scene would.

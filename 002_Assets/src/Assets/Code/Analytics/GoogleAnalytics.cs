@@ -1,9 +1,5 @@
 using System;
-using Assets.Code.Authorization;
-using Assets.Code.Emails;
 using Assets.Code.Model.Item;
-using Assets.Code.Model.Level;
-using Assets.Code.Purchaser;
 using Assets.Code.Utils;
 
 namespace Assets.Code.Analytics

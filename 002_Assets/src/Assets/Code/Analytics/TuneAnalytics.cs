@@ -1,8 +1,4 @@
-using Assets.Code.Authorization;
-using Assets.Code.Emails;
 using Assets.Code.Model.Item;
-using Assets.Code.Model.Level;
-using Assets.Code.Purchaser;
 using Assets.Code.Utils;
 using UnityEngine;
 

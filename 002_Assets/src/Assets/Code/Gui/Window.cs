@@ -268,5 +268,35 @@ namespace Assets.Code.Gui
 		{
 			DelegateHelper.Invoke(inbox);
 		}
+
+		public void OnFishTaped(FishContentModel model)
+		{
+			DelegateHelper.Invoke(fishTaped, model);
+		}
+
+		public void OnPerkPreviewTaped(List<BasePerkModel> perks)
+		{
+			DelegateHelper.Invoke(perkPreviewTaped, perks);
+		}
+
+		public void OnLeagueIconTaped(LeagueContentModel league)
+		{
+			DelegateHelper.Invoke(leagueTaped, league);
+		}
+
+		public void OpenPlayerProfile(string playerId)
+		{
+			DelegateHelper.Invoke(openPlayerProfile, playerId);
+		}
+
+		public void OnLureInfo(LureModel lureModel)
+		{
+			DelegateHelper.Invoke(lureInfo, lureModel);
+		}
+
+		public void OnClanClicked(long clanId)
+		{
+			DelegateHelper.Invoke(openClanInfo, clanId);
+		}
 	}
 }

@@ -2,19 +2,13 @@ using UnityEngine;
 using GooglePlayGames;
 using System;
 using GooglePlayGames.BasicApi;
-using Assets.Code.Exceptions;
 using System.Collections.Generic;
 
 
-using Assets.Code.Model.Content.Lure;
 using Assets.Code.Model.Content.Item;
-using Assets.Code.Session;
 using ProtoBuf;
-using GameManager = Assets.Code.Managers.GameManager;
 using Assets.Code.Model.Proto;
 using Assets.Code.Managers.Network;
-using Assets.Code.Model.Content.Error;
-using Assets.Code.Model.Content.UI.PopUp;
 using Assets.Code.StateMachines.GameStateMachine;
 using Assets.Code.Utils;
 
@@ -40,7 +34,7 @@ namespace Assets.Code.Managers
 
         private LinkedAccountInfoReply lastAccountInfoReply;
 
-        [Dallato.StubEditorProperty(null, true)]
+        [global::Dallato.StubEditorProperty(null, true)]
         public string PlayerId
         {
             get { return playerId; }
@@ -234,7 +228,7 @@ namespace Assets.Code.Managers
             IsAccountLinked = true;
         }
 
-        [Dallato.StubEditorMethod("Clear auth id", false)]
+        [global::Dallato.StubEditorMethod("Clear auth id", false)]
         public void ClearAuthId()
         {
             PlayerPrefs.DeleteKey("_AuthId_");

@@ -11,6 +11,7 @@ using Assets.Code.Model.Proto;
 using Assets.Code.StateMachines.GameStateMachine;
 using Assets.Code.Utils;
 using Dallato;
+using ClanRole = Assets.Code.Model.ClanRole;
 
 namespace Assets.Code.Managers
 {

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Security.Cryptography;
 using ProtoBuf;
 using Assets.Code.Managers;
-using Assets.Code.Managers.Bundles;
 
 using Assets.Code.Model;
 using Assets.Code.Enums;
@@ -25,7 +24,6 @@ using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Content.Quest;
 using Assets.Code.Model.Content.Shop;
 using Assets.Code.Model.Content.ShortEvents;
-using Assets.Code.Loaders;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Content.Championship;
 using Assets.Code.Model.Content.Duels;

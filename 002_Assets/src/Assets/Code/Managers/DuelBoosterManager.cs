@@ -1,7 +1,5 @@
 using System;
 using Assets.Code.Model.Content;
-using Assets.Code.Model.ContentGenerator;
-using Assets.Code.Model.Missions;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;

@@ -16,7 +16,6 @@ using Assets.Code.StateMachines;
 using Assets.Code.Utils;
 using UnityEngine;
 using Dallato;
-using Assets.Code.Utils.Facebook;
 
 #endregion
 

@@ -5,7 +5,6 @@ using Assets.Code.Model.Player;
 using Assets.Code.Controllers.Animations;
 using Assets.Code.Gui;
 using Assets.Code.Controllers.Animations.RodLines;
-using Assets.Code.Utils.Storage;
 using Assets.Code.Utils.Logging;
 
 namespace Assets.Code.Managers

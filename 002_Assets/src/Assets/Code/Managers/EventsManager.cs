@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Assets.Code.Utils;
 using Assets.Code.Model.Player;
-using Assets.Code.Utils.Storage;
 using Assets.Code.Model.Proto;
 using Assets.Code.Managers.Network;
 using Assets.Code.Model.Messages;

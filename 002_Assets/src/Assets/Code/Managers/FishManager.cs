@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Assets.Code.Utils.Storage;
 using Assets.Code.Utils.Logging;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.Controllers.Animations;

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Assets.Code.Model.ClaimableRewards;
-using Assets.Code.Model.Specimen;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.Managers.Network;
 using Assets.Code.Model.Ranking;
 using Assets.Code.Model.Content.Fish;
-using Assets.Code.Model.SpecimenCamera;
 
 namespace Assets.Code.Managers
 {

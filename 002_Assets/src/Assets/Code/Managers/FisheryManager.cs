@@ -11,6 +11,7 @@ using Assets.Code.Model.Quest;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
 using UnityEngine;
+using GameObject = UnityEngine.GameObject;
 
 namespace Assets.Code.Managers {
     public class FisheryManager : AbstractRequestGameManager {

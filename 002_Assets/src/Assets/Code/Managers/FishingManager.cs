@@ -1,9 +1,7 @@
 using System;
-using Assets.Code.Controllers.Fish;
 using Assets.Code.Controllers.Minigame;
 using Assets.Code.Enums;
 using Assets.Code.Model;
-using Assets.Code.Model.Analytics;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Content.Item;
 using Assets.Code.Model.Content.Price;

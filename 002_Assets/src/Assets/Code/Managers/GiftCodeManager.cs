@@ -1,10 +1,10 @@
 namespace Assets.Code.Managers
 {
-	using Assets.Code.Managers.Network;
-	using Assets.Code.Model.Messages;
-	using Assets.Code.Model.Proto;
-	using Assets.Code.Utils;
-	using Dallato;
+	using global::Assets.Code.Managers.Network;
+	using global::Assets.Code.Model.Messages;
+	using global::Assets.Code.Model.Proto;
+	using global::Assets.Code.Utils;
+	using global::Dallato;
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;

@@ -1,7 +1,7 @@
 namespace Assets.Code.Managers
 {
-	using Assets.Code.Utils;
-	using Assets.Code.Utils.HockeyApp;
+	using global::Assets.Code.Utils;
+	using global::Assets.Code.Utils.HockeyApp;
     using UnityEngine;
 
 	public class HockeyAppManager : AbstractGameManager {

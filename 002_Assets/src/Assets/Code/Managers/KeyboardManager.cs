@@ -1,6 +1,6 @@
 namespace Assets.Code.Managers
 {
-	using Dallato;
+	using global::Dallato;
 	using System.Collections.Generic;
 	using System.Linq;
 	using UnityEngine;

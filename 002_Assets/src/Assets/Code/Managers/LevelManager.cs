@@ -1,9 +1,9 @@
 namespace Assets.Code.Managers
 {
-	using Assets.Code.Managers.Network;
-	using Assets.Code.Model.Player;
-	using Assets.Code.Model.Proto;
-	using Dallato;
+	using global::Assets.Code.Managers.Network;
+	using global::Assets.Code.Model.Player;
+	using global::Assets.Code.Model.Proto;
+	using global::Dallato;
 
 	public class LevelManager : AbstractRequestGameManager
 	{

@@ -116,12 +116,12 @@ namespace Assets.Code.Managers
             base.OnCreated();
         }
 
-        internal void SetupWithLockitReply(List<Assets.Code.Model.Proto.Lockit> lockits)
+        internal void SetupWithLockitReply(List<global::Assets.Code.Model.Proto.Lockit> lockits)
         {
             StartCoroutine(ApplyNewLockitsAfterFirstSetup(lockits));
         }
 
-        IEnumerator ApplyNewLockitsAfterFirstSetup(List<Assets.Code.Model.Proto.Lockit> lockits)
+        IEnumerator ApplyNewLockitsAfterFirstSetup(List<global::Assets.Code.Model.Proto.Lockit> lockits)
         {
             while (lockitModel.InitialSetup)
             {
@@ -130,7 +130,7 @@ namespace Assets.Code.Managers
             ThreadUtils.Run(() => Setup(lockits));
         }
 
-        void Setup(List<Assets.Code.Model.Proto.Lockit> lockits)
+        void Setup(List<global::Assets.Code.Model.Proto.Lockit> lockits)
         {
             lockitModel.Setup(lockits);
             IsSetup = true;

@@ -1,13 +1,11 @@
 namespace Assets.Code.Managers {
-    using Assets.Code.Managers.Network;
-    using Assets.Code.Managers.Utils;
-    using Assets.Code.Model;
-    using Assets.Code.Model.Content;
-    using Assets.Code.Model.Content.Price;
-    using Assets.Code.Model.Duels;
-    using Assets.Code.Model.Network;
-    using Assets.Code.Model.Player;
-    using Assets.Code.Model.Proto;
+    using global::Assets.Code.Managers.Network;
+    using global::Assets.Code.Model;
+    using global::Assets.Code.Model.Content;
+    using global::Assets.Code.Model.Content.Price;
+    using global::Assets.Code.Model.Duels;
+    using global::Assets.Code.Model.Player;
+    using global::Assets.Code.Model.Proto;
     using System;
     using System.Collections.Generic;
     using UnityEngine;

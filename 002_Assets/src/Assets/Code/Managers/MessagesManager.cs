@@ -1,15 +1,15 @@
 namespace Assets.Code.Managers {
-    using Assets.Code.Enums;
-    using Assets.Code.Managers.Network;
-    using Assets.Code.Model;
-    using Assets.Code.Model.Championship;
-    using Assets.Code.Model.Content;
-    using Assets.Code.Model.Duels;
-    using Assets.Code.Model.Messages;
-    using Assets.Code.Model.Player;
-    using Assets.Code.Model.Proto;
-    using Assets.Code.Model.Quest;
-    using Assets.Code.Model.Reward;
+    using global::Assets.Code.Enums;
+    using global::Assets.Code.Managers.Network;
+    using global::Assets.Code.Model;
+    using global::Assets.Code.Model.Championship;
+    using global::Assets.Code.Model.Content;
+    using global::Assets.Code.Model.Duels;
+    using global::Assets.Code.Model.Messages;
+    using global::Assets.Code.Model.Player;
+    using global::Assets.Code.Model.Proto;
+    using global::Assets.Code.Model.Quest;
+    using global::Assets.Code.Model.Reward;
     using System;
     using System.Collections.Generic;
     public class MessagesManager : AbstractGameManager {

@@ -3,7 +3,6 @@
  */
 using Assets.Code.Model.Content;
 using Assets.Code.Model.Player;
-using Assets.Code.Services.Implementation.Managers.Sound;
 using UnityEngine;
 
 namespace Assets.Code.Managers

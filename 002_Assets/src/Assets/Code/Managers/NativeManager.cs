@@ -1,14 +1,14 @@
 namespace Assets.Code.Managers {
-    using Assets.Code.Factory.Manager;
-    using Assets.Code.Managers.ApplicationInfo;
-    using Assets.Code.Managers.DeviceInfo;
-    using Assets.Code.Managers.LocalNotification;
-    using Assets.Code.Managers.Screen;
-    using Assets.Code.Managers.Sharing;
-    using Assets.Code.Model;
-    using Assets.Code.Model.Content;
-    using Assets.Code.Model.Proto;
-    using Assets.Code.Utils;
+    using global::Assets.Code.Factory.Manager;
+    using global::Assets.Code.Managers.ApplicationInfo;
+    using global::Assets.Code.Managers.DeviceInfo;
+    using global::Assets.Code.Managers.LocalNotification;
+    using global::Assets.Code.Managers.Screen;
+    using global::Assets.Code.Managers.Sharing;
+    using global::Assets.Code.Model;
+    using global::Assets.Code.Model.Content;
+    using global::Assets.Code.Model.Proto;
+    using global::Assets.Code.Utils;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System;
 using Dallato;
 using Assets.Code.Model.Player;
 using System.Linq;
-using Assets.Code.Model.Rewards;
 using Assets.Code.Model.Reward;
 using DallatoCheck = Dallato;
 using Assets.Code.Utils.Logging;

@@ -4,7 +4,6 @@ using Assets.Code.Model.Proto;
 using System;
 using Dallato;
 using Assets.Code.Model.Player;
-using Assets.Code.Model.Rewards;
 using Assets.Code.Model.ClaimableRewards;
 
 namespace Assets.Code.Managers
@@ -14,7 +13,7 @@ namespace Assets.Code.Managers
     /// </summary>
     public class RateUsManager : AbstractRequestGameManager
     {
-        public OrderedDelegate<Assets.Code.Model.Messages.RateUsMessage> rate = new OrderedDelegate<Assets.Code.Model.Messages.RateUsMessage>();
+        public OrderedDelegate<global::Assets.Code.Model.Messages.RateUsMessage> rate = new OrderedDelegate<global::Assets.Code.Model.Messages.RateUsMessage>();
 
         public RateUsManager() : base() { }
 
@@ -39,7 +38,7 @@ namespace Assets.Code.Managers
                 });
         }
 
-        private void OnRateUsMessage(Assets.Code.Model.Proto.RateUsMessage proto)
+        private void OnRateUsMessage(global::Assets.Code.Model.Proto.RateUsMessage proto)
         {
             rate(new Assets.Code.Model.Messages.RateUsMessage(proto));
         }

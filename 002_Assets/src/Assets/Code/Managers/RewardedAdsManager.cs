@@ -7,12 +7,8 @@ using System.Collections.Generic;
 
 using System;
 using Assets.Code.View;
-using Assets.Code.View.Widget;
-using Assets.Code.Resource;
 using Assets.Code.Utils;
 
-using Assets.Code.View.Menu;
-using Assets.Code.Model.FTUExperience;
 
 namespace Assets.Code.Managers {
 

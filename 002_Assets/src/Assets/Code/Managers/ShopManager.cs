@@ -15,6 +15,7 @@ using Assets.Code.Managers.LockFeature;
 using Assets.Code.Managers.Network;
 using Assets.Code.StateMachines;
 using Dallato;
+using ResourceType = Assets.Code.Enums.ResourceType;
 
 namespace Assets.Code.Managers
 {

@@ -39,7 +39,7 @@ namespace Assets.Code.Managers
         private AudioSource reelAudioSource;
         private AudioSource musicAudioSource;
 
-        private Dictionary<Assets.Code.Enums.SoundName, AudioClip> soundLibrary;
+        private Dictionary<global::Assets.Code.Enums.SoundName, AudioClip> soundLibrary;
         private AudioSource[] audioSourceArray;
         private UnityEngine.Audio.AudioMixerGroup sfxMixerGroup;
 
@@ -256,7 +256,7 @@ namespace Assets.Code.Managers
             audioSource.Play ();
         }
 
-        public void PlaySoundEffect (Assets.Code.Enums.SoundName name, bool looping = false)
+        public void PlaySoundEffect (global::Assets.Code.Enums.SoundName name, bool looping = false)
         {
             if (soundLibrary.ContainsKey (name))
             {
@@ -282,7 +282,7 @@ namespace Assets.Code.Managers
             }
         }
 
-        public void StopSoundEffect (Assets.Code.Enums.SoundName name)
+        public void StopSoundEffect (global::Assets.Code.Enums.SoundName name)
         {
             AudioSource[] abs = GetComponents<AudioSource> ();
             foreach (AudioSource source in abs)

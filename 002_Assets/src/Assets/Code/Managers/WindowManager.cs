@@ -8,6 +8,7 @@ using UnityEngine;
 using Assets.Code.Gui;
 using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Popups;
+using ReferenceCounter = Assets.Code.Model.Proto.ReferenceCounter;
 
 namespace Assets.Code.Managers {
 	public class WindowManager : AbstractGameManager {

@@ -12,11 +12,13 @@ namespace Assets.Code.Model
     {
         public ParametrizedTranslationModel(ParametrizedTranslation proto)
         {
-            Text = proto == null || !proto.isSet
+            IsSet = proto != null && proto.isSet;
+            Text = !IsSet
                 ? string.Empty
                 : proto.parameters.Aggregate(Lockit.GetLockit(proto.translationId), (text, parameter) => text.Replace("{" + parameter.key + "}", parameter.value));
         }
 
+        public bool IsSet { get; private set; }
         public string Text { get; private set; }
     }
 }

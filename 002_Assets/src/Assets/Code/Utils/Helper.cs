@@ -20,7 +20,7 @@ namespace Assets.Code.Utils
         /// <summary>
         /// Applies the function to the value, or gives the default where the value is null.
         /// </summary>
-        public static TResult SafeCast<T, TResult>(T value, Func<T, TResult> function)
+        public static TResult SafeCast<T, TResult>(this T value, Func<T, TResult> function)
         {
             return value == null ? default(TResult) : function(value);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -8,7 +9,7 @@ namespace Assets.Code.Utils
     /// A dictionary that the engine can serialize: its entries are kept as a list of keys and a list of values.
     /// </summary>
     [Serializable]
-    public class SerializableIDictionary<TDictionary, TKey, TValue> where TDictionary : IDictionary<TKey, TValue>, new()
+    public class SerializableIDictionary<TDictionary, TKey, TValue> : IEnumerable<KeyValuePair<TKey, TValue>> where TDictionary : IDictionary<TKey, TValue>, new()
     {
         [SerializeField]
         private List<TKey> keys = new List<TKey>();
@@ -31,6 +32,16 @@ namespace Assets.Code.Utils
         public ICollection<TValue> Values
         {
             get { return Dictionary.Values; }
+        }
+
+        public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
+        {
+            return Dictionary.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         private TDictionary Dictionary

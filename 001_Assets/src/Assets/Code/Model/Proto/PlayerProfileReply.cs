@@ -5,6 +5,12 @@ namespace Assets.Code.Model.Proto {
     [Serializable]
     [ProtoContract]
     public class PlayerProfileReply : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "result", DataFormat = DataFormat.Default)]
+        public bool result { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "profile", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.PlayerInfo profile { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

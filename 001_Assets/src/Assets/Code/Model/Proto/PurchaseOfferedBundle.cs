@@ -5,6 +5,12 @@ namespace Assets.Code.Model.Proto {
     [Serializable]
     [ProtoContract]
     public class PurchaseOfferedBundle : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "priceId", DataFormat = DataFormat.Default)]
+        public string priceId { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

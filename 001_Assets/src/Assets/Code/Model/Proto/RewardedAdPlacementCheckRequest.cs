@@ -12,6 +12,12 @@ namespace Assets.Code.Model.Proto {
             Disabled = 3,
         }
 
+        [ProtoMember(1, IsRequired = false, Name = "placementId", DataFormat = DataFormat.Default)]
+        public string placementId { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "placementStatus", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.RewardedAdPlacementCheckRequest.PlacementStatus placementStatus { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Assets.Code.Model.Proto;
-using Assets.Code.Analytics.Impl;
+using ResourceType = Assets.Code.Enums.ResourceType;
 using Assets.Code.Model.Content.Item.Booster;
 using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Player;

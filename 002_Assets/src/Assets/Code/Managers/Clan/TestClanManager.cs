@@ -3,7 +3,8 @@ using UnityEngine;
 using Dallato;
 
 using Assets.Code.Managers.Network;
-using Assets.Code.Model.Content.Clan;
+using ClanType = Assets.Code.Model.Proto.ClanType;
+using ClanRole = Assets.Code.Model.Proto.ClanRole;
 using Assets.Code.Model.Proto;
 using Assets.Code.Model;
 

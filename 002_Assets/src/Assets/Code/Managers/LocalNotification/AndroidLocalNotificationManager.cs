@@ -1,11 +1,11 @@
 namespace Assets.Code.Managers.LocalNotification
 {
-    using Assets.Code.Managers.Native.Android;
+    using global::Assets.Code.Managers.Native.Android;
     using UnityEngine;
 
     public class AndroidLocalNotificationManager : UnityLocalNotificationManager
     {
-        private Assets.Code.Managers.Native.Android.LocalNotificationManager nativeAndroidLocalNotificationManager;
+        private global::Assets.Code.Managers.Native.Android.LocalNotificationManager nativeAndroidLocalNotificationManager;
 
         public AndroidLocalNotificationManager()
         {

@@ -6,6 +6,7 @@ using ProtoBuf;
 
 using Assets.Code.Enums;
 using Assets.Code.Model.Proto;
+using Dallato;
 
 namespace Assets.Code.Managers.Network
 {

@@ -49,7 +49,7 @@ namespace Assets.Code.Managers.Network
 			public bool ApplicationSend = false;
             public int Location = 0;
 
-            public Assets.Code.Model.Proto.ClanInfo ToProto()
+            public global::Assets.Code.Model.Proto.ClanInfo ToProto()
 			{
 				return new Assets.Code.Model.Proto.ClanInfo()
 				{

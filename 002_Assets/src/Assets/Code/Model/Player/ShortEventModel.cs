@@ -53,7 +53,7 @@ namespace Assets.Code.Model.Player
             }
             this.MyPlace = proto.myPlace;
             this.Progress = proto.progress;
-            this.Status = proto.status;
+            this.Status = (EventStatus)proto.status;
             this.EndTime = TimeModel.FromSecondsFromNow(proto.timeToEnd);
             if (this.CurrentBacket.Ranking != null)
             {

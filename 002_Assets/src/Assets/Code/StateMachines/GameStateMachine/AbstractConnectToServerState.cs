@@ -1,4 +1,3 @@
-using Assets.Code.Lockit;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

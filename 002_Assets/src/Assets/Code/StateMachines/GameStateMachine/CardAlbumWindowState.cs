@@ -1,6 +1,3 @@
-using Assets.Code.CustomComponents.Controller;
-using Assets.Code.CustomComponents.Table;
-using Assets.Code.Lockit;
 using Assets.Code.Model.Championship;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Quest;

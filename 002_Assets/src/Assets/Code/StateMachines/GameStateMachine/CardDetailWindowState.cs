@@ -1,4 +1,3 @@
-using Assets.Code.CustomComponents.Controller;
 using Assets.Code.Model.Player;
 using Assets.Code.StateMachines.GameStateMachine;
 using Assets.Code.View.Windows;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.Code.Model;
 using Assets.Code.View.Windows;
 using System;
-using Assets.Code.Controllers.EventsControllers;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

@@ -175,7 +175,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             Game.ClanWallManager.OpenChest(OnChestOpen);
         }
 
-        private void OnChestOpen(ClaimableRewards.ClaimableRewardModel reward)
+        private void OnChestOpen(Model.ClaimableRewards.ClaimableRewardModel reward)
         {
             Game.RewardManager.ShowAndClaim(reward, null);
         }

@@ -382,7 +382,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             Game.ClanWallManager.OpenChest(OnClanChestOpen);
         }
 
-        private void OnClanChestOpen(ClaimableRewards.ClaimableRewardModel reward)
+        private void OnClanChestOpen(Model.ClaimableRewards.ClaimableRewardModel reward)
         {
             Game.RewardManager.ShowAndClaim(reward, null);
         }

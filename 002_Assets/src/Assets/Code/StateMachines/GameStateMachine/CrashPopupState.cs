@@ -1,4 +1,3 @@
-using Dallato.Signals.Contexts;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

@@ -1,12 +1,7 @@
-using Assets.Code.JSONResults;
 using Assets.Code.Model.Content;
 using System.Security.Cryptography;
-using Assets.Code.Enums.Error;
 using Assets.Code.Utils;
-using Assets.Code.Model.Clan;
 using Assets.Code.Model;
-using Assets.Code.Model.Events;
-using Assets.Code.Event;
 using Assets.Code.View.Windows;
 using Assets.Code.Managers;
 

@@ -1,9 +1,7 @@
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Championship;
-using Assets.Code.Model.Fishery;
 using Assets.Code.Model;
 using Assets.Code.Utils;
-using Assets.Code.Enums.Error;
 using Assets.Code.View.Windows;
 
 namespace Assets.Code.StateMachines.GameStateMachine

@@ -1,8 +1,6 @@
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Tutorial;
 using Assets.Code.Utils;
-using Assets.Code.Enums.Error;
-using Assets.Code.Model.Fishery;
 using Assets.Code.View.Windows;
 using Assets.Code.Managers;
 

@@ -1,4 +1,3 @@
-using Assets.Code.Enums.Error;
 using Assets.Code.Utils;
 using Assets.Code.View.Popups;
 using Assets.Code.View.Windows;

@@ -1,9 +1,7 @@
 using Assets.Code.Model.Player;
 using Assets.Code.Model.ClaimableRewards;
-using Assets.Code.Model.Fishery.Quest;
 using Assets.Code.Model.Tutorial;
 using Assets.Code.Utils;
-using Assets.Code.View.Windows.Minigame;
 using Assets.Code.View.Windows;
 using Assets.Code.Managers;
 

@@ -1,9 +1,6 @@
 using System;
 using UnityEngine;
-using Assets.Code.Model.Fishery;
 using Assets.Code.Model.Ranking;
-using Assets.Code.View.ScreenControler;
-using Dallato.Views;
 using Assets.Code.View.Windows;
 
 namespace Assets.Code.StateMachines.GameStateMachine

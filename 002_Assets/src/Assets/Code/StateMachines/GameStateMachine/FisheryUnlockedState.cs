@@ -1,6 +1,5 @@
 using Assets.Code.View.Windows;
 using Assets.Code.Model.Messages;
-using Assets.Code.Managers.Rewards;
 using Assets.Code.Model.Player;
 using System.Linq;
 

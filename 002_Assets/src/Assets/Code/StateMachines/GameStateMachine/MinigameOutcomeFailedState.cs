@@ -1,26 +1,16 @@
-using Assets.Code.Controllers.Popup;
 using Assets.Code.Model;
 using Assets.Code.Model.Duels;
 using Assets.Code.Model.Minigame;
 using Assets.Code.View.Windows;
 using UnityEngine;
 using Assets.Code.Enums;
-using Assets.Code.Model.Content.Chest;
 using Assets.Code.Model.Content.Fish;
-using Assets.Code.Model.Content.GameQueue;
 using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Content.Setting;
-using Assets.Code.Model.Content.Trophy;
-using Assets.Code.Model.Map;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
-using Assets.Code.Model.Rewards;
-using Assets.Code.Model.Rewards.Additional;
 using Assets.Code.Utils;
-using Assets.Code.Utils.Localization;
-using Assets.Code.View.Elements.Chest;
 using Dallato;
-using Dallato.Shop.Wallet;
 using UnityEngine.Purchasing;
 
 namespace Assets.Code.StateMachines.GameStateMachine

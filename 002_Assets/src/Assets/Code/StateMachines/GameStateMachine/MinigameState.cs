@@ -1,16 +1,11 @@
 using System;
 using System.Linq;
-using Assets.Code.Controllers.Popup;
-using Assets.Code.Controllers.Tutorial;
 using Assets.Code.Enums;
 using Assets.Code.Model;
 using Assets.Code.Model.Content.Duels;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Content.Setting;
-using Assets.Code.Model.Content.Trophy;
 using Assets.Code.Model.Duels;
-using Assets.Code.Model.Event;
-using Assets.Code.Model.Map;
 using Assets.Code.Model.Minigame;
 using Assets.Code.Model.Tutorial;
 using Assets.Code.Utils;

@@ -6,38 +6,20 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Assets.Code.Enums;
-using Assets.Code.Controllers.Analytics;
 using Assets.Code.Model.Content.Duels;
 using Assets.Code.Model.Content.Fish;
-using Assets.Code.Model.Content.GameQueue;
-using Assets.Code.Model.Content.GameQueue.Goals;
-using Assets.Code.Model.Content.Location;
-using Assets.Code.Model.Content.Map;
 using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Content.Setting;
 using Assets.Code.Model.Content.Tutorial;
 using Assets.Code.Model.Duels;
-using Assets.Code.Model.Event;
-using Assets.Code.Model.Map;
 using Assets.Code.Model.Minigame;
-using Assets.Code.Model.Monetization;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
-using Assets.Code.Model.Rewards;
-using Assets.Code.Model.Season;
 using Assets.Code.Model.Tutorial;
 using Assets.Code.Utils;
-using Assets.Code.Utils.Promise;
 using Assets.Code.View.Elements;
-using Assets.Code.View.Elements.Duels;
-using Assets.Code.Utils.Localization;
-using Dallato.Popup.Elements.Dialog;
-using Assets.Code.View.Elements.Location.NetPositionWindow;
-using Assets.Code.View.Windows.Social;
 using Assets.Code.Utils.Logging;
-using Dallato.Popup.Elements.Dialog.Button;
 using Object = UnityEngine.Object;
-using Dallato.Analytics;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {

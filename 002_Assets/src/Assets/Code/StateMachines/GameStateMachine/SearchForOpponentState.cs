@@ -1,6 +1,5 @@
 using Assets.Code.Enums;
 using Assets.Code.Model.Duels;
-using Assets.Code.Services.Keyboard;
 using Assets.Code.Utils;
 using Assets.Code.View.Windows;
 

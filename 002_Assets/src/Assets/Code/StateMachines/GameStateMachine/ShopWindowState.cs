@@ -4,7 +4,6 @@ using Assets.Code.Enums;
 using Assets.Code.Model;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Player;
-using Assets.Code.Services.RichPresence;
 using Assets.Code.Utils;
 using Assets.Code.View.Windows;
 using Dallato;

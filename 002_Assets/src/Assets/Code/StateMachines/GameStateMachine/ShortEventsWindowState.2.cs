@@ -1,9 +1,7 @@
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.Game;
 using Assets.Code.View.Windows;
 using Assets.Code.Model.Player;
 using Assets.Code.Model;
-using Assets.Code.Model.Content.Fisheries;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Equipement;
 

@@ -4,7 +4,6 @@ using Assets.Code.Model;
 using Assets.Code.Model.Player;
 using Assets.Code.View.Windows;
 using UnityEngine;
-using Assets.Code.Services.RichPresence;
 using Assets.Code.Model.Content.ShortEvents;
 using System.Linq;
 using Assets.Code.Model.Content;

@@ -1,6 +1,4 @@
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.Game;
-using Assets.Code.Web;
 using Assets.Code.Model.Player;
 using Assets.Code.Model;
 using Assets.Code.Model.Content;

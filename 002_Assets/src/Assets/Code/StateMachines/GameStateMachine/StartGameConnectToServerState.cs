@@ -1,14 +1,11 @@
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.Game;
 using Assets.Code.Managers.Analytics;
 using Assets.Code.Model;
 using Assets.Code.Model.Content;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Equipement;
 using Assets.Code.Model.Player;
-using Assets.Code.Web;
 using Assets.Code.Utils;
-using Assets.Code.ServicesFramework;
 
 
 namespace Assets.Code.StateMachines.GameStateMachine

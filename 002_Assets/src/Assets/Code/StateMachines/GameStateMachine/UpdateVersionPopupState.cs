@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Assets.Code.Game;
 using Assets.Code.Model;
 using Assets.Code.Model.Content;
 using Assets.Code.Utils;

@@ -1,7 +1,6 @@
 using System;
 
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.Game;
 using Assets.Code.Model.Minigame;
 using UnityEngine;
 using Assets.Code.Enums;

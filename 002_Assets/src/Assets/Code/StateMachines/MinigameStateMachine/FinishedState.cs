@@ -1,5 +1,4 @@
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.Game;
 using Assets.Code.View.Windows;
 using UnityEngine;
 using Assets.Code.Enums;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Assets.Code.StateMachines.CoreStateMachine;
-using Assets.Code.Game;
 using Assets.Code.Model.Minigame;
 
 namespace Assets.Code.StateMachines.MinigameStateMachine

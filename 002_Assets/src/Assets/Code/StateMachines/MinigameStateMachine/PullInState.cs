@@ -2,7 +2,6 @@ using UnityEngine;
 using Assets.Code.Enums;
 using Assets.Code;
 using Assets.Code.Utils;
-using Assets.Content;
 
 namespace Assets.Code.StateMachines.MinigameStateMachine
 {

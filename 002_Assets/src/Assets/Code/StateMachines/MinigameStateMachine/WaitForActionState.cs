@@ -1,8 +1,6 @@
 using UnityEngine;
 using Assets.Code.Enums;
 using Assets.Code;
-using Assets.Code.Drawing.World.Fish;
-using Assets.Content;
 using Assets.Code.Model;
 
 namespace Assets.Code.StateMachines.MinigameStateMachine

@@ -42,7 +42,7 @@ namespace Assets.Code.View.Elements
 
         public event Action<CountryContentModel> chooseCountryClicked;
         public event Action<ClanAvatarContentModel> chooseAvatarClicked;
-        public event Action<GameStateMachine.CreateClanModel> createClan;
+        public event Action<StateMachines.GameStateMachine.CreateClanModel> createClan;
 
         private void Awake () {
             countryButton.clicked += OnChooseCountryClicked;
@@ -88,7 +88,7 @@ namespace Assets.Code.View.Elements
 
         private void OnCreateButtonClicked() {
             if (createClan != null) {
-                createClan(new GameStateMachine.CreateClanModel {
+                createClan(new StateMachines.GameStateMachine.CreateClanModel {
                     Name = nameInput.Component.Text,
                     Description = descriptionInput.Component.Text,
                     RequiredThropies = requiredThropiesComboBox.GetSelected<int>(),

@@ -61,7 +61,7 @@ namespace Assets.Code.View.Windows
 
         public event Action<CountryContentModel> chooseCountryClicked;
         public event Action<ClanAvatarContentModel> chooseAvatarClicked;
-        public event Action<GameStateMachine.CreateClanModel> createClan;
+        public event Action<StateMachines.GameStateMachine.CreateClanModel> createClan;
         public event Action<SearchClanRequestModel> search;
         public event Action<SearchClanRequestModel> advancedSearch;
         public event Action<ClanModel> detailsClicked;
@@ -311,7 +311,7 @@ namespace Assets.Code.View.Windows
                 chooseAvatarClicked(avatar);
         }
 
-        private void CreateClan(GameStateMachine.CreateClanModel model)
+        private void CreateClan(StateMachines.GameStateMachine.CreateClanModel model)
         {
             if (createClan != null)
                 createClan(model);

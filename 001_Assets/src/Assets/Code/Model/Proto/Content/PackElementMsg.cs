@@ -5,6 +5,24 @@ namespace Assets.Code.Model.Proto.Content {
     [Serializable]
     [ProtoContract]
     public class PackElementMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "amount", DataFormat = DataFormat.Default)]
+        public int amount { get; set; }
+
+        [ProtoIgnore]
+        public bool amountSpecified { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "packElementType", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.Content.PackElementTypeEnumProto packElementType { get; set; }
+
+        [ProtoIgnore]
+        public bool packElementTypeSpecified { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

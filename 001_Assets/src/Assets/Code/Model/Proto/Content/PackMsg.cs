@@ -1,10 +1,26 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace Assets.Code.Model.Proto.Content {
     [Serializable]
     [ProtoContract]
     public class PackMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "packElements", DataFormat = DataFormat.Default)]
+        public List<Assets.Code.Model.Proto.Content.PackElementMsg> packElements { get; set; } = new List<Assets.Code.Model.Proto.Content.PackElementMsg>();
+
+        [ProtoMember(3, IsRequired = false, Name = "translationId", DataFormat = DataFormat.Default)]
+        public string translationId { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool translationIdSpecified { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

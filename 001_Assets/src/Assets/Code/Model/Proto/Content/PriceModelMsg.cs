@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace Assets.Code.Model.Proto.Content {
     [Serializable]
     [ProtoContract]
     public class PriceModelMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "prices", DataFormat = DataFormat.Default)]
+        public List<Assets.Code.Model.Proto.Content.SinglePriceModelMsg> prices { get; set; } = new List<Assets.Code.Model.Proto.Content.SinglePriceModelMsg>();
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

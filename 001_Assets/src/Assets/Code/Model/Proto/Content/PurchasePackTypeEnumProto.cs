@@ -11,7 +11,7 @@ namespace Assets.Code.Model.Proto.Content {
         Offers = 1,
         PromotionStore = 2,
         WinbackStore = 3,
-        CURRENCY = 4,
-        AD_REMOVAL = 5,
+        CURRENCY = 0,
+        AD_REMOVAL = 1,
     }
 }

@@ -5,6 +5,15 @@ namespace Assets.Code.Model.Proto.Content {
     [Serializable]
     [ProtoContract]
     public class ShopItemForFisheryMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "priceModel", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.Content.PriceModelMsg priceModel { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

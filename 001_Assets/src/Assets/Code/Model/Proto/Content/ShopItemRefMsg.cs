@@ -5,6 +5,18 @@ namespace Assets.Code.Model.Proto.Content {
     [Serializable]
     [ProtoContract]
     public class ShopItemRefMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "order", DataFormat = DataFormat.Default)]
+        public int order { get; set; }
+
+        [ProtoIgnore]
+        public bool orderSpecified { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

@@ -5,6 +5,21 @@ namespace Assets.Code.Model.Proto.Content {
     [Serializable]
     [ProtoContract]
     public class WindowIntroductionMsg : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool idSpecified { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "character", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.Content.AssetBundleEntryMsg character { get; set; }
+
+        [ProtoMember(3, IsRequired = false, Name = "translationId", DataFormat = DataFormat.Default)]
+        public string translationId { get; set; } = "";
+
+        [ProtoIgnore]
+        public bool translationIdSpecified { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

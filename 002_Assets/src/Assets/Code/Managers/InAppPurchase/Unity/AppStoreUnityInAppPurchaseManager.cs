@@ -1,6 +1,6 @@
 namespace Assets.Code.Managers.InAppPurchase.Unity
 {
-	using Assets.Code.Managers.InAppPurchase.Enums;
+	using global::Assets.Code.Managers.InAppPurchase.Enums;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;

@@ -1,14 +1,14 @@
 namespace Assets.Code.Managers.InAppPurchase.Unity
 {
-	using Assets.Code.Managers.InAppPurchase.Enums;
-	using Assets.Code.Managers.InAppPurchase.Models;
+	using global::Assets.Code.Managers.InAppPurchase.Enums;
+	using global::Assets.Code.Managers.InAppPurchase.Models;
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;
 	using UnityEngine.Purchasing;
 	using UnityEngine.Purchasing.Extension;
-	using InitializationFailureReason = Assets.Code.Managers.InAppPurchase.Enums.InitializationFailureReason;
-	using PurchaseFailureReason = Assets.Code.Managers.InAppPurchase.Enums.PurchaseFailureReason;
+	using InitializationFailureReason = global::Assets.Code.Managers.InAppPurchase.Enums.InitializationFailureReason;
+	using PurchaseFailureReason = global::Assets.Code.Managers.InAppPurchase.Enums.PurchaseFailureReason;
 
 	public class UnityInAppPurchaseManager : MonoBehaviour, InAppPurchaseManager, IStoreListener
 	{

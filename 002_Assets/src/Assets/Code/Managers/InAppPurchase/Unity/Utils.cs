@@ -1,11 +1,11 @@
 namespace Assets.Code.Managers.InAppPurchase.Unity
 {
-	using Assets.Code.Managers.InAppPurchase.Enums;
-	using Assets.Code.Managers.InAppPurchase.Models;
+	using global::Assets.Code.Managers.InAppPurchase.Enums;
+	using global::Assets.Code.Managers.InAppPurchase.Models;
 	using System;
 	using UnityEngine.Purchasing;
-	using InitializationFailureReason = Assets.Code.Managers.InAppPurchase.Enums.InitializationFailureReason;
-	using PurchaseFailureReason = Assets.Code.Managers.InAppPurchase.Enums.PurchaseFailureReason;
+	using InitializationFailureReason = global::Assets.Code.Managers.InAppPurchase.Enums.InitializationFailureReason;
+	using PurchaseFailureReason = global::Assets.Code.Managers.InAppPurchase.Enums.PurchaseFailureReason;
 
 	public static class Utils
 	{

@@ -1,6 +1,6 @@
 namespace Assets.Code.Managers.Native.Android {
-    using Assets.Code.Factory.Manager;
-    using Assets.Code.Model;
+    using global::Assets.Code.Factory.Manager;
+    using global::Assets.Code.Model;
     public class LocalNotificationManager : Manager {
         public LocalNotificationManager()
             : base() {

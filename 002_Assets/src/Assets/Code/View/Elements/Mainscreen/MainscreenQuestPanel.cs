@@ -4,7 +4,6 @@ using Assets.Code.Model.Content.Fish;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
 using Assets.Code.View.Sliders;
-using Assets.Dallato;
 using Dallato;
 using System;
 using UnityEngine;

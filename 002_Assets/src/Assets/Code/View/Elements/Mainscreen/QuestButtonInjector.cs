@@ -1,4 +1,3 @@
-using Assets.Dallato;
 using Assets.Code.View.Injectors;
 
 namespace Assets.Code.View.Elements.Mainscreen

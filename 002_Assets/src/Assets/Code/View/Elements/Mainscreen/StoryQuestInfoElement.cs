@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Code.Model.Quest;
-using Assets.Dallato;
 using Assets.Code.View.Elements.StatusBar;
 using Dallato;
 using Assets.Code.Gui.AssetBundleObjects;
@@ -8,7 +7,6 @@ using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.View.Injectors;
 using System;
 using Assets.Code.Gui;
-using Assets.Dallato.EventHandlers;
 using Dallato.Input;
 using Dallato.Input.Events;
 using Assets.Code.Model.Content.Fish;

@@ -1,4 +1,3 @@
-using Assets.Dallato;
 using Assets.Code.Gui.AssetBundleObjects;
 using Assets.Code.Model.Content.Item.Booster;
 using Assets.Code.Model.Content.Reward;

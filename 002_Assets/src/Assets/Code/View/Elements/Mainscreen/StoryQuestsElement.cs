@@ -1,7 +1,6 @@
 using Assets.Code.Gui;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Quest;
-using Assets.Dallato;
 using Dallato;
 using System;
 using Assets.Code.Model.Content.Fish;
