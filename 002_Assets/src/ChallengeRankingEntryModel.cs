@@ -44,7 +44,7 @@ public class ChallengeRankingEntryModel
         ShowFacebookConnectButton = showFacebookButton;
     }
 
-	public void SetupLocal(bool isLocal){
+	public void SetupLocal(bool isLocal = true){
 		IsLocal = isLocal;
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Assets.Dallato;
 using UnityEngine;
 
 namespace Dallato

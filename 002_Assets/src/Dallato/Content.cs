@@ -7,6 +7,11 @@ namespace Dallato
 	/// </summary>
 	public abstract class Content : MonoBehaviour
 	{
+		public Widget widget
+		{
+			get { return GetComponent<Widget>(); }
+		}
+
 		public virtual void UpdateContent(Widget widget)
 		{
 		}

@@ -20,6 +20,10 @@ namespace Dallato
 
 		public event KeyboardInputSubmitDelegate onSubmit;
 
+		public event KeyboardInputSubmitDelegate onFocus;
+
+		public event KeyboardInputSubmitDelegate onDefocus;
+
 		private string text = string.Empty;
 		private bool focused;
 
@@ -37,6 +41,11 @@ namespace Dallato
 			}
 		}
 
+		public bool IsFocused
+		{
+			get { return focused; }
+		}
+
 		public void Revalidate()
 		{
 			if (textContent != null)
@@ -45,9 +54,28 @@ namespace Dallato
 			}
 		}
 
+		public void Open()
+		{
+			if (!focused)
+			{
+				focused = true;
+				if (onFocus != null)
+				{
+					onFocus(this);
+				}
+			}
+		}
+
 		public void Defocus()
 		{
-			focused = false;
+			if (focused)
+			{
+				focused = false;
+				if (onDefocus != null)
+				{
+					onDefocus(this);
+				}
+			}
 		}
 
 		private void Awake()
@@ -57,7 +85,7 @@ namespace Dallato
 
 		private bool OnTap(TapInfo info)
 		{
-			focused = true;
+			Open();
 			return true;
 		}
 

@@ -32,9 +32,14 @@ namespace Assets.Code
         [SerializeField] Widget hcPrefab;
         [SerializeField] Widget scPrefab;
 
+        public void Animate(ResourceType resource, int amount, Widget initWidget, Window window)
+        {
+            Animate(resource, amount, initWidget, window, () => { });
+        }
+
         public void Animate(ResourceType resource, int amount, Widget initWidget, Window window, Action onFinish)
         {
-            Animate(resource, amount, initWidget, resource == ResourceType.SOFT_CURRENCY ? window.TargetAnimationSC : window.TargetAnimationHC, onFinish);
+            Animate(resource, amount, initWidget, resource == ResourceType.SOFT_CURRENCY ? window.StatusBar.TargetAnimationSC : window.StatusBar.TargetAnimationHC, onFinish);
         }
 
         public void Animate(ResourceType resource, int amount, Widget initWidget, Widget targetWidget, Action onFinish)

@@ -2,7 +2,7 @@ using System;
 using Dallato;
 using UnityEngine;
 
-namespace Assets.Dallato
+namespace Dallato
 {
 	[RequireComponent(typeof(Widget))]
 	public class OnScreenChecker : MonoBehaviour

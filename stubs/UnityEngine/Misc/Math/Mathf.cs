@@ -16,6 +16,7 @@ namespace UnityEngine
 		public static float Max(float a, float b) { return a > b ? a : b; }
 		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static float Max(params float[] values) { float m = values.Length > 0 ? values[0] : 0f; foreach (var v in values) m = Max(m, v); return m; }
+		public static int Max(params int[] values) { int m = values.Length > 0 ? values[0] : 0; foreach (var v in values) m = Max(m, v); return m; }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
 		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }

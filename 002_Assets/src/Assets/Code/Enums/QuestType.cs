@@ -7,5 +7,6 @@ namespace Assets.Code.Enums
     {
         STORY,
         ACHIEVEMENT,
+        TUTORIAL,
     }
 }

@@ -43,5 +43,9 @@ namespace Assets.Code.Managers
         protected virtual void OnDestroy()
         {
         }
+
+        protected void DoNothing()
+        {
+        }
     }
 }

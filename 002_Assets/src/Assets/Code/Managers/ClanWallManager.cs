@@ -12,6 +12,7 @@ using Assets.Code.StateMachines.GameStateMachine;
 using Assets.Code.Utils;
 using Dallato;
 using ClanRole = Assets.Code.Model.ClanRole;
+using ClanChestStatus = Assets.Code.Model.ClanChestStatus;
 
 namespace Assets.Code.Managers
 {
@@ -202,7 +203,7 @@ namespace Assets.Code.Managers
 
         void OnCreateClanReply(CreateClanReply reply)
         {
-            OnGeneralReply(reply.status == CreateClanReply.Status.OK);
+            OnGeneralReply<CreateClanReply>(reply.status == CreateClanReply.Status.OK);
             myClanModel = new ClanModel(Game.PlayerManager.Player.Profile, Content);
             myClanModel.Update(reply.playerClanInfo, Content);
             waitingApplicationCounter.SetClanModel(myClanModel);
@@ -280,7 +281,7 @@ namespace Assets.Code.Managers
                 {
                     myClanModel.Update(reply, Content);
                 }
-                OnGeneralReply(true);
+                OnGeneralReply<GetClanApplicationsReply>(true);
                 if (onFinish != null)
                 {
                     onFinish();
@@ -348,8 +349,8 @@ namespace Assets.Code.Managers
 
         void OnApplyToClanReply(ApplyToClanReply reply)
         {
-            OnGeneralReply(true);
-            if (reply.status == ApplyToClanReply.Status.JOINED)
+            OnGeneralReply<ApplyToClanReply>(true);
+            if (reply.status.ToContentModel() == ApplyToClanResult.Joined)
             {
                 myClanModel = new ClanModel(Game.PlayerManager.Player.Profile, Content);
                 myClanModel.Update(reply.info, Content);
@@ -365,7 +366,7 @@ namespace Assets.Code.Managers
 
         void OnDetailedClanInfoReply(DetailedClanInfoReply reply)
         {
-            OnGeneralReply(true);
+            OnGeneralReply<DetailedClanInfoReply>(true);
             ClanModel model;
             if (myClanModel != null && reply.info.overallInfo.id == myClanModel.Id)
             {
@@ -386,7 +387,7 @@ namespace Assets.Code.Managers
 
         void OnSendClanDonationReply(SendClanDonationReply reply)
         {
-            OnGeneralReply(reply.result);
+            OnGeneralReply<SendClanDonationReply>(reply.result);
             var a = onDonation;
             onDonation = null;
             if (a != null)
@@ -402,7 +403,7 @@ namespace Assets.Code.Managers
 
         void OnRequestDonationReply(CreateClanLureAskReply reply)
         {
-            OnGeneralReply(reply.result);
+            OnGeneralReply<CreateClanLureAskReply>(reply.result);
             if (reply.result && MyClanModel != null)
             {
                 MyClanModel.Update(reply.requestInfo);
@@ -414,7 +415,7 @@ namespace Assets.Code.Managers
         {
             SendGeneralRequest<ConsiderApplicationRequest, ConsiderApplicationReply>(new ConsiderApplicationRequest { id = id, accepted = accept }, reply =>
             {
-                OnGeneralReply(true);
+                OnGeneralReply<ConsiderApplicationReply>(true);
                 if (reply.status == ConsiderApplicationReply.Status.Ok)
                 {
                     if (reply.info != null)
@@ -459,7 +460,7 @@ namespace Assets.Code.Managers
 
         void OnSendChatReply(SendClanChatReply reply)
         {
-            OnGeneralReply(reply.result);
+            OnGeneralReply<SendClanChatReply>(reply.result);
             wallModel.BlockChatForTime(reply.nextOneAvailableIn);
         }
 
@@ -485,7 +486,7 @@ namespace Assets.Code.Managers
         {
             SendGeneralRequest<GetInitClanListForPlayerRequest, GetInitClanListForPlayerReply>(new GetInitClanListForPlayerRequest(), reply =>
             {
-                OnGeneralReply(true);
+                OnGeneralReply<GetInitClanListForPlayerReply>(true);
                 onFinish( reply.clans.Select(r=> new ClanModel(r, Content, Game.PlayerManager.Player.Profile)));
             });
 
@@ -496,7 +497,7 @@ namespace Assets.Code.Managers
 
         void OnSearchReply(SearchForClanReply reply)
         {
-            OnGeneralReply(true);
+            OnGeneralReply<SearchForClanReply>(true);
             if (onSearchFinished != null)
             {
                 var a = onSearchFinished;
@@ -512,12 +513,12 @@ namespace Assets.Code.Managers
                     badge = model.Avatar.Id,
                     location = model.Country.Id,
                     description = model.Description,
-                    type = model.Type,
+                    type = (Model.Proto.ClanType)model.Type,
                     requiredTrophiesAmount = model.RequiredTrophies
                 },
                 reply =>
                 {
-                    OnGeneralReply(true);
+                    OnGeneralReply<EditClanReply>(true);
                     if (reply.info != null)
                     {
                         myClanModel.Update(reply.info, Content);
@@ -533,7 +534,7 @@ namespace Assets.Code.Managers
         {
             SendGeneralRequest<LeaveClanRequest, LeaveClanReply>(new LeaveClanRequest(), reply =>
                 {
-                    OnGeneralReply(true);
+                    OnGeneralReply<LeaveClanReply>(true);
                     if (reply.status == LeaveClanReply.Status.OK)
                     {
                         wallModel.Clear();
@@ -548,9 +549,9 @@ namespace Assets.Code.Managers
 
         public void ChangeRole(String id, ClanRole newRole)
         {
-            SendGeneralRequest<ChangeClanMemberRoleRequest, ChangeClanMemberRoleReply>(new ChangeClanMemberRoleRequest { id = id, newRole = newRole }, reply =>
+            SendGeneralRequest<ChangeClanMemberRoleRequest, ChangeClanMemberRoleReply>(new ChangeClanMemberRoleRequest { id = id, newRole = (Model.Proto.ClanRole)newRole }, reply =>
             {
-                OnGeneralReply(true);
+                OnGeneralReply<ChangeClanMemberRoleReply>(true);
                 if (reply.info != null)
                 {
                     myClanModel.Update(reply.info, Content);
@@ -562,7 +563,7 @@ namespace Assets.Code.Managers
         {
             SendGeneralRequest<KickClanMemberRequest, KickClanMemberReply>(new KickClanMemberRequest { id = id }, reply =>
             {
-                OnGeneralReply(true);
+                OnGeneralReply<KickClanMemberReply>(true);
                 if (reply.info != null)
                 {
                     myClanModel.Update(reply.info, Content);
@@ -574,7 +575,7 @@ namespace Assets.Code.Managers
         {
             SendGeneralRequest<OpenClanChestRequest, OpenClanChestReply>(new OpenClanChestRequest(), reply =>
             {
-                OnGeneralReply(true);
+                OnGeneralReply<OpenClanChestReply>(true);
                 if (reply.status == OpenClanChestReply.Status.OK)
                 {
                     if (onOk != null)
@@ -590,7 +591,7 @@ namespace Assets.Code.Managers
         {
             SendGeneralRequest<ClanWallEntryLikeRequest, ClanWallEntryLikeReply>(new ClanWallEntryLikeRequest { entryNumber = messageId }, reply =>
             {
-                OnGeneralReply(true);
+                OnGeneralReply<ClanWallEntryLikeReply>(true);
             });
         }
 
@@ -627,7 +628,7 @@ namespace Assets.Code.Managers
         {
             SendGeneralRequest<GetClanRankingRequest, GetClanRankingReply>(new GetClanRankingRequest(), reply =>
             {
-                OnGeneralReply(true);
+                OnGeneralReply<GetClanRankingReply>(true);
                 if (onOk != null)
                 {
                     onOk(new ClanRankingModel(reply, Game.PlayerManager.Player.Profile, Content));

@@ -58,7 +58,7 @@ namespace Assets.Code.Managers
             DateTime start = DateTime.Now;
 
             Debug.Log("updating content...");
-            GameModelCoreMsg gameModel = model.DecodeMessage<GameModelCoreMsg>();
+            GameModelCoreMsg gameModel = ProtoUtils.DecodeMessage<GameModelCoreMsg>(model);
 
             Dictionary<string, string> abOptions = gameModel.abOptions.ToDictionary(msg => msg.id, msg => msg.value);
 

@@ -16,6 +16,7 @@ using Assets.Code.StateMachines;
 using Assets.Code.Utils;
 using UnityEngine;
 using Dallato;
+using GameStateMachine = Assets.Code.StateMachines.GameStateMachine;
 
 #endregion
 
@@ -74,7 +75,7 @@ namespace Assets.Code.Managers
         {
             get
             {
-                if (model != null && model.State == DuelState.DURING) return true;
+                if (model != null && model.State == DuelState.IN_PROGRESS) return true;
                 if (Game.GameStateMachine.HasState<GameStateMachine.ContestMainscreenState>()) return true;
                 if (Game.GameStateMachine.HasState<GameStateMachine.ContestWinLoseState>()) return true;
                 if (reconnectState != ReconnectState.None) return true;
@@ -173,7 +174,7 @@ namespace Assets.Code.Managers
                 {
                     // nic sie dzieje na tutorialu nie reagujemy
                 } 
-                else if (model == null || (model.State == DuelState.DURING && (model.EndTimestamp - Timer.TimeFromStart < intervalBetweenPings)))
+                else if (model == null || (model.State == DuelState.IN_PROGRESS && (model.EndTimestamp - Timer.TimeFromStart < intervalBetweenPings)))
                 {
                     timeToNext = intervalBetweenPingsOnFinish;
                 }
@@ -591,13 +592,13 @@ namespace Assets.Code.Managers
             Clear();
             switch (msg.status)
             {
-                case AfterLoginDuelStatusMessage.Status.MATCHING_FINISHED:
+                case AfterLoginDuelStatusMessage.Status.STATUS_OPPONENT_IN_DUEL:
                     OnAfterLoginDuelStatusMessageWaitingForOpponent(msg);
                     break;
-                case AfterLoginDuelStatusMessage.Status.SELECT_FISH:
+                case AfterLoginDuelStatusMessage.Status.STATUS_CHOOSE_A_FISH:
                     OnAfterLoginDuelStatusMessageSelectFish(msg);
                     break;
-                case AfterLoginDuelStatusMessage.Status.IN_DUEL:
+                case AfterLoginDuelStatusMessage.Status.STATUS_IN_DUEL:
                     OnAfterLoginDuelStatusMessageInDuel(msg);
                     break;
             }

@@ -64,9 +64,9 @@ namespace Assets.Code.Managers
         private void OnFishLoaded()
         {
             fishAnimationController = Fish.AddComponent<FishAnimationController>();
-            if (Fish.GetComponent<Dallato.PrefabContentInfo>() == null)
+            if (Fish.GetComponent<global::Dallato.PrefabContentInfo>() == null)
             {
-                Fish.AddComponent<Dallato.PrefabContentInfo>();
+                Fish.AddComponent<global::Dallato.PrefabContentInfo>();
             }
             fishMinigameController = Fish.AddComponent<FishMinigameController>();
 

@@ -143,12 +143,12 @@ namespace Assets.Code.Managers
 
 		private void OnGiftCodeClaimed(GivenRewardMessage message)
 		{
-			List<Assets.Code.Model.ClaimableRewards.ClaimableRewardModel> createdRewards = new List<Assets.Code.Model.ClaimableRewards.ClaimableRewardModel>();
+			List<global::Assets.Code.Model.ClaimableRewards.ClaimableRewardModel> createdRewards = new List<global::Assets.Code.Model.ClaimableRewards.ClaimableRewardModel>();
 			foreach (ClaimableReward reward in message.rewards)
 			{
 				createdRewards.Add(Game.RewardManager.Create(reward));
 			}
-			giftCodeReceived(new GiftCodeMessage(message, createdRewards));
+			giftCodeReceived.Invoke(new GiftCodeMessage(message, createdRewards));
 		}
 
 		#endregion

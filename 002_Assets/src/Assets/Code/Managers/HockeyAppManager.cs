@@ -43,7 +43,7 @@ namespace Assets.Code.Managers
             hockeyAppWrapper.autoUpload = true;
             hockeyAppWrapper.updateManager = true;
 			hockeyAppWrapper.hockeyAppManager = this;
-            hockeyAppWrapper.packageID = Assets.Code.Utils.Native.ApplicationId;
+            hockeyAppWrapper.packageID = global::Assets.Code.Utils.Native.ApplicationId;
 
             hockeyAppWrapperGameObject.SetActive(true);
 		}

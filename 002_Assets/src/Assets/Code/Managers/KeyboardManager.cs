@@ -31,7 +31,7 @@ namespace Assets.Code.Managers
 
 			toInvoke.ForEach((OrderedDelegate del) =>
 			{
-				del();
+				del.Invoke();
 			});
 
 			toInvoke.Clear();

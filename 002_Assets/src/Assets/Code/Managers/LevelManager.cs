@@ -23,7 +23,7 @@ namespace Assets.Code.Managers
 		{
 			if (levelUp != null)
 			{
-				levelUp(new LevelUpModel(msg, Game.RewardManager.Create(msg.reward)));
+				levelUp.Invoke(new LevelUpModel(msg, Game.RewardManager.Create(msg.reward)));
 			}
 		}
 	}

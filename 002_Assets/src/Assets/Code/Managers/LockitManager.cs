@@ -111,7 +111,7 @@ namespace Assets.Code.Managers
         {
             LockitModel tempLockitModel = new LockitModel(GetLanguage());
             tempLockitModel.Setup(textAsset.text);
-            Assets.Code.Utils.Lockit.SetupTempLockit(tempLockitModel);
+            global::Assets.Code.Utils.Lockit.SetupTempLockit(tempLockitModel);
 
             base.OnCreated();
         }

@@ -132,7 +132,7 @@ namespace Assets.Code.Managers
                 }
                 catch (SystemException e)
                 {
-                    Assets.Code.Utils.Logging.Log.Warning(gameObject, TAG, string.Format("Failed to read bytes of current log file: {0}, error: {1}",
+                    global::Assets.Code.Utils.Logging.Log.Warning(gameObject, TAG, string.Format("Failed to read bytes of current log file: {0}, error: {1}",
                                 CurrentLogFilePath, e.Message));
                 }
 

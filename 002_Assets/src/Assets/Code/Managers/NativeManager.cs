@@ -9,6 +9,7 @@ namespace Assets.Code.Managers {
     using global::Assets.Code.Model.Content;
     using global::Assets.Code.Model.Proto;
     using global::Assets.Code.Utils;
+    using Lockit = global::Assets.Code.Utils.Lockit;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -120,7 +121,7 @@ namespace Assets.Code.Managers {
             this.screenManager.SetKeepScreenOn();
         }
         public void OnGameLoaded() {
-            Dallato.Input.Input.Instance.OnNextTouch.Add(this.screenManager.ResetKeepScreenOn);
+            global::Dallato.Input.Input.Instance.OnNextTouch.Add(this.screenManager.ResetKeepScreenOn);
         }
         private void Update() {
             if (UnityEngine.Input.GetKeyDown(KeyCode.Escape)) {

@@ -123,12 +123,12 @@ namespace Assets.Code.Managers
             get { return SystemInfo.systemMemorySize; }
         }
 
-        public int ScreenWidth { get { return Screen.width; }
+        public int ScreenWidth { get { return UnityEngine.Screen.width; }
         }
 
         public int ScreenHeight
         {
-            get { return Screen.height; }
+            get { return UnityEngine.Screen.height; }
         }
 
         public int TargetFPS { get { return Application.targetFrameRate; } }

@@ -93,11 +93,11 @@ namespace Assets.Code.Managers
             // Emit tutorial message - use this on the end of tutorial
             if (questType == QuestType.TUTORIAL )
             {
-                tutorQuestCompleted(GetStoryQuest(questCompletedMessage.questId));
+                tutorQuestCompleted.Invoke(GetStoryQuest(questCompletedMessage.questId));
             }
 
             if (questType == QuestType.ACHIEVEMENT)
-                questCompleted(new CompletedAchievementQuestInfo(achievementQuests[questCompletedMessage.questId], 
+                questCompleted.Invoke(new CompletedAchievementQuestInfo(achievementQuests[questCompletedMessage.questId], 
                     Game.RewardManager.Create(questCompletedMessage.reward)));
         }
 

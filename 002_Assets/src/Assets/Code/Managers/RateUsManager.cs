@@ -20,7 +20,7 @@ namespace Assets.Code.Managers
         public override void OnGameStarted()
         {
             base.OnGameStarted();
-            ResponseListener<Assets.Code.Model.Proto.RateUsMessage>.ResponseAfterPlayerInit(new System.Action<Assets.Code.Model.Proto.RateUsMessage>(OnRateUsMessage), Game.PlayerManager, Game.ConnectionManager);
+            ResponseListener<global::Assets.Code.Model.Proto.RateUsMessage>.ResponseAfterPlayerInit(new System.Action<global::Assets.Code.Model.Proto.RateUsMessage>(OnRateUsMessage), Game.PlayerManager, Game.ConnectionManager);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace Assets.Code.Managers
 
         private void OnRateUsMessage(global::Assets.Code.Model.Proto.RateUsMessage proto)
         {
-            rate(new Assets.Code.Model.Messages.RateUsMessage(proto));
+            rate.Invoke(new global::Assets.Code.Model.Messages.RateUsMessage(proto));
         }
     }
 }

@@ -64,12 +64,12 @@ namespace Assets.Code.Managers
                 SendClaimPartRequest(reward, part.Id, part.DraftedLures, sem.Decreament);
             }, delegate
             {
-                Dallato.Root.GetInstance().BlockInput();
+                global::Dallato.Root.GetInstance().BlockInput();
                 sem.Decreament();
             });
             sem.OnRelease(true, delegate
             {
-                Dallato.Root.GetInstance().UnlockInput();
+                global::Dallato.Root.GetInstance().UnlockInput();
                 if (onFinish != null)
                     onFinish();
             });

@@ -16,6 +16,7 @@ using Assets.Code.Managers.Network;
 using Assets.Code.StateMachines;
 using Dallato;
 using ResourceType = Assets.Code.Enums.ResourceType;
+using GameStateMachine = Assets.Code.StateMachines.GameStateMachine;
 
 namespace Assets.Code.Managers
 {

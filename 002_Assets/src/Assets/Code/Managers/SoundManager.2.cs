@@ -54,7 +54,7 @@ namespace Assets.Code.Managers
 
             ChangeMusic (MusicType.None, false);
 
-            soundLibrary = new Dictionary<Assets.Code.Enums.SoundName, AudioClip>();
+            soundLibrary = new Dictionary<global::Assets.Code.Enums.SoundName, AudioClip>();
             foreach (var element in sounds)
             {
                 soundLibrary.Add(element.soundName, element.clip);
@@ -275,7 +275,7 @@ namespace Assets.Code.Managers
             }
             else
             {
-                if (name != Assets.Code.Enums.SoundName.None)
+                if (name != global::Assets.Code.Enums.SoundName.NONE)
                 {
                     Utils.Logging.Log.Error (this, TAG, "Trying to playback " + name.ToString () + ", but no such audio clip in library");
                 }

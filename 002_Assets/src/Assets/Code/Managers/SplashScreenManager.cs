@@ -4,6 +4,7 @@ using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
 using UnityEngine;
+using GameObject = UnityEngine.GameObject;
 
 namespace Assets.Code.Managers
 {

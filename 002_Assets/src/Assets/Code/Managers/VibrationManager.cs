@@ -13,9 +13,11 @@ namespace Assets.Code.Managers {
         }
 
         void Awake() {
+#if UNITY_ANDROID
             unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 			vibrator = currentActivity.Call<AndroidJavaObject>("getSystemService", "vibrator");
+#endif
         }
 
         public override void OnGameStarted() {

@@ -111,7 +111,7 @@ namespace Assets.Code.StubMessages
 			public int membersLimit = 20;
 			public int trophies = 10;
 			public string description = "jakis opis";
-			public ClanType type = ClanType.INVITATION_ONLY;
+			public Model.ClanType type = Model.ClanType.Invite;
 			public bool applicationSend;
 
 			public ClanInfo ToProto()

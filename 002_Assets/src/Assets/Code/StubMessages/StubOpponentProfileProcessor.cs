@@ -19,7 +19,7 @@ namespace Assets.Code.StubMessages
 
         public override AcceptResponseMode AcceptResponse(ProtoBuf.IExtensible response)
         {
-            return (response as PlayerProfileReply) != null ? AcceptResponseMode.Accept : AcceptResponseMode.Decline;
+            return (response as PlayerProfileReply) != null ? AcceptResponseMode.Accept : AcceptResponseMode.NoAccept;
         }
         public void ProcessResponse(PlayerProfileReply response)
         {

@@ -18,11 +18,15 @@ namespace Assets.Code.Utils
         }
 
         /// <summary>
-        /// Applies the function to the value, or gives the default where the value is null.
+        /// Applies the function to the value, or without a function casts it; gives the default where the value is null or of another type.
         /// </summary>
         public static TResult SafeCast<T, TResult>(this T value, Func<T, TResult> function)
         {
-            return value == null ? default(TResult) : function(value);
+            if (value == null)
+                return default(TResult);
+            if (function != null)
+                return function(value);
+            return value is TResult ? (TResult)(object)value : default(TResult);
         }
     }
 }

@@ -27,9 +27,18 @@ namespace Assets.Code.Model.Proto {
         public bool placeSpecified { get; set; }
 
         public enum State {
+            UNKNOWN = 0,
             NO_CHALLENGE_CREATED = 1,
             WAIT_FOR_OPPONENT = 2,
-            COMPETITION = 3
+            COMPETITION = 3,
+            SCHEDULED = 4,
+            ACTIVE = 5,
+            LIVE = 6,
+            ROUND_STARTED = 7,
+            ROUND_FINISHED = 8,
+            ENDED = 9,
+            CHALLENGE_ENDED = 10,
+            BUNDLE_PROPOSED = 11
         }
 
         private IExtension _extensionObject;

@@ -114,7 +114,7 @@ namespace Assets.Code.Managers.Clan
 				request.badge = this.clanBadge;
 				request.location = this.clanLocation;
 				request.requiredTrophiesAmount = requiredTrophies;
-				request.type = clanType;
+				request.type = (Model.ClanType)clanType;
 				request.priceId = price.Id;
 				
 				SendGeneralRequest<CreateClanRequest,CreateClanReply>(request, r => 
@@ -209,7 +209,7 @@ namespace Assets.Code.Managers.Clan
 		public void AddExtraHooks()
 		{
 			var request = new AddHooksToChest();
-			request.amount = this.hooksToAdd;
+			request.amount = (int)this.hooksToAdd;
 			
 			SendGeneralRequest<AddHooksToChest,ClanChestInfo>(request, r => {
 				OnGeneralReply<ClanChestInfo>();

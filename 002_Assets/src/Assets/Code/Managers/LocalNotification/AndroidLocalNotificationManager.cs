@@ -23,7 +23,7 @@ namespace Assets.Code.Managers.LocalNotification
 
         private void Awake()
         {
-            this.nativeAndroidLocalNotificationManager = base.gameObject.AddComponent<Assets.Code.Managers.Native.Android.LocalNotificationManager>();
+            this.nativeAndroidLocalNotificationManager = base.gameObject.AddComponent<global::Assets.Code.Managers.Native.Android.LocalNotificationManager>();
         }
     }
 }

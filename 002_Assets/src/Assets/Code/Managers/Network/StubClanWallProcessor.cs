@@ -51,7 +51,7 @@ namespace Assets.Code.Managers.Network
 
             public global::Assets.Code.Model.Proto.ClanInfo ToProto()
 			{
-				return new Assets.Code.Model.Proto.ClanInfo()
+				return new global::Assets.Code.Model.Proto.ClanInfo()
 				{
 					id = Id,
 					name = Name,

@@ -129,7 +129,7 @@ namespace Assets.Code.Managers.Network
                 RequestType = parameters[0].ParameterType,
                 Method = method,
                 Time = timeAttr != null ? timeAttr.Time : defaultRequestTime,
-                AcceptMode = acceptAttr != null ? acceptAttr.AcceptMode : AcceptRequestMode.AcceptAndSend
+                AcceptMode = acceptAttr != null ? acceptAttr.AcceptMode : AcceptRequestMode.AcceptAndBlock
             };
         }
 

@@ -3,6 +3,8 @@ using Assets.Code.Managers.Native.Android;
 
 namespace Assets.Code.Managers.Screen
 {
+    using WindowManager = global::Assets.Code.Managers.Native.Android.WindowManager;
+
     public class AndroidScreenManager : UnityScreenManager
     {
         private WindowManager nativeAndroidWindowManager;

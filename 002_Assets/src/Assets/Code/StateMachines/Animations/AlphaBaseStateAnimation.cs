@@ -7,7 +7,7 @@ namespace Assets.Code.StateMachines.Animations
 	public class AlphaBaseStateAnimation : SingleTweenBaseStateAnimation
 	{
 		[SerializeField]
-		private AnimationType animationType = AnimationType.Fadeout;
+		private AnimationType animationType = AnimationType.OldStateAnimation;
 
 		[SerializeField]
 		private float time = 1f;
@@ -17,7 +17,7 @@ namespace Assets.Code.StateMachines.Animations
 
 		protected override Tween CreateTween(Window window)
 		{
-			if(animationType == AnimationType.Fadeout)
+			if(animationType == AnimationType.OldStateAnimation)
 			{
 				return new AlphaTween(TweenColorMode.DallatoWidget,
 					0f,

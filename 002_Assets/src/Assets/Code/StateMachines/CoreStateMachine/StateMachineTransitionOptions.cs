@@ -8,7 +8,7 @@ namespace Assets.Code.StateMachines.CoreStateMachine
 		public StateMachineTransitionOrder TransitionOrder = StateMachineTransitionOrder.QUEUED;
 		public bool OutTransition = false;
 		public bool InTransition = false;
-		public StateMachineTransitionStateOrder StateOrder = StateMachineTransitionStateOrder.Default;
+		public StateMachineTransitionStateOrder StateOrder = StateMachineTransitionStateOrder.NORMAL;
 		public Hashtable Parameters = new Hashtable();	
 		public bool HideAllWindowsDuringLoading = false;
 

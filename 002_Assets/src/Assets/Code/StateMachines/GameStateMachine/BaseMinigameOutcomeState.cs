@@ -1,4 +1,5 @@
 using Assets.Code.Controllers.Animations;
+using Assets.Code.Enums;
 using Assets.Code.Model.Content.Fish;
 using Assets.Code.View.Windows;
 using UnityEngine;

@@ -29,7 +29,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
         protected override void OnWindowSetup()
         {
             base.OnWindowSetup();
-            if (stateModel.Result == DuelWinningStatus.I_WIN)
+            if (stateModel.Result == DuelWinningStatus.PLAYER_WINNING)
             {
                 window.StartWinAnimation();
             }

@@ -35,7 +35,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnLureEquiped()
         {
-            Dallato.Root.GetInstance().BlockInput();
+            global::Dallato.Root.GetInstance().BlockInput();
             Utils.Timer.AddTask(() =>
             {
                 FinishState();
@@ -46,7 +46,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
         {
             Game.EquipmentManager.WaitForEquipment(delegate
             {
-                Dallato.Root.GetInstance().UnlockInput();
+                global::Dallato.Root.GetInstance().UnlockInput();
                 OnBackButtonClicked();
                 if(Game.TutorialManager.Tutorial.ChooseFishAfterCastButton)
                 {

@@ -15,7 +15,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void Awake()
         {
-            Dallato.Root.GetInstance().BlockInput();
+            global::Dallato.Root.GetInstance().BlockInput();
         }
 
         public void SetupInitialPosition(Vector3 position)
@@ -45,7 +45,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
         protected override void OnStartState()
         {
             base.OnStartState();
-            Dallato.Root.GetInstance().UnlockInput();
+            global::Dallato.Root.GetInstance().UnlockInput();
             if(initialPosition != null)
             {
                 window.SetupInitialPosition(initialPosition.Value);

@@ -41,7 +41,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
             var availableBuffs = GetAvailableBuffs();
 
-            Setup(minigameType == MinigameType.FISHING ? availableBuffs : null, equipment, duelModel, Game.TutorialManager.IsInTutorial);
+            Setup(minigameType == MinigameType.NORMAL ? availableBuffs : null, equipment, duelModel, Game.TutorialManager.IsInTutorial);
         }
 
         private List<BuffModel> GetAvailableBuffs()

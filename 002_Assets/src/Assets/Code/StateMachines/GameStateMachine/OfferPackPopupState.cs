@@ -1,7 +1,7 @@
 namespace Assets.Code.StateMachines.GameStateMachine
 {
     using Assets.Code.Model.ClaimableRewards;
-    using Dallato;
+    using global::Dallato;
     using Utils;
     using View.Windows;
     using Model;

@@ -132,7 +132,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         public override string GetDefaultAnimation(Animations.AnimationType animationType)
         {
-            return animationType == Animations.AnimationType.OLD_STATE ? Window.OldStateAnimation : Window.NewStateAnimation;
+            return animationType == Animations.AnimationType.OldStateAnimation ? Window.OldStateAnimation : Window.NewStateAnimation;
         }
 
         public override Animations.BaseStateAnimation GetAnimation(string name)

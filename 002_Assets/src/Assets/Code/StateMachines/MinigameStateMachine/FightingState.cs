@@ -180,7 +180,7 @@ namespace Assets.Code.StateMachines.MinigameStateMachine
             {
                 if(minigame.IsWarningTutorial == false)
                 {
-                    minigame.Finished(minigame.LineTension < 0f ? MinigameResult.FAILURE_TOO_SLACK : MinigameResult.FAILURE_TOO_TIGHT);
+                    minigame.Finished(minigame.LineTension < 0f ? MinigameResult.FAILURE_LINE_TENSION_TOO_LOW : MinigameResult.FAILURE_LINE_TENSION_TOO_HIGH);
 
                     Game.FishingManager.RequestFinishFishing();
                     StateMachine.PopAndAddState<FinishedState>();

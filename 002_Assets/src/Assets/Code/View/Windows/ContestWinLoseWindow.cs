@@ -207,7 +207,7 @@ namespace Assets.Code.View.Windows
 
         private void SetupBoosters(DuelModel duelModel)
         {
-            // A loss or draw always shows NOT_HAVING. A win shows HAVING when a booster was
+            // A loss or draw always shows NOT_HAVING. A win shows NOT_FULL when a booster was
             // awarded and FULL when none was.
             if (duelModel.Result != DuelWinningStatus.PLAYER_WINNING)
             {

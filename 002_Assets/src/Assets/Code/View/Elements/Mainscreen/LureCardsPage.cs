@@ -3,7 +3,6 @@ using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model.Player;
 using Assets.Code.Utils;
 using Assets.Code.View.Sliders;
-using Assets.Dallato;
 using Dallato;
 using System;
 using System.Collections.Generic;

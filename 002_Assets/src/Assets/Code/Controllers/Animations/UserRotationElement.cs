@@ -1,7 +1,8 @@
+using Dallato;
 using Dallato.Input.Events;
 using UnityEngine;
 
-namespace Dallato
+namespace Assets.Code.Controllers.Animations
 {
 	/// <summary>
 	/// Lets the user turn its object about the vertical axis by dragging sideways over it, while enabled.

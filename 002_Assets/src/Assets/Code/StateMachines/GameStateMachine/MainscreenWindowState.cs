@@ -1,0 +1,184 @@
+using Assets.Code.Enums;
+using Assets.Code.Managers.Analytics;
+using Assets.Code.Model;
+using Assets.Code.Model.Player;
+using Assets.Code.View.Windows;
+
+namespace Assets.Code.StateMachines.GameStateMachine
+{
+    public class MainscreenWindowState : WindowState<MainscreenWindow>
+    {
+        protected override void OnStartState()
+        {
+            base.OnStartState();
+            Game.SplashScreenManager.RemoveSplashScreen();
+            Game.AnalyticsManager.LogStartingEvent(StartingEvent.MainscreenLoaded);
+        }
+
+        protected override void OnResumeState()
+        {
+            base.OnResumeState();
+
+            if (!Game.TutorialManager.FirstPartFinished)
+            {
+                ChangeStateAndRemoveMeFromHistory<FTUE_MainscreenWindowState>();
+                return;
+            }
+
+            window.startFishingButtonClicked += OnStartFishingButtonClicked;
+            window.shopButtonClicked += OnShopButtonClicked;
+            window.clanButtonClicked += OnClanButtonClicked;
+            window.gearIconClicked += OnGearIconClicked;
+            window.lureIconClicked += OnLureIconClicked;
+            window.duelClicked += OnDuelClicked;
+            window.showCollections += OnShowCollections;
+            window.showAchievements += OnShowAchievements;
+            window.shortEventButtonClicked += OnShortEventButtonClicked;
+            window.shortEventClicked += OnShortEventClicked;
+            window.offerPackClicked += OnOfferPackClicked;
+            window.howToPlayClicked += OnHowToPlayClicked;
+            window.challengesButtonClicked += OnChallengesButtonClicked;
+            window.buffBought += OnBuffBought;
+            window.buffEquiped += OnBuffEquiped;
+            window.buffUnequiped += OnBuffUnequiped;
+            Game.MessagesManager.newMessage += CheckForMessages;
+
+            SetupMainscreen();
+            CheckForMessages();
+        }
+
+        protected override void OnPauseState()
+        {
+            base.OnPauseState();
+            window.startFishingButtonClicked -= OnStartFishingButtonClicked;
+            window.shopButtonClicked -= OnShopButtonClicked;
+            window.clanButtonClicked -= OnClanButtonClicked;
+            window.gearIconClicked -= OnGearIconClicked;
+            window.lureIconClicked -= OnLureIconClicked;
+            window.duelClicked -= OnDuelClicked;
+            window.showCollections -= OnShowCollections;
+            window.showAchievements -= OnShowAchievements;
+            window.shortEventButtonClicked -= OnShortEventButtonClicked;
+            window.shortEventClicked -= OnShortEventClicked;
+            window.offerPackClicked -= OnOfferPackClicked;
+            window.howToPlayClicked -= OnHowToPlayClicked;
+            window.challengesButtonClicked -= OnChallengesButtonClicked;
+            window.buffBought -= OnBuffBought;
+            window.buffEquiped -= OnBuffEquiped;
+            window.buffUnequiped -= OnBuffUnequiped;
+            Game.MessagesManager.newMessage -= CheckForMessages;
+        }
+
+        private void SetupMainscreen()
+        {
+            var equipment = Game.PlayerManager.Player.Equipment;
+            window.SetupLure(equipment.LureModel);
+            window.SetupGear(equipment);
+            window.UpdateFishery(Game.FisheryManager.CurrentFisheryModel);
+            window.SetupBuffs(Game.BuffManager.GetAvailableBuffs(), equipment);
+            window.SetupOfferPack(Game.OfferPackManager.BestOfferPack);
+            window.SetupFreeReward(Game.FreeRewardManager.FreeBooster);
+            window.SetupDuelBooster(Game.DuelBoosterManager.DuelBoosterInfoModel);
+            window.SetupChallengeButton(Game.ChallengesManager.Status);
+            window.SetupShopNewItemsIndicator(Game.ShopManager.NewItemsModel);
+            window.SetupClanUnreadWallMessageIndicator(Game.ClanWallManager.UnreadWallMessageCounter);
+        }
+
+        private void CheckForMessages()
+        {
+            if (Game.MessagesManager.HasWaitingMessages)
+            {
+                ChangeState<CheckForMessagesState>();
+            }
+            else
+            {
+                window.OnNoMessages();
+            }
+        }
+
+        private void OnStartFishingButtonClicked()
+        {
+            ChangeState<MinigameWaitForCatchState>().Setup(MinigameType.NORMAL, null, Game.PlayerManager.Player.Equipment, null);
+        }
+
+        private void OnShopButtonClicked()
+        {
+            ChangeState<ShopWindowState>().SetupEnterModel(ShopEnterModel.FromMainscreenButton);
+        }
+
+        private void OnClanButtonClicked()
+        {
+            ChangeState<ClanWindowState>();
+        }
+
+        private void OnGearIconClicked()
+        {
+            ChangeState<GearState>().Setup(new GearState.Model { InitialFishery = Game.FisheryManager.CurrentFisheryModel });
+        }
+
+        private void OnLureIconClicked()
+        {
+            ChangeState<CardAlbumWindowState>().Setup(new CardAlbumWindowState.Model
+            {
+                Lures = Game.PlayerManager.Player.Backpack.Lures,
+                VisibleFish = Game.FisheryManager.VisibleFish,
+                InitialLure = null,
+            });
+        }
+
+        private void OnDuelClicked()
+        {
+            ChangeState<SearchForOpponentState>();
+        }
+
+        private void OnShowCollections()
+        {
+            ChangeState<MyProfileState>().ShowCollectionsTab();
+        }
+
+        private void OnShowAchievements()
+        {
+            ChangeState<MyProfileState>().ShowAchievementsTab();
+        }
+
+        private void OnShortEventButtonClicked()
+        {
+            ChangeState<ShortEventHubState>().Setup(Game.EventsManager.ShortEvents);
+        }
+
+        private void OnShortEventClicked(ShortEventModel model)
+        {
+            ChangeState<ShortEventWindowStateRedesign>().Setup(model);
+        }
+
+        private void OnOfferPackClicked(OfferPackModel model)
+        {
+            ChangeState<OfferPackPopupState>().Setup(model);
+        }
+
+        private void OnHowToPlayClicked()
+        {
+            ChangeState<HowToPlayWindowState>();
+        }
+
+        private void OnChallengesButtonClicked()
+        {
+            ChangeState<ChallengeWindowState>();
+        }
+
+        private void OnBuffBought(BuffModel buff)
+        {
+            ChangeState<ShopWindowState>().ShowCategory(ShopItemType.BUFF).SetupEnterModel(ShopEnterModel.FromBuffIcon(buff, false));
+        }
+
+        private void OnBuffEquiped(BuffModel buff)
+        {
+            Game.BuffManager.EquipBuff(buff, DoNothing, DoNothing);
+        }
+
+        private void OnBuffUnequiped(BuffModel buff)
+        {
+            Game.BuffManager.UnequipBuff(buff, DoNothing, DoNothing);
+        }
+    }
+}
