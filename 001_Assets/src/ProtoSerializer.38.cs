@@ -2353,6 +2353,14 @@ public sealed partial class ProtoSerializer : TypeModel
         if (value.GetType() != typeof(Assets.Code.Model.Proto.Content.AbOptionMsg)) {
             ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.AbOptionMsg), value.GetType());
         }
+        if (value.id != null) {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+            ProtoWriter.WriteString(value.id, writer);
+        }
+        if (value.value != null) {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+            ProtoWriter.WriteString(value.value, writer);
+        }
         ProtoWriter.AppendExtensionData(value, writer);
     }
     private static Assets.Code.Model.Proto.Content.AbOptionMsg Read(Assets.Code.Model.Proto.Content.AbOptionMsg value, ProtoReader reader) {
@@ -2363,6 +2371,14 @@ public sealed partial class ProtoSerializer : TypeModel
                 ProtoReader.NoteObject(value, reader);
             }
             switch (field) {
+                case 1: {
+                    value.id = reader.ReadString();
+                    break;
+                }
+                case 2: {
+                    value.value = reader.ReadString();
+                    break;
+                }
                 default:
                     reader.AppendExtensionData(value);
                     break;
@@ -2609,6 +2625,10 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
             ProtoWriter.WriteString(value.resource, writer);
         }
+        if (value.id != null) {
+            ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+            ProtoWriter.WriteString(value.id, writer);
+        }
         ProtoWriter.AppendExtensionData(value, writer);
     }
     private static Assets.Code.Model.Proto.Content.AssetBundleEntryMsg Read(Assets.Code.Model.Proto.Content.AssetBundleEntryMsg value, ProtoReader reader) {
@@ -2646,6 +2666,10 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
                 case 5: {
                     value.resource = reader.ReadString();
+                    break;
+                }
+                case 6: {
+                    value.id = reader.ReadString();
                     break;
                 }
                 default:

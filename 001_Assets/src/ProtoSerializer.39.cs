@@ -79,6 +79,14 @@ public sealed partial class ProtoSerializer : TypeModel {
         if (value.GetType() != typeof(Assets.Code.Model.Proto.Content.DictStringItemMsg)) {
             TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.DictStringItemMsg), value.GetType());
         }
+        if (value.id != null) {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+            ProtoWriter.WriteString(value.id, writer);
+        }
+        if (value.value != null) {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+            ProtoWriter.WriteString(value.value, writer);
+        }
         ProtoWriter.AppendExtensionData(value, writer);
     }
 
@@ -89,7 +97,17 @@ public sealed partial class ProtoSerializer : TypeModel {
                 value = new Assets.Code.Model.Proto.Content.DictStringItemMsg();
                 ProtoReader.NoteObject(value, reader);
             }
-            reader.AppendExtensionData(value);
+            switch (field) {
+                case 1:
+                    value.id = reader.ReadString();
+                    break;
+                case 2:
+                    value.value = reader.ReadString();
+                    break;
+                default:
+                    reader.AppendExtensionData(value);
+                    break;
+            }
         }
         if (value == null) {
             value = new Assets.Code.Model.Proto.Content.DictStringItemMsg();

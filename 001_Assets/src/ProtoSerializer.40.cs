@@ -6645,6 +6645,15 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		{
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ShowPlayerChangesMessage), obj.GetType());
 		}
+		if (obj.reward != null)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(obj.reward, writer);
+			Write(obj.reward, writer);
+			ProtoBuf.ProtoWriter.EndSubItem(token1, writer);
+		}
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+		ProtoBuf.ProtoWriter.WriteInt32(obj.level, writer);
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
@@ -6660,6 +6669,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			}
 			switch (field)
 			{
+				case 1:
+				{
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+					obj.reward = Read(obj.reward, reader);
+					ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					break;
+				}
+				case 2:
+					obj.level = reader.ReadInt32();
+					break;
 				default:
 					reader.AppendExtensionData(obj);
 					break;

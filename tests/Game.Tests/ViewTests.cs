@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Game.Tests
 {
+    [Collection("EngineLoop")]
     public class ViewTests
     {
         // Reads or sets a serialized field as a prefab would, searching the type's bases.

@@ -15,10 +15,16 @@ namespace UnityEngine
 
 		public static event LogCallback logMessageReceivedThreaded;
 
-		// Debug hands each message on to the listeners, as Unity does.
+		[ThreadStatic] private static bool inLogCallback;
+
+		// Debug hands each message on to the listeners, as Unity does; what a listener throws or logs goes only to the console.
 		internal static void CallLogCallback(string condition, string stackTrace, LogType type)
 		{
-			logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
+			if (inLogCallback) return;
+			inLogCallback = true;
+			try { logMessageReceivedThreaded?.Invoke(condition, stackTrace, type); }
+			catch (Exception e) { Console.Error.WriteLine(e); }
+			finally { inLogCallback = false; }
 		}
 
 		public static bool isPlaying { get { return true; } }

@@ -89,8 +89,8 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type)
 		{
-			foreach (Component c in components)
-				if (type.IsInstanceOfType(c)) return c;
+			Component found = components.Find(type.IsInstanceOfType);
+			if (found != null) return found;
 			if (blank && !type.IsAbstract && typeof(Component).IsAssignableFrom(type) && !destroyed) return AddComponent(type);
 			return null;
 		}

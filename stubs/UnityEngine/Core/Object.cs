@@ -65,7 +65,7 @@ namespace UnityEngine
 			foreach (GameObject go in EngineLoop.SceneObjects())
 			{
 				if (!go.activeInHierarchy) continue;
-				Component c = go.GetComponent(type);
+				Component c = go.components.Find(type.IsInstanceOfType);
 				if (c != null) return c;
 			}
 			return null;

@@ -8,6 +8,7 @@ using Assets.Code.Model.Content.Item.Booster;
 using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Player;
+using Assets.Code.Utils;
 using Assets.Code.View.Elements;
 using Dallato;
 using Dallato.Input.Events;

@@ -103,6 +103,21 @@ namespace Assets.Code.Gui
 			get { return newStateAnimation; }
 		}
 
+		public bool IsPaused { get; private set; }
+
+		/// <summary>
+		/// Blocks or lets through the gestures on this window's elements.
+		/// </summary>
+		public Dallato.Input.GestureFilter GestureFilter
+		{
+			get { return GetComponent<Dallato.Input.GestureFilter>() ?? gameObject.AddComponent<Dallato.Input.GestureFilter>(); }
+		}
+
+		public bool SharedElementsAnyInitialized
+		{
+			get { return GetComponentsInChildren<SharedMenuElement>(true).Any(e => e.Element != null); }
+		}
+
 		public bool IsDuringStateAnimation { get; set; }
 
 		public bool IsForcedToBeOnTopDuringStateAnimation { get; set; }
@@ -164,6 +179,7 @@ namespace Assets.Code.Gui
 		/// </summary>
 		public void NotifyPaused(bool paused)
 		{
+			IsPaused = paused;
 			if (paused && CanSuppressTutorial())
 			{
 				tutorialElements.ForEach(e => e.ForceEnabled(false));
@@ -292,6 +308,11 @@ namespace Assets.Code.Gui
 		public void OnLureInfo(LureModel lureModel)
 		{
 			DelegateHelper.Invoke(lureInfo, lureModel);
+		}
+
+		public void OnLureUpgrade(LureModel lureModel)
+		{
+			DelegateHelper.Invoke(lureUpgrade, lureModel);
 		}
 
 		public void OnClanClicked(long clanId)

@@ -34,7 +34,7 @@ namespace Assets.Code.Managers
 
         private LinkedAccountInfoReply lastAccountInfoReply;
 
-        [global::Dallato.StubEditorProperty(null, true)]
+        [Dallato.StubEditorProperty(null, true)]
         public string PlayerId
         {
             get { return playerId; }
@@ -228,7 +228,7 @@ namespace Assets.Code.Managers
             IsAccountLinked = true;
         }
 
-        [global::Dallato.StubEditorMethod("Clear auth id", false)]
+        [Dallato.StubEditorMethod("Clear auth id", false)]
         public void ClearAuthId()
         {
             PlayerPrefs.DeleteKey("_AuthId_");

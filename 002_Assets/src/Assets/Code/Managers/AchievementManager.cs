@@ -40,7 +40,7 @@ namespace Assets.Code.Managers
                 delegate (ClaimAchievementReply reply)
                 {
                     OnGeneralReply<ClaimAchievementReply>(reply.result);
-                    global::Dallato.DelegateHelper.Invoke(onOkCallback, Game.RewardManager.Create(reply.reward));
+                    Dallato.DelegateHelper.Invoke(onOkCallback, Game.RewardManager.Create(reply.reward));
                 },
                 DoNothing, DoNothing);
         }

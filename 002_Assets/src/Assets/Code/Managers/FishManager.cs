@@ -64,9 +64,9 @@ namespace Assets.Code.Managers
         private void OnFishLoaded()
         {
             fishAnimationController = Fish.AddComponent<FishAnimationController>();
-            if (Fish.GetComponent<global::Dallato.PrefabContentInfo>() == null)
+            if (Fish.GetComponent<Dallato.PrefabContentInfo>() == null)
             {
-                Fish.AddComponent<global::Dallato.PrefabContentInfo>();
+                Fish.AddComponent<Dallato.PrefabContentInfo>();
             }
             fishMinigameController = Fish.AddComponent<FishMinigameController>();
 

@@ -4,7 +4,7 @@ namespace Assets.Code.Managers
 	using global::Assets.Code.Model.Messages;
 	using global::Assets.Code.Model.Proto;
 	using global::Assets.Code.Utils;
-	using global::Dallato;
+	using Dallato;
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;

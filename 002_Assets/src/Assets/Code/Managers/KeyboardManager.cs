@@ -1,6 +1,6 @@
 namespace Assets.Code.Managers
 {
-	using global::Dallato;
+	using Dallato;
 	using System.Collections.Generic;
 	using System.Linq;
 	using UnityEngine;

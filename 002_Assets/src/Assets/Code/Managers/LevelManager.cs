@@ -3,7 +3,7 @@ namespace Assets.Code.Managers
 	using global::Assets.Code.Managers.Network;
 	using global::Assets.Code.Model.Player;
 	using global::Assets.Code.Model.Proto;
-	using global::Dallato;
+	using Dallato;
 
 	public class LevelManager : AbstractRequestGameManager
 	{

@@ -121,7 +121,7 @@ namespace Assets.Code.Managers {
             this.screenManager.SetKeepScreenOn();
         }
         public void OnGameLoaded() {
-            global::Dallato.Input.Input.Instance.OnNextTouch.Add(this.screenManager.ResetKeepScreenOn);
+            Dallato.Input.Input.Instance.OnNextTouch.Add(this.screenManager.ResetKeepScreenOn);
         }
         private void Update() {
             if (UnityEngine.Input.GetKeyDown(KeyCode.Escape)) {

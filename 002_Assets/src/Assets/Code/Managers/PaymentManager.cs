@@ -4,7 +4,7 @@ namespace Assets.Code.Managers
 	using System.Linq;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using global::Dallato;
+	using Dallato;
 	using Model;
 	using Model.ClaimableRewards;
 	using Model.Content.Price;

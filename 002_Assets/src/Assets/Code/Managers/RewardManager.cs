@@ -64,12 +64,12 @@ namespace Assets.Code.Managers
                 SendClaimPartRequest(reward, part.Id, part.DraftedLures, sem.Decreament);
             }, delegate
             {
-                global::Dallato.Root.GetInstance().BlockInput();
+                Dallato.Root.GetInstance().BlockInput();
                 sem.Decreament();
             });
             sem.OnRelease(true, delegate
             {
-                global::Dallato.Root.GetInstance().UnlockInput();
+                Dallato.Root.GetInstance().UnlockInput();
                 if (onFinish != null)
                     onFinish();
             });

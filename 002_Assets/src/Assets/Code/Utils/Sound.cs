@@ -33,11 +33,11 @@ namespace Assets.Code.Utils
             }
         }
 
-        public static void PlaySoundEffect(SoundName soundName, bool loopable = false)
+        public static void PlaySoundEffect(SoundName soundName, bool loop = false)
         {
             if (SoundManager != null)
             {
-                SoundManager.PlaySoundEffect(soundName, loopable);
+                SoundManager.PlaySoundEffect(soundName, loop);
             }
         }
 

@@ -51,12 +51,17 @@ namespace Assets.Code.Utils
 			}
 		}
 
+		public static T Peek<T>(this LinkedList<T> list)
+		{
+			return list.Count == 0 ? default(T) : list.Last.Value;
+		}
+
 		public static T Pop<T>(this LinkedList<T> list)
 		{
 			if (list.Count == 0)
 				return default(T);
-			T value = list.First.Value;
-			list.RemoveFirst();
+			T value = list.Last.Value;
+			list.RemoveLast();
 			return value;
 		}
 	}

@@ -5,6 +5,12 @@ namespace Assets.Code.Model.Proto {
     [Serializable]
     [ProtoContract]
     public class ShowPlayerChangesMessage : IExtensible {
+        [ProtoMember(1, IsRequired = false, Name = "reward", DataFormat = DataFormat.Default)]
+        public Assets.Code.Model.Proto.ClaimableReward reward { get; set; }
+
+        [ProtoMember(2, IsRequired = false, Name = "level", DataFormat = DataFormat.TwosComplement)]
+        public int level { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

@@ -39,7 +39,7 @@ namespace Assets.Code.StateMachines.Animations
 		{
 			base.AfterFinish(windowState);
 			TweenValue.GetColorSetter(TweenColorMode.DallatoWidget)(windowState.Window,
-				windowState.Window.Widget.Color.GetWithAlpha(1));
+				ColorHelper.GetWithAlpha(windowState.Window.Widget.Color, 1));
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using Assets.Code.Enums;
 using Assets.Code.Managers.Analytics;
 using Assets.Code.Model;
+using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Player;
 using Assets.Code.View.Windows;
 
@@ -41,6 +42,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.buffBought += OnBuffBought;
             window.buffEquiped += OnBuffEquiped;
             window.buffUnequiped += OnBuffUnequiped;
+            window.freeRewardClicked += OnFreeRewardClicked;
+            window.duelBoosterClicked += OnDuelBoosterClicked;
+            window.forceFinishQuest += OnForceFinishQuest;
+            window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
+            window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
             Game.MessagesManager.newMessage += CheckForMessages;
 
             SetupMainscreen();
@@ -66,6 +72,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.buffBought -= OnBuffBought;
             window.buffEquiped -= OnBuffEquiped;
             window.buffUnequiped -= OnBuffUnequiped;
+            window.freeRewardClicked -= OnFreeRewardClicked;
+            window.duelBoosterClicked -= OnDuelBoosterClicked;
+            window.forceFinishQuest -= OnForceFinishQuest;
+            window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
+            window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
             Game.MessagesManager.newMessage -= CheckForMessages;
         }
 
@@ -179,6 +190,36 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnBuffUnequiped(BuffModel buff)
         {
             Game.BuffManager.UnequipBuff(buff, DoNothing, DoNothing);
+        }
+
+        private void OnFreeRewardClicked()
+        {
+            Game.FreeRewardManager.ClaimFreeBooster(ShowReward);
+        }
+
+        private void OnDuelBoosterClicked()
+        {
+            Game.DuelBoosterManager.ClaimDuelBooster(ShowReward);
+        }
+
+        private void OnForceFinishQuest()
+        {
+            Game.QuestManager.ForceFinishStoryQuest(ShowReward);
+        }
+
+        private void OnTimedBoosterStartOpen(TimedBoosterModel model)
+        {
+            Game.DuelsManager.OpenTimedBooster(model.Index);
+        }
+
+        private void OnTimedBoosterClaimClicked(TimedBoosterModel model)
+        {
+            Game.DuelsManager.ClaimTimeBooster(model.Index, ShowReward);
+        }
+
+        private void ShowReward(ClaimableRewardModel reward)
+        {
+            Game.RewardManager.ShowAndClaim(reward);
         }
     }
 }

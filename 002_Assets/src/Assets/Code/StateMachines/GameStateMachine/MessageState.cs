@@ -31,7 +31,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 					ChangeStateAndRemoveMeFromHistory<InAppPurchaseRewardState>().Setup((InAppPurchaseRewardModel)message);
 					break;
 				case AsynchronousMessageType.CHAMPIONSHIP:
-					ChangeStateAndRemoveMeFromHistory<ChampionshipRewardState>().Setup((ChampionshipReceivedRewardModel)message);
+					ChangeStateAndRemoveMeFromHistory<ChampionshipGratificationState>().Setup((ChampionshipReceivedRewardModel)message);
 					break;
 				case AsynchronousMessageType.COMPLETED_QUEST:
 					ChangeStateAndRemoveMeFromHistory<CompletedQuestRewardState>().Setup((CompletedQuestInfo)message);

@@ -27,6 +27,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.connectSocial += Game.AccountManager.ConnectSocial;
             window.loginSocial += OnLoginSocial;
             window.logoutSocial += OnLogoutSocial;
+            window.languageButtonClicked += OnLanguageButtonClicked;
         }
 
         protected override void OnPauseState()
@@ -37,6 +38,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.connectSocial -= Game.AccountManager.ConnectSocial;
             window.loginSocial -= OnLoginSocial;
             window.logoutSocial -= OnLogoutSocial;
+            window.languageButtonClicked -= OnLanguageButtonClicked;
         }
 
         public void ShowSettingsTab()
@@ -45,6 +47,15 @@ namespace Assets.Code.StateMachines.GameStateMachine
             {
                 window.OpenSettingsTab();
             }
+        }
+
+        private void OnLanguageButtonClicked()
+        {
+            ChangeState<ChooseLanguageWindowState>().Setup(new View.Windows.ChooseLanguageWindow.Model
+            {
+                allLanguages = Content.AllLanguages,
+                currentLanguage = Content.GetLanguage(Game.LockitManager.GetLanguage())
+            });
         }
 
         private void OnLoginSocial()

@@ -78,7 +78,7 @@ namespace Assets.Code.View.Windows {
                     }
                 }
             }
-            virtualElements.NotifyElementListChanged(force: false);
+            virtualElements.NotifyElementListChanged(goToInitialPosition: false);
             tabs.Setup(filteredCategories, false);
             isDuringSetup = false;
         }
@@ -168,7 +168,7 @@ namespace Assets.Code.View.Windows {
             anchorConstraint.AfterInitialize(() => {
                 preview.OnNextHidden(true,() => {
                     if(firstElementForType.ContainsKey(type))
-                        scroll.MoveToPosition(anchorConstraint.GetPositionForElement(firstElementForType[type]), immediately: !animate);
+                        scroll.MoveToPosition(anchorConstraint.GetPositionForElement(firstElementForType[type]), immediate: !animate);
                 });
             });
         }

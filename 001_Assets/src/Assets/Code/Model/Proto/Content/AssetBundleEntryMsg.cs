@@ -27,6 +27,9 @@ namespace Assets.Code.Model.Proto.Content {
         [ProtoMember(5, IsRequired = false, Name = "resource", DataFormat = DataFormat.Default)]
         public string resource { get; set; }
 
+        [ProtoMember(6, IsRequired = false, Name = "id", DataFormat = DataFormat.Default)]
+        public string id { get; set; }
+
         private IExtension _extensionObject;
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref _extensionObject, createIfMissing);

@@ -1,0 +1,139 @@
+// The start: does the engine's part at launch and no more. Unity loads the scene "splash", whose
+// object carries the LoadGameController that loads the scene "game", whose root object carries
+// Game; the scenes are not written, so the start builds them when the engine stand-in asks. The
+// game scene's ConfigManager prefab holds the custom configs of configs.json (the serialized
+// fields a scene would give), and a tester picks the first of them in the game's config window.
+// The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Assets.Code;
+using Assets.Code.Controllers.Game;
+using Assets.Code.Managers;
+using Assets.Code.Gui;
+using Assets.Code.Managers.Configs;
+using Assets.Code.Utils.SerializableDictionaries;
+using Assets.Code.View.Windows;
+using Dallato;
+using Dallato.Input;
+using Dallato.Input.Events;
+using Server;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Button = Assets.Code.Gui.Button;
+
+public static class Program
+{
+	public static int Main(string[] args)
+	{
+		double seconds = args.Length > 0 ? double.Parse(args[0], CultureInfo.InvariantCulture) : double.MaxValue;
+		ConfigModel[] configs = ReadConfigs(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "configs.json")));
+		using (new GameServer(configs[0].TcpServerPort))
+		{
+			Launch(configs);
+			EngineLoop.Run(seconds);
+		}
+		return 0;
+	}
+
+	// Makes the engine build the scenes as Unity loads them, beginning with "splash".
+	public static void Launch(ConfigModel[] customConfigs)
+	{
+		EngineLoop.BuildScene = name =>
+		{
+			if (name == "splash") BuildSplashScene();
+			else if (name == "game") BuildGameScene(customConfigs);
+		};
+		SceneManager.LoadScene("splash");
+	}
+
+	private static void BuildSplashScene()
+	{
+		var controller = new GameObject("LoadGameController");
+		controller.SetActive(false);
+		SetField(controller.AddComponent<LoadGameController>(), "textAsset", Resources.Load<TextAsset>("lockit"));
+		controller.SetActive(true);
+	}
+
+	private static void BuildGameScene(ConfigModel[] customConfigs)
+	{
+		var game = new GameObject("Game");
+		game.SetActive(false);
+		var component = game.AddComponent<Game>();
+		SetField(Prefab<ConfigManager>(component, "configManagerPrefab"), "customConfigs", customConfigs);
+		SetField(Prefab<LockitManager>(component, "lockitManagerPrefab"), "textAsset", Resources.Load<TextAsset>("lockit"));
+		SetField(Prefab<SoundManager>(component, "soundManagerPrefab"), "music",
+			Enum.GetValues(typeof(MusicType)).Cast<MusicType>().Select(type => new MusicEntry { Type = type }).ToArray());
+		SetField(Prefab<WindowManager>(component, "windowManagerPrefab"), "windowPaths", WindowPaths());
+		game.AddComponent<Tester>().configName = customConfigs[0].Name;
+		game.SetActive(true);
+	}
+
+	// The prefab (not written: a blank one) that a serialized field of the scene's Game holds.
+	private static T Prefab<T>(Game game, string field) where T : Component
+	{
+		var prefab = Resources.Load<T>(typeof(T).Name);
+		SetField(game, field, prefab);
+		return prefab;
+	}
+
+	// Each window's prefab path, as the WindowManager prefab lists them, and a blank prefab there carrying the window.
+	private static StringStringSortedDictionary WindowPaths()
+	{
+		var paths = new StringStringSortedDictionary();
+		foreach (Type type in typeof(Window).Assembly.GetTypes().Where(t => typeof(Window).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
+		{
+			paths[type.FullName] = "Windows/" + type.Name;
+			var prefab = Resources.Load<GameObject>(paths[type.FullName]);
+			if (prefab.GetComponent(type) == null) prefab.AddComponent(type);
+		}
+		return paths;
+	}
+
+	// The configs as Unity's serializer would read them from the prefab: each key a serialized field of ConfigModel.
+	public static ConfigModel[] ReadConfigs(string json)
+	{
+		var options = new JsonSerializerOptions { Converters = { new JsonStringEnumConverter() } };
+		var configs = new List<ConfigModel>();
+		foreach (JsonElement item in JsonDocument.Parse(json).RootElement.EnumerateArray())
+		{
+			var config = new ConfigModel();
+			foreach (JsonProperty field in item.EnumerateObject())
+			{
+				FieldInfo info = typeof(ConfigModel).GetField(field.Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				info.SetValue(config, field.Value.Deserialize(info.FieldType, options));
+			}
+			configs.Add(config);
+		}
+		return configs.ToArray();
+	}
+
+	private static void SetField(object target, string name, object value)
+	{
+		target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+	}
+
+	// The tester's hand: taps the button of the config to use when the game shows its config window.
+	private class Tester : MonoBehaviour
+	{
+		internal string configName;
+
+		private void Update()
+		{
+			var window = FindObjectOfType<ChooseConfigWindow>();
+			var buttons = window == null ? null : (Dictionary<Button, string>)typeof(ChooseConfigWindow)
+				.GetField("buttonsConfig", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+			Button button = buttons == null ? null : buttons.FirstOrDefault(b => b.Value == configName).Key;
+			if (button == null) return;
+			Debug.Log("Tester: taps config " + configName);
+			GestureHandlers handlers = button.gameObject.GetGestureHandlers();
+			handlers.tap.Invoke(new TapInfo().Init(handlers, Vector3.zero, 1, 0));
+			Destroy(this);
+		}
+	}
+}

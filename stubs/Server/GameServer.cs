@@ -1,0 +1,133 @@
+// Stand-in for the game's server (no server of the game's is rebuilt): listens on 127.0.0.1, takes
+// BottleClient's HTTP upgrade, reads the frames with the game's own FrameCodec and ProtoUtils, and
+// answers each request frame with one reply frame that Players computes.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Assets.Code.Utils;
+using BottleClient;
+using ProtoBuf;
+
+namespace Server
+{
+	public class GameServer : IDisposable
+	{
+		private readonly TcpListener listener;
+		private readonly Players players = new Players();
+		private readonly List<TcpClient> clients = new List<TcpClient>();
+
+		public GameServer(int port)
+		{
+			listener = new TcpListener(IPAddress.Loopback, port);
+			listener.Start();
+			new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer" }.Start();
+		}
+
+		public int Port
+		{
+			get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
+		}
+
+		public void Dispose()
+		{
+			listener.Stop();
+			lock (clients) clients.ForEach(c => c.Close());
+		}
+
+		private void AcceptLoop()
+		{
+			try
+			{
+				while (true)
+				{
+					TcpClient client = listener.AcceptTcpClient();
+					lock (clients) clients.Add(client);
+					new Thread(() => Serve(client)) { IsBackground = true, Name = "GameServer client" }.Start();
+				}
+			}
+			catch (SocketException) { }
+			catch (ObjectDisposedException) { }
+		}
+
+		private void Serve(TcpClient client)
+		{
+			try
+			{
+				using (client)
+				{
+					NetworkStream stream = client.GetStream();
+					var buffer = new byte[0xfffff];
+					int length = 0;
+					string head;
+					while (!(head = Encoding.UTF8.GetString(buffer, 0, length)).Contains("\r\n\r\n"))
+						length += Read(stream, buffer, length);
+					string session;
+					if (!Upgrade(head, out session))
+					{
+						Write(stream, Encoding.UTF8.GetBytes("HTTP/1.1 400 Bad Request\r\n\r\n"));
+						return;
+					}
+					Write(stream, Encoding.UTF8.GetBytes("HTTP/1.1 101 Switching Protocols\r\nconnection: upgrade\r\nupgrade: bottle\r\nbottle-session: " + session + "\r\n\r\n"));
+					Log("upgraded, session " + session);
+
+					int headLength = Encoding.UTF8.GetByteCount(head.Substring(0, head.IndexOf("\r\n\r\n") + 4));
+					length -= headLength;
+					Array.Copy(buffer, headLength, buffer, 0, length);
+					var codec = new FrameCodec();
+					int sequenceNo = 0;
+					while (true)
+					{
+						while (!codec.CanDecode(buffer, length))
+							length += Read(stream, buffer, length);
+						int count;
+						Frame frame = codec.Decode(buffer, length, out count);
+						length -= count;
+						Array.Copy(buffer, count, buffer, 0, length);
+
+						IExtensible request = ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode(frame.code), frame.payload);
+						IExtensible reply = players.Answer(session, request);
+						Log(request.GetType().Name + " -> " + reply.GetType().Name);
+						Write(stream, codec.Encode(new Frame(ProtoUtils.GetCodeForType(reply.GetType()), ++sequenceNo, frame.requestNo, ProtoUtils.EncodeMessage(reply))));
+					}
+				}
+			}
+			catch (System.IO.IOException) { }
+			catch (ObjectDisposedException) { }
+		}
+
+		// Checks the upgrade request's headers; the session is the client's when it resumes one.
+		private static bool Upgrade(string head, out string session)
+		{
+			var headers = new Dictionary<string, string>();
+			foreach (string line in head.Split("\r\n"))
+			{
+				int colon = line.IndexOf(':');
+				if (colon > 0) headers[line.Substring(0, colon).Trim().ToLowerInvariant()] = line.Substring(colon + 1).Trim();
+			}
+			string connection, upgrade;
+			if (!headers.TryGetValue("bottle-session", out session)) session = Guid.NewGuid().ToString("N");
+			return headers.TryGetValue("connection", out connection) && connection == "upgrade"
+				&& headers.TryGetValue("upgrade", out upgrade) && upgrade == "bottle";
+		}
+
+		private static int Read(NetworkStream stream, byte[] buffer, int offset)
+		{
+			int count = stream.Read(buffer, offset, buffer.Length - offset);
+			if (count == 0) throw new System.IO.IOException("closed");
+			return count;
+		}
+
+		private static void Write(NetworkStream stream, byte[] data)
+		{
+			stream.Write(data, 0, data.Length);
+		}
+
+		internal static void Log(string message)
+		{
+			Console.WriteLine("[server] " + message);
+		}
+	}
+}
