@@ -18,6 +18,7 @@ using Assets.Code.Managers;
 using Assets.Code.Gui;
 using Assets.Code.Managers.Configs;
 using Assets.Code.Utils.SerializableDictionaries;
+using Assets.Code.View.Elements;
 using Assets.Code.View.Windows;
 using Dallato;
 using Dallato.Input;
@@ -68,8 +69,9 @@ public static class Program
 		SetField(Prefab<ConfigManager>(component, "configManagerPrefab"), "customConfigs", customConfigs);
 		SetField(Prefab<LockitManager>(component, "lockitManagerPrefab"), "textAsset", Resources.Load<TextAsset>("lockit"));
 		SetField(Prefab<SoundManager>(component, "soundManagerPrefab"), "music",
-			Enum.GetValues(typeof(MusicType)).Cast<MusicType>().Select(type => new MusicEntry { Type = type }).ToArray());
+			Enum.GetValues(typeof(MusicType)).Cast<MusicType>().Select(type => new MusicEntry { Type = type, Snapshot = type.ToString() }).ToArray());
 		SetField(Prefab<WindowManager>(component, "windowManagerPrefab"), "windowPaths", WindowPaths());
+		new GameObject("SharedMenuElementManager", typeof(SharedMenuElementManager));
 		game.AddComponent<Tester>().configName = customConfigs[0].Name;
 		game.SetActive(true);
 	}
@@ -85,11 +87,13 @@ public static class Program
 	// Each window's prefab path, as the WindowManager prefab lists them, and a blank prefab there carrying the window.
 	private static StringStringSortedDictionary WindowPaths()
 	{
+		var types = typeof(Window).Assembly.GetTypes().Where(t => typeof(Window).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters).ToList();
 		var paths = new StringStringSortedDictionary();
-		foreach (Type type in typeof(Window).Assembly.GetTypes().Where(t => typeof(Window).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
+		SetField(paths, "keys", types.Select(t => t.FullName).ToList());
+		SetField(paths, "values", types.Select(t => "Windows/" + t.Name).ToList());
+		foreach (Type type in types)
 		{
-			paths[type.FullName] = "Windows/" + type.Name;
-			var prefab = Resources.Load<GameObject>(paths[type.FullName]);
+			var prefab = Resources.Load<GameObject>("Windows/" + type.Name);
 			if (prefab.GetComponent(type) == null) prefab.AddComponent(type);
 		}
 		return paths;
@@ -115,7 +119,9 @@ public static class Program
 
 	private static void SetField(object target, string name, object value)
 	{
-		target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+		Type type = target.GetType();
+		while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) type = type.BaseType;
+		type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
 	}
 
 	// The tester's hand: taps the button of the config to use when the game shows its config window.
