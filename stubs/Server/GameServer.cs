@@ -3,10 +3,12 @@
 // answers each request frame with one reply frame that Players computes.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Assets.Code.Model.Proto;
 using Assets.Code.Utils;
 using BottleClient;
 using ProtoBuf;
@@ -89,7 +91,7 @@ namespace Server
 
 						IExtensible request = ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode(frame.code), frame.payload);
 						IExtensible reply = players.Answer(session, request);
-						Log(request.GetType().Name + " -> " + reply.GetType().Name);
+						Log(Describe(request) + " -> " + Describe(reply));
 						Write(stream, codec.Encode(new Frame(ProtoUtils.GetCodeForType(reply.GetType()), ++sequenceNo, frame.requestNo, ProtoUtils.EncodeMessage(reply))));
 					}
 				}
@@ -123,6 +125,13 @@ namespace Server
 		private static void Write(NetworkStream stream, byte[] data)
 		{
 			stream.Write(data, 0, data.Length);
+		}
+
+		// The message's type, or a multi-message's parts.
+		private static string Describe(IExtensible message)
+		{
+			var parts = (message as MultiMessageRequest)?.requests ?? (message as MultiMessageReply)?.replies;
+			return parts == null ? message.GetType().Name : "[" + string.Join(", ", parts.Select(p => ProtoUtils.GetTypeForCode((int)p.code).Name)) + "]";
 		}
 
 		internal static void Log(string message)

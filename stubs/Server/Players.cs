@@ -1,9 +1,12 @@
 // Stand-in for the game's server, its player store: one small in-memory player an auth id, who
-// starts in the content model's initial fishery with its gear and default lure. Requests that the
-// stand-in does not serve get the game's own ServerError reply.
+// starts in the content model's initial fishery with its gear and default lure. A request about
+// what this player has none of (XRequest: challenges, clans, events...) gets its XReply empty;
+// other requests get the game's own ServerError reply.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography;
 using Assets.Code;
 using Assets.Code.Managers;
@@ -30,6 +33,31 @@ namespace Server
 		{
 			lock (this)
 			{
+				IExtensible reply = Reply(session, request);
+				Specify(reply);
+				return reply;
+			}
+		}
+
+		// Marks each optional field that holds a value as specified, so that the game's serializer writes it.
+		private static void Specify(object message)
+		{
+			foreach (PropertyInfo property in message.GetType().GetProperties())
+			{
+				object value = property.GetIndexParameters().Length == 0 ? property.GetValue(message) : null;
+				if (value == null || value is string || property.PropertyType.IsValueType)
+				{
+					bool set = value != null && !(value is string text && text.Length == 0) && !value.Equals(property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
+					if (set) message.GetType().GetProperty(property.Name + "Specified")?.SetValue(message, true);
+				}
+				else if (value is IList list) foreach (object item in list) { if (item is IExtensible) Specify(item); }
+				else if (value is IExtensible) Specify(value);
+			}
+		}
+
+		private IExtensible Reply(string session, IExtensible request)
+		{
+			{
 				Player player;
 				bySession.TryGetValue(session, out player);
 				switch (request)
@@ -44,21 +72,28 @@ namespace Server
 					case LoginRequest login:
 						return Login(session, login);
 					case MultiMessageRequest multi:
-						var replies = new MultiMessageReply();
-						foreach (SerializedMessage part in multi.requests)
-						{
-							IExtensible reply = Answer(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data));
-							replies.replies.Add(new SerializedMessage { code = (uint)ProtoUtils.GetCodeForType(reply.GetType()), data = ProtoUtils.EncodeMessage(reply) });
-						}
-						return replies;
+						return Multi(multi.requests.Select(part => Answer(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data))).ToArray());
 					case MyProfileRequest _ when player != null:
-						return new MyProfileReply { playerInfo = player.Info(), unreadInboxMessagesCount = 0, unreadInboxMessagesCountSpecified = true };
+						return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), unreadInboxMessagesCountSpecified = true };
 					case RefreshRequest _ when player != null:
-						return player.Info();
+						return Multi(player.Info(), new RefreshReply());
 					default:
+						Type replyType = request.GetType().Assembly.GetType(request.GetType().FullName.Replace("Request", "Reply"));
+						if (player != null && replyType != null && replyType != request.GetType()) return (IExtensible)Activator.CreateInstance(replyType);
 						return new ServerError { type = player == null ? "NOT_LOGGED_IN" : "NOT_SERVED", message = request.GetType().Name + " is not served by the server stand-in" };
 				}
 			}
+		}
+
+		private static MultiMessageReply Multi(params IExtensible[] replies)
+		{
+			var multi = new MultiMessageReply();
+			foreach (IExtensible reply in replies)
+			{
+				Specify(reply);
+				multi.replies.Add(new SerializedMessage { code = (uint)ProtoUtils.GetCodeForType(reply.GetType()), data = ProtoUtils.EncodeMessage(reply) });
+			}
+			return multi;
 		}
 
 		private LoginReply Login(string session, LoginRequest login)
@@ -119,8 +154,9 @@ namespace Server
 			{
 				generalInfo = new PlayerGeneralInfo { id = Id, name = name, leagueId = leagueId, level = 1 },
 				backpack = new Backpack(),
-				gears = new GearsInfo(),
-				equipment = new Equipment { gearId = gearId },
+				gears = new GearsInfo { refreshTime = 3600 },
+				equipment = new Equipment { gearId = gearId, ending = lures[0].id },
+				duelBoosterInfo = new DuelBoosterInfo(),
 				currentFishery = fisheryId,
 				currentFisherySpecified = true,
 				lastUnlockedFishery = fisheryId,
@@ -129,7 +165,7 @@ namespace Server
 			info.resources.AddRange(resources.Select(r => new Resource { type = r.Key, value = r.Value }));
 			info.backpack.lures.AddRange(lures);
 			info.gears.gears.Add(new Gear { id = gearId });
-			info.fisheries.Add(new Fishery { fisheryId = fisheryId, gearInfo = new GearSimpleInfo { gearId = gearId, level = 1 } });
+			info.fisheries.Add(new Fishery { fisheryId = fisheryId, gearInfo = new GearSimpleInfo { gearId = gearId, level = 1 }, storyQuest = new StoryQuestInfo() });
 			return info;
 		}
 	}
