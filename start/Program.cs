@@ -1,10 +1,12 @@
 // The start: does the engine's part at launch and no more. Unity loads the scene "splash", whose
 // object carries the LoadGameController that loads the scene "game", whose root object carries
 // Game; the scenes are not written, so the start builds them when the engine stand-in asks. The
-// game scene's ConfigManager prefab holds the custom configs of configs.json (the serialized
-// fields a scene would give), and a tester picks the first of them in the game's config window.
+// game scene's prefabs hold what their serialized fields would (the custom configs of configs.json,
+// the lockit file, the music entries, the window paths), the scene's own objects carry the default
+// options, and a tester picks the first custom config in the game's config window.
 // The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -14,15 +16,18 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using Assets.Code;
 using Assets.Code.Controllers.Game;
-using Assets.Code.Managers;
 using Assets.Code.Gui;
+using Assets.Code.Managers;
 using Assets.Code.Managers.Configs;
+using Assets.Code.Utils;
 using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Windows;
 using Dallato;
 using Dallato.Input;
 using Dallato.Input.Events;
+using Dallato.Options;
+using Dallato.Scrolls;
 using Server;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -33,8 +38,8 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		double seconds = args.Length > 0 ? double.Parse(args[0], CultureInfo.InvariantCulture) : double.MaxValue;
-		ConfigModel[] configs = ReadConfigs(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "configs.json")));
-		using (new GameServer(configs[0].TcpServerPort))
+		string configs = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "configs.json"));
+		using (new GameServer(ReadConfigs(configs)[0].TcpServerPort))
 		{
 			Launch(configs);
 			EngineLoop.Run(seconds);
@@ -42,13 +47,15 @@ public static class Program
 		return 0;
 	}
 
-	// Makes the engine build the scenes as Unity loads them, beginning with "splash".
-	public static void Launch(ConfigModel[] customConfigs)
+	// Makes the engine build the scenes as Unity loads them, beginning with "splash"; the configs are
+	// a JSON array of the ConfigManager prefab's custom configs, of which the tester picks the first.
+	public static void Launch(string configs)
 	{
+		string choice = JsonDocument.Parse(configs).RootElement[0].GetProperty("name").GetString();
 		EngineLoop.BuildScene = name =>
 		{
 			if (name == "splash") BuildSplashScene();
-			else if (name == "game") BuildGameScene(customConfigs);
+			else if (name == "game") BuildGameScene(ReadConfigs(configs), choice);
 		};
 		SceneManager.LoadScene("splash");
 	}
@@ -61,7 +68,7 @@ public static class Program
 		controller.SetActive(true);
 	}
 
-	private static void BuildGameScene(ConfigModel[] customConfigs)
+	private static void BuildGameScene(ConfigModel[] customConfigs, string choice)
 	{
 		var game = new GameObject("Game");
 		game.SetActive(false);
@@ -71,8 +78,11 @@ public static class Program
 		SetField(Prefab<SoundManager>(component, "soundManagerPrefab"), "music",
 			Enum.GetValues(typeof(MusicType)).Cast<MusicType>().Select(type => new MusicEntry { Type = type, Snapshot = type.ToString() }).ToArray());
 		SetField(Prefab<WindowManager>(component, "windowManagerPrefab"), "windowPaths", WindowPaths());
-		new GameObject("SharedMenuElementManager", typeof(SharedMenuElementManager));
-		game.AddComponent<Tester>().configName = customConfigs[0].Name;
+		FillTables(Prefab<StaticManager>(component, "staticManagerPrefab"));
+		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
+			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions));
+		foreach (MonoBehaviour options in defaults.GetComponents<MonoBehaviour>()) GiveOptionsValues(options.GetType().GetField("options", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(options));
+		game.AddComponent<Tester>().configName = choice;
 		game.SetActive(true);
 	}
 
@@ -99,8 +109,42 @@ public static class Program
 		return paths;
 	}
 
+	// A prefab's tables by an enum (colours; sprites, which are art and blank) hold an entry for each value.
+	private static void FillTables(Component prefab)
+	{
+		foreach (FieldInfo field in prefab.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+		{
+			Type table = field.FieldType;
+			while (table != null && !(table.IsGenericType && table.GetGenericTypeDefinition() == typeof(SerializableIDictionary<,,>))) table = table.BaseType;
+			if (table == null || !table.GetGenericArguments()[1].IsEnum) continue;
+			Type key = table.GetGenericArguments()[1], value = table.GetGenericArguments()[2];
+			var keys = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(key));
+			var values = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(value));
+			foreach (object entry in Enum.GetValues(key))
+			{
+				keys.Add(entry);
+				values.Add(value == typeof(Color) ? Color.white : Resources.Load(key.Name + "/" + entry, value));
+			}
+			SetField(field.GetValue(prefab), "keys", keys);
+			SetField(field.GetValue(prefab), "values", values);
+		}
+	}
+
+	// The scene's default options each hold a value of their own (Option's source Value), which other options inherit.
+	private static void GiveOptionsValues(object options)
+	{
+		if (options == null) return;
+		foreach (FieldInfo field in options.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+		{
+			object option = field.GetValue(options);
+			for (Type type = option?.GetType(); type != null; type = type.BaseType)
+				if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Option<>))
+					type.GetField("source", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(option, OptionSource.Value);
+		}
+	}
+
 	// The configs as Unity's serializer would read them from the prefab: each key a serialized field of ConfigModel.
-	public static ConfigModel[] ReadConfigs(string json)
+	private static ConfigModel[] ReadConfigs(string json)
 	{
 		var options = new JsonSerializerOptions { Converters = { new JsonStringEnumConverter() } };
 		var configs = new List<ConfigModel>();

@@ -57,31 +57,29 @@ namespace Server
 
 		private IExtensible Reply(string session, IExtensible request)
 		{
+			Player player;
+			bySession.TryGetValue(session, out player);
+			switch (request)
 			{
-				Player player;
-				bySession.TryGetValue(session, out player);
-				switch (request)
-				{
-					case Hello hello:
-						return new HelloReply
-						{
-							isVersionCurrent = hello.versionCode >= Config.VersionCode,
-							authId = hello.needsAuthId ? Guid.NewGuid().ToString("N") : null,
-							authIdSpecified = hello.needsAuthId
-						};
-					case LoginRequest login:
-						return Login(session, login);
-					case MultiMessageRequest multi:
-						return Multi(multi.requests.Select(part => Answer(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data))).ToArray());
-					case MyProfileRequest _ when player != null:
-						return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), unreadInboxMessagesCountSpecified = true };
-					case RefreshRequest _ when player != null:
-						return Multi(player.Info(), new RefreshReply());
-					default:
-						Type replyType = request.GetType().Assembly.GetType(request.GetType().FullName.Replace("Request", "Reply"));
-						if (player != null && replyType != null && replyType != request.GetType()) return (IExtensible)Activator.CreateInstance(replyType);
-						return new ServerError { type = player == null ? "NOT_LOGGED_IN" : "NOT_SERVED", message = request.GetType().Name + " is not served by the server stand-in" };
-				}
+				case Hello hello:
+					return new HelloReply
+					{
+						isVersionCurrent = hello.versionCode >= Config.VersionCode,
+						authId = hello.needsAuthId ? Guid.NewGuid().ToString("N") : null,
+						authIdSpecified = hello.needsAuthId
+					};
+				case LoginRequest login:
+					return Login(session, login);
+				case MultiMessageRequest multi:
+					return Multi(multi.requests.Select(part => Answer(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data))).ToArray());
+				case MyProfileRequest _ when player != null:
+					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCountSpecified = true };
+				case RefreshRequest _ when player != null:
+					return Multi(player.Info(), new RefreshReply());
+				default:
+					Type replyType = request.GetType().Assembly.GetType(request.GetType().FullName.Replace("Request", "Reply"));
+					if (player != null && replyType != null && replyType != request.GetType()) return (IExtensible)Activator.CreateInstance(replyType);
+					return new ServerError { type = player == null ? "NOT_LOGGED_IN" : "NOT_SERVED", message = request.GetType().Name + " is not served by the server stand-in" };
 			}
 		}
 

@@ -7,12 +7,13 @@ using Assets.Code.Utils.Logging;
 namespace Assets.Code
 {
 	/// <summary>
-	/// The build's configuration. The server comes from the config that ConfigManager chose,
-	/// unless the settings GAME_SERVER_URL, GAME_SERVER_PORT and GAME_SERVER_PROTOCOL (environment variables) point elsewhere.
+	/// The build's configuration. The server comes from the config that ConfigManager chose: a
+	/// development build (the default) lets the tester choose one; the setting GAME_PRODUCTION=true
+	/// (an environment variable) makes a production build, which takes ConfigModel.Production[GAME_CONFIG_INDEX].
 	/// </summary>
 	public static class Config
 	{
-		public static readonly bool ProductionEnvironment = Setting("GAME_PRODUCTION", "true") == "true";
+		public static readonly bool ProductionEnvironment = Setting("GAME_PRODUCTION", "false") == "true";
 		public static readonly int ConfigIndex = int.Parse(Setting("GAME_CONFIG_INDEX", "0"));
 
 		public const string ApplicationId = "com.example.fishing";
@@ -36,21 +37,17 @@ namespace Assets.Code
 
 		public static string TcpServerUrl
 		{
-			get { return Setting("GAME_SERVER_URL", null) ?? ConfigManager.TcpServerUrl; }
+			get { return ConfigManager.TcpServerUrl; }
 		}
 
 		public static int TcpServerPort
 		{
-			get { return int.Parse(Setting("GAME_SERVER_PORT", ConfigManager.TcpServerPort.ToString())); }
+			get { return ConfigManager.TcpServerPort; }
 		}
 
 		public static Protocol TcpServerProtocol
 		{
-			get
-			{
-				var protocol = Setting("GAME_SERVER_PROTOCOL", null);
-				return protocol == null ? ConfigManager.TcpServerProtocol : (Protocol)Enum.Parse(typeof(Protocol), protocol);
-			}
+			get { return ConfigManager.TcpServerProtocol; }
 		}
 
 		public static string Path
