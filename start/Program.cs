@@ -43,6 +43,8 @@ public static class Program
 		{
 			Launch(configs);
 			EngineLoop.Run(seconds);
+			Game game = Game.Instance;
+			Debug.Log("Game state at the end of the run: " + (game == null || game.GameStateMachine.CurrentState == null ? "none" : game.GameStateMachine.CurrentState.Name));
 		}
 		return 0;
 	}

@@ -12,14 +12,6 @@ namespace Game.Tests
     [Collection("EngineLoop")]
     public class GameTests
     {
-        // Tests never reach outside this machine: the development configuration, and a server at 127.0.0.1.
-        [ModuleInitializer]
-        internal static void PointAtThisMachine()
-        {
-            if (Environment.GetEnvironmentVariable("GAME_PRODUCTION") == null) Environment.SetEnvironmentVariable("GAME_PRODUCTION", "false");
-            if (Environment.GetEnvironmentVariable("GAME_SERVER_URL") == null) Environment.SetEnvironmentVariable("GAME_SERVER_URL", "127.0.0.1");
-        }
-
         [Fact]
         public void ConnectionManagerHandsEachReplyToTheHandlerOfItsSerialNumberAndAnAsynchronousMessageToItsListener()
         {

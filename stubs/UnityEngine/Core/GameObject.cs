@@ -84,6 +84,7 @@ namespace UnityEngine
 			component.owner = this;
 			components.Add(component);
 			if (activeInHierarchy) EngineLoop.Awaken(component);
+			else if (blank && !transformComponent.root.gameObject.prefab && component is MonoBehaviour script) Placeholders.Fill(script);
 			return component;
 		}
 

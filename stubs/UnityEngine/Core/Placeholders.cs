@@ -13,7 +13,7 @@ namespace UnityEngine
 {
 	internal static class Placeholders
 	{
-		private const int MaxDepth = 4;
+		private const int MaxDepth = 12;
 		private static int depth;
 
 		internal static void Fill(MonoBehaviour script)
