@@ -100,19 +100,12 @@ namespace Server
 			catch (ObjectDisposedException) { }
 		}
 
-		// Checks the upgrade request's headers; the session is the client's when it resumes one.
+		// Checks the upgrade request's headers (read with the client's own head parser); the session is the client's when it resumes one.
 		private static bool Upgrade(string head, out string session)
 		{
-			var headers = new Dictionary<string, string>();
-			foreach (string line in head.Split("\r\n"))
-			{
-				int colon = line.IndexOf(':');
-				if (colon > 0) headers[line.Substring(0, colon).Trim().ToLowerInvariant()] = line.Substring(colon + 1).Trim();
-			}
-			string connection, upgrade;
-			if (!headers.TryGetValue("bottle-session", out session)) session = Guid.NewGuid().ToString("N");
-			return headers.TryGetValue("connection", out connection) && connection == "upgrade"
-				&& headers.TryGetValue("upgrade", out upgrade) && upgrade == "bottle";
+			HttpResponse request = HttpResponse.Parse(head);
+			session = request?.getHeader("bottle-session") ?? Guid.NewGuid().ToString("N");
+			return request != null && request.getHeader("connection") == "upgrade" && request.getHeader("upgrade") == "bottle";
 		}
 
 		private static int Read(NetworkStream stream, byte[] buffer, int offset)

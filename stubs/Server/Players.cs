@@ -65,13 +65,12 @@ namespace Server
 					return new HelloReply
 					{
 						isVersionCurrent = hello.versionCode >= Config.VersionCode,
-						authId = hello.needsAuthId ? Guid.NewGuid().ToString("N") : null,
-						authIdSpecified = hello.needsAuthId
+						authId = hello.needsAuthId ? Guid.NewGuid().ToString("N") : null
 					};
 				case LoginRequest login:
 					return Login(session, login);
 				case MultiMessageRequest multi:
-					return Multi(multi.requests.Select(part => Answer(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data))).ToArray());
+					return Multi(multi.requests.Select(part => Reply(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data))).ToArray());
 				case MyProfileRequest _ when player != null:
 					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCountSpecified = true };
 				case RefreshRequest _ when player != null:
@@ -96,14 +95,13 @@ namespace Server
 
 		private LoginReply Login(string session, LoginRequest login)
 		{
-			Player player;
+			Player player = null;
 			bool registration = login.authId == null || !byAuthId.TryGetValue(login.authId, out player);
 			if (registration)
 			{
 				player = new Player("player-" + (byAuthId.Count + 1), content);
 				if (login.authId != null) byAuthId[login.authId] = player;
 			}
-			else player = byAuthId[login.authId];
 			bySession[session] = player;
 			return new LoginReply
 			{
@@ -156,9 +154,7 @@ namespace Server
 				equipment = new Equipment { gearId = gearId, ending = lures[0].id },
 				duelBoosterInfo = new DuelBoosterInfo(),
 				currentFishery = fisheryId,
-				currentFisherySpecified = true,
-				lastUnlockedFishery = fisheryId,
-				lastUnlockedFisherySpecified = true
+				lastUnlockedFishery = fisheryId
 			};
 			info.resources.AddRange(resources.Select(r => new Resource { type = r.Key, value = r.Value }));
 			info.backpack.lures.AddRange(lures);

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's API (UnityEngine.Application): this machine as a desktop player
-// (never Android, the editor or a web player); data under a folder of this machine; Quit ends
-// EngineLoop.Run. Nothing is rendered, so no screenshot is written.
+// (never Android, the editor or a web player); data under a folder of this machine. Nothing is
+// rendered, so no screenshot is written.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -70,7 +70,5 @@ namespace UnityEngine
 		public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
 
 		public static void CaptureScreenshot(string filename) { }
-
-		public static void Quit() { EngineLoop.quitRequested = true; }
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's API: what a coroutine may yield (null or any value: the next
-// frame; WaitForSeconds; another Coroutine; an AsyncOperation; a nested IEnumerator or a
-// CustomYieldInstruction), and the Coroutine that EngineLoop steps each frame.
+// frame; WaitForSeconds; another Coroutine; an AsyncOperation; a nested IEnumerator), and the
+// Coroutine that EngineLoop steps each frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,17 +16,6 @@ namespace UnityEngine
 		internal readonly float seconds;
 
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
-	}
-
-	public abstract class CustomYieldInstruction : IEnumerator
-	{
-		public abstract bool keepWaiting { get; }
-
-		public object Current { get { return null; } }
-
-		public bool MoveNext() { return keepWaiting; }
-
-		public void Reset() { }
 	}
 
 	public class AsyncOperation : YieldInstruction

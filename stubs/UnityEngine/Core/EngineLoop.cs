@@ -25,7 +25,6 @@ namespace UnityEngine
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly Stopwatch clock = Stopwatch.StartNew();
 		private static double lastFrame;
-		internal static bool quitRequested;
 
 		// Runs one frame; deltaTime is the frame's length in seconds, or the real time since the last frame when negative.
 		public static void RunFrame(float deltaTime = -1f)
@@ -62,12 +61,11 @@ namespace UnityEngine
 			}
 		}
 
-		// Runs frames at the application's frame rate for the given real seconds; returns true when
-		// Application.Quit was called (after OnApplicationQuit went to the scripts), false when the time ran out.
-		public static bool Run(double seconds)
+		// Runs frames at the application's frame rate for the given real seconds.
+		public static void Run(double seconds)
 		{
 			double end = clock.Elapsed.TotalSeconds + seconds;
-			while (!quitRequested && clock.Elapsed.TotalSeconds < end)
+			while (clock.Elapsed.TotalSeconds < end)
 			{
 				double frameStart = clock.Elapsed.TotalSeconds;
 				RunFrame();
@@ -75,10 +73,6 @@ namespace UnityEngine
 				double wait = frameStart + 1.0 / rate - clock.Elapsed.TotalSeconds;
 				if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(Math.Min(wait, Math.Max(0, end - clock.Elapsed.TotalSeconds))));
 			}
-			if (!quitRequested) return false;
-			foreach (MonoBehaviour script in scripts.ToArray())
-				if (!script.destroyed) Send(script, "OnApplicationQuit");
-			return true;
 		}
 
 		internal static void Register(GameObject go) { objects.Add(go); }

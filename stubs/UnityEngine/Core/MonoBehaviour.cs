@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's API (UnityEngine.MonoBehaviour): the script base class. EngineLoop
-// calls its messages (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy,
-// OnApplicationQuit) found by name whatever their access, and runs the coroutines it starts.
+// calls its messages (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy) found by
+// name whatever their access, and runs the coroutines it starts.
 using System.Collections;
 
 namespace UnityEngine

@@ -3,13 +3,12 @@ using System.Text.Json;
 
 namespace UnityEngine
 {
-	// Nothing is rendered: the settings are kept.
+	// Nothing is rendered: the settings change nothing.
 	public static class QualitySettings
 	{
 		public static int vSyncCount { get; set; }
-		internal static int level;
 
-		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = index; }
+		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { }
 	}
 
 	// JSON into an object's public fields; nothing from no text.

@@ -24,7 +24,7 @@ namespace UnityEngine.Audio
 			AudioMixerSnapshot snapshot;
 			if (!snapshots.TryGetValue(name, out snapshot))
 			{
-				snapshots[name] = snapshot = new AudioMixerSnapshot { name = name, audioMixer = this };
+				snapshots[name] = snapshot = new AudioMixerSnapshot { name = name };
 			}
 			return snapshot;
 		}
@@ -34,9 +34,6 @@ namespace UnityEngine.Audio
 			value = 0f;
 			return false;
 		}
-
-		// The snapshot last transitioned to.
-		internal AudioMixerSnapshot current;
 	}
 
 	public class AudioMixerGroup : Object
@@ -46,8 +43,6 @@ namespace UnityEngine.Audio
 
 	public class AudioMixerSnapshot : Object
 	{
-		internal AudioMixer audioMixer;
-
-		public void TransitionTo(float timeToReach) { audioMixer.current = this; }
+		public void TransitionTo(float timeToReach) { }
 	}
 }

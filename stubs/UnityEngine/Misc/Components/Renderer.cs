@@ -38,10 +38,8 @@ namespace UnityEngine
 
 		public Bounds bounds { get { return WorldBounds(LocalBounds()); } }
 
-		// Values that override the material's for this renderer alone; null clears them.
-		public void SetPropertyBlock(MaterialPropertyBlock properties) { propertyBlock = properties; }
-
-		private MaterialPropertyBlock propertyBlock;
+		// Values that override the material's for this renderer alone; nothing is drawn, so they change nothing.
+		public void SetPropertyBlock(MaterialPropertyBlock properties) { }
 
 		internal virtual Bounds? LocalBounds()
 		{

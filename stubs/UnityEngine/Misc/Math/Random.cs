@@ -1,11 +1,9 @@
-// Stands in for the Unity engine's API (UnityEngine.Random): seedable pseudo-random numbers.
+// Stands in for the Unity engine's API (UnityEngine.Random): pseudo-random numbers.
 namespace UnityEngine
 {
 	public static class Random
 	{
-		private static System.Random generator = new System.Random();
-
-		public static void InitState(int seed) { generator = new System.Random(seed); }
+		private static readonly System.Random generator = new System.Random();
 
 		// A number in [0, 1], both ends included.
 		public static float value { get { return (float)(generator.Next(0, 16777217) / 16777216.0); } }
