@@ -26,10 +26,7 @@ namespace Dallato
 
 		private void OnChildVisibilityChanged(GameObject child)
 		{
-			if (childVisibilityChanged != null)
-			{
-				childVisibilityChanged(child);
-			}
+			DelegateHelper.Invoke(childVisibilityChanged, child);
 		}
 	}
 }

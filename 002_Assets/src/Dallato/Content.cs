@@ -21,7 +21,6 @@ namespace Dallato
 		/// </summary>
 		public virtual void Revalidate()
 		{
-			Widget widget = GetComponent<Widget>();
 			if (widget != null)
 			{
 				widget.Revalidate();

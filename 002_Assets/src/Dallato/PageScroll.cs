@@ -7,7 +7,7 @@ namespace Dallato
 	/// Scroll over page widgets that snaps to the nearest page when a drag ends; the current page sits at the
 	/// begin (left or top) or end edge of the scroll, as adjustment says. Arrows show where more pages lie.
 	/// </summary>
-	public abstract class PageScroll : AbstractScroll
+	public abstract class PageScroll : Scroll
 	{
 		public enum Adjustment
 		{
@@ -39,14 +39,6 @@ namespace Dallato
 		public Widget CurrentPage
 		{
 			get { return pages[currentPageIndex]; }
-		}
-
-		protected override void Awake()
-		{
-			base.Awake();
-			Util.GetGestureHandlers(gameObject).touchDown.Add(info => OnDragStarted(info.WorldPosition));
-			Util.GetGestureHandlers(gameObject).move.Add(info => OnDragMoved(info.WorldPosition));
-			Util.GetGestureHandlers(gameObject).touchUp.Add(info => OnDragEnded(info.WorldPosition, null));
 		}
 
 		public void RegisterOnCurrentPageChanged(Action action)

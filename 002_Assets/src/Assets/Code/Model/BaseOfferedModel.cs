@@ -37,7 +37,7 @@ namespace Assets.Code.Model
         public int PurchaseCount { get { return purchaseCount; } }
         public int PurchaseLimit { get { return purchaseLimit; } }
         public int PurchaseLeft { get { return purchaseLimit - purchaseCount; } }
-        public bool CanBeBought { get { return PurchaseLeft > 0 && (ExpireTime == null || !ExpireTime.IsFinished); } }
+        public bool CanBeBought { get { return PurchaseLeft > 0 && ExpireTime.TimeToEnd > 0; } }
         public OfferValueMultiplier ValueMultiplier { get { return contentModel.ValueMultiplier; } }
         public RewardContentModel Reward { get { return contentModel.Reward; } }
         public InAppPriceModel InAppPrice { get { return contentModel.InAppPrice; } }
