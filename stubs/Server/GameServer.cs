@@ -20,6 +20,14 @@ namespace Server
 		private readonly TcpListener listener;
 		private readonly Players players = new Players();
 		private readonly List<TcpClient> clients = new List<TcpClient>();
+		private readonly Dictionary<string, Connection> sessions = new Dictionary<string, Connection>();
+
+		// A session's current socket and the sequence numbers of the frames sent on it.
+		private class Connection
+		{
+			internal NetworkStream Stream;
+			internal int SequenceNo;
+		}
 
 		public GameServer(int port)
 		{
@@ -79,7 +87,8 @@ namespace Server
 					length -= headLength;
 					Array.Copy(buffer, headLength, buffer, 0, length);
 					var codec = new FrameCodec();
-					int sequenceNo = 0;
+					var connection = new Connection { Stream = stream };
+					lock (sessions) sessions[session] = connection;
 					while (true)
 					{
 						while (!codec.CanDecode(buffer, length))
@@ -90,14 +99,34 @@ namespace Server
 						Array.Copy(buffer, count, buffer, 0, length);
 
 						IExtensible request = ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode(frame.code), frame.payload);
-						IExtensible reply = players.Answer(session, request);
-						Log(Describe(request) + " -> " + Describe(reply));
-						Write(stream, codec.Encode(new Frame(ProtoUtils.GetCodeForType(reply.GetType()), ++sequenceNo, frame.requestNo, ProtoUtils.EncodeMessage(reply))));
+						players.Answer(session, request, reply =>
+						{
+							Log(Describe(request) + " -> " + Describe(reply));
+							Send(connection, frame.requestNo, reply);
+						}, Push);
 					}
 				}
 			}
 			catch (System.IO.IOException) { }
 			catch (ObjectDisposedException) { }
+		}
+
+		// Sends a message that no request asked for to a session (request number 0).
+		private void Push(string session, IExtensible message)
+		{
+			Connection connection;
+			lock (sessions) sessions.TryGetValue(session, out connection);
+			if (connection == null) return;
+			Log("push " + Describe(message));
+			try { Send(connection, 0, message); }
+			catch (System.IO.IOException) { }
+			catch (ObjectDisposedException) { }
+		}
+
+		private static void Send(Connection connection, int requestNo, IExtensible message)
+		{
+			lock (connection)
+				Write(connection.Stream, new FrameCodec().Encode(new Frame(ProtoUtils.GetCodeForType(message.GetType()), ++connection.SequenceNo, requestNo, ProtoUtils.EncodeMessage(message))));
 		}
 
 		// Checks the upgrade request's headers (read with the client's own head parser); the session is the client's when it resumes one.

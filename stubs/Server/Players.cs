@@ -1,13 +1,15 @@
 // Stand-in for the game's server, its player store: one small in-memory player an auth id, who
-// starts in the content model's initial fishery with its gear and default lure. A request about
-// what this player has none of (XRequest: challenges, clans, events...) gets its XReply empty;
-// other requests get the game's own ServerError reply.
+// starts in the content model's initial fishery with its gear and default lure. Each part of the
+// game has its answers in a file of its own (Players.<Part>.cs); a request about what this player
+// has none of (XRequest) gets its XReply empty; other requests get the game's own ServerError reply.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
+using Timer = System.Threading.Timer;
+using Timeout = System.Threading.Timeout;
 using Assets.Code;
 using Assets.Code.Managers;
 using Assets.Code.Model.Proto;
@@ -17,26 +19,54 @@ using ProtoBuf;
 
 namespace Server
 {
-	public class Players
+	public partial class Players
 	{
 		private readonly byte[] model = ContentManager.GetCachedContent();
 		private readonly GameModelCoreMsg content;
 		private readonly Dictionary<string, Player> byAuthId = new Dictionary<string, Player>();
 		private readonly Dictionary<string, Player> bySession = new Dictionary<string, Player>();
+		private readonly List<KeyValuePair<string, IExtensible>> pushes = new List<KeyValuePair<string, IExtensible>>();
+		private readonly List<Timer> timers = new List<Timer>();
+		private Action<string, IExtensible> send = delegate { };
+		private bool answering;
 
 		public Players()
 		{
 			content = ProtoUtils.DecodeMessage<GameModelCoreMsg>(model);
 		}
 
-		public IExtensible Answer(string session, IExtensible request)
+		// Answers a request: write gets the reply, then the messages that answering it made due.
+		public void Answer(string session, IExtensible request, Action<IExtensible> write, Action<string, IExtensible> send)
 		{
 			lock (this)
 			{
+				this.send = send;
+				answering = true;
 				IExtensible reply = Reply(session, request);
 				Specify(reply);
-				return reply;
+				write(reply);
+				answering = false;
+				foreach (var push in pushes) send(push.Key, push.Value);
+				pushes.Clear();
 			}
+		}
+
+		// Sends a message on its own to each session of the player, as a server does; while a request
+		// is answered, after its reply.
+		internal void Push(Player player, IExtensible message)
+		{
+			Specify(message);
+			foreach (string session in bySession.Where(s => s.Value == player).Select(s => s.Key).ToList())
+			{
+				if (answering) pushes.Add(new KeyValuePair<string, IExtensible>(session, message));
+				else send(session, message);
+			}
+		}
+
+		// Runs an action on the player store after some seconds (a duel's next step, an event's end).
+		internal void Later(double seconds, Action action)
+		{
+			lock (timers) timers.Add(new Timer(_ => { lock (this) action(); }, null, (int)(seconds * 1000), Timeout.Infinite));
 		}
 
 		// Marks each optional field that holds a value as specified, so that the game's serializer writes it.
@@ -75,11 +105,20 @@ namespace Server
 					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCountSpecified = true };
 				case RefreshRequest _ when player != null:
 					return Multi(player.Info(), new RefreshReply());
-				default:
-					Type replyType = request.GetType().Assembly.GetType(request.GetType().FullName.Replace("Request", "Reply"));
-					if (player != null && replyType != null && replyType != request.GetType()) return (IExtensible)Activator.CreateInstance(replyType);
-					return new ServerError { type = player == null ? "NOT_LOGGED_IN" : "NOT_SERVED", message = request.GetType().Name + " is not served by the server stand-in" };
 			}
+			IExtensible answer = player == null ? null : AnswerSession(player, request) ?? AnswerProfile(player, request) ?? AnswerFishing(player, request)
+				?? AnswerCards(player, request) ?? AnswerShop(player, request) ?? AnswerDuels(player, request) ?? AnswerEvents(player, request)
+				?? AnswerClans(player, request) ?? AnswerTutorial(player, request);
+			if (answer != null) return answer;
+			Type replyType = request.GetType().Assembly.GetType(request.GetType().FullName.Replace("Request", "Reply"));
+			if (player != null && replyType != null && replyType != request.GetType()) return (IExtensible)Activator.CreateInstance(replyType);
+			return new ServerError { type = player == null ? "NOT_LOGGED_IN" : "NOT_SERVED", message = request.GetType().Name + " is not served by the server stand-in" };
+		}
+
+		// A reply with the player's new PlayerInfo before it, as after each change.
+		private static MultiMessageReply Changed(Player player, IExtensible reply)
+		{
+			return Multi(player.Info(), reply);
 		}
 
 		private static MultiMessageReply Multi(params IExtensible[] replies)
@@ -119,9 +158,10 @@ namespace Server
 		}
 	}
 
-	public class Player
+	public partial class Player
 	{
 		public readonly string Id;
+		private readonly GameModelCoreMsg content;
 		private readonly string name;
 		private readonly string fisheryId;
 		private readonly string gearId;
@@ -135,6 +175,7 @@ namespace Server
 		public Player(string id, GameModelCoreMsg content)
 		{
 			Id = id;
+			this.content = content;
 			SettingsMsg settings = content.settingsTable[0];
 			FisheryMsg fishery = content.fisheryTable.First(f => f.id == settings.initialFisheryId);
 			name = settings.defaultPlayerName;
@@ -143,6 +184,31 @@ namespace Server
 			leagueId = content.leagueTable.OrderBy(l => l.pointRange.min).First().id;
 			lures.Add(new Lure { id = fishery.defaultLure, level = 1, amount = 1 });
 		}
+
+		// Pays a price's first entry (the default price) when the player has enough; false, and nothing paid, when not.
+		public bool Pay(Price price)
+		{
+			SinglePrice first = price == null ? null : price.prices.FirstOrDefault();
+			if (first == null) return true;
+			if (resources[first.resource] < first.price) return false;
+			resources[first.resource] -= first.price;
+			return true;
+		}
+
+		// Adds a reward part's resources and lures to the player, and what the other parts add.
+		public void Give(ClaimableRewardPart part)
+		{
+			foreach (ClaimableRewardResourceItem resource in part.resources) resources[resource.type] += resource.amount;
+			foreach (ClaimableRewardItem item in part.lures)
+			{
+				Lure lure = lures.FirstOrDefault(l => l.id == item.id);
+				if (lure == null) lures.Add(new Lure { id = item.id, level = 1, amount = (uint)item.amount, isNew = true });
+				else lure.amount += (uint)item.amount;
+			}
+			GiveItems(part);
+		}
+
+		partial void GiveItems(ClaimableRewardPart part);
 
 		public PlayerInfo Info()
 		{
@@ -160,7 +226,26 @@ namespace Server
 			info.backpack.lures.AddRange(lures);
 			info.gears.gears.Add(new Gear { id = gearId });
 			info.fisheries.Add(new Fishery { fisheryId = fisheryId, gearInfo = new GearSimpleInfo { gearId = gearId, level = 1 }, storyQuest = new StoryQuestInfo() });
+			InfoSession(info);
+			InfoProfile(info);
+			InfoFishing(info);
+			InfoCards(info);
+			InfoShop(info);
+			InfoDuels(info);
+			InfoEvents(info);
+			InfoClans(info);
+			InfoTutorial(info);
 			return info;
 		}
+
+		partial void InfoSession(PlayerInfo info);
+		partial void InfoProfile(PlayerInfo info);
+		partial void InfoFishing(PlayerInfo info);
+		partial void InfoCards(PlayerInfo info);
+		partial void InfoShop(PlayerInfo info);
+		partial void InfoDuels(PlayerInfo info);
+		partial void InfoEvents(PlayerInfo info);
+		partial void InfoClans(PlayerInfo info);
+		partial void InfoTutorial(PlayerInfo info);
 	}
 }
