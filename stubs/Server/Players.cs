@@ -105,6 +105,8 @@ namespace Server
 					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCountSpecified = true };
 				case RefreshRequest _ when player != null:
 					return Multi(player.Info(), new RefreshReply());
+				case ClaimRewardPartRequest claim when player != null && player.Claim(claim):
+					return Changed(player, new ClaimRewardPartReply { claimedRewardId = claim.rewardId, claimedPartId = claim.partId });
 			}
 			IExtensible answer = player == null ? null : AnswerSession(player, request) ?? AnswerProfile(player, request) ?? AnswerFishing(player, request)
 				?? AnswerCards(player, request) ?? AnswerShop(player, request) ?? AnswerDuels(player, request) ?? AnswerEvents(player, request)
@@ -114,6 +116,24 @@ namespace Server
 			if (player != null && replyType != null && replyType != request.GetType()) return (IExtensible)Activator.CreateInstance(replyType);
 			return new ServerError { type = player == null ? "NOT_LOGGED_IN" : "NOT_SERVED", message = request.GetType().Name + " is not served by the server stand-in" };
 		}
+
+		// Tells each part of the game of a catch (a quest's goal, a gear's proficiency, a duel, an event's score).
+		private void Caught(Player player, FishInstance fish)
+		{
+			CaughtProfile(player, fish);
+			CaughtCards(player, fish);
+			CaughtShop(player, fish);
+			CaughtDuels(player, fish);
+			CaughtEvents(player, fish);
+			CaughtTutorial(player, fish);
+		}
+
+		partial void CaughtProfile(Player player, FishInstance fish);
+		partial void CaughtCards(Player player, FishInstance fish);
+		partial void CaughtShop(Player player, FishInstance fish);
+		partial void CaughtDuels(Player player, FishInstance fish);
+		partial void CaughtEvents(Player player, FishInstance fish);
+		partial void CaughtTutorial(Player player, FishInstance fish);
 
 		// A reply with the player's new PlayerInfo before it, as after each change.
 		private static MultiMessageReply Changed(Player player, IExtensible reply)
@@ -171,6 +191,8 @@ namespace Server
 			{ ResourceType.SOFT_CURRENCY, 1000 }, { ResourceType.HARD_CURRENCY, 50 }, { ResourceType.EXPERIENCE, 0 }
 		};
 		private readonly List<Lure> lures = new List<Lure>();
+		private readonly Dictionary<long, ClaimableReward> rewards = new Dictionary<long, ClaimableReward>();
+		private static long lastRewardId;
 
 		public Player(string id, GameModelCoreMsg content)
 		{
@@ -209,6 +231,34 @@ namespace Server
 		}
 
 		partial void GiveItems(ClaimableRewardPart part);
+
+		// A reward that the player claims part by part: numbered, its parts numbered from 1, kept until claimed.
+		public ClaimableReward Reward(ClaimableReward reward)
+		{
+			reward.id = ++lastRewardId;
+			int partId = 0;
+			foreach (ClaimableRewardPart part in Parts(reward)) part.id = ++partId;
+			rewards[reward.id] = reward;
+			return reward;
+		}
+
+		// Gives a part of a kept reward (with the lures drafted for it) once; false when there is no such part to claim.
+		public bool Claim(ClaimRewardPartRequest claim)
+		{
+			ClaimableReward reward;
+			ClaimableRewardPart part = rewards.TryGetValue(claim.rewardId, out reward) ? Parts(reward).FirstOrDefault(p => p.id == claim.partId) : null;
+			if (part == null || part.isClaimed) return false;
+			part.isClaimed = true;
+			part.lures.AddRange(claim.draftedLures.Select(draft => new ClaimableRewardItem { id = draft.lure, amount = part.draftLures.First(d => d.draftId == draft.draftId).amount }));
+			Give(part);
+			if (Parts(reward).All(p => p.isClaimed)) rewards.Remove(reward.id);
+			return true;
+		}
+
+		private static IEnumerable<ClaimableRewardPart> Parts(ClaimableReward reward)
+		{
+			return new[] { reward.mainPart }.Where(part => part != null).Concat(reward.boosters).Concat(reward.randomLures);
+		}
 
 		public PlayerInfo Info()
 		{
