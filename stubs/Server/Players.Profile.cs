@@ -1,4 +1,5 @@
 // Stand-in for the game's server, its answers about the profile: name, language, country, settings, achievements and quests.
+using System.Linq;
 using Assets.Code.Model.Proto;
 using ProtoBuf;
 
@@ -14,6 +15,18 @@ namespace Server
 				default:
 					return null;
 			}
+		}
+	}
+
+	public partial class Player
+	{
+		// The stand-in has no geolocation: the player's country is the content's unknown country.
+		private readonly string country = "--";
+
+		partial void InfoProfile(PlayerInfo info)
+		{
+			info.generalInfo.country = country;
+			info.favouriteLure = info.backpack.lures.FirstOrDefault(l => l.id == info.equipment.ending) ?? info.backpack.lures.FirstOrDefault();
 		}
 	}
 }
