@@ -1,7 +1,13 @@
 // Stand-in for the game's server, its answers about the profile: name, language, country, settings, achievements and quests.
+// Each quest, story or achievement, counts the player's catches of the fish its conditions name (any fish when none).
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
 using Assets.Code.Model.Proto;
+using Assets.Code.Model.Proto.Content;
 using ProtoBuf;
+using UnityEngine;
 
 namespace Server
 {
@@ -12,8 +18,45 @@ namespace Server
 		{
 			switch (request)
 			{
+				case NameChangeRequest change:
+					if (!player.ChangeName(change.newName)) return new NameChangeReply();
+					Push(player, player.NameChangePossibility());
+					return Changed(player, new NameChangeReply { result = true });
+				case ClaimAchievementRequest claim:
+					ClaimableReward achievementReward = player.ClaimAchievement(claim.achievementId);
+					return Changed(player, new ClaimAchievementReply { result = achievementReward != null, reward = achievementReward });
+				case ConfirmStoryQuestRequest _:
+				case ForceFinishStoryQuest _:
+					ClaimableReward questReward = player.FinishStoryQuest(request is ForceFinishStoryQuest);
+					return Changed(player, new ConfirmStoryQuestReply { result = questReward != null, reward = questReward });
+				case PlayerProfileRequest profile:
+					Player other = byAuthId.Values.FirstOrDefault(p => p.Id == profile.id);
+					if (other == null) return new ServerError { type = "PLAYER_NOT_FOUND", message = "no player " + profile.id };
+					return new PlayerProfileReply { result = true, profile = other.Info() };
 				default:
 					return null;
+			}
+		}
+
+		// At login: the bundled translations in the player's language (else English), and whether the player may change the name.
+		private LoginReply LoggedIn(Player player, LoginRequest login, LoginReply reply)
+		{
+			XDocument lockit = XDocument.Parse(Resources.Load<TextAsset>("lockit").text);
+			reply.lockits.AddRange(lockit.Root.Elements("sentence").Select(sentence => new Lockit
+			{
+				id = (string)sentence.Attribute("id"),
+				value = (string)(sentence.Element(login.language ?? "en") ?? sentence.Element("en"))
+			}));
+			Push(player, player.NameChangePossibility());
+			return reply;
+		}
+
+		partial void CaughtProfile(Player player, FishInstance fish)
+		{
+			foreach (QuestMsg quest in player.CountCatch(fish))
+			{
+				bool story = content.storyQuestTable.Contains(quest);
+				Push(player, new QuestCompletedMessage { questId = quest.id, questType = story ? Quest.Type.STORY : Quest.Type.ACHIEVEMENT });
 			}
 		}
 	}
@@ -22,11 +65,145 @@ namespace Server
 	{
 		// The stand-in has no geolocation: the player's country is the content's unknown country.
 		private readonly string country = "--";
+		private string chosenName;
+		private int nameChanges;
+		private readonly Dictionary<string, long> questProgress = new Dictionary<string, long>();
+		private readonly Dictionary<string, int> achievementLevels = new Dictionary<string, int>();
+		private readonly Dictionary<string, int> completedStoryQuests = new Dictionary<string, int>();
+
+		public NameChangePossibilityUpdate NameChangePossibility()
+		{
+			return new NameChangePossibilityUpdate { changePossible = nameChanges < content.settingsTable[0].allowedNameChanges };
+		}
+
+		// A name of the content's length, while the player has name changes left.
+		public bool ChangeName(string newName)
+		{
+			MinMaxMsg length = content.settingsTable[0].nameLength;
+			if (newName == null || newName.Length < length.min || newName.Length > length.max || !NameChangePossibility().changePossible) return false;
+			chosenName = newName;
+			nameChanges++;
+			return true;
+		}
+
+		// The reward of the achievement's current level, when its quest is done; the achievement goes a level up.
+		public ClaimableReward ClaimAchievement(string achievementId)
+		{
+			AchievementMsg achievement = content.achievementTable.FirstOrDefault(a => a.id == achievementId);
+			AchievementLevelMsg level = achievement == null ? null : CurrentLevel(achievement);
+			if (level == null || !Done(AchievementQuest(level))) return null;
+			achievementLevels[achievementId] = LevelOf(achievement) + 1;
+			return QuestReward(level.rewardId);
+		}
+
+		// The reward of the current fishery's story quest, when it is done (or finished by force); the next quest becomes current.
+		public ClaimableReward FinishStoryQuest(bool force)
+		{
+			QuestMsg quest = CurrentStoryQuest(fisheryId);
+			if (quest == null || !(force || Done(quest))) return null;
+			completedStoryQuests[fisheryId] = CompletedStoryQuests(fisheryId) + 1;
+			return QuestReward(quest.reward);
+		}
+
+		// Counts a catch for the quests under way; the quests it completes.
+		public List<QuestMsg> CountCatch(FishInstance fish)
+		{
+			var quests = content.achievementTable.Select(CurrentLevel).Where(level => level != null).Select(AchievementQuest).ToList();
+			quests.Add(CurrentStoryQuest(fisheryId));
+			var completed = new List<QuestMsg>();
+			foreach (QuestMsg quest in quests.Where(q => q != null && !Done(q) && Counts(q, fish)))
+			{
+				questProgress[quest.id] = Progress(quest) + 1;
+				if (Done(quest)) completed.Add(quest);
+			}
+			return completed;
+		}
+
+		private static bool Counts(QuestMsg quest, FishInstance fish)
+		{
+			return quest.conditions.All(condition => condition.conditionType != QuestConditionTypeEnumProto.FISH || condition.value == fish.fishId);
+		}
+
+		private long Progress(QuestMsg quest)
+		{
+			long progress;
+			return questProgress.TryGetValue(quest.id, out progress) ? progress : 0;
+		}
+
+		private bool Done(QuestMsg quest)
+		{
+			return Progress(quest) >= quest.goal.value;
+		}
+
+		private int LevelOf(AchievementMsg achievement)
+		{
+			int level;
+			return achievementLevels.TryGetValue(achievement.id, out level) ? level : 0;
+		}
+
+		private AchievementLevelMsg CurrentLevel(AchievementMsg achievement)
+		{
+			return achievement.achievementLevels.OrderBy(l => l.order).ElementAtOrDefault(LevelOf(achievement));
+		}
+
+		private QuestMsg AchievementQuest(AchievementLevelMsg level)
+		{
+			return content.achievementQuestTable.First(q => q.id == level.questId);
+		}
+
+		private int CompletedStoryQuests(string fishery)
+		{
+			int completed;
+			return completedStoryQuests.TryGetValue(fishery, out completed) ? completed : 0;
+		}
+
+		// The fishery's story quests in their order.
+		private List<QuestMsg> StoryQuests(string fishery)
+		{
+			string groupId = content.fisheryTable.First(f => f.id == fishery).storyQuestsGroupId;
+			StoryQuestsGroupMsg group = content.storyQuestsGroupTable.FirstOrDefault(g => g.id == groupId);
+			if (group == null) return new List<QuestMsg>();
+			return group.storyQuests.OrderBy(q => q.order).Select(q => content.storyQuestTable.First(quest => quest.id == q.questID)).ToList();
+		}
+
+		private QuestMsg CurrentStoryQuest(string fishery)
+		{
+			return StoryQuests(fishery).ElementAtOrDefault(CompletedStoryQuests(fishery));
+		}
+
+		// A reward of the content (its default pack's resources) that the player claims.
+		private ClaimableReward QuestReward(string rewardId)
+		{
+			var part = new ClaimableRewardPart();
+			RewardMsg reward = content.rewardTable.FirstOrDefault(r => r.id == rewardId);
+			PackMsg pack = reward == null ? null : content.packTable.First(p => p.id == reward.defaultPack);
+			if (pack != null)
+			{
+				part.resources.AddRange(pack.packElements.Where(e => e.packElementType == PackElementTypeEnumProto.RESOURCE)
+					.Select(e => new ClaimableRewardResourceItem { type = (ResourceType)Enum.Parse(typeof(ResourceType), e.id), amount = e.amount }));
+			}
+			return Reward(new ClaimableReward { mainPart = part });
+		}
 
 		partial void InfoProfile(PlayerInfo info)
 		{
 			info.generalInfo.country = country;
+			info.generalInfo.name = chosenName ?? info.generalInfo.name;
 			info.favouriteLure = info.backpack.lures.FirstOrDefault(l => l.id == info.equipment.ending) ?? info.backpack.lures.FirstOrDefault();
+			foreach (AchievementMsg achievement in content.achievementTable)
+			{
+				AchievementLevelMsg level = CurrentLevel(achievement);
+				info.achievements.Add(new Achievement { id = achievement.id, level = LevelOf(achievement), readyToClaim = level != null && Done(AchievementQuest(level)) });
+			}
+			info.achievementQuest.AddRange(content.achievementQuestTable.Select(q => new Quest { id = q.id, progress = Progress(q), finished = Done(q), type = Quest.Type.ACHIEVEMENT }));
+			foreach (Fishery fishery in info.fisheries)
+			{
+				List<QuestMsg> quests = StoryQuests(fishery.fisheryId);
+				int completed = CompletedStoryQuests(fishery.fisheryId);
+				QuestMsg current = quests.ElementAtOrDefault(completed);
+				fishery.storyQuest = new StoryQuestInfo { completedQuestsAmount = completed, currentQuest = current == null ? null : new CurrentStoryQuestInfo { questId = current.id } };
+				info.storyQuests.AddRange(quests.Take(completed + 1).Select(q => new Quest { id = q.id, progress = q == current ? Progress(q) : (long)q.goal.value, finished = q != current || Done(q), type = Quest.Type.STORY }));
+			}
 		}
 	}
 }

@@ -162,13 +162,13 @@ namespace Server
 				if (login.authId != null) byAuthId[login.authId] = player;
 			}
 			bySession[session] = player;
-			return new LoginReply
+			return LoggedIn(player, login, new LoginReply
 			{
 				playerId = player.Id,
 				registration = registration,
 				modelMD5 = Hash(model),
 				playerNumber = byAuthId.Count
-			};
+			});
 		}
 
 		// The hex MD5 of the model file, as ContentManager hashes it.

@@ -3,6 +3,8 @@
 // asset is missing) hands out a blank component of any type asked of it.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -80,7 +82,9 @@ namespace UnityEngine
 			foreach (RequireComponent require in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type needed in new[] { require.m_Type0, require.m_Type1 })
 					if (needed != null && !needed.IsAbstract && GetComponent(needed) == null) AddComponent(needed);
-			var component = (Component)Activator.CreateInstance(componentType, true);
+			// A script with no parameterless constructor is made as Unity makes it: its constructors are not run.
+			var component = (Component)(componentType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+				? Activator.CreateInstance(componentType, true) : RuntimeHelpers.GetUninitializedObject(componentType));
 			component.owner = this;
 			components.Add(component);
 			if (activeInHierarchy) EngineLoop.Awaken(component);

@@ -54,7 +54,9 @@ namespace Assets.Code.Managers {
         }
 
         public void Cancel() {
+#if UNITY_ANDROID
             vibrator.Call("cancel");
+#endif
         }
     }
 }

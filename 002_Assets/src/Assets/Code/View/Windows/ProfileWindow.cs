@@ -156,6 +156,16 @@ namespace Assets.Code.View.Windows
             this.SelectTab(this.settingsTabInjector.Component);
         }
 
+        public void SetupQualityLevel(Enums.QualityLevel qualityLevel)
+        {
+            this.settingsPanelInjector.Component.Setup(qualityLevel);
+        }
+
+        public void SetupSetPlayerNameButton(bool enabled)
+        {
+            this.settingsPanelInjector.Component.SetupSetPlayerNameButton(enabled);
+        }
+
         public void ShowClaimAchievementRewardsAnimation(string achievementId)
         {
             this.achievementPanelInjector.ShowClaimRewardsAnimation(achievementId);
