@@ -3,6 +3,7 @@ using Assets.Code.Managers.InAppPurchase.Enums;
 using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Content.Reward;
 using Assets.Code.Model.Proto.Content;
+using Assets.Code.Utils;
 using System;
 using System.Collections.Generic;
 
@@ -15,7 +16,7 @@ namespace Assets.Code.Model.Content.Shop
         {
             this.ShopItemType = ShopItemType.IN_APP_PURCHASE;
             this.IsCurrency = inAppPurchasePackMsg.type == PurchasePackTypeEnumProto.CURRENCY || inAppPurchasePackMsg.type == PurchasePackTypeEnumProto.AD_REMOVAL;
-            this.Store = (Store)Enum.Parse(typeof(Store), inAppPurchasePackMsg.store.ToString());
+            this.Store = inAppPurchasePackMsg.store.ToContentModel();
             this.SetOrder(inAppPurchasePackMsg.order);
         }
 

@@ -1,0 +1,118 @@
+using System.Linq;
+using System.Reflection;
+using Assets.Code.Managers;
+using Assets.Code.Managers.Network;
+using Assets.Code.Model;
+using Assets.Code.Model.ClaimableRewards;
+using Assets.Code.Model.Player;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class ShopTests
+	{
+		private static Assets.Code.Game Game
+		{
+			get { return GameRun.Game; }
+		}
+
+		private static ResourcesModel Resources
+		{
+			get { return Game.PlayerManager.Player.Resources; }
+		}
+
+		private static object Field(object target, string name)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target);
+			}
+			return null;
+		}
+
+		private static IShopItem Item(string id)
+		{
+			return Game.ShopManager.ShopCategories.SelectMany(category => category.ShopItems).First(item => item.Id == id);
+		}
+
+		// Buys the item, and claims the reward when it is bought.
+		private static ClaimableRewardModel Buy(GameRun run, string id, string stateOnTheWay = null)
+		{
+			ClaimableRewardModel reward = null;
+			Game.ShopManager.Buy(Item(id), bought => Game.RewardManager.ShowAndClaim(reward = bought), () => { });
+			if (stateOnTheWay != null) run.Until(stateOnTheWay);
+			run.Frames(0.5);
+			if (stateOnTheWay == "BuyWithAlternativePriceState") run.Tap(Field(Field(GameRun.State, "window"), "priceButtonInjector"));
+			run.Frames(5, () => reward != null && reward.FullClaimed);
+			return reward;
+		}
+
+		[Fact]
+		public void AnItemIsBoughtWithItsPriceOrItsAlternativeOneAndOneTooDearLeadsToTheHardCurrencyOffer()
+		{
+			using (var run = new GameRun())
+			{
+				Assert.True(Buy(run, "shop_gems").FullClaimed);
+				Assert.Equal(900, Resources.SoftCurrency.Amount);
+				Assert.Equal(55, Resources.HardCurrency.Amount);
+
+				Assert.True(Buy(run, "shop_coins_dear", "BuyWithAlternativePriceState").FullClaimed);
+				Assert.Equal(1000, Resources.SoftCurrency.Amount);
+				Assert.Equal(45, Resources.HardCurrency.Amount);
+
+				Assert.Null(Buy(run, "shop_coins", "BuyHardCurrencyState"));
+				Assert.Equal(45, Resources.HardCurrency.Amount);
+			}
+		}
+
+		[Fact]
+		public void AnInAppPackAndAnOfferPackReachTheBillingAndAreDeclinedWithNothingChanged()
+		{
+			using (var run = new GameRun())
+			{
+				var started = new System.Collections.Generic.List<string>();
+				Game.PaymentManager.purchaseInitialized += purchase => started.Add(purchase.Name);
+				bool declined = false;
+				Game.PaymentManager.BuyItem(Game.ShopManager.InAppPurchaseCategory.ShopItems.First().Id, () => { }, () => declined = true);
+				run.Frames(5, () => declined);
+				Assert.True(declined);
+
+				run.Tap(Field(Field(GameRun.State, "window"), "offerPackButton"));
+				run.Until("OfferPackPopupState");
+				run.Tap(Field(Field(Field(GameRun.State, "window"), "slot"), "payButton"));
+				run.Frames(2);
+
+				Assert.Equal(new[] { "iap_gems", "iap_offer" }, started);
+				Assert.Equal("OfferPackPopupState", GameRun.StateName);
+				Assert.Equal(1000, Resources.SoftCurrency.Amount);
+				Assert.Equal(50, Resources.HardCurrency.Amount);
+				Assert.NotNull(Game.OfferPackManager.BestOfferPack);
+			}
+		}
+
+		[Fact]
+		public void NoAdIsOfferedAndAGiftCodeAndTheRatingAreRewarded()
+		{
+			using (var run = new GameRun())
+			{
+				Assert.False(Game.ShopManager.ShopCategories.SelectMany(category => category.ShopItems).OfType<RewardedAdShopItemModel>().Single().Ad.IsAvailable);
+
+				GiftCodeManager.QueueGiftCode("reward_gems");
+				run.Until("GiftCodeWindowState");
+				run.Tap(Field(Field(GameRun.State, "window"), "buttonInjector"));
+				run.Until("MainscreenWindowState");
+				Assert.Equal(55, Resources.HardCurrency.Amount);
+
+				// The server's message asking for a rating, as it comes after some catches.
+				typeof(ConnectionManager).GetMethod("OnResponse", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Game.ConnectionManager, new object[] { null, 0, new Assets.Code.Model.Proto.RateUsMessage() });
+				run.Until("RateUsState");
+				run.Tap(Field(Field(GameRun.State, "window"), "fiveStarButton"));
+				run.Until("ThanksForRateState");
+				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Until("MainscreenWindowState");
+				Assert.Equal(1100, Resources.SoftCurrency.Amount);
+			}
+		}
+	}
+}
