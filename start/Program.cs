@@ -132,17 +132,26 @@ public static class Program
 		}
 	}
 
-	// The scene's default options each hold a value of their own (Option's source Value), which other options inherit.
-	private static void GiveOptionsValues(object options)
+	// The scene's default options each hold a value of their own (Option's source Value), which other options inherit;
+	// so do the options of the groups nested in them (a curve's value is an empty curve, as Unity's serializer makes it).
+	private static void GiveOptionsValues(object options, int nesting = 0)
 	{
-		if (options == null) return;
-		foreach (FieldInfo field in options.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-		{
-			object option = field.GetValue(options);
-			for (Type type = option?.GetType(); type != null; type = type.BaseType)
-				if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Option<>))
-					type.GetField("source", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(option, OptionSource.Value);
-		}
+		if (options == null || nesting > 8) return;
+		for (Type declaring = options.GetType(); declaring != null && declaring != typeof(object); declaring = declaring.BaseType)
+			foreach (FieldInfo field in declaring.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+			{
+				object option = field.GetValue(options);
+				Type type = option?.GetType();
+				while (type != null && !(type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Option<>))) type = type.BaseType;
+				if (type == null)
+				{
+					if (option != null && option.GetType().IsDefined(typeof(SerializableAttribute), false) && option.GetType().IsClass && !(option is string)) GiveOptionsValues(option, nesting + 1);
+					continue;
+				}
+				type.GetField("source", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(option, OptionSource.Value);
+				FieldInfo value = type.GetField("value", BindingFlags.Instance | BindingFlags.NonPublic);
+				if (value.GetValue(option) == null && value.FieldType == typeof(AnimationCurve)) value.SetValue(option, new AnimationCurve());
+			}
 	}
 
 	// The configs as Unity's serializer would read them from the prefab: each key a serialized field of ConfigModel.
