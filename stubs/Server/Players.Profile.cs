@@ -93,7 +93,7 @@ namespace Server
 			AchievementLevelMsg level = achievement == null ? null : CurrentLevel(achievement);
 			if (level == null || !Done(AchievementQuest(level))) return null;
 			achievementLevels[achievementId] = LevelOf(achievement) + 1;
-			return QuestReward(level.rewardId);
+			return Reward(Claimable(level.rewardId));
 		}
 
 		// The reward of the current fishery's story quest, when it is done (or finished by force); the next quest becomes current.
@@ -102,7 +102,7 @@ namespace Server
 			QuestMsg quest = CurrentStoryQuest(fisheryId);
 			if (quest == null || !(force || Done(quest))) return null;
 			completedStoryQuests[fisheryId] = CompletedStoryQuests(fisheryId) + 1;
-			return QuestReward(quest.reward);
+			return Reward(Claimable(quest.reward));
 		}
 
 		// Counts a catch for the quests under way; the quests it completes.
@@ -169,20 +169,6 @@ namespace Server
 		private QuestMsg CurrentStoryQuest(string fishery)
 		{
 			return StoryQuests(fishery).ElementAtOrDefault(CompletedStoryQuests(fishery));
-		}
-
-		// A reward of the content (its default pack's resources) that the player claims.
-		private ClaimableReward QuestReward(string rewardId)
-		{
-			var part = new ClaimableRewardPart();
-			RewardMsg reward = content.rewardTable.FirstOrDefault(r => r.id == rewardId);
-			PackMsg pack = reward == null ? null : content.packTable.First(p => p.id == reward.defaultPack);
-			if (pack != null)
-			{
-				part.resources.AddRange(pack.packElements.Where(e => e.packElementType == PackElementTypeEnumProto.RESOURCE)
-					.Select(e => new ClaimableRewardResourceItem { type = (ResourceType)Enum.Parse(typeof(ResourceType), e.id), amount = e.amount }));
-			}
-			return Reward(new ClaimableReward { mainPart = part });
 		}
 
 		partial void InfoProfile(PlayerInfo info)

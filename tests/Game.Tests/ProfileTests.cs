@@ -1,0 +1,108 @@
+using System.Reflection;
+using Assets.Code.Enums;
+using Assets.Code.Model.Player;
+using Assets.Code.View.Elements.Profile;
+using Dallato;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class ProfileTests
+	{
+		private static Assets.Code.Game Game
+		{
+			get { return GameRun.Game; }
+		}
+
+		private static object Field(object target, string name)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target);
+			}
+			return null;
+		}
+
+		private static object Component(object injector)
+		{
+			return injector.GetType().GetProperty("Component").GetValue(injector);
+		}
+
+		private static object Window
+		{
+			get { return Field(GameRun.State, "window"); }
+		}
+
+		// The status bar's player button, then the profile window's settings panel.
+		private static SettingsPanel OpenSettings(GameRun run)
+		{
+			run.Tap(Field(Component(Field(Window, "statusBarElementInjector")), "player"));
+			run.Until("MyProfileState");
+			var settings = Field(Window, "settingsPanelInjector");
+			settings.GetType().GetMethod("Activate").Invoke(settings, null);
+			return (SettingsPanel)Component(settings);
+		}
+
+		[Fact]
+		public void TheSettingsChangeAndKeepTheQualitySoundAndVibrations()
+		{
+			using (var run = new GameRun())
+			{
+				SettingsPanel settings = OpenSettings(run);
+				QualityLevel level = Game.QualityManager.QualityLevel;
+				run.Tap(Field(settings, "increaseQualityButton"));
+				Assert.Equal(level + 1, Game.QualityManager.QualityLevel);
+				Assert.Equal((level + 1).ToString(), Game.PlayerPreferencesManager.Preferences.QualityLevel);
+				Assert.Equal("Quality level: " + (level + 1), ((TextContent)Field(settings, "qualityLabel")).Text);
+
+				// The prefab's sound and vibration buttons are toggles.
+				foreach (string button in new[] { "soundButton", "vibrationsButton" })
+				{
+					var toggle = (Assets.Code.Gui.Button)Component(Field(settings, button));
+					typeof(Assets.Code.Gui.Button).GetField("isToggle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(toggle, true);
+					run.Tap(toggle);
+				}
+				Assert.False(Game.PlayerPreferencesManager.Preferences.SoundEnabled);
+				Assert.False(Game.PlayerPreferencesManager.Preferences.VibrationsEnabled);
+				Assert.False((bool)Field(Game.VibrationManager, "vibrationsEnabled"));
+			}
+		}
+
+		[Fact]
+		public void ANameOfTheAllowedLengthIsTakenOnceAndATooShortOneIsRefused()
+		{
+			using (var run = new GameRun())
+			{
+				run.Tap(Field(OpenSettings(run), "setPlayerNameButton"));
+				run.Until("SetPlayerNameState");
+				var input = (KeyboardInput)Field(Window, "input");
+				input.Text = "ab";
+				run.Tap(Field(Window, "confirm"));
+				Assert.Equal("SetPlayerNameState", GameRun.StateName);
+
+				input.Text = "Fisherman";
+				run.Tap(Field(Window, "confirm"));
+				run.Until("MyProfileState");
+				Assert.Equal("Fisherman", Game.PlayerManager.Player.Profile.Name);
+				Assert.False(Game.PlayerManager.IsNameChangePossible);
+			}
+		}
+
+		[Fact]
+		public void AFinishedStoryQuestIsRewardedAndTheTutorShowsTheNext()
+		{
+			using (var run = new GameRun())
+			{
+				FisheryModel fishery = Game.FisheryManager.CurrentFisheryModel;
+				Assert.Equal("sq_lake_1", fishery.CurrentStoryQuest.Id);
+				long coins = Game.PlayerManager.Player.Resources.SoftCurrency.Amount;
+				run.Frames(1);
+				run.Tap(Field(Window, "forceFinishQuestButton"));
+				run.Until("TutorWindowState");
+				Assert.Equal("sq_lake_2", fishery.CurrentStoryQuest.Id);
+				Assert.Equal(coins + 100, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+			}
+		}
+	}
+}
