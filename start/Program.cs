@@ -20,6 +20,7 @@ using Assets.Code.Gui;
 using Assets.Code.Managers;
 using Assets.Code.Managers.Configs;
 using Assets.Code.Utils;
+using Assets.Code.Utils.Logging;
 using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Windows;
@@ -81,6 +82,7 @@ public static class Program
 			Enum.GetValues(typeof(MusicType)).Cast<MusicType>().Select(type => new MusicEntry { Type = type, Snapshot = type.ToString() }).ToArray());
 		SetField(Prefab<WindowManager>(component, "windowManagerPrefab"), "windowPaths", WindowPaths());
 		FillTables(Prefab<StaticManager>(component, "staticManagerPrefab"));
+		GiveFileLogger(Prefab<LoggerManager>(component, "loggerManagerPrefab"));
 		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
 			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions));
 		foreach (MonoBehaviour options in defaults.GetComponents<MonoBehaviour>()) GiveOptionsValues(options.GetType().GetField("options", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(options));
@@ -143,6 +145,12 @@ public static class Program
 				if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Option<>))
 					type.GetField("source", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(option, OptionSource.Value);
 		}
+	}
+
+	// The LoggerManager prefab carries the logger that writes the game's log to a file.
+	private static void GiveFileLogger(LoggerManager prefab)
+	{
+		if (prefab.GetComponent<FileLogger>() == null) prefab.gameObject.AddComponent<FileLogger>();
 	}
 
 	// The configs as Unity's serializer would read them from the prefab: each key a serialized field of ConfigModel.

@@ -1,6 +1,8 @@
 // Stand-in for the game's server (no server of the game's is rebuilt): listens on 127.0.0.1, takes
 // BottleClient's HTTP upgrade, reads the frames with the game's own FrameCodec and ProtoUtils, and
-// answers each request frame with one reply frame that Players computes.
+// answers each request frame with one reply frame that Players computes. A session outlives its
+// socket: a client that reconnects with it gets the frames it has not received, and the frames it
+// sends again are answered once; on stop each session is told of the shutdown.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,11 +24,15 @@ namespace Server
 		private readonly List<TcpClient> clients = new List<TcpClient>();
 		private readonly Dictionary<string, Connection> sessions = new Dictionary<string, Connection>();
 
-		// A session's current socket and the sequence numbers of the frames sent on it.
+		private const int KEPT_FRAMES = 16;
+
+		// A session's current socket, the sequence numbers of the frames sent and received, and the last frames sent, kept to be sent again.
 		private class Connection
 		{
 			internal NetworkStream Stream;
 			internal int SequenceNo;
+			internal int LastSeqReceived;
+			internal readonly Queue<Frame> Sent = new Queue<Frame>();
 		}
 
 		public GameServer(int port)
@@ -44,6 +50,7 @@ namespace Server
 		public void Dispose()
 		{
 			listener.Stop();
+			lock (sessions) foreach (Connection connection in sessions.Values) Send(connection, 0, new ServerShutdownReply());
 			lock (clients) clients.ForEach(c => c.Close());
 		}
 
@@ -74,12 +81,19 @@ namespace Server
 					string head;
 					while (!(head = Encoding.UTF8.GetString(buffer, 0, length)).Contains("\r\n\r\n"))
 						length += Read(stream, buffer, length);
-					string session;
-					if (!Upgrade(head, out session))
+					HttpResponse upgrade = HttpResponse.Parse(head);
+					if (upgrade == null || upgrade.getHeader("connection") != "upgrade" || upgrade.getHeader("upgrade") != "bottle")
 					{
 						Write(stream, Encoding.UTF8.GetBytes("HTTP/1.1 400 Bad Request\r\n\r\n"));
 						return;
 					}
+					// The client's session when it is known here, else a new one (which a client that resumes refuses).
+					string session = upgrade.getHeader("bottle-session");
+					int lastSeqReceived = int.Parse(upgrade.getHeader("bottle-last-seq-received") ?? "0");
+					Connection connection;
+					lock (sessions)
+						if (session == null || !sessions.TryGetValue(session, out connection))
+							sessions[session = Guid.NewGuid().ToString("N")] = connection = new Connection { Stream = stream };
 					Write(stream, Encoding.UTF8.GetBytes("HTTP/1.1 101 Switching Protocols\r\nconnection: upgrade\r\nupgrade: bottle\r\nbottle-session: " + session + "\r\n\r\n"));
 					Log("upgraded, session " + session);
 
@@ -87,9 +101,7 @@ namespace Server
 					length -= headLength;
 					Array.Copy(buffer, headLength, buffer, 0, length);
 					var codec = new FrameCodec();
-					var connection = new Connection { Stream = stream };
-					lock (sessions) sessions[session] = connection;
-					while (true)
+					for (bool first = true; ; first = false)
 					{
 						while (!codec.CanDecode(buffer, length))
 							length += Read(stream, buffer, length);
@@ -97,6 +109,16 @@ namespace Server
 						Frame frame = codec.Decode(buffer, length, out count);
 						length -= count;
 						Array.Copy(buffer, count, buffer, 0, length);
+						// Once the client sends on this socket, it is the session's, and the frames sent after the last that the client received go again.
+						if (first)
+							lock (connection)
+							{
+								connection.Stream = stream;
+								foreach (Frame sent in connection.Sent.Where(f => f.sequenceNo > lastSeqReceived))
+									Write(connection, sent);
+							}
+						if (frame.sequenceNo <= connection.LastSeqReceived) continue;
+						connection.LastSeqReceived = frame.sequenceNo;
 
 						IExtensible request = ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode(frame.code), frame.payload);
 						players.Answer(session, request, reply =>
@@ -118,23 +140,26 @@ namespace Server
 			lock (sessions) sessions.TryGetValue(session, out connection);
 			if (connection == null) return;
 			Log("push " + Describe(message));
-			try { Send(connection, 0, message); }
-			catch (System.IO.IOException) { }
-			catch (ObjectDisposedException) { }
+			Send(connection, 0, message);
 		}
 
+		// Sends a frame on the session's socket and keeps it; a socket that is gone loses it until the client resumes the session.
 		private static void Send(Connection connection, int requestNo, IExtensible message)
 		{
 			lock (connection)
-				Write(connection.Stream, new FrameCodec().Encode(new Frame(ProtoUtils.GetCodeForType(message.GetType()), ++connection.SequenceNo, requestNo, ProtoUtils.EncodeMessage(message))));
+			{
+				var frame = new Frame(ProtoUtils.GetCodeForType(message.GetType()), ++connection.SequenceNo, requestNo, ProtoUtils.EncodeMessage(message));
+				connection.Sent.Enqueue(frame);
+				while (connection.Sent.Count > KEPT_FRAMES) connection.Sent.Dequeue();
+				Write(connection, frame);
+			}
 		}
 
-		// Checks the upgrade request's headers (read with the client's own head parser); the session is the client's when it resumes one.
-		private static bool Upgrade(string head, out string session)
+		private static void Write(Connection connection, Frame frame)
 		{
-			HttpResponse request = HttpResponse.Parse(head);
-			session = request?.getHeader("bottle-session") ?? Guid.NewGuid().ToString("N");
-			return request != null && request.getHeader("connection") == "upgrade" && request.getHeader("upgrade") == "bottle";
+			try { Write(connection.Stream, new FrameCodec().Encode(frame)); }
+			catch (System.IO.IOException) { }
+			catch (ObjectDisposedException) { }
 		}
 
 		private static int Read(NetworkStream stream, byte[] buffer, int offset)

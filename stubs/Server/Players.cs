@@ -94,7 +94,7 @@ namespace Server
 				case Hello hello:
 					return new HelloReply
 					{
-						isVersionCurrent = hello.versionCode >= Config.VersionCode,
+						isVersionCurrent = hello.versionCode >= LowestVersion,
 						authId = hello.needsAuthId ? Guid.NewGuid().ToString("N") : null
 					};
 				case LoginRequest login:
@@ -161,6 +161,7 @@ namespace Server
 				player = new Player("player-" + (byAuthId.Count + 1), content);
 				if (login.authId != null) byAuthId[login.authId] = player;
 			}
+			Supersede(player, session);
 			bySession[session] = player;
 			return new LoginReply
 			{

@@ -161,6 +161,9 @@ namespace BottleClient
 
 		private void RetryOrFail()
 		{
+			if (state == State.ERROR)
+				return;
+
 			if (++retry > MAX_RETRIES)
 			{
 				Fail();
@@ -219,7 +222,10 @@ namespace BottleClient
 
 		public void Dispose()
 		{
-			Fail();
+			lock (locker)
+			{
+				Fail();
+			}
 		}
 
 		public void SendRequest(int code, int requestNo, byte[] payload)
@@ -428,7 +434,8 @@ namespace BottleClient
 					FrameReceived(frame);
 				}
 
-				TryToReadSomething();
+				if (state == State.CONNECTED)
+					TryToReadSomething();
             }
 		}
 

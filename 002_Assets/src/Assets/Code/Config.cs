@@ -10,6 +10,8 @@ namespace Assets.Code
 	/// The build's configuration. The server comes from the config that ConfigManager chose: a
 	/// development build (the default) lets the tester choose one; the setting GAME_PRODUCTION=true
 	/// (an environment variable) makes a production build, which takes ConfigModel.Production[GAME_CONFIG_INDEX].
+	/// The store page that the update button opens and the address that crash mails go to are the
+	/// settings GAME_STORE_URL and GAME_FEEDBACK_EMAIL (empty where unset).
 	/// </summary>
 	public static class Config
 	{
@@ -20,8 +22,8 @@ namespace Assets.Code
 		public const string ApplicationName = "Fishing";
 		public const string VersionName = "1.0.0";
 		public const int VersionCode = 1;
-		public const string StoreUrl = "";
-		public const string FeedbackEmailAddress = "";
+		public static readonly string StoreUrl = Setting("GAME_STORE_URL", "");
+		public static readonly string FeedbackEmailAddress = Setting("GAME_FEEDBACK_EMAIL", "");
 		public const string FacebookAppId = "";
 		public const string FacebookStoreProductUrlFormat = "";
 		public const string GooglePlayPublicKey = "";

@@ -30,10 +30,19 @@ namespace Assets.Code.Managers
 		public override void OnGameStarted()
 		{
 			Application.logMessageReceivedThreaded += OnLogEntry;
+			Application.logMessageReceivedThreaded += OnHandleLogCallback;
+			AppDomain.CurrentDomain.UnhandledException += OnHandleUnresolvedException;
 			Game.ConnectionManager.Register<ServerError>(HandleServerCrash, false);
 			Game.PlayerManager.initData += InitPlayerData;
 		}
 		
+		protected override void OnDestroy()
+		{
+			Application.logMessageReceivedThreaded -= OnLogEntry;
+			Application.logMessageReceivedThreaded -= OnHandleLogCallback;
+			AppDomain.CurrentDomain.UnhandledException -= OnHandleUnresolvedException;
+		}
+
 		private void InitPlayerData(MyProfileReply reply)
 		{
 			playerId = reply.playerInfo.generalInfo.id;

@@ -79,6 +79,12 @@ namespace Assets.Code.Managers.Network {
             Connect();
         }
 
+        public override void OnGameStopped() {
+            base.OnGameStopped();
+
+            processors.ForEach((p) => p.Disconnect());
+        }
+
         internal void Unregister<Response>(System.Action<Response> responseHandler){
             responses.UnregisterResponse(null, -1, false, GetResponseHandler(responseHandler));
         }

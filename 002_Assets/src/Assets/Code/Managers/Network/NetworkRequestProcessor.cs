@@ -78,6 +78,10 @@ namespace Assets.Code.Managers.Network {
             client.Start();
         }
 
+        public override void Disconnect() {
+            if (client != null) client.Dispose();
+        }
+
         public override AcceptRequestMode AcceptRequest(IExtensible request) {
             return AcceptRequestMode.AcceptAndBlock;
         }

@@ -48,6 +48,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
             Game.MessagesManager.newMessage += CheckForMessages;
+            Game.ConnectionManager.connectivityChanged += OnConnectivityChanged;
 
             SetupMainscreen();
             CheckForMessages();
@@ -78,6 +79,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
             Game.MessagesManager.newMessage -= CheckForMessages;
+            Game.ConnectionManager.connectivityChanged -= OnConnectivityChanged;
+        }
+
+        private void OnConnectivityChanged(bool connected)
+        {
+            if (!connected) Game.GameStateMachine.SignalConnectionLost();
         }
 
         private void SetupMainscreen()

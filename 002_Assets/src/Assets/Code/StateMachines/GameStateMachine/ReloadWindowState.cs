@@ -12,7 +12,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         protected override void OnResumeState()
         {
-            base.OnRestartState();
+            base.OnResumeState();
             window.onReloadButtonClicked += Reload;
         }
 
