@@ -70,9 +70,13 @@ namespace Game.Tests
 			Frames(0.3);
 		}
 
+		// The server stops; the game and the managers that it keeps across its restarts go, as at the app's end.
 		public void Dispose()
 		{
 			Server.Dispose();
+			if (Game != null)
+				foreach (Component permanent in new Component[] { Game.AssetManager, Game.PaymentManager })
+					if (permanent != null) UnityEngine.Object.Destroy(permanent.gameObject);
 			EngineLoop.BuildScene = null;
 			SceneManager.LoadScene("empty");
 			EngineLoop.RunFrame();
