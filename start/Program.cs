@@ -2,8 +2,9 @@
 // object carries the LoadGameController that loads the scene "game", whose root object carries
 // Game; the scenes are not written, so the start builds them when the engine stand-in asks. The
 // game scene's prefabs hold what their serialized fields would (the custom configs of configs.json,
-// the lockit file, the music entries, the window paths), the scene's own objects carry the default
-// options, and a tester picks the first custom config in the game's config window.
+// the lockit file, the music entries, the window paths, how many parts a prefab's arrays hold where
+// the code cannot say), the scene's own objects carry the default options, and a tester picks the
+// first custom config in the game's config window.
 // The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
 using System;
 using System.Collections;
@@ -16,6 +17,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using Assets.Code;
 using Assets.Code.Controllers.Game;
+using Assets.Code.Enums;
 using Assets.Code.Gui;
 using Assets.Code.Managers;
 using Assets.Code.Managers.Configs;
@@ -54,6 +56,7 @@ public static class Program
 	public static void Launch(string configs)
 	{
 		string choice = JsonDocument.Parse(configs).RootElement[0].GetProperty("name").GetString();
+		EngineLoop.PartCount = PartCount;
 		EngineLoop.BuildScene = name =>
 		{
 			if (name == "splash") BuildSplashScene();
@@ -86,6 +89,22 @@ public static class Program
 		foreach (MonoBehaviour options in defaults.GetComponents<MonoBehaviour>()) GiveOptionsValues(options.GetType().GetField("options", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(options));
 		game.AddComponent<Tester>().configName = choice;
 		game.SetActive(true);
+	}
+
+	// How many parts the prefabs place in an array where the code cannot say (the engine's placeholders give others none).
+	private static int PartCount(Type script, string field)
+	{
+		var counts = new (Type script, string field, int count)[]
+		{
+			(typeof(PageScroll), "pages", 3), // a wrapped page scroll keeps a page on each side of the current one
+			(typeof(MainscreenWindow), "buffInjectors", Enum.GetValues(typeof(BuffType)).Length), // a slot for each buff
+			(typeof(MainscreenWindow), "timedBoosters", 3), // a slot for each of the player's timed boosters
+			(typeof(FTUE_ChooseFishWindow), "elements", 2), // the tutorial's lures to choose from
+			(typeof(ContestChooseFishWindow), "cardInjectors", 3), // up to three fish to choose for a duel
+			(typeof(ContestMainscreenLuresElement), "lureCards", 3), // up to three cards (ContestCardsChangerStateSwitch)
+			(typeof(ClaimShowEventRewardWindow), "elements", 3), // the rewards shown at once
+		};
+		return counts.Where(c => c.script.IsAssignableFrom(script) && c.field == field).Select(c => c.count).FirstOrDefault();
 	}
 
 	// The prefab (not written: a blank one) that a serialized field of the scene's Game holds.

@@ -21,6 +21,7 @@ namespace UnityEngine
 			var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
 			GameObject copy = CopyHierarchy(source, map);
 			copy.name = source.name + "(Clone)";
+			copy.instance = true;
 			foreach (KeyValuePair<object, object> pair in new List<KeyValuePair<object, object>>(map))
 				if (pair.Key is Component c && !(c is Transform)) CopyFields(c, pair.Value, map, 0);
 			place?.Invoke(copy.transform);
@@ -43,6 +44,7 @@ namespace UnityEngine
 				if (c is Transform) continue;
 				var copy = (Component)Activator.CreateInstance(c.GetType(), true);
 				copy.owner = go;
+				copy.incidental = c.incidental;
 				go.components.Add(copy);
 				if (c is Behaviour behaviour) ((Behaviour)copy).enabledFlag = behaviour.enabledFlag;
 				map[c] = copy;

@@ -7,6 +7,10 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		internal GameObject owner;
+		// Added only because another part needs it or a blank object was asked for it, not placed for a purpose of its own.
+		internal bool incidental;
+		// The script whose serialized field this placeholder was made for.
+		internal MonoBehaviour placedFor;
 
 		public GameObject gameObject { get { return owner; } }
 

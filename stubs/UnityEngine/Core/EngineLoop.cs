@@ -16,6 +16,10 @@ namespace UnityEngine
 		// Builds a scene's objects when SceneManager loads it by name (scenes are not written; the start says what each holds).
 		public static Action<string> BuildScene;
 
+		// How many blank parts an array or list field of a prefab's script holds, by the script's type and the field's name
+		// (prefabs are not written; the start says it where the code cannot).
+		public static Func<Type, string, int> PartCount;
+
 		private static readonly List<GameObject> objects = new List<GameObject>();
 		private static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 		private static readonly List<MonoBehaviour> pendingStart = new List<MonoBehaviour>();

@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine's API (UnityEngine.GameObject): a named object in the scene holding
 // components, with tag, layer and active state. A blank placeholder (made where a scene, prefab or
-// asset is missing) hands out a blank component of any type asked of it.
+// asset is missing) hands out a blank component of any type asked of it (for an abstract type or an
+// interface of the project's, the component class that the project provides whose name is nearest the
+// object's name).
 using System;
 using System.Collections.Generic;
 
@@ -13,6 +15,7 @@ namespace UnityEngine
 		internal bool prefab;
 		internal bool blank;
 		internal bool persistent;
+		internal bool instance;
 		private readonly Transform transformComponent;
 
 		public GameObject() : this("New Game Object") { }
@@ -79,7 +82,7 @@ namespace UnityEngine
 		{
 			foreach (RequireComponent require in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type needed in new[] { require.m_Type0, require.m_Type1 })
-					if (needed != null && !needed.IsAbstract && GetComponent(needed) == null) AddComponent(needed);
+					if (needed != null && !needed.IsAbstract && GetComponent(needed) == null) AddComponent(needed).incidental = true;
 			var component = (Component)Activator.CreateInstance(componentType, true);
 			component.owner = this;
 			components.Add(component);
@@ -92,8 +95,11 @@ namespace UnityEngine
 		{
 			Component found = components.Find(type.IsInstanceOfType);
 			if (found != null) return found;
-			if (blank && !type.IsAbstract && typeof(Component).IsAssignableFrom(type) && !destroyed) return AddComponent(type);
-			return null;
+			Type made = blank && (typeof(Component).IsAssignableFrom(type) || type.IsInterface) && !destroyed ? Placeholders.Concrete(type, name) : null;
+			if (made == null) return null;
+			found = AddComponent(made);
+			found.incidental = true;
+			return found;
 		}
 
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }

@@ -1,20 +1,33 @@
 // Part of the stand-in for the Unity engine (no Unity API of its own): scenes and prefabs are not
 // written, so what they would have set in a script's serialized fields is made blank, just before
 // its Awake: a field that holds a prefab (its name says prefab, template or original) gets a blank
-// prefab kept out of the scene; a component that is a part of the object is found on it or above
-// it, or else is a blank child carrying that component; an asset is a blank one; a string is
-// empty, a list or array is empty, and a [Serializable] value is made, as Unity's serializer makes them.
+// prefab kept out of the scene; a component that is a part of the object is found on it or above it
+// (where the part is placed for a purpose of its own), or is the part of that type that another
+// script of the same instance was given, where few scripts name that type (one object that the
+// prefab places once), or else is a blank child carrying that component; an asset is a blank one; a
+// string is empty, and a [Serializable] value is made, as Unity's serializer makes them. A field of
+// an abstract type of the project's gets the subclass that the project provides whose name is
+// nearest the field's. An array or list holds every value of an enum; one entry for each value of
+// the enum that its [Serializable] entries are keyed by; the parts of its abstract type that the
+// instance's other scripts name; as many blank parts as EngineLoop.PartCount says (the start, where
+// the code cannot say how many a prefab places); else nothing.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
 	internal static class Placeholders
 	{
 		private const int MaxDepth = 12;
+		private const int FewNamers = 2;
 		private static int depth;
+		private static readonly Dictionary<Type, Type[]> subclasses = new Dictionary<Type, Type[]>();
+		private static Dictionary<Type, int> namers;
 
 		internal static void Fill(MonoBehaviour script)
 		{
@@ -29,27 +42,44 @@ namespace UnityEngine
 		{
 			foreach (FieldInfo field in SerializedFields.Fields(target.GetType()))
 			{
-				if (SerializedFields.IsEngineType(field.DeclaringType) || field.GetValue(target) != null) continue;
+				object current = field.GetValue(target);
+				if (SerializedFields.IsEngineType(field.DeclaringType) || current != null && !(current is IList none && none.Count == 0)) continue;
 				object value = Make(field.FieldType, field.Name, owner, nesting);
-				if (value != null) field.SetValue(target, value);
+				if (value != null && field.GetValue(target) == current && (current == null || ((IList)value).Count > 0)) field.SetValue(target, value);
 			}
 		}
 
 		private static object Make(Type type, string name, MonoBehaviour owner, int nesting)
 		{
 			if (type == typeof(string)) return "";
-			if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
-			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
+			if (type.IsArray)
+			{
+				IList entries = Entries(type.GetElementType(), name, owner, nesting);
+				Array array = Array.CreateInstance(type.GetElementType(), entries.Count);
+				entries.CopyTo(array, 0);
+				return array;
+			}
+			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				var list = (IList)Activator.CreateInstance(type);
+				foreach (object entry in Entries(type.GetGenericArguments()[0], name, owner, nesting)) list.Add(entry);
+				return list;
+			}
 			if (typeof(Object).IsAssignableFrom(type))
 			{
 				string lower = name.ToLowerInvariant();
 				bool prefab = lower.Contains("prefab") || lower.Contains("template") || lower.Contains("original");
-				if (prefab) return Blank(type, name, true);
+				Type made = Concrete(type, name);
+				if (made == null) return null;
+				if (prefab) return Blank(made, name, true);
 				if (typeof(Component).IsAssignableFrom(type) && type != typeof(Transform))
+				{
 					for (Transform t = owner.transform; t != null; t = t.parentTransform)
 						foreach (Component c in t.gameObject.components)
-							if (type.IsInstanceOfType(c)) return c;
-				return Blank(type, name, false, owner.transform);
+							if (type.IsInstanceOfType(c) && (t == owner.transform || !c.incidental)) return c;
+					return Part(made, name, owner, owner.transform);
+				}
+				return Blank(made, name, false, owner.transform);
 			}
 			if (SerializedFields.IsSerializableClass(type) && nesting < MaxDepth && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
 			{
@@ -58,6 +88,107 @@ namespace UnityEngine
 				return value;
 			}
 			return null;
+		}
+
+		// A part of that type placed for a field of owner: the one another script of the instance was given, or a blank child of parent.
+		private static Component Part(Type type, string name, MonoBehaviour owner, Transform parent)
+		{
+			if (type == null) return null;
+			if (Namers(type) <= FewNamers)
+				foreach (Component c in Instance(owner.transform).gameObject.GetComponentsInChildren(type, true))
+					if (c.GetType() == type && c.placedFor != null && c.placedFor != owner) return c;
+			var part = (Component)Blank(type, name, false, parent);
+			part.placedFor = owner;
+			return part;
+		}
+
+		// The entries of an array or list field, as the rules at the top say.
+		private static IList Entries(Type element, string name, MonoBehaviour owner, int nesting)
+		{
+			var entries = new List<object>();
+			if (element.IsEnum) entries.AddRange(Enum.GetValues(element).Cast<object>());
+			else if (SerializedFields.IsSerializableClass(element) && nesting < MaxDepth && element.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+			{
+				FieldInfo key = SerializedFields.Fields(element).FirstOrDefault(f => f.FieldType.IsEnum);
+				if (key != null)
+					foreach (object value in Enum.GetValues(key.FieldType))
+					{
+						object entry = Activator.CreateInstance(element, true);
+						key.SetValue(entry, value);
+						FillFields(entry, owner, nesting + 1);
+						entries.Add(entry);
+					}
+			}
+			else if (typeof(Component).IsAssignableFrom(element) && element.IsAbstract)
+			{
+				foreach (MonoBehaviour script in Instance(owner.transform).gameObject.GetComponentsInChildren(typeof(MonoBehaviour), true))
+					if (script != owner)
+						foreach (FieldInfo field in SerializedFields.Fields(script.GetType()))
+							if (field.FieldType == element)
+							{
+								if (field.GetValue(script) == null) field.SetValue(script, Make(element, field.Name, script, 0));
+								object part = field.GetValue(script);
+								if (part != null && !entries.Contains(part)) entries.Add(part);
+							}
+			}
+			else if (typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject))
+			{
+				int count = EngineLoop.PartCount == null ? 0 : EngineLoop.PartCount(owner.GetType(), name);
+				for (int i = 0; i < count; i++)
+					entries.Add(element == typeof(GameObject) ? Blank(element, name + i, false, owner.transform) : Part(Concrete(element, name), name + i, owner, owner.transform));
+			}
+			return entries;
+		}
+
+		// The object that an Instantiate made (or the scene's root) that t is a part of.
+		private static Transform Instance(Transform t)
+		{
+			while (t.parentTransform != null && !t.gameObject.instance) t = t.parentTransform;
+			return t;
+		}
+
+		// The type itself; for an abstract type or interface of the project's, the component class it provides whose name shares the most words with name.
+		internal static Type Concrete(Type type, string name)
+		{
+			if (!type.IsAbstract) return type;
+			if (SerializedFields.IsEngineType(type)) return null;
+			Type[] candidates;
+			if (!subclasses.TryGetValue(type, out candidates))
+				subclasses[type] = candidates = ProjectTypes().Where(t => type.IsAssignableFrom(t) && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters)
+					.OrderBy(t => t.FullName).ToArray();
+			string[] words = Words(name);
+			return candidates.OrderByDescending(t => Words(t.Name).Count(w => words.Contains(w))).FirstOrDefault();
+		}
+
+		private static string[] Words(string name)
+		{
+			return Regex.Matches(name, "[A-Z]?[a-z]+|[A-Z]+(?![a-z])|[0-9]+").Cast<Match>().Select(m => m.Value.ToLowerInvariant()).ToArray();
+		}
+
+		private static IEnumerable<Type> ProjectTypes()
+		{
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				string assemblyName = assembly.GetName().Name;
+				if (assembly.IsDynamic || assembly == typeof(Object).Assembly || assemblyName.StartsWith("System") || assemblyName.StartsWith("Microsoft") || assemblyName == "mscorlib" || assemblyName == "netstandard") continue;
+				Type[] types;
+				try { types = assembly.GetTypes(); }
+				catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+				foreach (Type t in types) yield return t;
+			}
+		}
+
+		// How many of the project's script classes name that component type in a serialized field of their own.
+		private static int Namers(Type type)
+		{
+			if (namers == null)
+			{
+				namers = new Dictionary<Type, int>();
+				foreach (Type script in ProjectTypes().Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.ContainsGenericParameters))
+					foreach (Type named in SerializedFields.Fields(script).Where(f => f.DeclaringType == script).Select(f => f.FieldType).Distinct())
+						namers[named] = namers.TryGetValue(named, out int n) ? n + 1 : 1;
+			}
+			return namers.TryGetValue(type, out int count) ? count : 0;
 		}
 
 		// A blank object of that type: a GameObject or component on a blank object (a prefab kept out
