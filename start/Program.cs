@@ -104,7 +104,12 @@ public static class Program
 			(typeof(FTUE_ChooseFishWindow), "elements", 2), // the tutorial's lures to choose from
 			(typeof(ContestChooseFishWindow), "cardInjectors", 3), // up to three fish to choose for a duel
 			(typeof(ContestMainscreenLuresElement), "lureCards", 3), // up to three cards (ContestCardsChangerStateSwitch)
+			(typeof(ContestMainscreenWindow), "buffInjectors", Enum.GetValues(typeof(BuffType)).Length),
 			(typeof(ClaimShowEventRewardWindow), "elements", 3), // the rewards shown at once
+			(typeof(ChampionshipWindow), "fishElementInjectors", 3), // a championship's fish
+			(typeof(FTUE_ChampionshipWindow), "fishElementInjectors", 3),
+			(typeof(BoosterCardsWindow), "draftCards", 3), // up to three cards to draft from (DraftCardsStateSwitch)
+			(typeof(BoosterCardsWindow), "secondDraftCards", 3),
 		};
 		return counts.Where(c => c.script.IsAssignableFrom(script) && c.field == field).Select(c => c.count).FirstOrDefault();
 	}

@@ -2,15 +2,16 @@
 // written, so what they would have set in a script's serialized fields is made blank, just before
 // its Awake: a field that holds a prefab (its name says prefab, template or original) gets a blank
 // prefab kept out of the scene; a component that is a part of the object is found on it or above it
-// (where the part is placed for a purpose of its own), or is the part of that type that another
-// script of the same instance was given, where few scripts name that type (one object that the
-// prefab places once), or else is a blank child carrying that component; an asset is a blank one; a
-// string is empty, and a [Serializable] value is made, as Unity's serializer makes them. A field of
-// an abstract type of the project's gets the subclass that the project provides whose name is
-// nearest the field's. An array or list holds every value of an enum; one entry for each value of
-// the enum that its [Serializable] entries are keyed by; the parts of its abstract type that the
-// instance's other scripts name; as many blank parts as EngineLoop.PartCount says (the start, where
-// the code cannot say how many a prefab places); else nothing.
+// (where it is placed for a purpose of its own), or is the part of that type that a script of
+// an unrelated class in the same instance was given, where few scripts name that type (one object that
+// the prefab places once, as a tab button names its panel), or else is a blank child carrying that
+// component; an asset is a blank one; a string is empty, and a [Serializable] value is made, as
+// Unity's serializer makes them. A field of an abstract type of the project's gets the subclass
+// that the project provides whose name is nearest the field's. An array or list holds every value
+// of an enum; one entry for each value of the enum that its [Serializable] entries are keyed by;
+// the parts of its type that the instance's other scripts name, where few scripts name that type;
+// else as many blank parts as EngineLoop.PartCount says (the start, where the code cannot say how
+// many a prefab places).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,7 +25,7 @@ namespace UnityEngine
 	internal static class Placeholders
 	{
 		private const int MaxDepth = 12;
-		private const int FewNamers = 2;
+		private const int FewNamers = 3;
 		private static int depth;
 		private static readonly Dictionary<Type, Type[]> subclasses = new Dictionary<Type, Type[]>();
 		private static Dictionary<Type, int> namers;
@@ -96,10 +97,15 @@ namespace UnityEngine
 			if (type == null) return null;
 			if (Namers(type) <= FewNamers)
 				foreach (Component c in Instance(owner.transform).gameObject.GetComponentsInChildren(type, true))
-					if (c.GetType() == type && c.placedFor != null && c.placedFor != owner) return c;
+					if (c.GetType() == type && c.placedFor != null && !c.placedFor.GetType().IsInstanceOfType(owner) && !owner.GetType().IsInstanceOfType(c.placedFor) && !Holds(owner, c)) return c;
 			var part = (Component)Blank(type, name, false, parent);
 			part.placedFor = owner;
 			return part;
+		}
+
+		private static bool Holds(MonoBehaviour script, Component part)
+		{
+			return SerializedFields.Fields(script.GetType()).Exists(f => ReferenceEquals(f.GetValue(script), part));
 		}
 
 		// The entries of an array or list field, as the rules at the top say.
@@ -119,19 +125,19 @@ namespace UnityEngine
 						entries.Add(entry);
 					}
 			}
-			else if (typeof(Component).IsAssignableFrom(element) && element.IsAbstract)
+			else if (typeof(Component).IsAssignableFrom(element) && Namers(element) <= FewNamers)
 			{
 				foreach (MonoBehaviour script in Instance(owner.transform).gameObject.GetComponentsInChildren(typeof(MonoBehaviour), true))
 					if (script != owner)
 						foreach (FieldInfo field in SerializedFields.Fields(script.GetType()))
-							if (field.FieldType == element)
+							if (element.IsAssignableFrom(field.FieldType))
 							{
-								if (field.GetValue(script) == null) field.SetValue(script, Make(element, field.Name, script, 0));
+								if (field.GetValue(script) == null) field.SetValue(script, Make(field.FieldType, field.Name, script, 0));
 								object part = field.GetValue(script);
 								if (part != null && !entries.Contains(part)) entries.Add(part);
 							}
 			}
-			else if (typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject))
+			if (entries.Count == 0 && (typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject)))
 			{
 				int count = EngineLoop.PartCount == null ? 0 : EngineLoop.PartCount(owner.GetType(), name);
 				for (int i = 0; i < count; i++)
@@ -178,14 +184,14 @@ namespace UnityEngine
 			}
 		}
 
-		// How many of the project's script classes name that component type in a serialized field of their own.
+		// How many of the project's script classes name that component type in a serialized field of their own (not an array).
 		private static int Namers(Type type)
 		{
 			if (namers == null)
 			{
 				namers = new Dictionary<Type, int>();
 				foreach (Type script in ProjectTypes().Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.ContainsGenericParameters))
-					foreach (Type named in SerializedFields.Fields(script).Where(f => f.DeclaringType == script).Select(f => f.FieldType).Distinct())
+					foreach (Type named in SerializedFields.Fields(script).Where(f => f.DeclaringType == script && !f.FieldType.IsArray).Select(f => f.FieldType).Distinct())
 						namers[named] = namers.TryGetValue(named, out int n) ? n + 1 : 1;
 			}
 			return namers.TryGetValue(type, out int count) ? count : 0;
