@@ -1,6 +1,9 @@
+using System.Linq;
 using System.Reflection;
 using Assets.Code.Enums;
 using Assets.Code.Model.Player;
+using Assets.Code.View.Elements;
+using Assets.Code.View.Windows;
 using Assets.Code.View.Elements.Profile;
 using Dallato;
 using Xunit;
@@ -39,9 +42,8 @@ namespace Game.Tests
 		{
 			run.Tap(Field(Component(Field(Window, "statusBarElementInjector")), "player"));
 			run.Until("MyProfileState");
-			var settings = Field(Window, "settingsPanelInjector");
-			settings.GetType().GetMethod("Activate").Invoke(settings, null);
-			return (SettingsPanel)Component(settings);
+			run.Tap(Field(Window, "settingsTabInjector"));
+			return (SettingsPanel)Component(Field(Window, "settingsPanelInjector"));
 		}
 
 		[Fact]
@@ -86,6 +88,24 @@ namespace Game.Tests
 				run.Until("MyProfileState");
 				Assert.Equal("Fisherman", Game.PlayerManager.Player.Profile.Name);
 				Assert.False(Game.PlayerManager.IsNameChangePossible);
+			}
+		}
+
+		[Fact]
+		public void AChosenLanguageReloadsTheGameWithItsTranslations()
+		{
+			using (var run = new GameRun())
+			{
+				run.Tap(Field(OpenSettings(run), "languageButtonInjector"));
+				run.Until("ChooseLanguageWindowState");
+				Assert.Equal(new[] { "en", "de" }, Game.content.AllLanguages.Select(language => language.Code));
+				LanguageElement german = ((ChooseLanguageWindow)Window).GetComponentsInChildren<LanguageElement>().First(e => e.Model.Code == "de");
+				run.Tap(Field(german, "button"));
+				run.Until("ReloadWindowState");
+				run.Tap(Field(Window, "reloadButton"));
+				run.Until("MainscreenWindowState", 60);
+				Assert.Equal("de", Game.LockitManager.GetLanguage());
+				Assert.Equal("Englisch", Game.LockitManager.GetLockit("language_en"));
 			}
 		}
 
