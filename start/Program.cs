@@ -84,6 +84,7 @@ public static class Program
 		SetField(Prefab<SoundManager>(component, "soundManagerPrefab"), "music",
 			Enum.GetValues(typeof(MusicType)).Cast<MusicType>().Select(type => new MusicEntry { Type = type, Snapshot = type.ToString() }).ToArray());
 		SetField(Prefab<WindowManager>(component, "windowManagerPrefab"), "windowPaths", WindowPaths());
+		GiveClanTabs();
 		FillTables(Prefab<StaticManager>(component, "staticManagerPrefab"));
 		GiveFileLogger(Prefab<LoggerManager>(component, "loggerManagerPrefab"));
 		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
@@ -135,6 +136,16 @@ public static class Program
 			if (prefab.GetComponent(type) == null) prefab.AddComponent(type);
 		}
 		return paths;
+	}
+
+	// The clan window's tabs for each role of the player, as its prefab lists them: the fields' names say which, the code cannot.
+	private static void GiveClanTabs()
+	{
+		var window = Resources.Load<GameObject>("Windows/" + nameof(ClanWindow)).GetComponent<ClanWindow>();
+		var member = new List<ClanWindow.TabType> { ClanWindow.TabType.ClanInfo, ClanWindow.TabType.ClanWall, ClanWindow.TabType.ClanPack };
+		SetField(window, "tabsWhenNotInClan", new List<ClanWindow.TabType> { ClanWindow.TabType.CreateClan, ClanWindow.TabType.SearchClan });
+		SetField(window, "tabsWhenInClan", member);
+		SetField(window, "tabsWhenLeader", member.Concat(new[] { ClanWindow.TabType.Applications }).ToList());
 	}
 
 	// A prefab's tables by an enum (colours; sprites, which are art and blank) hold an entry for each value.

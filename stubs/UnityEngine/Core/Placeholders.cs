@@ -8,7 +8,8 @@
 // component; an asset is a blank one; a string is empty, and a [Serializable] value is made, as
 // Unity's serializer makes them. A field of an abstract type of the project's gets the subclass
 // that the project provides whose name is nearest the field's. An array or list holds every value
-// of an enum; one entry for each value of the enum that its [Serializable] entries are keyed by;
+// of an enum; one entry for each value of the enum that its [Serializable] entries are keyed by (its
+// object that of the script's part named nearest the value, as a tab's panel);
 // the parts of its type that the instance's other scripts name, where few scripts name that type;
 // else as many blank parts as EngineLoop.PartCount says (the start, where the code cannot say how
 // many a prefab places).
@@ -121,6 +122,12 @@ namespace UnityEngine
 					{
 						object entry = Activator.CreateInstance(element, true);
 						key.SetValue(entry, value);
+						FieldInfo panel = Nearest(value.ToString(), SerializedFields.Fields(owner.GetType()).Where(f => typeof(Component).IsAssignableFrom(f.FieldType)), f => f.Name, true);
+						foreach (FieldInfo field in SerializedFields.Fields(element).Where(f => f.FieldType == typeof(GameObject) && panel != null))
+						{
+							if (panel.GetValue(owner) == null) panel.SetValue(owner, Make(panel.FieldType, panel.Name, owner, 0));
+							field.SetValue(entry, (panel.GetValue(owner) as Component)?.gameObject);
+						}
 						FillFields(entry, owner, nesting + 1);
 						entries.Add(entry);
 					}
@@ -162,13 +169,22 @@ namespace UnityEngine
 			if (!subclasses.TryGetValue(type, out candidates))
 				subclasses[type] = candidates = ProjectTypes().Where(t => type.IsAssignableFrom(t) && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters)
 					.OrderBy(t => t.FullName).ToArray();
-			string[] words = Words(name);
-			return candidates.OrderByDescending(t => Words(t.Name).Count(w => words.Contains(w))).FirstOrDefault();
+			return Nearest(name, candidates, t => t.Name, false);
 		}
 
+		// The candidate whose name shares the most words with name (then the one of fewest words); with shared, only one that shares a word.
+		private static T Nearest<T>(string name, IEnumerable<T> candidates, Func<T, string> nameOf, bool shared)
+		{
+			string[] words = Words(name);
+			return candidates.Select(c => new { c, shares = Words(nameOf(c)).Count(words.Contains), length = Words(nameOf(c)).Length })
+				.Where(c => !shared || c.shares > 0).OrderByDescending(c => c.shares).ThenBy(c => c.length).Select(c => c.c).FirstOrDefault();
+		}
+
+		// The words of a name in camel case, lower case and singular.
 		private static string[] Words(string name)
 		{
-			return Regex.Matches(name, "[A-Z]?[a-z]+|[A-Z]+(?![a-z])|[0-9]+").Cast<Match>().Select(m => m.Value.ToLowerInvariant()).ToArray();
+			return Regex.Matches(name, "[A-Z]?[a-z]+|[A-Z]+(?![a-z])|[0-9]+").Cast<Match>().Select(m => m.Value.ToLowerInvariant())
+				.Select(w => w.Length > 3 && w.EndsWith("s") ? w.Substring(0, w.Length - 1) : w).ToArray();
 		}
 
 		private static IEnumerable<Type> ProjectTypes()
