@@ -83,13 +83,19 @@ namespace UnityEngine
 				}
 				return Blank(made, name, false, owner.transform);
 			}
-			if (SerializedFields.IsSerializableClass(type) && nesting < MaxDepth && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+			if (Makeable(type, nesting))
 			{
 				object value = Activator.CreateInstance(type, true);
 				FillFields(value, owner, nesting + 1);
 				return value;
 			}
 			return null;
+		}
+
+		// A [Serializable] value that Unity's serializer makes (one with a constructor of no arguments).
+		private static bool Makeable(Type type, int nesting)
+		{
+			return SerializedFields.IsSerializableClass(type) && nesting < MaxDepth && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
 		}
 
 		// A part of that type placed for a field of owner: the one another script of the instance was given, or a blank child of parent.
@@ -114,7 +120,7 @@ namespace UnityEngine
 		{
 			var entries = new List<object>();
 			if (element.IsEnum) entries.AddRange(Enum.GetValues(element).Cast<object>());
-			else if (SerializedFields.IsSerializableClass(element) && nesting < MaxDepth && element.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+			else if (Makeable(element, nesting))
 			{
 				FieldInfo key = SerializedFields.Fields(element).FirstOrDefault(f => f.FieldType.IsEnum);
 				if (key != null)
@@ -122,12 +128,10 @@ namespace UnityEngine
 					{
 						object entry = Activator.CreateInstance(element, true);
 						key.SetValue(entry, value);
-						FieldInfo panel = Nearest(value.ToString(), SerializedFields.Fields(owner.GetType()).Where(f => typeof(Component).IsAssignableFrom(f.FieldType)), f => f.Name, true);
-						foreach (FieldInfo field in SerializedFields.Fields(element).Where(f => f.FieldType == typeof(GameObject) && panel != null))
-						{
-							if (panel.GetValue(owner) == null) panel.SetValue(owner, Make(panel.FieldType, panel.Name, owner, 0));
-							field.SetValue(entry, (panel.GetValue(owner) as Component)?.gameObject);
-						}
+						FieldInfo[] objects = SerializedFields.Fields(element).Where(f => f.FieldType == typeof(GameObject)).ToArray();
+						FieldInfo panel = objects.Length == 0 ? null : Nearest(value.ToString(), SerializedFields.Fields(owner.GetType()).Where(f => typeof(Component).IsAssignableFrom(f.FieldType)), f => f.Name, true);
+						if (panel != null && panel.GetValue(owner) == null) panel.SetValue(owner, Make(panel.FieldType, panel.Name, owner, 0));
+						foreach (FieldInfo field in panel == null ? new FieldInfo[0] : objects) field.SetValue(entry, (panel.GetValue(owner) as Component)?.gameObject);
 						FillFields(entry, owner, nesting + 1);
 						entries.Add(entry);
 					}
