@@ -15,6 +15,8 @@ using System.Reflection;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Assets.Code;
+using Assets.Code.Controllers.Animations;
+using Assets.Code.Controllers.Animations.RodLines;
 using Assets.Code.Controllers.Game;
 using Assets.Code.Gui;
 using Assets.Code.Managers;
@@ -22,6 +24,9 @@ using Assets.Code.Managers.Configs;
 using Assets.Code.Utils;
 using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Elements;
+using Assets.Code.View.Elements.Mainscreen;
+using Assets.Code.View.Elements.Minigame;
+using Assets.Code.View.Sliders;
 using Assets.Code.View.Windows;
 using Dallato;
 using Dallato.Input;
@@ -59,6 +64,7 @@ public static class Program
 			if (name == "splash") BuildSplashScene();
 			else if (name == "game") BuildGameScene(ReadConfigs(configs), choice);
 		};
+		EngineLoop.PrefabContent = GivePrefabContent;
 		SceneManager.LoadScene("splash");
 	}
 
@@ -168,6 +174,107 @@ public static class Program
 		Type type = target.GetType();
 		while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) type = type.BaseType;
 		type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+	}
+
+	// The controllers of the prefabs' animators that the code waits on (see the engine's Animator): the states that
+	// they enter when they become active and that the parameters the code sets lead through (null: the state after,
+	// which the code does not name), and the methods that the events of a state's clip call. An animator without a
+	// field is on the script's own object, where the code finds it; so is one whose clip's events call the script.
+	private static readonly (Type script, string field, bool own, RuntimeAnimatorController controller)[] AnimatorControllers =
+	{
+		(typeof(TutorWindow), "animator", true, new RuntimeAnimatorController()
+			.On("characterVisible", true, "tutorialCharacterVisible").On("characterVisible", false, "tutorialCharacterHidden")
+			.On("switchBubble", true, "switchBubble", "tutorialCharacterVisible").Events("switchBubble", "ShowNextText")),
+		(typeof(ShowPlayerChangesWindow), "animator", false, new RuntimeAnimatorController().On("close", true, "closing", null)),
+		(typeof(SearchForOpponentWindow), "animator", false, new RuntimeAnimatorController().On("search", false, "searchingComplete", null)),
+		(typeof(ContestFishElement), "animator", false, new RuntimeAnimatorController().On("cardSelected", true, "chooseFishCardElementFinish")),
+		(typeof(RodAnimationController), null, true, new RuntimeAnimatorController().Events("Cast", "ReleaseLure")),
+		(typeof(FisheryElements), "fishPullOutAnimator", false, new RuntimeAnimatorController().On("PullOut", true, "Fish_ReelIn_anim", "FishHanged")),
+		(typeof(LevelUpAnimationWindow), "animator", false, new RuntimeAnimatorController().Entry("FinishedState")),
+		(typeof(CardUpgradeWindow), "animator", false, new RuntimeAnimatorController().Entry("Idle")),
+		(typeof(EndOfDuelSeasonWindow), "animator", false, new RuntimeAnimatorController().On("pointsAnimation", true, "AnimationFinished")),
+		(typeof(MinigameOutcomeWindow), "animator", false, new RuntimeAnimatorController()
+			.Entry("MinigameOutcomeAnimations", "endState").On("skip", true, "endState")),
+		(typeof(StoryQuestAnimatorController), "animator", false, new RuntimeAnimatorController()
+			.Entry("Hidden").On("switchQuest", true, "Hidden").On("questDone", true, "QuestDoneFinished")),
+		(typeof(DisablingSlider), "animator", false, new RuntimeAnimatorController().On("panelVisible", false, "Hidden")),
+		(typeof(ComboGratificationMessage), "animator", false, new RuntimeAnimatorController().On("showMessage", true, "showMessage", "hide")),
+		(typeof(LureCardElement), "animator", false, new RuntimeAnimatorController()
+			.On("FuseCard", true, "FusionAnimation", null).On("SellCard", true, "sellCard", null)),
+		(typeof(BoosterLureCardElement), null, true, new RuntimeAnimatorController()
+			.On("commonCard", true, "faceUp").On("rareCard", true, "faceUp").On("epicCard", true, "faceUp").On("mythicalCard", true, "faceUp")
+			.On("legendaryCard", true, "faceUp").On("specialCard", true, "faceUp").On("hide", true, "hidden").On("hideDraftCard", true, "hidden")),
+		(typeof(ContestMainscreenLuresElement), "animator", false, new RuntimeAnimatorController().On("switchCard", true, "afterFirst")),
+	};
+
+	// The windows whose prefabs show the fishery behind them: the main screens, where the rod waits to be cast, and the minigame's.
+	private static readonly Type[] FisheryWindows =
+	{
+		typeof(MainscreenWindow), typeof(FTUE_MainscreenWindow), typeof(ContestMainscreenWindow),
+		typeof(MinigameWaitForCatchWindow), typeof(MinigameWindow), typeof(MinigameOutcomeWindow), typeof(MinigameOutcomeFailedWindow), typeof(FTUE_MinigameOutcomeWindow),
+	};
+
+	// What a prefab holds that the code cannot say and the placeholders leave blank, given to each script as it wakes.
+	private static void GivePrefabContent(MonoBehaviour script)
+	{
+		foreach (var entry in AnimatorControllers.Where(e => e.script.IsInstanceOfType(script)))
+		{
+			Animator animator = entry.own ? script.GetComponent<Animator>() ?? script.gameObject.AddComponent<Animator>() : Field<Animator>(script, entry.field);
+			if (entry.own && entry.field != null) SetField(script, entry.field, animator);
+			animator.runtimeAnimatorController = entry.controller;
+		}
+		if (FisheryWindows.Contains(script.GetType())) SetField(script, "showFishery", true);
+		if (script is FisheryElements fishery) GiveSwimArea(fishery);
+		if (script is RodLineElements line) GiveLineShapes(line);
+		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
+		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
+	}
+
+	// The four corners of the water where the fish swims, far left and right, then near left and right, before the camera.
+	private static void GiveSwimArea(FisheryElements fishery)
+	{
+		var corners = Field<Transform[]>(fishery, "fishSwimConstraint");
+		if (corners == null || corners.Length < 4)
+			SetField(fishery, "fishSwimConstraint", corners = Enumerable.Range(0, 4).Select(i => new GameObject("fishSwimConstraint" + i).transform).ToArray());
+		var positions = new[] { new Vector3(-4f, 0f, 12f), new Vector3(4f, 0f, 12f), new Vector3(-4f, 0f, 2f), new Vector3(4f, 0f, 2f) };
+		for (int i = 0; i < 4; i++)
+		{
+			corners[i].SetParent(fishery.transform, false);
+			corners[i].localPosition = positions[i];
+		}
+	}
+
+	// The line's shapes (their curves are art, blank: a straight line): thrown, it grows from the rod to the water;
+	// fighting, it reaches the fish.
+	private static void GiveLineShapes(RodLineElements line)
+	{
+		SetField(line, "throwingLineShapes", new[] { LineShape(0f, 0f), LineShape(1f, 1f) });
+		SetField(line, "fightingLineShapes", new[] { LineShape(0f, 1f), LineShape(1f, 1f) });
+	}
+
+	private static RodLineElements.LinePosition LineShape(float progress, float length)
+	{
+		return new RodLineElements.LinePosition { curve = new AnimationCurve(), progress = progress, length = length };
+	}
+
+	// The album's fish model comes and goes with the code's own tweens (a custom property on the model) for the lures
+	// that have a fish model ("normal"); a basic lure's ("basic") has none.
+	private static void GiveFishModelAnimation(CardAlbumFishModel album)
+	{
+		var animation = Field<StateAnimation>(album, "fishModelAnimation");
+		var custom = new StateAnimation.AnimatedProperty { Type = StateAnimation.AnimationType.Code, Target = Field<Component>(album, "fishModel").GetComponent<Widget>() };
+		SetField(animation, "propertyGroups", new List<StateAnimation.PropertyGroup>
+		{
+			new StateAnimation.PropertyGroup { Name = "normal", Properties = new List<StateAnimation.AnimatedProperty> { custom } },
+			new StateAnimation.PropertyGroup { Name = "basic", Properties = new List<StateAnimation.AnimatedProperty>() },
+		});
+	}
+
+	private static T Field<T>(object target, string name)
+	{
+		Type type = target.GetType();
+		while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null) type = type.BaseType;
+		return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 	}
 
 	// The tester's hand: taps the button of the config to use when the game shows its config window.

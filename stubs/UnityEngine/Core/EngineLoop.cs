@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's player loop (no Unity API of its own): keeps the scene's
 // objects, calls the scripts' messages, and runs the frames that the start drives. Each frame:
 // the scenes asked for are loaded, Start runs for new scripts, then Update, the coroutines that
-// are due, LateUpdate, and the objects destroyed in the frame go.
+// are due, the animators, LateUpdate, and the objects destroyed in the frame go.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +13,9 @@ namespace UnityEngine
 {
 	public static class EngineLoop
 	{
+		// Gives a script what its prefab holds beyond the placeholders, before its Awake (prefabs are not written; the start says it where the code cannot).
+		public static Action<MonoBehaviour> PrefabContent;
+
 		// Builds a scene's objects when SceneManager loads it by name (scenes are not written; the start says what each holds).
 		public static Action<string> BuildScene;
 
@@ -51,6 +54,7 @@ namespace UnityEngine
 			foreach (Coroutine coroutine in coroutines.ToArray())
 				if (!coroutine.done && coroutine.Ready) coroutine.Step();
 			coroutines.RemoveAll(c => c.done);
+			Animator.UpdateAnimators();
 			foreach (MonoBehaviour script in scripts.ToArray())
 				if (script.started && script.enableCalled && !script.destroyed) Send(script, "LateUpdate");
 			while (pendingDestroy.Count > 0)
@@ -92,6 +96,7 @@ namespace UnityEngine
 			script.awakened = true;
 			scripts.Add(script);
 			Placeholders.Fill(script);
+			PrefabContent?.Invoke(script);
 			Send(script, "Awake");
 			if (script.enabled && !script.destroyed && script.gameObject.activeInHierarchy) Enable(script);
 		}

@@ -1,5 +1,5 @@
 // Stands in for the Unity engine's API (UnityEngine.Debug): messages go to the console, and to those who listen on
-// Application.logMessageReceivedThreaded.
+// Application.logMessageReceivedThreaded; an exception's stack shows the exceptions inside it.
 using System;
 
 namespace UnityEngine
@@ -13,7 +13,7 @@ namespace UnityEngine
 		public static void LogError(object message) { Write(LogType.Error, message); }
 		public static void LogError(object message, Object context) { Write(LogType.Error, message); }
 		public static void LogException(Exception exception) { LogException(exception, null); }
-		public static void LogException(Exception exception, Object context) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace); }
+		public static void LogException(Exception exception, Object context) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.InnerException == null ? exception.StackTrace : exception.ToString()); }
 
 		private static void Write(LogType type, object message, string stackTrace = "")
 		{

@@ -1,9 +1,16 @@
-// Stands in for the Unity engine's API (UnityEngine.Animator, AnimatorStateInfo, StateMachineBehaviour): the controllers
-// are not shipped, so an animator keeps its parameters, layers and played states, and its controller has a blank
-// behaviour of each kind that is asked for; no clip is played, so no state is entered or left by itself.
+// Stands in for the Unity engine's API (UnityEngine.Animator, AnimatorStateInfo, StateMachineBehaviour,
+// RuntimeAnimatorController): an animator keeps its parameters, layers and played states, and its controller has a
+// blank behaviour of each kind that is asked for. The controllers are not shipped: the start gives a prefab's animator
+// the states that it enters when it becomes active and that setting a parameter leads to; a trigger, or a bool set
+// true, that the controller leads nowhere enters the state of its name. Each animator update (after the coroutines,
+// before LateUpdate) an active animator with states to go through leaves its state and enters the next one: the
+// behaviours are told, and the events of the state's clip call the methods of that name on the animator's object. The
+// clips are blank, so a state is left at the next update for the state after it; the last one of the controller's
+// stays, and one of a parameter's name is left for none.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -18,11 +25,30 @@ namespace UnityEngine
 			internal readonly Dictionary<int, float> layerWeights = new Dictionary<int, float>();
 			internal readonly Dictionary<int, AnimatorStateInfo> states = new Dictionary<int, AnimatorStateInfo>();
 			internal readonly List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();
+			internal int?[] due;
+			internal int dueTrigger;
+			internal readonly Queue<int?> path = new Queue<int?>();
+			internal int? current;
+			internal bool entered;
 		}
 
+		// The animators that have states to go through, or states to enter when they become active.
+		private static readonly List<Animator> running = new List<Animator>();
+
 		private RunState runState;
+		private RuntimeAnimatorController controller;
 
 		private RunState State { get { return runState != null && runState.owner == this ? runState : (runState = new RunState { owner = this }); } }
+
+		public RuntimeAnimatorController runtimeAnimatorController
+		{
+			get { return controller; }
+			set
+			{
+				controller = value;
+				if (value != null && value.entry != null && !running.Contains(this)) running.Add(this);
+			}
+		}
 
 		public float speed { get; set; } = 1f;
 		public bool applyRootMotion { get; set; }
@@ -40,17 +66,98 @@ namespace UnityEngine
 		}
 
 		public void SetBool(string name, bool value) { SetBool(StringToHash(name), value); }
-		public void SetBool(int id, bool value) { State.parameters[id] = value; }
+		public void SetBool(int id, bool value) { Set(id, value, false); }
 		public bool GetBool(string name) { return GetBool(StringToHash(name)); }
 		public bool GetBool(int id) { object value; return State.parameters.TryGetValue(id, out value) && value is bool && (bool)value; }
 		public void SetFloat(string name, float value) { SetFloat(StringToHash(name), value); }
 		public void SetFloat(int id, float value) { State.parameters[id] = value; }
 		public void SetInteger(string name, int value) { SetInteger(StringToHash(name), value); }
-		public void SetInteger(int id, int value) { State.parameters[id] = value; }
+		public void SetInteger(int id, int value) { Set(id, value, false); }
 		public void SetTrigger(string name) { SetTrigger(StringToHash(name)); }
-		public void SetTrigger(int id) { State.parameters[id] = true; }
+		public void SetTrigger(int id) { Set(id, true, true); }
 		public void ResetTrigger(string name) { ResetTrigger(StringToHash(name)); }
 		public void ResetTrigger(int id) { State.parameters[id] = false; }
+
+		// A trigger, or a parameter changed to a value that leads to states, sets off the animator there at its next update.
+		private void Set(int id, object value, bool trigger)
+		{
+			object old;
+			bool changed = trigger || !Equals(State.parameters.TryGetValue(id, out old) ? old : Activator.CreateInstance(value.GetType()), value);
+			State.parameters[id] = value;
+			if (!changed) return;
+			int?[] states = controller != null ? controller.StatesAfter(id, value) : null;
+			if (states == null && true.Equals(value) && State.due == null) states = new int?[] { id, null };
+			if (states == null) return;
+			State.due = states;
+			State.dueTrigger = trigger ? id : 0;
+			if (!running.Contains(this)) running.Add(this);
+		}
+
+		// The animator update of a frame: each active animator enters its first states or goes on to its next one.
+		internal static void UpdateAnimators()
+		{
+			foreach (Animator animator in running.ToArray())
+			{
+				RunState state = animator.State;
+				int?[] entry = animator.controller != null ? animator.controller.entry : null;
+				if (!animator || !animator.gameObject) running.Remove(animator);
+				else if (!animator.isActiveAndEnabled) state.entered = false;
+				else
+				{
+					if (!state.entered && entry != null) state.due = state.due == null ? entry : entry.Concat(state.due).ToArray();
+					state.entered = true;
+					animator.Step();
+					if (entry == null && state.path.Count == 0 && state.due == null) running.Remove(animator);
+				}
+			}
+		}
+
+		private void Step()
+		{
+			RunState state = State;
+			if (state.due != null)
+			{
+				state.path.Clear();
+				foreach (int? next in state.due) state.path.Enqueue(next);
+				if (state.dueTrigger != 0) state.parameters[state.dueTrigger] = false;
+				state.due = null;
+			}
+			if (state.path.Count == 0) return;
+			if (state.current.HasValue) Tell(state.current.Value, false);
+			state.current = state.path.Dequeue();
+			if (!state.current.HasValue) return;
+			Tell(state.current.Value, true);
+			if (controller != null)
+				foreach (string method in controller.ClipEvents(state.current.Value)) SendEvent(method);
+		}
+
+		private void Tell(int stateHash, bool enter)
+		{
+			var info = new AnimatorStateInfo(stateHash, 0f);
+			foreach (StateMachineBehaviour behaviour in State.behaviours.ToArray())
+			{
+				try
+				{
+					if (enter) behaviour.OnStateEnter(this, info, 0);
+					else behaviour.OnStateExit(this, info, 0);
+				}
+				catch (Exception e) { Debug.LogException(e); }
+			}
+		}
+
+		// An animation event: the method of that name (of any access, without arguments) of each script on the animator's object.
+		private void SendEvent(string method)
+		{
+			foreach (MonoBehaviour script in GetComponents<MonoBehaviour>())
+				for (Type t = script.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+				{
+					MethodInfo found = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+					if (found == null) continue;
+					try { found.Invoke(script, null); }
+					catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+					break;
+				}
+		}
 
 		public int GetLayerIndex(string layerName)
 		{
@@ -108,5 +215,49 @@ namespace UnityEngine
 		public virtual void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
 		public virtual void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
 		public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
+	}
+
+	// The controller asset of an animator, as the start says a prefab's holds: the states it enters when it becomes
+	// active, which states setting a parameter to a value (a trigger's is true) leads through (null for a state that
+	// the code does not name), and which methods the events of a state's clip call.
+	public class RuntimeAnimatorController : Object
+	{
+		private readonly List<(int parameter, object value, int?[] states)> transitions = new List<(int, object, int?[])>();
+		private readonly Dictionary<int, string[]> clipEvents = new Dictionary<int, string[]>();
+		internal int?[] entry;
+
+		public RuntimeAnimatorController Entry(params string[] states)
+		{
+			entry = Hashes(states);
+			return this;
+		}
+
+		public RuntimeAnimatorController On(string parameter, object value, params string[] states)
+		{
+			transitions.Add((Animator.StringToHash(parameter), value, Hashes(states)));
+			return this;
+		}
+
+		public RuntimeAnimatorController Events(string state, params string[] methods)
+		{
+			clipEvents[Animator.StringToHash(state)] = methods;
+			return this;
+		}
+
+		internal int?[] StatesAfter(int parameter, object value)
+		{
+			return transitions.FirstOrDefault(t => t.parameter == parameter && Equals(t.value, value)).states;
+		}
+
+		internal string[] ClipEvents(int state)
+		{
+			string[] methods;
+			return clipEvents.TryGetValue(state, out methods) ? methods : new string[0];
+		}
+
+		private static int?[] Hashes(string[] states)
+		{
+			return states.Select(name => name == null ? null : (int?)Animator.StringToHash(name)).ToArray();
+		}
 	}
 }
