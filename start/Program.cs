@@ -228,7 +228,13 @@ public static class Program
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
+		if (script is MinigameOutcomeWindow outcome)
+			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
+				badge.GetComponent<Animator>().runtimeAnimatorController = BadgeController;
 	}
+
+	// A fish badge's prefab (no script of its own) enlarges when shown.
+	private static readonly RuntimeAnimatorController BadgeController = new RuntimeAnimatorController().On("show", true, "badge_enlarge", null);
 
 	// The four corners of the water where the fish swims, far left and right, then near left and right, before the camera.
 	private static void GiveSwimArea(FisheryElements fishery)
