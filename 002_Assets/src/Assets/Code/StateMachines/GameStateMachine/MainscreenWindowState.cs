@@ -2,8 +2,11 @@ using Assets.Code.Enums;
 using Assets.Code.Managers.Analytics;
 using Assets.Code.Model;
 using Assets.Code.Model.ClaimableRewards;
+using Assets.Code.Model.Content;
+using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Player;
 using Assets.Code.View.Windows;
+using Dallato;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {
@@ -47,6 +50,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.forceFinishQuest += OnForceFinishQuest;
             window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
+            window.timedBoosterInstantOpen += OnTimedBoosterInstantOpen;
+            window.watchAdTimedBooster += OnWatchAdTimedBooster;
             Game.MessagesManager.newMessage += CheckForMessages;
 
             SetupMainscreen();
@@ -77,6 +82,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.forceFinishQuest -= OnForceFinishQuest;
             window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
+            window.timedBoosterInstantOpen -= OnTimedBoosterInstantOpen;
+            window.watchAdTimedBooster -= OnWatchAdTimedBooster;
             Game.MessagesManager.newMessage -= CheckForMessages;
         }
 
@@ -93,6 +100,13 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.SetupChallengeButton(Game.ChallengesManager.Status);
             window.SetupShopNewItemsIndicator(Game.ShopManager.NewItemsModel);
             window.SetupClanUnreadWallMessageIndicator(Game.ClanWallManager.UnreadWallMessageCounter);
+            window.SetupQuestViewType(Content.Settings.StoryQuestView);
+            window.SetupLureNotification(Game.PlayerManager.Player.Backpack.NewLureCountModel, Game.PlayerManager.Player.Backpack.LureFusionCountModel);
+            window.SetupPerkItemsIndicator(Game.PlayerManager.Player.Backpack.Gears);
+            window.SetupTimedBoosters(Game.PlayerManager.Player.TimedBoosters);
+            window.SetupTimedBoosterOpenRewardedAds(Game.PlayerManager.Player.TimedBoosters.Boosters.ConvertAll(b => Content.GetRewardedAdForTimedBooster(b.Id) as RewardedAdTimedBoosterContentModel));
+            window.SetupTimedBoosterSpeedUpRewardedAds(Game.RewardedAdsManager.TimedBoosterSpeedUpAd);
+            window.SetupAd(Game.RewardedAdsManager.MainscreenAd.IsAvailable, Game.RewardedAdsManager.MainscreenAd.Reward.CurrentPack);
         }
 
         private void CheckForMessages()
@@ -215,6 +229,17 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnTimedBoosterClaimClicked(TimedBoosterModel model)
         {
             Game.DuelsManager.ClaimTimeBooster(model.Index, ShowReward);
+        }
+
+        private void OnTimedBoosterInstantOpen(TimedBoosterModel model)
+        {
+            Game.ShopManager.CheckResources(new PriceContentModel(model.PriceToInstantOpen), price => Game.DuelsManager.ClaimTimeBooster(model.Index, ShowReward), DoNothing, ShopEnterModel.FromResourceDeficiency.ToInstantOpenTimedBooster);
+        }
+
+        private void OnWatchAdTimedBooster(TimedBoosterModel model, RewardedAdContentModel ad)
+        {
+            Root.GetInstance().BlockInput();
+            Game.RewardedAdsManager.ShowAd(ad.Id, watched => Root.GetInstance().UnlockInput());
         }
 
         private void ShowReward(ClaimableRewardModel reward)
