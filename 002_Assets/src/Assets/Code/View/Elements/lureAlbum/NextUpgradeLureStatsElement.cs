@@ -29,7 +29,7 @@ namespace Assets.Code.View.Elements.lureAlbum
 
         protected override float Weight { get { return useLast ? model.CurrentUpgrade.Weight - model.PreviousUpgrade.Weight : model.NextUpgrade.Weight - model.CurrentUpgrade.Weight; } }
         protected override float Probability { get { return useLast ? model.CurrentUpgrade.Probability - model.PreviousUpgrade.Probability : model.NextUpgrade.Probability - model.CurrentUpgrade.Probability; } }
-        protected override float Points { get { return model.NextUpgrade.Points - model.CurrentUpgrade.Points; } }
+        protected override float Points { get { return useLast ? model.CurrentUpgrade.Points - model.PreviousUpgrade.Points : model.NextUpgrade.Points - model.CurrentUpgrade.Points; } }
 
         protected override string WeightText { get { return "+" + base.WeightText; } }
         protected override string PointsText { get { return "+" + base.PointsText; } }
