@@ -275,7 +275,8 @@ namespace Server
 		// One of the upgrade's perks, each effect drawn between its content's bounds.
 		private PerkInSlot RandomPerk(GearUpgradeMsg upgrade)
 		{
-			GearPerkMsg perk = content.gearPerkTable.First(p => p.id == upgrade.perk[Random.Shared.Next(upgrade.perk.Count)]);
+			string perkId = upgrade.perk[Random.Shared.Next(upgrade.perk.Count)];
+			GearPerkMsg perk = content.gearPerkTable.First(p => p.id == perkId);
 			var info = new PerkInSlot { perkId = perk.id };
 			info.perkEffects.AddRange(perk.effects.Select(e => new PerkEffect
 			{

@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using Assets.Code.Enums;
+using Assets.Code.Model.ClaimableRewards;
+using Assets.Code.Model.Equipement;
+using Assets.Code.Model.Player;
+using Xunit;
+
+namespace Game.Tests
+{
+	// Lure cards, the gear and boosters, driven through the game's managers against the server stand-in.
+	public class CardsTests
+	{
+		private static BackpackModel Backpack
+		{
+			get { return GameRun.Game.PlayerManager.Player.Backpack; }
+		}
+
+		// Runs a request of the game that ends in one of two callbacks; true when it ended well.
+		private static bool Request(GameRun run, System.Action<System.Action, System.Action> request)
+		{
+			bool? result = null;
+			request(() => result = true, () => result = false);
+			run.Frames(5, () => result != null);
+			Assert.NotNull(result);
+			return result.Value;
+		}
+
+		[Fact]
+		public void LureCardIsFusedOnlyFromEnoughCardsAndSoldPastItsLastLevel()
+		{
+			using (var run = new GameRun())
+			{
+				LureModel worm = Backpack.GetLure("worm");
+				Assert.False(Request(run, (ok, fail) => GameRun.Game.LureManager.UpgradeLure(worm, ok, fail)));
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.AddLure("worm", 2, ok, fail)));
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.UpgradeLure(worm, ok, fail)));
+				Assert.Equal(2, worm.Level);
+				Assert.Equal(1, worm.Amount);
+
+				LureModel spoon = Backpack.GetLure("spoon");
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.AddLure("spoon", 3, ok, fail)));
+				Assert.True(spoon.IsSellable);
+				int coins = GameRun.Game.PlayerManager.Player.Resources.SoftCurrency.Amount;
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.SellLure(spoon, true, ok, fail)));
+				Assert.Equal(1, spoon.Amount);
+				Assert.Equal(coins + 2 * spoon.SellPrice.Price, GameRun.Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.EquipLure("spoon", true, ok, fail)));
+				Assert.Same(spoon, GameRun.Game.PlayerManager.Player.Equipment.LureModel);
+			}
+		}
+
+		[Fact]
+		public void GearIsUpgradedToPremiumAndItsShuffledPerkConfirmed()
+		{
+			using (var run = new GameRun())
+			{
+				GearModel gear = GameRun.Game.PlayerManager.Player.Equipment.GearModel;
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.GearManager.UpgradeGearToPremium(gear.Id, ok)) && gear.IsPremium);
+
+				GearPerkSlotModel slot = gear.PerkSlots[0];
+				Assert.Equal(GearPerkSlotState.EMPTY, slot.State);
+				IList<ShuffledPerkModel> shuffled = null;
+				GameRun.Game.GearManager.ShufflePerk(slot, slot.Shuffles[0], delegate { }, perks => shuffled = perks);
+				run.Frames(5, () => shuffled != null);
+				Assert.Equal(slot.Shuffles[0].Amount, shuffled.Count);
+				GameRun.Game.GearManager.ConfirmPerk(shuffled[0]);
+				run.Frames(5, () => slot.State == GearPerkSlotState.FULL);
+				Assert.Same(shuffled[0].PerkModel, slot.PerkModel.PerkModel);
+			}
+		}
+
+		[Fact]
+		public void FreeBoosterShowsItsCardsAndItsTimedBoosterOpens()
+		{
+			using (var run = new GameRun())
+			{
+				ClaimableRewardModel reward = null;
+				GameRun.Game.FreeRewardManager.ClaimFreeBooster(claimed => reward = claimed);
+				run.Frames(5, () => reward != null);
+				Assert.Equal(0, GameRun.Game.FreeRewardManager.FreeBooster.Amount);
+				Assert.NotEmpty(reward.Boosters[0].Lures);
+				GameRun.Game.RewardManager.ShowAndClaim(reward);
+				run.Until("BoosterCardsState");
+
+				TimedBoosterModel timed = GameRun.Game.PlayerManager.Player.TimedBoosters.Boosters[0];
+				Assert.Equal(reward.TimedBooster, timed.Content);
+				int gems = GameRun.Game.PlayerManager.Player.Resources.HardCurrency.Amount;
+				GameRun.Game.DuelsManager.OpenTimedBooster(timed.Index);
+				run.Frames(timed.Content.UnlockTime + 0.5);
+				Assert.True(timed.CanBeClaimed);
+				ClaimableRewardModel opened = null;
+				GameRun.Game.DuelsManager.ClaimTimeBooster(timed.Index, claimed => opened = claimed);
+				run.Frames(5, () => opened != null);
+				Assert.NotEmpty(opened.Boosters[0].Lures);
+				Assert.True(timed.IsNull);
+				Assert.Equal(gems, GameRun.Game.PlayerManager.Player.Resources.HardCurrency.Amount);
+			}
+		}
+	}
+}
