@@ -53,6 +53,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterInstantOpen += OnTimedBoosterInstantOpen;
             window.watchAdTimedBooster += OnWatchAdTimedBooster;
             Game.MessagesManager.newMessage += CheckForMessages;
+            Game.ConnectionManager.connectivityChanged += OnConnectivityChanged;
 
             SetupMainscreen();
             CheckForMessages();
@@ -85,6 +86,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterInstantOpen -= OnTimedBoosterInstantOpen;
             window.watchAdTimedBooster -= OnWatchAdTimedBooster;
             Game.MessagesManager.newMessage -= CheckForMessages;
+            Game.ConnectionManager.connectivityChanged -= OnConnectivityChanged;
+        }
+
+        private void OnConnectivityChanged(bool connected)
+        {
+            if (!connected) Game.GameStateMachine.SignalConnectionLost();
         }
 
         private void SetupMainscreen()
