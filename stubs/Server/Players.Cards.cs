@@ -210,7 +210,7 @@ namespace Server
 			freeRewardsBack.RemoveAll(time => time <= DateTime.UtcNow);
 			if (free == null || freeRewardsBack.Count >= free.maxAmount) return null;
 			freeRewardsBack.Add(DateTime.UtcNow + FreeRewardInterval);
-			return Reward(ContentReward(free.reward));
+			return Reward(Claimable(free.reward));
 		}
 
 		public bool StartOpenTimedBooster(int index)
@@ -286,32 +286,26 @@ namespace Server
 			return info;
 		}
 
-		// A content reward's default pack as a reward to claim: its boosters as parts of their own, the rest in the main part.
-		private ClaimableReward ContentReward(string rewardId)
+		// Adds a pack's items to a reward: its boosters as parts of their own, its lures, buffs and timed boosters to the main part.
+		private ClaimableReward PackItems(ClaimableReward reward, PackMsg pack)
 		{
-			PackMsg pack = content.packTable.First(p => p.id == content.rewardTable.First(r => r.id == rewardId).defaultPack);
-			var main = new ClaimableRewardPart { boosterInfo = new ClaimableRewardBoosterInfo { translationId = pack.translationId } };
-			var reward = new ClaimableReward { mainPart = main };
 			foreach (PackElementMsg element in pack.packElements)
 			{
 				var item = new ClaimableRewardItem { id = element.id, amount = element.amount };
 				switch (element.packElementType)
 				{
-					case PackElementTypeEnumProto.RESOURCE:
-						main.resources.Add(new ClaimableRewardResourceItem { type = (ResourceType)Enum.Parse(typeof(ResourceType), element.id), amount = element.amount });
-						break;
 					case PackElementTypeEnumProto.BOOSTER:
 						BoosterMsg booster = content.boosterTable.First(b => b.id == element.id);
 						for (int n = 0; n < element.amount; n++) reward.boosters.Add(BoosterPart(booster.paramsPack, new ClaimableRewardBoosterInfo { boosterId = booster.id }));
 						break;
 					case PackElementTypeEnumProto.LURE:
-						main.lures.Add(item);
+						reward.mainPart.lures.Add(item);
 						break;
 					case PackElementTypeEnumProto.BUFF:
-						main.buffs.Add(item);
+						reward.mainPart.buffs.Add(item);
 						break;
 					case PackElementTypeEnumProto.TIMED_BOOSTER:
-						main.timedBoosters.Add(item);
+						reward.mainPart.timedBoosters.Add(item);
 						break;
 				}
 			}

@@ -116,7 +116,7 @@ namespace Server
 			return Reward(Claimable(content.settingsTable[0].rateUsReward));
 		}
 
-		// A content reward's default pack as a reward to claim in one part: its resources.
+		// A content reward's default pack as a reward to claim: its resources in one part, with the pack's items.
 		public ClaimableReward Claimable(string rewardId)
 		{
 			RewardMsg reward = content.rewardTable.First(r => r.id == rewardId);
@@ -127,7 +127,7 @@ namespace Server
 				if (element.packElementType == PackElementTypeEnumProto.RESOURCE)
 					part.resources.Add(new ClaimableRewardResourceItem { type = (ResourceType)Enum.Parse(typeof(ResourceType), element.id), amount = element.amount });
 			}
-			return new ClaimableReward { mainPart = part };
+			return PackItems(new ClaimableReward { mainPart = part }, pack);
 		}
 	}
 }

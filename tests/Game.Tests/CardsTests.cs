@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Assets.Code.Enums;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Equipement;
@@ -71,7 +72,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void FreeBoosterShowsItsCardsAndItsTimedBoosterOpens()
+		public void FreeBoosterShowsItsCardsItsTimedBoosterOpensAndABoughtBuffIsEquipped()
 		{
 			using (var run = new GameRun())
 			{
@@ -95,6 +96,17 @@ namespace Game.Tests
 				Assert.NotEmpty(opened.Boosters[0].Lures);
 				Assert.True(timed.IsNull);
 				Assert.Equal(gems, GameRun.Game.PlayerManager.Player.Resources.HardCurrency.Amount);
+
+				BuffModel buff = Backpack.GetDefaultBuffForType(BuffType.DAMAGE);
+				Assert.False(Request(run, (ok, fail) => GameRun.Game.BuffManager.EquipBuff(buff, ok, fail)));
+				ClaimableRewardModel bought = null;
+				GameRun.Game.ShopManager.Buy(GameRun.Game.ShopManager.BuffCategory.ShopItems.First(), claimed => GameRun.Game.RewardManager.ShowAndClaim(bought = claimed), () => { });
+				run.Frames(5, () => bought != null && bought.FullClaimed);
+				Assert.Equal(3, buff.Amount);
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.BuffManager.EquipBuff(buff, ok, fail)));
+				Assert.Same(buff, GameRun.Game.PlayerManager.Player.Equipment.GetBuffForType(BuffType.DAMAGE));
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.BuffManager.UnequipBuff(buff, ok, fail)));
+				Assert.False(GameRun.Game.PlayerManager.Player.Equipment.HasBuffForType(BuffType.DAMAGE));
 			}
 		}
 	}
