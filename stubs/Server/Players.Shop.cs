@@ -85,11 +85,7 @@ namespace Server
 		// Pays the price of the given id among the prices and gives the reward to claim; null, and nothing paid, when it can't be paid.
 		public ClaimableReward Buy(PriceModelMsg prices, string priceId, string rewardId)
 		{
-			SinglePriceModelMsg single = prices == null ? null : prices.prices.FirstOrDefault(p => p.id == priceId);
-			if (single == null) return null;
-			var price = new Price();
-			price.prices.Add(new SinglePrice { id = single.id, price = single.price, resource = (ResourceType)Enum.Parse(typeof(ResourceType), single.resource.ToString()) });
-			return Pay(price) ? Reward(Claimable(rewardId)) : null;
+			return Pay(prices, priceId) ? Reward(Claimable(rewardId)) : null;
 		}
 
 		// Buys an offered bundle (an offer pack's or a shop bundle's) with its in-game price, while it is offered.
