@@ -183,7 +183,7 @@ namespace Server
 		public readonly string Id;
 		private readonly GameModelCoreMsg content;
 		private readonly string name;
-		private readonly string fisheryId;
+		private string fisheryId;
 		private readonly string gearId;
 		private readonly string leagueId;
 		private readonly Dictionary<ResourceType, long> resources = new Dictionary<ResourceType, long>
@@ -264,7 +264,7 @@ namespace Server
 		{
 			var info = new PlayerInfo
 			{
-				generalInfo = new PlayerGeneralInfo { id = Id, name = name, leagueId = leagueId, level = 1 },
+				generalInfo = new PlayerGeneralInfo { id = Id, name = name, leagueId = leagueId, level = Level },
 				backpack = new Backpack(),
 				gears = new GearsInfo { refreshTime = 3600 },
 				equipment = new Equipment { gearId = gearId, ending = lures[0].id },

@@ -34,6 +34,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.duelClicked += OnDuelClicked;
             window.showCollections += OnShowCollections;
             window.showAchievements += OnShowAchievements;
+            window.showFisheries += OnShowFisheries;
             window.shortEventButtonClicked += OnShortEventButtonClicked;
             window.shortEventClicked += OnShortEventClicked;
             window.offerPackClicked += OnOfferPackClicked;
@@ -64,6 +65,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.duelClicked -= OnDuelClicked;
             window.showCollections -= OnShowCollections;
             window.showAchievements -= OnShowAchievements;
+            window.showFisheries -= OnShowFisheries;
             window.shortEventButtonClicked -= OnShortEventButtonClicked;
             window.shortEventClicked -= OnShortEventClicked;
             window.offerPackClicked -= OnOfferPackClicked;
@@ -150,6 +152,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnShowAchievements()
         {
             ChangeState<MyProfileState>().ShowAchievementsTab();
+        }
+
+        private void OnShowFisheries()
+        {
+            ChangeState<ChooseFisheryState>();
         }
 
         private void OnShortEventButtonClicked()

@@ -146,6 +146,7 @@ namespace Assets.Code.View.Windows
         public event Action duelClicked;
         public event Action showCollections;
         public event Action showAchievements;
+        public event Action showFisheries;
         public event Action shortEventButtonClicked;
         public event Action<TimedBoosterModel> timedBoosterStartOpen;
         public event Action<TimedBoosterModel> timedBoosterInstantOpen;
@@ -206,6 +207,7 @@ namespace Assets.Code.View.Windows
             this.questPanelInjector.Component.visibilityChange += OnQuestPanelVisibilityChange;
             this.questPanelInjector.Component.showAchievements += OnShowAchievements;
             this.questPanelInjector.Component.showCollections += OnShowCollections;
+            this.questPanelInjector.Component.showFisheries += OnShowFisheries;
             this.questPanelInjector.Component.showQuestRewards += OnShowQuestRewards;
 
             this.forceFinishQuestButton.clicked += OnForceFinishQuest;
@@ -420,6 +422,14 @@ namespace Assets.Code.View.Windows
             if (this.showAchievements != null)
             {
                 this.showAchievements();
+            }
+        }
+
+        private void OnShowFisheries()
+        {
+            if (this.showFisheries != null)
+            {
+                this.showFisheries();
             }
         }
 
