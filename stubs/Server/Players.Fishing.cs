@@ -42,7 +42,10 @@ namespace Server
 			{
 				var failure = new FailureFinishFishingInfo();
 				if (finish.result != FinishFishingRequest.FishingResult.FAILED_TO_HOOK_UP && finish.result != FinishFishingRequest.FishingResult.CANCELED)
+				{
 					failure.atLeastSize = content.fishSizeCategoriesTable.FindIndex(size => size.id == fish.stats.fishSizeId);
+					failure.atLeastSizeSpecified = true;
+				}
 				return new FinishFishingReply { failureInfo = failure };
 			}
 			int level = player.Level;
