@@ -219,7 +219,8 @@ namespace Server
 			return true;
 		}
 
-		// The unlocked fisheries with their gear and caught fish, the current one's gear and lure equipped, the fish records.
+		// The unlocked fisheries with their gear and caught fish, the current one's gear and lure equipped, the fish
+		// activation (none of them locked) and the fish records.
 		partial void InfoFishing(PlayerInfo info)
 		{
 			FisheryMsg current = content.fisheryTable.First(f => f.id == fisheryId);
@@ -236,6 +237,7 @@ namespace Server
 				if (caughtFish.ContainsKey(fishery.id)) entry.caughtFish.AddRange(caughtFish[fishery.id]);
 				if (!info.gears.gears.Any(g => g.id == fishery.eqId)) info.gears.gears.Add(new Gear { id = fishery.eqId });
 			}
+			info.activationElements.Add(new ActivationElementCollectionInfo { type = ActivationElementCollectionInfo.Type.FISH });
 			info.caughtFishAmount = caughtAmount;
 			info.recordMinigameCombo = comboRecord;
 			info.fishRecords.AddRange(Records.Select(r => new FishInstance { fishId = r.Key, stats = r.Value }));
