@@ -37,6 +37,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.duelClicked += OnDuelClicked;
             window.showCollections += OnShowCollections;
             window.showAchievements += OnShowAchievements;
+            window.showFisheries += OnShowFisheries;
             window.shortEventButtonClicked += OnShortEventButtonClicked;
             window.shortEventClicked += OnShortEventClicked;
             window.offerPackClicked += OnOfferPackClicked;
@@ -70,6 +71,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.duelClicked -= OnDuelClicked;
             window.showCollections -= OnShowCollections;
             window.showAchievements -= OnShowAchievements;
+            window.showFisheries -= OnShowFisheries;
             window.shortEventButtonClicked -= OnShortEventButtonClicked;
             window.shortEventClicked -= OnShortEventClicked;
             window.offerPackClicked -= OnOfferPackClicked;
@@ -171,6 +173,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnShowAchievements()
         {
             ChangeState<MyProfileState>().ShowAchievementsTab();
+        }
+
+        private void OnShowFisheries()
+        {
+            ChangeState<ChooseFisheryState>();
         }
 
         private void OnShortEventButtonClicked()
