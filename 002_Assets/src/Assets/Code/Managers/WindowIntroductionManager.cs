@@ -52,7 +52,8 @@ namespace Assets.Code.Managers
 
         private WindowIntroductionModel GetModel(string id)
         {
-            return introductions[id];
+            WindowIntroductionModel model;
+            return introductions.TryGetValue(id, out model) ? model : null;
         }
 
         public void WindowIntroducted(WindowIntroductionModel model)
