@@ -32,6 +32,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked += OnGearIconClicked;
             window.lureIconClicked += OnLureIconClicked;
             window.duelClicked += OnDuelClicked;
+            Game.DuelsManager.onMatchStarted += OnMatchStarted;
             window.showCollections += OnShowCollections;
             window.showAchievements += OnShowAchievements;
             window.shortEventButtonClicked += OnShortEventButtonClicked;
@@ -62,6 +63,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked -= OnGearIconClicked;
             window.lureIconClicked -= OnLureIconClicked;
             window.duelClicked -= OnDuelClicked;
+            Game.DuelsManager.onMatchStarted -= OnMatchStarted;
             window.showCollections -= OnShowCollections;
             window.showAchievements -= OnShowAchievements;
             window.shortEventButtonClicked -= OnShortEventButtonClicked;
@@ -139,7 +141,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnDuelClicked()
         {
-            ChangeState<SearchForOpponentState>();
+            Game.DuelsManager.StartMatching(window.ShowDuelLockedTooltip);
+        }
+
+        private void OnMatchStarted()
+        {
+            Game.GameStateMachine.AddState<SearchForOpponentState>();
         }
 
         private void OnShowCollections()
