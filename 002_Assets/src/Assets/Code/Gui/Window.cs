@@ -222,11 +222,11 @@ namespace Assets.Code.Gui
 				return;
 			}
 			sharedElementsInitialized = false;
+			OnSharedElementsReleased();
 			foreach (SharedMenuElement element in GetComponentsInChildren<SharedMenuElement>(true))
 			{
 				element.Release();
 			}
-			OnSharedElementsReleased();
 		}
 
 		protected virtual void OnSharedElementsFirstInitialized()
