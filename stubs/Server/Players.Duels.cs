@@ -13,7 +13,7 @@ namespace Server
 {
 	public partial class Players
 	{
-		private const int RivalCount = 5, SearchSeconds = 2, DuelSeconds = 60, SeasonSeconds = 600, ChampionshipSeconds = 300;
+		private const int RivalCount = 5, SearchSeconds = 2, DuelSeconds = 60, SeasonSeconds = 300, ChampionshipSeconds = 180;
 		private static readonly Random dice = new Random();
 		private readonly List<Player> rivals = new List<Player>();
 		private DateTime seasonEnd, championshipEnd;
@@ -176,7 +176,7 @@ namespace Server
 			{
 				result = result,
 				gainTrophies = player.Trophies - trophies,
-				reward = result == DuelResult.WIN ? player.Reward(ContentReward(league.winReward)) : null,
+				reward = result == DuelResult.WIN ? player.Reward(player.Claimable(league.winReward)) : null,
 				opponentProfile = duel.Rival.Info().generalInfo,
 				fisheryId = duel.FisheryId,
 				previousThropies = trophies,
@@ -208,19 +208,6 @@ namespace Server
 			var reward = new ClaimableReward { mainPart = new ClaimableRewardPart { boosterInfo = new ClaimableRewardBoosterInfo() } };
 			reward.boosters.Add(booster);
 			return Changed(player, new ClaimDuelBoosterReply { result = true, reward = player.Reward(reward) });
-		}
-
-		// A content reward's default pack as a reward that the player claims.
-		private ClaimableReward ContentReward(string rewardId)
-		{
-			string packId = content.rewardTable.First(r => r.id == rewardId).defaultPack;
-			var part = new ClaimableRewardPart { boosterInfo = new ClaimableRewardBoosterInfo() };
-			foreach (PackElementMsg element in content.packTable.First(p => p.id == packId).packElements)
-			{
-				if (element.packElementType == PackElementTypeEnumProto.RESOURCE) part.resources.Add(new ClaimableRewardResourceItem { type = Enum.Parse<ResourceType>(element.id), amount = element.amount });
-				if (element.packElementType == PackElementTypeEnumProto.LURE) part.lures.Add(new ClaimableRewardItem { id = element.id, amount = element.amount });
-			}
-			return new ClaimableReward { mainPart = part };
 		}
 
 		private GetDuelRankingReply DuelRanking(Player player, GetDuelRankingRequest request)
@@ -288,7 +275,7 @@ namespace Server
 				int place = player.previousChampionship.myPlace;
 				ChampionshipRewardMsg prize = rewards.rewards.FirstOrDefault(r => r.minPlace <= place && place <= r.maxPlace);
 				if (player.ChampionshipScore > 0 && prize != null)
-					Push(player, new ChampionshipRewardMessage { place = place, championshipId = player.previousChampionship.id, reward = player.Reward(ContentReward(prize.rewardId)) });
+					Push(player, new ChampionshipRewardMessage { place = place, championshipId = player.previousChampionship.id, reward = player.Reward(player.Claimable(prize.rewardId)) });
 			}
 			NewChampionship();
 		}
