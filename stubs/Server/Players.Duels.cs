@@ -119,7 +119,7 @@ namespace Server
 			return (int)Math.Max(0, (time - DateTime.UtcNow).TotalSeconds);
 		}
 
-		// The fish to choose from: the duel fishery's fish.
+		// The fish to choose from: the duel fishery's fish; the first one when the player has not chosen in time.
 		private void OfferFish(Player player, Duel duel)
 		{
 			List<string> championshipFish = ChampionshipFishIds();
@@ -127,6 +127,7 @@ namespace Server
 			var message = new SelectDuelFishMessage { opponentProfile = duel.Rival.Info().generalInfo, fisheryId = duel.FisheryId, timeForChoose = content.duelSettingsTable[0].fishChooseTimeout };
 			message.fish.AddRange(duel.Offered.Select(id => new DuelSelectFishInfo { fishId = id, fishInChampionship = championshipFish.Contains(id) }));
 			Push(player, message);
+			Later(message.timeForChoose, () => { if (player.duel == duel && duel.FishIds.Count == 0) StartDuel(player, duel, duel.Offered[0]); });
 		}
 
 		// The player's fish chosen; the opponent chooses another one, the duel starts, and the opponent catches its fish during the duel.
