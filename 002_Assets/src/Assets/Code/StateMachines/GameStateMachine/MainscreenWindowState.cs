@@ -35,6 +35,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             Game.DuelsManager.onMatchStarted += OnMatchStarted;
             window.showCollections += OnShowCollections;
             window.showAchievements += OnShowAchievements;
+            window.showFisheries += OnShowFisheries;
             window.shortEventButtonClicked += OnShortEventButtonClicked;
             window.shortEventClicked += OnShortEventClicked;
             window.offerPackClicked += OnOfferPackClicked;
@@ -49,6 +50,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
             Game.MessagesManager.newMessage += CheckForMessages;
+            Game.ConnectionManager.connectivityChanged += OnConnectivityChanged;
 
             SetupMainscreen();
             CheckForMessages();
@@ -66,6 +68,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             Game.DuelsManager.onMatchStarted -= OnMatchStarted;
             window.showCollections -= OnShowCollections;
             window.showAchievements -= OnShowAchievements;
+            window.showFisheries -= OnShowFisheries;
             window.shortEventButtonClicked -= OnShortEventButtonClicked;
             window.shortEventClicked -= OnShortEventClicked;
             window.offerPackClicked -= OnOfferPackClicked;
@@ -80,6 +83,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
             Game.MessagesManager.newMessage -= CheckForMessages;
+            Game.ConnectionManager.connectivityChanged -= OnConnectivityChanged;
+        }
+
+        private void OnConnectivityChanged(bool connected)
+        {
+            if (!connected) Game.GameStateMachine.SignalConnectionLost();
         }
 
         private void SetupMainscreen()
@@ -157,6 +166,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnShowAchievements()
         {
             ChangeState<MyProfileState>().ShowAchievementsTab();
+        }
+
+        private void OnShowFisheries()
+        {
+            ChangeState<ChooseFisheryState>();
         }
 
         private void OnShortEventButtonClicked()
