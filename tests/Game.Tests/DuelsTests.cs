@@ -1,0 +1,122 @@
+using System.Linq;
+using System.Reflection;
+using Assets.Code.Enums;
+using Assets.Code.Model.Duels;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class DuelsTests
+	{
+		private static Assets.Code.Game Game
+		{
+			get { return GameRun.Game; }
+		}
+
+		private static object Field(object target, string name)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target);
+			}
+			return null;
+		}
+
+		private static void Call(object target, string name, params object[] arguments)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				MethodInfo method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (method != null)
+				{
+					method.Invoke(target, arguments);
+					return;
+				}
+			}
+		}
+
+		private static object Window
+		{
+			get { return Field(GameRun.State, "window"); }
+		}
+
+		private static object Component(object injector)
+		{
+			return injector.GetType().GetProperty("Component").GetValue(injector);
+		}
+
+		[Fact]
+		public void ADuelIsSearchedCancelledFoundAndGivenUp()
+		{
+			using (var run = new GameRun())
+			{
+				run.Frames(1);
+				run.Tap(Field(Window, "duelButton"));
+				run.Until("SearchForOpponentState");
+				run.Tap(Field(Window, "cancelButton"));
+				run.Until("MainscreenWindowState");
+
+				run.Tap(Field(Window, "duelButton"));
+				run.Until("SearchForOpponentState");
+				run.Frames(5, () => Game.DuelsManager.InitModel != null);
+				run.Frames(1);
+				run.Tap(Field(Window, "clickBlende"));
+				run.Until("ContestChooseFishState");
+				Assert.Equal(2, Game.DuelsManager.InitModel.Fish.Count);
+				Call(Window, "OnCardClicked", Component(((object[])Field(Window, "cardInjectors"))[1]));
+				run.Frames(2, () => Game.DuelsManager.Model != null);
+				Call(Window, "OnAnimationFinished");
+				run.Until("ContestMainscreenState");
+				Assert.Equal(2, Game.DuelsManager.Model.Fish.Count);
+
+				run.Tap(Field(Window, "leaveButton"));
+				run.Until("ContestWinLoseState");
+				Assert.Equal(DuelWinningStatus.OPPONENT_WINING, Game.DuelsManager.Model.Result);
+			}
+		}
+
+		[Fact]
+		public void TheChampionshipShowsTheOpponentsRankingAndItsRewards()
+		{
+			using (var run = new GameRun())
+			{
+				run.Frames(1);
+				run.Tap(Field(Component(Field(Window, "statusBarElementInjector")), "championship"));
+				run.Until("ChampionshipWindowState");
+				run.Frames(2, () => Game.ChampionshipManager.CurrentChampionship != null);
+				var championship = Game.ChampionshipManager.CurrentChampionship;
+				Assert.NotEmpty(championship.Ranking);
+				Assert.Equal(championship.Ranking.Count + 1, championship.MyRankingEntry.Place);
+				Assert.DoesNotContain(championship.Ranking, entry => entry.IsMe);
+
+				run.Tap(Field(Window, "showRewardsButtonInjector"));
+				run.Until("ChampionshipRewardsWindowState");
+			}
+		}
+
+		[Fact]
+		public void TheRankingTabsShowThePlayersAndALeagueItsInfo()
+		{
+			using (var run = new GameRun())
+			{
+				run.Frames(1);
+				run.Tap(Field(Component(Field(Window, "statusBarElementInjector")), "biggestFishRanking"));
+				run.Until("RankWindowState");
+				run.Tap(Field(Window, "duelRadioButton"));
+				run.Frames(2, () => Field(GameRun.State, "duelRankingModel") != null);
+				var duels = (DuelRankingModel)Field(GameRun.State, "duelRankingModel");
+				Assert.Equal(6, duels.GlobalRanking.Count);
+				Assert.Equal(duels.GlobalRanking.Single(entry => entry.Player.Id == Game.PlayerManager.Player.Profile.Id).Place, duels.PlayerRankingEntry.Place);
+
+				run.Tap(Field(Window, "friendsRadioButton"));
+				run.Frames(2, () => Field(GameRun.State, "friendsRankingModel") != null);
+				var friends = (FriendsRankingModel)Field(GameRun.State, "friendsRankingModel");
+				Assert.Equal(Game.PlayerManager.Player.Profile.Id, friends.FriendsRanking.Single().Player.Id);
+
+				Call(GameRun.State, "OnLeagueTaped", new object[] { null });
+				run.Until("RankInfoWindowState");
+			}
+		}
+	}
+}
