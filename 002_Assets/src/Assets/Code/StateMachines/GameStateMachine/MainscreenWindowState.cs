@@ -35,6 +35,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked += OnGearIconClicked;
             window.lureIconClicked += OnLureIconClicked;
             window.duelClicked += OnDuelClicked;
+            Game.DuelsManager.onMatchStarted += OnMatchStarted;
             window.showCollections += OnShowCollections;
             window.showAchievements += OnShowAchievements;
             window.showFisheries += OnShowFisheries;
@@ -69,6 +70,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked -= OnGearIconClicked;
             window.lureIconClicked -= OnLureIconClicked;
             window.duelClicked -= OnDuelClicked;
+            Game.DuelsManager.onMatchStarted -= OnMatchStarted;
             window.showCollections -= OnShowCollections;
             window.showAchievements -= OnShowAchievements;
             window.showFisheries -= OnShowFisheries;
@@ -162,7 +164,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnDuelClicked()
         {
-            ChangeState<SearchForOpponentState>();
+            Game.DuelsManager.StartMatching(window.ShowDuelLockedTooltip);
+        }
+
+        private void OnMatchStarted()
+        {
+            Game.GameStateMachine.AddState<SearchForOpponentState>();
         }
 
         private void OnShowCollections()
