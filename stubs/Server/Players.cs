@@ -102,7 +102,7 @@ namespace Server
 				case MultiMessageRequest multi:
 					return Multi(multi.requests.Select(part => Reply(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data))).ToArray());
 				case MyProfileRequest _ when player != null:
-					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCountSpecified = true };
+					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCount = player.UnreadInboxMessages, unreadInboxMessagesCountSpecified = true };
 				case RefreshRequest _ when player != null:
 					return Multi(player.Info(), new RefreshReply());
 				case ClaimRewardPartRequest claim when player != null && player.Claim(claim):
@@ -134,6 +134,7 @@ namespace Server
 		partial void CaughtDuels(Player player, FishInstance fish);
 		partial void CaughtEvents(Player player, FishInstance fish);
 		partial void CaughtTutorial(Player player, FishInstance fish);
+		partial void LoggedInEvents(Player player);
 
 		// A reply with the player's new PlayerInfo before it, as after each change.
 		private static MultiMessageReply Changed(Player player, IExtensible reply)
@@ -162,6 +163,7 @@ namespace Server
 				if (login.authId != null) byAuthId[login.authId] = player;
 			}
 			bySession[session] = player;
+			LoggedInEvents(player);
 			return new LoginReply
 			{
 				playerId = player.Id,

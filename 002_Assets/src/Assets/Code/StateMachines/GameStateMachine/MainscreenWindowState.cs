@@ -91,6 +91,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.SetupFreeReward(Game.FreeRewardManager.FreeBooster);
             window.SetupDuelBooster(Game.DuelBoosterManager.DuelBoosterInfoModel);
             window.SetupChallengeButton(Game.ChallengesManager.Status);
+            window.SetupShortEvents(Game.EventsManager.SortedShortEvents, Game.EventsManager.ShortEvents.Count);
+            if (Game.EventsManager.CheckAndClearEventProgressChanged()) window.ShowShortEventsNotification();
             window.SetupShopNewItemsIndicator(Game.ShopManager.NewItemsModel);
             window.SetupClanUnreadWallMessageIndicator(Game.ClanWallManager.UnreadWallMessageCounter);
         }
