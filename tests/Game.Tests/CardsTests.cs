@@ -1,9 +1,12 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Assets.Code.Enums;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Equipement;
 using Assets.Code.Model.Player;
+using Assets.Code.Model.Proto;
 using Xunit;
 
 namespace Game.Tests
@@ -14,6 +17,24 @@ namespace Game.Tests
 		private static BackpackModel Backpack
 		{
 			get { return GameRun.Game.PlayerManager.Player.Backpack; }
+		}
+
+		private static object Field(object target, string name)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target);
+			}
+			return null;
+		}
+
+		// A catch handed in to the server stand-in, as the fishing part hands in each catch.
+		private static void Catch(GameRun run, int points)
+		{
+			object players = Field(run.Server, "players");
+			object player = ((IDictionary)Field(players, "bySession")).Values.Cast<object>().First();
+			lock (players) players.GetType().GetMethod("Caught", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(players, new[] { player, new FishInstance { fishId = "perch", stats = new CaughtFishStats { points = points } } });
 		}
 
 		// Runs a request of the game that ends in one of two callbacks; true when it ended well.
@@ -52,7 +73,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void GearIsUpgradedToPremiumAndItsShuffledPerkConfirmed()
+		public void GearIsUpgradedToPremiumItsShuffledPerkConfirmedAndItLevelsUpAfterCatches()
 		{
 			using (var run = new GameRun())
 			{
@@ -68,6 +89,17 @@ namespace Game.Tests
 				GameRun.Game.GearManager.ConfirmPerk(shuffled[0]);
 				run.Frames(5, () => slot.State == GearPerkSlotState.FULL);
 				Assert.Same(shuffled[0].PerkModel, slot.PerkModel.PerkModel);
+
+				run.Tap(Field(Field(GameRun.State, "window"), "equipmentButtonInjector"));
+				run.Until("GearState");
+				Catch(run, 15);
+				Catch(run, 15);
+				GameRun.Game.ConnectionManager.SendRefreshRequest();
+				run.Frames(5, () => gear.CurrentUpgradeIndex == 1);
+				Assert.Equal(60, gear.ProfficencyPoints);
+				Assert.Equal(GearPerkSlotState.EMPTY, gear.PerkSlots[1].State);
+				GameRun.Game.GameStateMachine.BackToMainscreen(true);
+				run.Until("GearLevelUpAnimationWindowState");
 			}
 		}
 
