@@ -165,13 +165,13 @@ namespace Server
 			Supersede(player, session);
 			bySession[session] = player;
 			LoggedInEvents(player);
-			return new LoginReply
+			return LoggedIn(player, login, new LoginReply
 			{
 				playerId = player.Id,
 				registration = registration,
 				modelMD5 = Hash(model),
 				playerNumber = byAuthId.Count
-			};
+			});
 		}
 
 		// The hex MD5 of the model file, as ContentManager hashes it.

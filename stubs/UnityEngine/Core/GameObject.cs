@@ -5,6 +5,8 @@
 // object's name).
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -83,7 +85,9 @@ namespace UnityEngine
 			foreach (RequireComponent require in componentType.GetCustomAttributes(typeof(RequireComponent), true))
 				foreach (Type needed in new[] { require.m_Type0, require.m_Type1 })
 					if (needed != null && !needed.IsAbstract && GetComponent(needed) == null) AddComponent(needed).incidental = true;
-			var component = (Component)Activator.CreateInstance(componentType, true);
+			// A script with no parameterless constructor is made as Unity makes it: its constructors are not run.
+			var component = (Component)(componentType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+				? Activator.CreateInstance(componentType, true) : RuntimeHelpers.GetUninitializedObject(componentType));
 			component.owner = this;
 			components.Add(component);
 			if (activeInHierarchy) EngineLoop.Awaken(component);
