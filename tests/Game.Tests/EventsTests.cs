@@ -101,7 +101,7 @@ namespace Game.Tests
 				Assert.Equal(1100, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 				Assert.Equal(60, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
 				Assert.Empty(Game.RewardManager.RewardsToClaimAfterLogin.Where(reward => !reward.FullClaimed));
-				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Tap(Field(Field(GameRun.State, "window"), "closeButton"));
 				run.Until("MainscreenWindowState");
 			}
 		}
