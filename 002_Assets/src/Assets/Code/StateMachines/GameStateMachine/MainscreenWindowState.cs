@@ -2,8 +2,11 @@ using Assets.Code.Enums;
 using Assets.Code.Managers.Analytics;
 using Assets.Code.Model;
 using Assets.Code.Model.ClaimableRewards;
+using Assets.Code.Model.Content;
+using Assets.Code.Model.Content.Price;
 using Assets.Code.Model.Player;
 using Assets.Code.View.Windows;
+using Dallato;
 
 namespace Assets.Code.StateMachines.GameStateMachine
 {
@@ -32,8 +35,10 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked += OnGearIconClicked;
             window.lureIconClicked += OnLureIconClicked;
             window.duelClicked += OnDuelClicked;
+            Game.DuelsManager.onMatchStarted += OnMatchStarted;
             window.showCollections += OnShowCollections;
             window.showAchievements += OnShowAchievements;
+            window.showFisheries += OnShowFisheries;
             window.shortEventButtonClicked += OnShortEventButtonClicked;
             window.shortEventClicked += OnShortEventClicked;
             window.offerPackClicked += OnOfferPackClicked;
@@ -47,6 +52,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.forceFinishQuest += OnForceFinishQuest;
             window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
+            window.timedBoosterInstantOpen += OnTimedBoosterInstantOpen;
+            window.watchAdTimedBooster += OnWatchAdTimedBooster;
             Game.MessagesManager.newMessage += CheckForMessages;
             Game.ConnectionManager.connectivityChanged += OnConnectivityChanged;
 
@@ -63,8 +70,10 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked -= OnGearIconClicked;
             window.lureIconClicked -= OnLureIconClicked;
             window.duelClicked -= OnDuelClicked;
+            Game.DuelsManager.onMatchStarted -= OnMatchStarted;
             window.showCollections -= OnShowCollections;
             window.showAchievements -= OnShowAchievements;
+            window.showFisheries -= OnShowFisheries;
             window.shortEventButtonClicked -= OnShortEventButtonClicked;
             window.shortEventClicked -= OnShortEventClicked;
             window.offerPackClicked -= OnOfferPackClicked;
@@ -78,6 +87,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.forceFinishQuest -= OnForceFinishQuest;
             window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
+            window.timedBoosterInstantOpen -= OnTimedBoosterInstantOpen;
+            window.watchAdTimedBooster -= OnWatchAdTimedBooster;
             Game.MessagesManager.newMessage -= CheckForMessages;
             Game.ConnectionManager.connectivityChanged -= OnConnectivityChanged;
         }
@@ -102,6 +113,13 @@ namespace Assets.Code.StateMachines.GameStateMachine
             if (Game.EventsManager.CheckAndClearEventProgressChanged()) window.ShowShortEventsNotification();
             window.SetupShopNewItemsIndicator(Game.ShopManager.NewItemsModel);
             window.SetupClanUnreadWallMessageIndicator(Game.ClanWallManager.UnreadWallMessageCounter);
+            window.SetupQuestViewType(Content.Settings.StoryQuestView);
+            window.SetupLureNotification(Game.PlayerManager.Player.Backpack.NewLureCountModel, Game.PlayerManager.Player.Backpack.LureFusionCountModel);
+            window.SetupPerkItemsIndicator(Game.PlayerManager.Player.Backpack.Gears);
+            window.SetupTimedBoosters(Game.PlayerManager.Player.TimedBoosters);
+            window.SetupTimedBoosterOpenRewardedAds(Game.PlayerManager.Player.TimedBoosters.Boosters.ConvertAll(b => Content.GetRewardedAdForTimedBooster(b.Id) as RewardedAdTimedBoosterContentModel));
+            window.SetupTimedBoosterSpeedUpRewardedAds(Game.RewardedAdsManager.TimedBoosterSpeedUpAd);
+            window.SetupAd(Game.RewardedAdsManager.MainscreenAd.IsAvailable, Game.RewardedAdsManager.MainscreenAd.Reward.CurrentPack);
         }
 
         private void CheckForMessages()
@@ -148,7 +166,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnDuelClicked()
         {
-            ChangeState<SearchForOpponentState>();
+            Game.DuelsManager.StartMatching(window.ShowDuelLockedTooltip);
+        }
+
+        private void OnMatchStarted()
+        {
+            Game.GameStateMachine.AddState<SearchForOpponentState>();
         }
 
         private void OnShowCollections()
@@ -159,6 +182,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnShowAchievements()
         {
             ChangeState<MyProfileState>().ShowAchievementsTab();
+        }
+
+        private void OnShowFisheries()
+        {
+            ChangeState<ChooseFisheryState>();
         }
 
         private void OnShortEventButtonClicked()
@@ -224,6 +252,17 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnTimedBoosterClaimClicked(TimedBoosterModel model)
         {
             Game.DuelsManager.ClaimTimeBooster(model.Index, ShowReward);
+        }
+
+        private void OnTimedBoosterInstantOpen(TimedBoosterModel model)
+        {
+            Game.ShopManager.CheckResources(new PriceContentModel(model.PriceToInstantOpen), price => Game.DuelsManager.ClaimTimeBooster(model.Index, ShowReward), DoNothing, ShopEnterModel.FromResourceDeficiency.ToInstantOpenTimedBooster);
+        }
+
+        private void OnWatchAdTimedBooster(TimedBoosterModel model, RewardedAdContentModel ad)
+        {
+            Root.GetInstance().BlockInput();
+            Game.RewardedAdsManager.ShowAd(ad.Id, watched => Root.GetInstance().UnlockInput());
         }
 
         private void ShowReward(ClaimableRewardModel reward)
