@@ -43,6 +43,37 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AChallengeShowsItsRankingAndStatusCountsACatchAndGivesItsReward()
+		{
+			using (var run = new GameRun())
+			{
+				Catch(run, 7);
+				// The challenge button's click (the button may still be hidden: the main screen sets it up from the status only when it resumes).
+				object window = Field(GameRun.State, "window");
+				window.GetType().GetMethod("OnChallengesButtonClicked", Hidden).Invoke(window, null);
+				run.Until("ChallengeWindowState");
+				run.Frames(1);
+				Assert.Equal(ChallengeStatusReply.State.COMPETITION, Game.ChallengesManager.Status.State);
+				Assert.Equal("challenge_perch", Game.ChallengesManager.Status.Id);
+				Assert.Equal(1, Game.ChallengesManager.Status.Place);
+				Assert.Equal(7, Game.ChallengesManager.Ranking.Entries.Single().Points);
+				Assert.Equal(7, Game.ChallengesManager.Ranking.PlayerRecord.Score);
+
+				Catch(run, 10);
+				Assert.Equal(10, Game.ChallengesManager.Status.Score);
+
+				Server(run, "EndChallenge");
+				run.Until("ChallengeReceivedRewardState");
+				// Claimed as the reward window does once its claim animation ends (its slots are prefab content).
+				var reward = ((ChallengeReceivedRewardModel)Field(GameRun.State, "stateModel")).Reward;
+				Assert.Equal(5, reward.HC);
+				Game.RewardManager.ShowAndClaim(reward);
+				run.Frames(2, () => reward.FullClaimed);
+				Assert.Equal(55, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
+			}
+		}
+
+		[Fact]
 		public void AShortEventShowsItsGoalsProgressAndRankingAndItsRewardsAreClaimedAtItsEnd()
 		{
 			using (var run = new GameRun())
