@@ -50,6 +50,7 @@ namespace Server
 		public void Dispose()
 		{
 			listener.Stop();
+			players.Stop();
 			lock (sessions) foreach (Connection connection in sessions.Values) Send(connection, 0, new ServerShutdownReply());
 			lock (clients) clients.ForEach(c => c.Close());
 		}

@@ -69,6 +69,12 @@ namespace Server
 			lock (timers) timers.Add(new Timer(_ => { lock (this) action(); }, null, (int)(seconds * 1000), Timeout.Infinite));
 		}
 
+		// Stops the timed actions, as the server stops.
+		internal void Stop()
+		{
+			lock (timers) timers.ForEach(timer => timer.Dispose());
+		}
+
 		// Marks each optional field that holds a value as specified, so that the game's serializer writes it.
 		private static void Specify(object message)
 		{

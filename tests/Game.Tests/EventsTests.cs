@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Linq;
 using System.Reflection;
+using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
@@ -48,9 +49,8 @@ namespace Game.Tests
 			using (var run = new GameRun())
 			{
 				Catch(run, 7);
-				// The challenge button's click (the button may still be hidden: the main screen sets it up from the status only when it resumes).
-				object window = Field(GameRun.State, "window");
-				window.GetType().GetMethod("OnChallengesButtonClicked", Hidden).Invoke(window, null);
+				var button = (ChallengeMainscreenButtonInjector)Field(Field(GameRun.State, "window"), "challengesButtonInjector");
+				run.Tap(Field(button.Component, "button"));
 				run.Until("ChallengeWindowState");
 				run.Frames(1);
 				Assert.Equal(ChallengeStatusReply.State.COMPETITION, Game.ChallengesManager.Status.State);

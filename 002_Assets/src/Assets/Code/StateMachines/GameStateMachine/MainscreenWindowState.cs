@@ -44,6 +44,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.offerPackClicked += OnOfferPackClicked;
             window.howToPlayClicked += OnHowToPlayClicked;
             window.challengesButtonClicked += OnChallengesButtonClicked;
+            Game.ChallengesManager.statusReceived += window.SetupChallengeButton;
             window.buffBought += OnBuffBought;
             window.buffEquiped += OnBuffEquiped;
             window.buffUnequiped += OnBuffUnequiped;
@@ -79,6 +80,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.offerPackClicked -= OnOfferPackClicked;
             window.howToPlayClicked -= OnHowToPlayClicked;
             window.challengesButtonClicked -= OnChallengesButtonClicked;
+            Game.ChallengesManager.statusReceived -= window.SetupChallengeButton;
             window.buffBought -= OnBuffBought;
             window.buffEquiped -= OnBuffEquiped;
             window.buffUnequiped -= OnBuffUnequiped;
