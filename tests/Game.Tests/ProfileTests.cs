@@ -110,7 +110,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AFinishedStoryQuestIsRewardedAndTheTutorShowsTheNext()
+		public void AFinishedStoryQuestIsRewardedAndTheTutorShowsTheNextUntilTapped()
 		{
 			using (var run = new GameRun())
 			{
@@ -122,6 +122,8 @@ namespace Game.Tests
 				run.Until("TutorWindowState");
 				Assert.Equal("sq_lake_2", fishery.CurrentStoryQuest.Id);
 				Assert.Equal(coins + 100, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+				run.Tap(Field(Window, "blendeButtonInjector"));
+				run.Until("MainscreenWindowState");
 			}
 		}
 	}
