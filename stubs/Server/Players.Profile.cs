@@ -29,6 +29,9 @@ namespace Server
 				case ForceFinishStoryQuest _:
 					ClaimableReward questReward = player.FinishStoryQuest(request is ForceFinishStoryQuest);
 					return Changed(player, new ConfirmStoryQuestReply { result = questReward != null, reward = questReward });
+				case ClaimFishCollectionRequest collection:
+					ClaimableReward collectionReward = player.ClaimFishCollection(collection.fisheryId, collection.fishCollectionId);
+					return Changed(player, new ClaimFishCollectionReply { result = collectionReward != null, reward = collectionReward });
 				case PlayerProfileRequest profile:
 					Player other = byAuthId.Values.FirstOrDefault(p => p.Id == profile.id);
 					if (other == null) return new ServerError { type = "PLAYER_NOT_FOUND", message = "no player " + profile.id };
@@ -70,6 +73,8 @@ namespace Server
 		private readonly Dictionary<string, long> questProgress = new Dictionary<string, long>();
 		private readonly Dictionary<string, int> achievementLevels = new Dictionary<string, int>();
 		private readonly Dictionary<string, int> completedStoryQuests = new Dictionary<string, int>();
+		private readonly Dictionary<string, int> biggestSizes = new Dictionary<string, int>();
+		private readonly Dictionary<string, int> collectionLevels = new Dictionary<string, int>();
 
 		public NameChangePossibilityUpdate NameChangePossibility()
 		{
@@ -105,9 +110,49 @@ namespace Server
 			return Reward(Claimable(quest.reward));
 		}
 
-		// Counts a catch for the quests under way; the quests it completes.
+		// The reward of a fish collection's current level, when each of its fish was caught at the level's size; the collection goes a level up.
+		public ClaimableReward ClaimFishCollection(string fishery, string collectionId)
+		{
+			FisheryMsg fisheryMsg = content.fisheryTable.FirstOrDefault(f => f.id == fishery);
+			FishCollectionMsg collection = fisheryMsg == null ? null : fisheryMsg.fishCollections.FirstOrDefault(c => c.id == collectionId);
+			if (collection == null || CollectionStatus(collection) != FishCollection.Status.READY_TO_CLAIM) return null;
+			FishCollectionLevelMsg level = CollectionLevels(collection)[LevelOf(collection)];
+			collectionLevels[collection.id] = LevelOf(collection) + 1;
+			return Reward(Claimable(level.rewardId));
+		}
+
+		private int SizeIndex(string sizeId)
+		{
+			return content.fishSizeCategoriesTable.FindIndex(size => size.id == sizeId);
+		}
+
+		private List<FishCollectionLevelMsg> CollectionLevels(FishCollectionMsg collection)
+		{
+			return collection.levels.OrderBy(level => SizeIndex(level.size)).ToList();
+		}
+
+		private int LevelOf(FishCollectionMsg collection)
+		{
+			int level;
+			return collectionLevels.TryGetValue(collection.id, out level) ? level : 0;
+		}
+
+		private FishCollection.Status CollectionStatus(FishCollectionMsg collection)
+		{
+			List<FishCollectionLevelMsg> levels = CollectionLevels(collection);
+			if (LevelOf(collection) >= levels.Count) return FishCollection.Status.COMPLETED;
+			int size = SizeIndex(levels[LevelOf(collection)].size);
+			int caught;
+			bool ready = collection.fishIds.All(fishId => biggestSizes.TryGetValue(fishId, out caught) && caught >= size);
+			return ready ? FishCollection.Status.READY_TO_CLAIM : FishCollection.Status.IN_PROGRESS;
+		}
+
+		// Counts a catch for the quests under way and the fish collections; the quests it completes.
 		public List<QuestMsg> CountCatch(FishInstance fish)
 		{
+			int size = fish.stats == null ? -1 : SizeIndex(fish.stats.fishSizeId);
+			int biggest;
+			if (!biggestSizes.TryGetValue(fish.fishId, out biggest) || size > biggest) biggestSizes[fish.fishId] = size;
 			var quests = content.achievementTable.Select(CurrentLevel).Where(level => level != null).Select(AchievementQuest).ToList();
 			quests.Add(CurrentStoryQuest(fisheryId));
 			var completed = new List<QuestMsg>();
@@ -188,6 +233,13 @@ namespace Server
 				int completed = CompletedStoryQuests(fishery.fisheryId);
 				QuestMsg current = quests.ElementAtOrDefault(completed);
 				fishery.storyQuest = new StoryQuestInfo { completedQuestsAmount = completed, currentQuest = current == null ? null : new CurrentStoryQuestInfo { questId = current.id } };
+				foreach (FishCollectionMsg collection in content.fisheryTable.First(f => f.id == fishery.fisheryId).fishCollections)
+				{
+					var entry = new FishCollection { id = collection.id, level = LevelOf(collection), status = CollectionStatus(collection) };
+					entry.fish.AddRange(collection.fishIds.Where(biggestSizes.ContainsKey).Where(fishId => biggestSizes[fishId] >= 0)
+						.Select(fishId => new FishInCollection { fishId = fishId, fishSizeId = content.fishSizeCategoriesTable[biggestSizes[fishId]].id }));
+					fishery.collections.Add(entry);
+				}
 				info.storyQuests.AddRange(quests.Take(completed + 1).Select(q => new Quest { id = q.id, progress = q == current ? Progress(q) : (long)q.goal.value, finished = q != current || Done(q), type = Quest.Type.STORY }));
 			}
 		}

@@ -280,8 +280,8 @@ namespace Server
 			info.gears.gears.Add(new Gear { id = gearId });
 			info.fisheries.Add(new Fishery { fisheryId = fisheryId, gearInfo = new GearSimpleInfo { gearId = gearId, level = 1 }, storyQuest = new StoryQuestInfo() });
 			InfoSession(info);
-			InfoProfile(info);
 			InfoFishing(info);
+			InfoProfile(info);
 			InfoCards(info);
 			InfoShop(info);
 			InfoDuels(info);

@@ -1,7 +1,9 @@
+using System.Collections;
 using System.Linq;
 using System.Reflection;
 using Assets.Code.Enums;
 using Assets.Code.Model.Player;
+using Assets.Code.Model.Proto;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Windows;
 using Assets.Code.View.Elements.Profile;
@@ -124,6 +126,44 @@ namespace Game.Tests
 				Assert.Equal(coins + 100, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 				run.Tap(Field(Window, "blendeButtonInjector"));
 				run.Until("MainscreenWindowState");
+			}
+		}
+	
+		[Fact]
+		public void CatchesCompleteTheStoryQuestAnAchievementAndACollectionWhoseRewardsAreClaimed()
+		{
+			using (var run = new GameRun())
+			{
+				long coins = Game.PlayerManager.Player.Resources.SoftCurrency.Amount;
+				// A catch handed in to the server stand-in, as the fishing part hands in each catch.
+				object players = Field(run.Server, "players");
+				object player = ((IDictionary)Field(players, "bySession")).Values.Cast<object>().First();
+				foreach (string fish in new[] { "perch", "pike" })
+				{
+					lock (players) players.GetType().GetMethod("Caught", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(players, new[] { player, new FishInstance { fishId = fish, stats = new CaughtFishStats { fishSizeId = "small" } } });
+				}
+				run.Frames(1);
+				Assert.True(Game.FisheryManager.CurrentFisheryModel.CurrentStoryQuest.IsCompleted);
+
+				run.Tap(Field(Window, "questButtonInjector"));
+				run.Until("TutorWindowState");
+				Assert.Equal("sq_lake_2", Game.FisheryManager.CurrentFisheryModel.CurrentStoryQuest.Id);
+				run.Tap(Field(Window, "blendeButtonInjector"));
+				run.Until("MainscreenWindowState");
+
+				run.Tap(Field(Component(Field(Window, "questPanelInjector")), "gotoAchievementsButton"));
+				run.Until("MyProfileState");
+				var achievement = ((ProfileWindow)Window).GetComponentsInChildren<AchievementSlotElement>().Single();
+				run.Tap(Field(achievement, "claimRewardsButtonInjector"));
+				run.Frames(2, () => Game.PlayerManager.Player.Resources.SoftCurrency.Amount == coins + 200);
+				Assert.Equal(coins + 200, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+				Assert.Equal(1, achievement.AchievementModel.CurrentLevel);
+
+				run.Tap(Field(Window, "fishCollectionTabInjector"));
+				run.Tap(Field(((ProfileWindow)Window).GetComponentsInChildren<CollectionRewardSlot>().Single(), "claimButton"));
+				run.Frames(2, () => Game.PlayerManager.Player.Resources.SoftCurrency.Amount == coins + 300);
+				Assert.Equal(coins + 300, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 			}
 		}
 	}

@@ -50,6 +50,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.freeRewardClicked += OnFreeRewardClicked;
             window.duelBoosterClicked += OnDuelBoosterClicked;
             window.forceFinishQuest += OnForceFinishQuest;
+            window.showQuestRewards += OnShowQuestRewards;
             window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen += OnTimedBoosterInstantOpen;
@@ -85,6 +86,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.freeRewardClicked -= OnFreeRewardClicked;
             window.duelBoosterClicked -= OnDuelBoosterClicked;
             window.forceFinishQuest -= OnForceFinishQuest;
+            window.showQuestRewards -= OnShowQuestRewards;
             window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen -= OnTimedBoosterInstantOpen;
@@ -242,6 +244,15 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnForceFinishQuest()
         {
             Game.QuestManager.ForceFinishStoryQuest(ShowReward);
+        }
+
+        private void OnShowQuestRewards()
+        {
+            Game.QuestManager.ClaimStoryQuest(reward =>
+            {
+                window.SwitchStoryQuest();
+                ShowReward(reward);
+            });
         }
 
         private void OnTimedBoosterStartOpen(TimedBoosterModel model)
