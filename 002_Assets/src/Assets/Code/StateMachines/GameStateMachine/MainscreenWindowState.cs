@@ -51,6 +51,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.freeRewardClicked += OnFreeRewardClicked;
             window.duelBoosterClicked += OnDuelBoosterClicked;
             window.forceFinishQuest += OnForceFinishQuest;
+            window.showQuestRewards += OnShowQuestRewards;
             window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen += OnTimedBoosterInstantOpen;
@@ -87,6 +88,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.freeRewardClicked -= OnFreeRewardClicked;
             window.duelBoosterClicked -= OnDuelBoosterClicked;
             window.forceFinishQuest -= OnForceFinishQuest;
+            window.showQuestRewards -= OnShowQuestRewards;
             window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen -= OnTimedBoosterInstantOpen;
@@ -244,6 +246,15 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnForceFinishQuest()
         {
             Game.QuestManager.ForceFinishStoryQuest(ShowReward);
+        }
+
+        private void OnShowQuestRewards()
+        {
+            Game.QuestManager.ClaimStoryQuest(reward =>
+            {
+                window.SwitchStoryQuest();
+                ShowReward(reward);
+            });
         }
 
         private void OnTimedBoosterStartOpen(TimedBoosterModel model)
