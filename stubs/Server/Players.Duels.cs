@@ -133,7 +133,8 @@ namespace Server
 		// The player's fish chosen; the opponent chooses another one, the duel starts, and the opponent catches its fish during the duel.
 		private void StartDuel(Player player, Duel duel, string fishId)
 		{
-			string rivalFish = duel.Offered[dice.Next(duel.Offered.Count)];
+			List<string> others = duel.Offered.Where(id => id != fishId).DefaultIfEmpty(fishId).ToList();
+			string rivalFish = others[dice.Next(others.Count)];
 			duel.FishIds.AddRange(new[] { fishId, rivalFish }.Distinct());
 			duel.End = DateTime.UtcNow.AddSeconds(DuelSeconds);
 			Push(player, new ChosenDuelFishMessage { result = true, fishId = fishId });
