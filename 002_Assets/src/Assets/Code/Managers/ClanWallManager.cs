@@ -293,9 +293,9 @@ namespace Assets.Code.Managers
         {
             if (!Game.PlayerManager.Player.Profile.IsInClan || wallModel.HasFullHistory)
             {
-                if (Game.PlayerManager.Player.Profile.IsInClan)
+                if (!Game.PlayerManager.Player.Profile.IsInClan)
                 {
-                    wallModel = null;
+                    wallModel.Clear();
                 }
                 if (onFinish != null)
                 {
@@ -350,7 +350,7 @@ namespace Assets.Code.Managers
         void OnApplyToClanReply(ApplyToClanReply reply)
         {
             OnGeneralReply<ApplyToClanReply>(true);
-            if (reply.status.ToContentModel() == ApplyToClanResult.Joined)
+            if (reply.status == ApplyToClanReply.Status.JOINED)
             {
                 myClanModel = new ClanModel(Game.PlayerManager.Player.Profile, Content);
                 myClanModel.Update(reply.info, Content);

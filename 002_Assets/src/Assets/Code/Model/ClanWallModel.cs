@@ -341,10 +341,10 @@ namespace Assets.Code.Model
 
 		public void Update(ClanWallUpdateMessage msg, ICollection<LureModel> lures, ContentModel content)
 		{
-			msg.chats.ForEach(m => Add(new ClanChatWallMessage(m, content)));
-			msg.donations.ForEach(m => Add(new ClanCardRequestWallMessage(m, lures, content)));
-			msg.announcements.ForEach(m => Add(new ClanMemberActionWallMessage(m, content)));
-			msg.achievements.ForEach(m => Add(new ClanMemberActionWallMessage(m, content)));
+			msg.chats.ForEach(m => Put(new ClanChatWallMessage(m, content)));
+			msg.donations.ForEach(m => Put(new ClanCardRequestWallMessage(m, lures, content)));
+			msg.announcements.ForEach(m => Put(new ClanMemberActionWallMessage(m, content)));
+			msg.achievements.ForEach(m => Put(new ClanMemberActionWallMessage(m, content)));
 			HasFullHistory = true;
 			SignalUpdate();
 		}
@@ -405,6 +405,15 @@ namespace Assets.Code.Model
 			if (newMessageArrived != null)
 				newMessageArrived(message);
 			SignalUpdate();
+		}
+
+		// A message of a wall update: the wall is told of each one it has not had, and of each ask's new state.
+		private void Put(ClanWallMessage message)
+		{
+			if (Messages.Any(m => m.Order == message.Order) && !(message is ClanCardRequestWallMessage))
+				Add(message);
+			else
+				AddNew(message);
 		}
 
 		private void Add(ClanWallMessage message)

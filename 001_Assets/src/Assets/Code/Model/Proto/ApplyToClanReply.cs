@@ -19,7 +19,8 @@ namespace Assets.Code.Model.Proto {
             STATUS_ALREADY_MEMBER = 5,
             STATUS_NO_MATCH = 6,
             STATUS_APPLICATIONS_CLOSED = 7,
-            STATUS_ALREADY_APPLIED = 8
+            STATUS_ALREADY_APPLIED = 8,
+            JOINED = 2
         }
 
         private IExtension _extensionObject;

@@ -126,7 +126,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnClanButtonClicked()
         {
-            ChangeState<ClanWindowState>();
+            ClanWindowState.OpenClanWindow();
         }
 
         private void OnGearIconClicked()

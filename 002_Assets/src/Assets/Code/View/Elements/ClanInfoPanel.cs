@@ -53,7 +53,7 @@ namespace Assets.Code.View.Elements
 				e.OnCreated.Add((_g, _e, _go) => OnElementCreated(_go.GetComponent<ClanMemberDetailElement>()));
 				if (Model.Me != null)
 				{
-					e.OnSetup.Add((_g, _e, _go) => _go.GetComponent<ClanMemberDetailElement>().SetupMyRole(Model.Me.Role));
+					e.OnSetup.Add(BaseOrderedDelegate.Priority.After, (_g, _e, _go) => _go.GetComponent<ClanMemberDetailElement>().SetupMyRole(Model.Me.Role));
 				}
 			});
 
