@@ -1,0 +1,113 @@
+using System.Linq;
+using System.Reflection;
+using Assets.Code.Gui;
+using Assets.Code.Model;
+using Assets.Code.Model.Player;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class ClansTests
+	{
+		private static Assets.Code.Game Game
+		{
+			get { return GameRun.Game; }
+		}
+
+		private static object Window
+		{
+			get { return Field(GameRun.State, "window"); }
+		}
+
+		private static object Field(object target, string name)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target);
+			}
+			return null;
+		}
+
+		private static object Component(object injector)
+		{
+			return injector.GetType().GetProperty("Component").GetValue(injector);
+		}
+
+		// Raises a state's handler, as its window's event would.
+		private static void Call(string name, params object[] arguments)
+		{
+			GameRun.State.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(GameRun.State, arguments);
+		}
+
+		private static void Type(object input, string text)
+		{
+			((Dallato.KeyboardInput)Component(input)).Text = text;
+		}
+
+		[Fact]
+		public void APlayerCreatesAClanChatsAndQuitsThenJoinsAnotherGetsTheLuresHeAskedForAndDonates()
+		{
+			using (var run = new GameRun())
+			{
+				run.Frames(1);
+				run.Tap(Field(Window, "clanButton"));
+				run.Until("ClanWindowState");
+				object create = Component(Field(Window, "createClanPanel"));
+				Type(Field(create, "nameInput"), "ab");
+				Assert.Equal(Button.ButtonState.DISABLED, Field(Component(Field(create, "createButton")), "state"));
+				Type(Field(create, "nameInput"), "Pikemen");
+				run.Tap(Field(create, "createButton"));
+				run.Until("ClanCreatedWindowState");
+				Assert.Equal(900, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+				Call("GoBackToPreviousState");
+				Call("OnSendChat", "Hello");
+				run.Frames(2, () => Game.ClanWallManager.WallModel.Messages.OfType<ClanChatWallMessage>().Any());
+				Assert.Equal("Hello", Game.ClanWallManager.WallModel.Messages.OfType<ClanChatWallMessage>().Single().Message);
+				Call("OnClanLeaveButtonClicked");
+				run.Tap(Field(Window, "yesButton"));
+				run.Until("MainscreenWindowState");
+				Assert.False(Game.PlayerManager.Player.Profile.IsInClan);
+
+				run.Tap(Field(Window, "clanButton"));
+				run.Until("ClanWindowState");
+				Call("OnInfo", 1L, false);
+				run.Until("ClanDetailWindowState");
+				run.Tap(Field(Field(Window, "clanInfoPanel"), "joinButton"));
+				run.Until("ClanWindowState");
+				Assert.Equal("Pike Hunters", Game.PlayerManager.Player.Profile.ClanName);
+				run.Tap(Field(Field(Window, "wallPanel"), "requestDonationButton"));
+				run.Until("SelectCardToRequestWindowState");
+				LureModel worm = Game.PlayerManager.Player.Backpack.Lures.First(l => l.Id == "worm");
+				Call("OnLureSelected", worm);
+				run.Frames(6, () => worm.Amount == 3);
+				Assert.Equal(3, worm.Amount);
+				Call("OnDonateClicked", Game.ClanWallManager.WallModel.Messages.OfType<ClanCardRequestWallMessage>().First(m => m.Available));
+				run.Until("ClanDonationSummaryWindowState");
+				Assert.Equal(2, worm.Amount);
+				Assert.Equal(1000, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+			}
+		}
+
+		[Fact]
+		public void GooglePlayAndFacebookSignInsAreRefusedAndTheAccountStaysUnlinked()
+		{
+			using (var run = new GameRun())
+			{
+				Call("OnShowPlayerProfile");
+				run.Until("MyProfileState");
+				Call("ShowSettingsTab");
+				run.Tap(Field(Component(Field(Window, "settingsPanelInjector")), "loginSocialButton"));
+				Assert.False(Game.AccountManager.IsSocialLogged);
+				Assert.False(Game.AccountManager.IsAccountLinked);
+				Call("GoBackToPreviousState");
+				Call("OnShowBiggestFishRanking");
+				run.Until("RankWindowState");
+				Call("OnConnectToFacebookClicked");
+				run.Frames(1);
+				Assert.False(Game.FacebookManager.IsLoggedIn);
+				Assert.Equal("RankWindowState", GameRun.StateName);
+			}
+		}
+	}
+}
