@@ -2,15 +2,17 @@
 // written, so what they would have set in a script's serialized fields is made blank, just before
 // its Awake: a field that holds a prefab (its name says prefab, template or original) gets a blank
 // prefab kept out of the scene; a component that is a part of the object is found on it or above it
-// (where the part is placed for a purpose of its own), or is the part of that type that another
-// script of the same instance was given, where few scripts name that type (one object that the
-// prefab places once), or else is a blank child carrying that component; an asset is a blank one; a
-// string is empty, and a [Serializable] value is made, as Unity's serializer makes them. A field of
-// an abstract type of the project's gets the subclass that the project provides whose name is
-// nearest the field's. An array or list holds every value of an enum; one entry for each value of
-// the enum that its [Serializable] entries are keyed by; the parts of its abstract type that the
-// instance's other scripts name; as many blank parts as EngineLoop.PartCount says (the start, where
-// the code cannot say how many a prefab places); else nothing.
+// (where it is placed for a purpose of its own), or is the part of that type that a script of
+// an unrelated class in the same instance was given, where few scripts name that type (one object that
+// the prefab places once, as a tab button names its panel), or else is a blank child carrying that
+// component; an asset is a blank one; a string is empty, and a [Serializable] value is made, as
+// Unity's serializer makes them. A field of an abstract type of the project's gets the subclass
+// that the project provides whose name is nearest the field's. An array or list holds every value
+// of an enum; one entry for each value of the enum that its [Serializable] entries are keyed by (its
+// object that of the script's part named nearest the value, as a tab's panel);
+// the parts of its type that the instance's other scripts name, where few scripts name that type;
+// else as many blank parts as EngineLoop.PartCount says (the start, where the code cannot say how
+// many a prefab places).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,7 +26,7 @@ namespace UnityEngine
 	internal static class Placeholders
 	{
 		private const int MaxDepth = 12;
-		private const int FewNamers = 2;
+		private const int FewNamers = 3;
 		private static int depth;
 		private static readonly Dictionary<Type, Type[]> subclasses = new Dictionary<Type, Type[]>();
 		private static Dictionary<Type, int> namers;
@@ -81,7 +83,7 @@ namespace UnityEngine
 				}
 				return Blank(made, name, false, owner.transform);
 			}
-			if (SerializedFields.IsSerializableClass(type) && nesting < MaxDepth && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+			if (Makeable(type, nesting))
 			{
 				object value = Activator.CreateInstance(type, true);
 				FillFields(value, owner, nesting + 1);
@@ -90,16 +92,27 @@ namespace UnityEngine
 			return null;
 		}
 
+		// A [Serializable] value that Unity's serializer makes (one with a constructor of no arguments).
+		private static bool Makeable(Type type, int nesting)
+		{
+			return SerializedFields.IsSerializableClass(type) && nesting < MaxDepth && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+		}
+
 		// A part of that type placed for a field of owner: the one another script of the instance was given, or a blank child of parent.
 		private static Component Part(Type type, string name, MonoBehaviour owner, Transform parent)
 		{
 			if (type == null) return null;
 			if (Namers(type) <= FewNamers)
 				foreach (Component c in Instance(owner.transform).gameObject.GetComponentsInChildren(type, true))
-					if (c.GetType() == type && c.placedFor != null && c.placedFor != owner) return c;
+					if (c.GetType() == type && c.placedFor != null && !c.placedFor.GetType().IsInstanceOfType(owner) && !owner.GetType().IsInstanceOfType(c.placedFor) && !Holds(owner, c)) return c;
 			var part = (Component)Blank(type, name, false, parent);
 			part.placedFor = owner;
 			return part;
+		}
+
+		private static bool Holds(MonoBehaviour script, Component part)
+		{
+			return SerializedFields.Fields(script.GetType()).Exists(f => ReferenceEquals(f.GetValue(script), part));
 		}
 
 		// The entries of an array or list field, as the rules at the top say.
@@ -107,7 +120,7 @@ namespace UnityEngine
 		{
 			var entries = new List<object>();
 			if (element.IsEnum) entries.AddRange(Enum.GetValues(element).Cast<object>());
-			else if (SerializedFields.IsSerializableClass(element) && nesting < MaxDepth && element.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+			else if (Makeable(element, nesting))
 			{
 				FieldInfo key = SerializedFields.Fields(element).FirstOrDefault(f => f.FieldType.IsEnum);
 				if (key != null)
@@ -115,23 +128,27 @@ namespace UnityEngine
 					{
 						object entry = Activator.CreateInstance(element, true);
 						key.SetValue(entry, value);
+						FieldInfo[] objects = SerializedFields.Fields(element).Where(f => f.FieldType == typeof(GameObject)).ToArray();
+						FieldInfo panel = objects.Length == 0 ? null : Nearest(value.ToString(), SerializedFields.Fields(owner.GetType()).Where(f => typeof(Component).IsAssignableFrom(f.FieldType)), f => f.Name, true);
+						if (panel != null && panel.GetValue(owner) == null) panel.SetValue(owner, Make(panel.FieldType, panel.Name, owner, 0));
+						foreach (FieldInfo field in panel == null ? new FieldInfo[0] : objects) field.SetValue(entry, (panel.GetValue(owner) as Component)?.gameObject);
 						FillFields(entry, owner, nesting + 1);
 						entries.Add(entry);
 					}
 			}
-			else if (typeof(Component).IsAssignableFrom(element) && element.IsAbstract)
+			else if (typeof(Component).IsAssignableFrom(element) && Namers(element) <= FewNamers)
 			{
 				foreach (MonoBehaviour script in Instance(owner.transform).gameObject.GetComponentsInChildren(typeof(MonoBehaviour), true))
 					if (script != owner)
 						foreach (FieldInfo field in SerializedFields.Fields(script.GetType()))
-							if (field.FieldType == element)
+							if (element.IsAssignableFrom(field.FieldType))
 							{
-								if (field.GetValue(script) == null) field.SetValue(script, Make(element, field.Name, script, 0));
+								if (field.GetValue(script) == null) field.SetValue(script, Make(field.FieldType, field.Name, script, 0));
 								object part = field.GetValue(script);
 								if (part != null && !entries.Contains(part)) entries.Add(part);
 							}
 			}
-			else if (typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject))
+			if (entries.Count == 0 && (typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject)))
 			{
 				int count = EngineLoop.PartCount == null ? 0 : EngineLoop.PartCount(owner.GetType(), name);
 				for (int i = 0; i < count; i++)
@@ -156,13 +173,22 @@ namespace UnityEngine
 			if (!subclasses.TryGetValue(type, out candidates))
 				subclasses[type] = candidates = ProjectTypes().Where(t => type.IsAssignableFrom(t) && typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters)
 					.OrderBy(t => t.FullName).ToArray();
-			string[] words = Words(name);
-			return candidates.OrderByDescending(t => Words(t.Name).Count(w => words.Contains(w))).FirstOrDefault();
+			return Nearest(name, candidates, t => t.Name, false);
 		}
 
+		// The candidate whose name shares the most words with name (then the one of fewest words); with shared, only one that shares a word.
+		private static T Nearest<T>(string name, IEnumerable<T> candidates, Func<T, string> nameOf, bool shared)
+		{
+			string[] words = Words(name);
+			return candidates.Select(c => new { c, shares = Words(nameOf(c)).Count(words.Contains), length = Words(nameOf(c)).Length })
+				.Where(c => !shared || c.shares > 0).OrderByDescending(c => c.shares).ThenBy(c => c.length).Select(c => c.c).FirstOrDefault();
+		}
+
+		// The words of a name in camel case, lower case and singular.
 		private static string[] Words(string name)
 		{
-			return Regex.Matches(name, "[A-Z]?[a-z]+|[A-Z]+(?![a-z])|[0-9]+").Cast<Match>().Select(m => m.Value.ToLowerInvariant()).ToArray();
+			return Regex.Matches(name, "[A-Z]?[a-z]+|[A-Z]+(?![a-z])|[0-9]+").Cast<Match>().Select(m => m.Value.ToLowerInvariant())
+				.Select(w => w.Length > 3 && w.EndsWith("s") ? w.Substring(0, w.Length - 1) : w).ToArray();
 		}
 
 		private static IEnumerable<Type> ProjectTypes()
@@ -178,14 +204,14 @@ namespace UnityEngine
 			}
 		}
 
-		// How many of the project's script classes name that component type in a serialized field of their own.
+		// How many of the project's script classes name that component type in a serialized field of their own (not an array).
 		private static int Namers(Type type)
 		{
 			if (namers == null)
 			{
 				namers = new Dictionary<Type, int>();
 				foreach (Type script in ProjectTypes().Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.ContainsGenericParameters))
-					foreach (Type named in SerializedFields.Fields(script).Where(f => f.DeclaringType == script).Select(f => f.FieldType).Distinct())
+					foreach (Type named in SerializedFields.Fields(script).Where(f => f.DeclaringType == script && !f.FieldType.IsArray).Select(f => f.FieldType).Distinct())
 						namers[named] = namers.TryGetValue(named, out int n) ? n + 1 : 1;
 			}
 			return namers.TryGetValue(type, out int count) ? count : 0;
