@@ -47,6 +47,11 @@ namespace Server
 					return new GetMyClanInfoReply { info = clan?.Detail(player), timeToNextLureRequest = player.SecondsToNextAsk, chest = clan == null ? null : Chest() };
 				case GetClanApplicationsRequest _:
 					return new GetClanApplicationsReply { status = clan == null ? GetClanApplicationsReply.Status.PLAYER_NO_CLAN : GetClanApplicationsReply.Status.OK, info = clan?.Detail(player) };
+				case GetClanRankingRequest _:
+					List<Clan> ranked = clans.OrderByDescending(c => c.Trophies).ToList();
+					var ranking = new GetClanRankingReply { myClanPlace = ranked.IndexOf(clan) + 1, myClanTrophies = clan == null ? 0 : clan.Trophies };
+					ranking.entries.AddRange(ranked.Select((c, i) => new ClanRankingEntry { info = c.Info(player), place = i + 1, trophies = c.Trophies }));
+					return ranking;
 				case GetClanWallRequest _:
 					return clan == null ? new ClanWallUpdateMessage() : clan.Wall(player);
 				case CreateClanRequest create:
@@ -240,9 +245,15 @@ namespace Server
 		public readonly List<KeyValuePair<long, string>> Gifts = new List<KeyValuePair<long, string>>();
 		public readonly Dictionary<long, DateTime> Posted = new Dictionary<long, DateTime>();
 
+		// The clan's trophies are its members' duel trophies.
+		public int Trophies
+		{
+			get { return Members.Sum(m => m.Trophies); }
+		}
+
 		public ClanInfo Info(Player viewer)
 		{
-			return new ClanInfo { id = Id, name = Name, badge = Badge, location = Location, members = Members.Count, membersLimit = Limit, description = Description, type = Type, applicationSend = Applicants.Contains(viewer) };
+			return new ClanInfo { id = Id, name = Name, badge = Badge, location = Location, members = Members.Count, membersLimit = Limit, trophies = Trophies, description = Description, type = Type, applicationSend = Applicants.Contains(viewer) };
 		}
 
 		public DetailedClanInfo Detail(Player viewer)
@@ -257,7 +268,8 @@ namespace Server
 			return (string.IsNullOrEmpty(search.name) || Name.IndexOf(search.name, StringComparison.OrdinalIgnoreCase) >= 0)
 				&& (!search.locationSpecified || search.location == Location)
 				&& (!search.minNumberOfPlayersSpecified || Members.Count >= search.minNumberOfPlayers)
-				&& (!search.maxNumberOfPlayersSpecified || Members.Count <= search.maxNumberOfPlayers);
+				&& (!search.maxNumberOfPlayersSpecified || Members.Count <= search.maxNumberOfPlayers)
+				&& (!search.minClanTrophiesSpecified || Trophies >= search.minClanTrophies);
 		}
 
 		// The wall as the viewer sees it: the time since each entry, and the asks that he can give to.

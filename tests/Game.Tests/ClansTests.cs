@@ -53,6 +53,7 @@ namespace Game.Tests
 				run.Frames(1);
 				run.Tap(Field(Window, "clanButton"));
 				run.Until("ClanWindowState");
+				run.Tap(((System.Collections.IDictionary)Field(Field(Window, "navigationBar"), "dataToButton"))[Assets.Code.View.Windows.ClanWindow.TabType.CreateClan]);
 				object create = Component(Field(Window, "createClanPanel"));
 				Type(Field(create, "nameInput"), "ab");
 				Assert.Equal(Button.ButtonState.DISABLED, Field(Component(Field(create, "createButton")), "state"));
