@@ -3,8 +3,8 @@
 // takes a player at once and an invite-only one that keeps his application. Each change of a clan's wall
 // (a chat, an ask for lures, a donation, a member who joins or leaves) is sent to its members as a
 // ClanWallUpdateMessage; the stand-in members fill a player's ask a few seconds after it is made, and the
-// player is told who gave with a ClanDonationGrantedMessage. Clans rank by their members' duel trophies. Account links: the sign-in stand-ins never
-// sign in, so no link request ever comes.
+// player is told who gave with a ClanDonationGrantedMessage. Clans rank by their members' duel trophies.
+// Account links: the sign-in stand-ins never sign in, so no link request ever comes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
