@@ -30,6 +30,7 @@ using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.View.Elements.Minigame;
 using Assets.Code.View.Sliders;
+using Assets.Code.View.Tutorial;
 using Assets.Code.View.Windows;
 using Dallato;
 using Dallato.Input;
@@ -91,6 +92,7 @@ public static class Program
 			Enum.GetValues(typeof(MusicType)).Cast<MusicType>().Select(type => new MusicEntry { Type = type, Snapshot = type.ToString() }).ToArray());
 		SetField(Prefab<WindowManager>(component, "windowManagerPrefab"), "windowPaths", WindowPaths());
 		GiveClanTabs();
+		PlaceTutorialElements();
 		FillTables(Prefab<StaticManager>(component, "staticManagerPrefab"));
 		GiveFileLogger(Prefab<LoggerManager>(component, "loggerManagerPrefab"));
 		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
@@ -115,6 +117,7 @@ public static class Program
 			(typeof(ClaimShowEventRewardWindow), "elements", 3), // the rewards shown at once
 			(typeof(ChampionshipWindow), "fishElementInjectors", 3), // a championship's fish
 			(typeof(FTUE_ChampionshipWindow), "fishElementInjectors", 3),
+			(typeof(FTUE_ChampionshipWindow), "thumbnailsTooltip", 3), // a tooltip over each fish
 			(typeof(BoosterCardsWindow), "draftCards", 3), // up to three cards to draft from (DraftCardsStateSwitch)
 			(typeof(BoosterCardsWindow), "secondDraftCards", 3),
 		};
@@ -152,6 +155,43 @@ public static class Program
 		SetField(window, "tabsWhenNotInClan", new List<ClanWindow.TabType> { ClanWindow.TabType.CreateClan, ClanWindow.TabType.SearchClan });
 		SetField(window, "tabsWhenInClan", member);
 		SetField(window, "tabsWhenLeader", member.Concat(new[] { ClanWindow.TabType.Applications }).ToList());
+	}
+
+	// The tutorial's elements that the windows' prefabs carry, each on a child of its window: the tutor on the tutorial's main
+	// screen, who tells the choice of fish; the claim of the championship's ministep when the tutorial's championship window
+	// shows; the question for push notifications on the main screen.
+	private static void PlaceTutorialElements()
+	{
+		TutorialElement(typeof(FTUE_MainscreenWindow), typeof(TutorialTutorElement), null);
+		TutorialElement(typeof(FTUE_ChampionshipWindow), typeof(TutorialClaimElement), "ftue_step_3_quest");
+		TutorialElement(typeof(MainscreenWindow), typeof(FTUE_PushNotificationElement), "ftue_push_notification");
+	}
+
+	// An element on a child of the window's prefab, enabled at the ministep (at any ministep where null).
+	private static void TutorialElement(Type window, Type type, string ministep)
+	{
+		var prefab = Resources.Load<GameObject>("Windows/" + window.Name);
+		if (prefab.GetComponentsInChildren(type, true).Length > 0) return;
+		var child = new GameObject(type.Name);
+		child.SetActive(false);
+		child.transform.SetParent(prefab.transform, false);
+		var element = (TutorialElement)child.AddComponent(type);
+		var groups = new List<TutorialConditionGroup>();
+		if (ministep != null)
+		{
+			var condition = new TutorialCondition();
+			SetField(condition, "type", TutorialCondition.ConditionType.MINISTEP_MATCH);
+			SetField(condition, "ministep", ministep);
+			groups.Add(new TutorialConditionGroup { conditions = new[] { condition } });
+		}
+		SetField(element, "conditions", groups);
+		SetField(element, "localSteps", new string[0]);
+		if (element is TutorialTutorElement tutor)
+		{
+			SetField(tutor, "tags", new List<string> { "ftue_choose_fish" });
+			SetField(tutor, "replaceTextsForNextTime", new string[0]);
+		}
+		child.SetActive(true);
 	}
 
 	// A prefab's tables by an enum (colours; sprites, which are art and blank) hold an entry for each value.

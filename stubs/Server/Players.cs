@@ -21,8 +21,8 @@ namespace Server
 {
 	public partial class Players
 	{
-		private readonly byte[] model = ContentManager.GetCachedContent();
-		private readonly GameModelCoreMsg content;
+		private byte[] model = ContentManager.GetCachedContent();
+		private GameModelCoreMsg content;
 		private readonly Dictionary<string, Player> byAuthId = new Dictionary<string, Player>();
 		private readonly Dictionary<string, Player> bySession = new Dictionary<string, Player>();
 		private readonly List<KeyValuePair<string, IExtensible>> pushes = new List<KeyValuePair<string, IExtensible>>();
@@ -33,6 +33,7 @@ namespace Server
 		public Players()
 		{
 			content = ProtoUtils.DecodeMessage<GameModelCoreMsg>(model);
+			WatchContent();
 		}
 
 		// Answers a request: write gets the reply, then the messages that answering it made due.
@@ -114,9 +115,9 @@ namespace Server
 				case ClaimRewardPartRequest claim when player != null && player.Claim(claim):
 					return Changed(player, new ClaimRewardPartReply { claimedRewardId = claim.rewardId, claimedPartId = claim.partId });
 			}
-			IExtensible answer = player == null ? null : AnswerSession(player, request) ?? AnswerProfile(player, request) ?? AnswerFishing(player, request)
+			IExtensible answer = player == null ? null : AnswerTutorial(player, request) ?? AnswerSession(player, request) ?? AnswerProfile(player, request) ?? AnswerFishing(player, request)
 				?? AnswerCards(player, request) ?? AnswerShop(player, request) ?? AnswerDuels(player, request) ?? AnswerEvents(player, request)
-				?? AnswerClans(player, request) ?? AnswerTutorial(player, request);
+				?? AnswerClans(player, request);
 			if (answer != null) return answer;
 			Type replyType = request.GetType().Assembly.GetType(request.GetType().FullName.Replace("Request", "Reply"));
 			if (player != null && replyType != null && replyType != request.GetType()) return (IExtensible)Activator.CreateInstance(replyType);
@@ -171,13 +172,13 @@ namespace Server
 			Supersede(player, session);
 			bySession[session] = player;
 			LoggedInEvents(player);
-			return LoggedIn(player, login, new LoginReply
+			return LoggedIn(player, login, Consent(player, login, new LoginReply
 			{
 				playerId = player.Id,
 				registration = registration,
 				modelMD5 = Hash(model),
 				playerNumber = byAuthId.Count
-			});
+			}));
 		}
 
 		// The hex MD5 of the model file, as ContentManager hashes it.

@@ -83,8 +83,9 @@ namespace Game.Tests
 			{
 				run.Frames(1);
 				run.Tap(Field(Component(Field(Window, "statusBarElementInjector")), "championship"));
+				run.Until("TutorWindowState"); // the championship's introduction, over its window at the first visit
+				run.Tap(Field(Window, "blendeButtonInjector"));
 				run.Until("ChampionshipWindowState");
-				run.Frames(2, () => Game.ChampionshipManager.CurrentChampionship != null);
 				var championship = Game.ChampionshipManager.CurrentChampionship;
 				Assert.NotEmpty(championship.Ranking);
 				Assert.Equal(championship.Ranking.Count + 1, championship.MyRankingEntry.Place);

@@ -1,8 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using Assets.Code.Gui;
 using Assets.Code.StateMachines;
+using Assets.Code.StateMachines.GameStateMachine;
 using Dallato;
 using Dallato.Input;
 using Dallato.Input.Events;
@@ -19,11 +22,40 @@ namespace Game.Tests
 	{
 		public readonly GameServer Server = new GameServer(0);
 
-		public GameRun()
+		public GameRun() : this(true)
+		{
+		}
+
+		// A new player's first login shows the consent window; to reach the main screen the player agrees, closes the
+		// offer that the tutorial's main screen opens, and skips the tutorial with the tutor's skip button.
+		public GameRun(bool toMainscreen)
 		{
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N")));
 			Program.Launch("[{\"name\":\"Local\",\"tcpServerUrl\":\"127.0.0.1\",\"tcpServerPort\":" + Server.Port + ",\"assetBundleName\":\"\"}]");
-			Until("MainscreenWindowState", 60);
+			Until("RodoWindowState", 60);
+			if (!toMainscreen) return;
+			Tap(WindowField("okButton"));
+			Frames(10, () => StateName == "TutorWindowState" || StateName == "OfferPackPopupState");
+			if (StateName == "OfferPackPopupState")
+			{
+				typeof(Window).GetMethod("OnCloseButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(((WindowState)State).Window, null);
+				Until("TutorWindowState");
+			}
+			Tap(WindowField("skipButton"));
+			Frames(10, () => StateName == "MainscreenWindowState" && !Game.TutorialManager.IsInTutorial);
+			Assert.False(Game.TutorialManager.IsInTutorial);
+			Until("MainscreenWindowState");
+		}
+
+		// A field of the current state's window.
+		public static object WindowField(string field)
+		{
+			Window window = ((WindowState)State).Window;
+			for (Type type = window.GetType(); ; type = type.BaseType)
+			{
+				FieldInfo found = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (found != null) return found.GetValue(window);
+			}
 		}
 
 		public static Assets.Code.Game Game
