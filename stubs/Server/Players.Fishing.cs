@@ -209,12 +209,14 @@ namespace Server
 			return Reward(new ClaimableReward { mainPart = part });
 		}
 
-		// Moves the player to an unlocked fishery, with its gear and its default lure, which the player gets as in the first fishery.
+		// Moves the player to an unlocked fishery, with its gear and its default lure, which the player gets as in the
+		// first fishery; a lure equipped for another fishery is taken off.
 		public bool ChangeFishery(string id)
 		{
 			FisheryMsg fishery = content.fisheryTable.FirstOrDefault(f => f.id == id);
 			if (fishery == null || fishery.minimalLevel.level > Level) return false;
 			fisheryId = id;
+			if (LureFishery(equippedLure) != id) equippedLure = null;
 			if (!lures.Any(l => l.id == fishery.defaultLure)) lures.Add(new Lure { id = fishery.defaultLure, amount = 1 });
 			return true;
 		}
