@@ -69,6 +69,12 @@ namespace Server
 			lock (timers) timers.Add(new Timer(_ => { lock (this) action(); }, null, (int)(seconds * 1000), Timeout.Infinite));
 		}
 
+		// Stops the timed actions, as the server stops.
+		internal void Stop()
+		{
+			lock (timers) timers.ForEach(timer => timer.Dispose());
+		}
+
 		// Marks each optional field that holds a value as specified, so that the game's serializer writes it.
 		private static void Specify(object message)
 		{
@@ -102,7 +108,7 @@ namespace Server
 				case MultiMessageRequest multi:
 					return Multi(multi.requests.Select(part => Reply(session, ProtoUtils.DecodeMessage(ProtoUtils.GetTypeForCode((int)part.code), part.data))).ToArray());
 				case MyProfileRequest _ when player != null:
-					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCountSpecified = true };
+					return new MyProfileReply { playerInfo = player.Info(), CurrentChampionshipInfo = new CurrentChampionshipInfo(), clanNotificationInfo = new ClanNotificationInfo(), unreadInboxMessagesCount = player.UnreadInboxMessages, unreadInboxMessagesCountSpecified = true };
 				case RefreshRequest _ when player != null:
 					return Multi(player.Info(), new RefreshReply());
 				case ClaimRewardPartRequest claim when player != null && player.Claim(claim):
@@ -134,6 +140,7 @@ namespace Server
 		partial void CaughtDuels(Player player, FishInstance fish);
 		partial void CaughtEvents(Player player, FishInstance fish);
 		partial void CaughtTutorial(Player player, FishInstance fish);
+		partial void LoggedInEvents(Player player);
 
 		// A reply with the player's new PlayerInfo before it, as after each change.
 		private static MultiMessageReply Changed(Player player, IExtensible reply)
@@ -163,6 +170,7 @@ namespace Server
 			}
 			Supersede(player, session);
 			bySession[session] = player;
+			LoggedInEvents(player);
 			return LoggedIn(player, login, new LoginReply
 			{
 				playerId = player.Id,
@@ -184,7 +192,7 @@ namespace Server
 		public readonly string Id;
 		private readonly GameModelCoreMsg content;
 		private readonly string name;
-		private readonly string fisheryId;
+		private string fisheryId;
 		private readonly string gearId;
 		private readonly string leagueId;
 		private readonly Dictionary<ResourceType, long> resources = new Dictionary<ResourceType, long>
@@ -265,7 +273,7 @@ namespace Server
 		{
 			var info = new PlayerInfo
 			{
-				generalInfo = new PlayerGeneralInfo { id = Id, name = name, leagueId = leagueId, level = 1 },
+				generalInfo = new PlayerGeneralInfo { id = Id, name = name, leagueId = leagueId, level = Level },
 				backpack = new Backpack(),
 				gears = new GearsInfo { refreshTime = 3600 },
 				equipment = new Equipment { gearId = gearId, ending = lures[0].id },

@@ -35,13 +35,16 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked += OnGearIconClicked;
             window.lureIconClicked += OnLureIconClicked;
             window.duelClicked += OnDuelClicked;
+            Game.DuelsManager.onMatchStarted += OnMatchStarted;
             window.showCollections += OnShowCollections;
             window.showAchievements += OnShowAchievements;
+            window.showFisheries += OnShowFisheries;
             window.shortEventButtonClicked += OnShortEventButtonClicked;
             window.shortEventClicked += OnShortEventClicked;
             window.offerPackClicked += OnOfferPackClicked;
             window.howToPlayClicked += OnHowToPlayClicked;
             window.challengesButtonClicked += OnChallengesButtonClicked;
+            Game.ChallengesManager.statusReceived += window.SetupChallengeButton;
             window.buffBought += OnBuffBought;
             window.buffEquiped += OnBuffEquiped;
             window.buffUnequiped += OnBuffUnequiped;
@@ -68,13 +71,16 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.gearIconClicked -= OnGearIconClicked;
             window.lureIconClicked -= OnLureIconClicked;
             window.duelClicked -= OnDuelClicked;
+            Game.DuelsManager.onMatchStarted -= OnMatchStarted;
             window.showCollections -= OnShowCollections;
             window.showAchievements -= OnShowAchievements;
+            window.showFisheries -= OnShowFisheries;
             window.shortEventButtonClicked -= OnShortEventButtonClicked;
             window.shortEventClicked -= OnShortEventClicked;
             window.offerPackClicked -= OnOfferPackClicked;
             window.howToPlayClicked -= OnHowToPlayClicked;
             window.challengesButtonClicked -= OnChallengesButtonClicked;
+            Game.ChallengesManager.statusReceived -= window.SetupChallengeButton;
             window.buffBought -= OnBuffBought;
             window.buffEquiped -= OnBuffEquiped;
             window.buffUnequiped -= OnBuffUnequiped;
@@ -105,6 +111,8 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.SetupFreeReward(Game.FreeRewardManager.FreeBooster);
             window.SetupDuelBooster(Game.DuelBoosterManager.DuelBoosterInfoModel);
             window.SetupChallengeButton(Game.ChallengesManager.Status);
+            window.SetupShortEvents(Game.EventsManager.SortedShortEvents, Game.EventsManager.ShortEvents.Count);
+            if (Game.EventsManager.CheckAndClearEventProgressChanged()) window.ShowShortEventsNotification();
             window.SetupShopNewItemsIndicator(Game.ShopManager.NewItemsModel);
             window.SetupClanUnreadWallMessageIndicator(Game.ClanWallManager.UnreadWallMessageCounter);
             window.SetupQuestViewType(Content.Settings.StoryQuestView);
@@ -160,7 +168,12 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnDuelClicked()
         {
-            ChangeState<SearchForOpponentState>();
+            Game.DuelsManager.StartMatching(window.ShowDuelLockedTooltip);
+        }
+
+        private void OnMatchStarted()
+        {
+            Game.GameStateMachine.AddState<SearchForOpponentState>();
         }
 
         private void OnShowCollections()
@@ -171,6 +184,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnShowAchievements()
         {
             ChangeState<MyProfileState>().ShowAchievementsTab();
+        }
+
+        private void OnShowFisheries()
+        {
+            ChangeState<ChooseFisheryState>();
         }
 
         private void OnShortEventButtonClicked()
