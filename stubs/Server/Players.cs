@@ -69,6 +69,12 @@ namespace Server
 			lock (timers) timers.Add(new Timer(_ => { lock (this) action(); }, null, (int)(seconds * 1000), Timeout.Infinite));
 		}
 
+		// Stops the timed actions, as the server stops.
+		internal void Stop()
+		{
+			lock (timers) timers.ForEach(timer => timer.Dispose());
+		}
+
 		// Marks each optional field that holds a value as specified, so that the game's serializer writes it.
 		private static void Specify(object message)
 		{
@@ -280,8 +286,8 @@ namespace Server
 			info.gears.gears.Add(new Gear { id = gearId });
 			info.fisheries.Add(new Fishery { fisheryId = fisheryId, gearInfo = new GearSimpleInfo { gearId = gearId, level = 1 }, storyQuest = new StoryQuestInfo() });
 			InfoSession(info);
-			InfoProfile(info);
 			InfoFishing(info);
+			InfoProfile(info);
 			InfoCards(info);
 			InfoShop(info);
 			InfoDuels(info);

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Linq;
 using System.Reflection;
+using Assets.Code.Gui.TemplatedInjectors;
 using Assets.Code.Model;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
@@ -40,6 +41,36 @@ namespace Game.Tests
 		{
 			object player = ((IDictionary)Field(Field(run.Server, "players"), "bySession")).Values.Cast<object>().First();
 			Server(run, "Caught", player, new FishInstance { fishId = "perch", stats = new CaughtFishStats { points = points, fishSizeId = "small" } });
+		}
+
+		[Fact]
+		public void AChallengeShowsItsRankingAndStatusCountsACatchAndGivesItsReward()
+		{
+			using (var run = new GameRun())
+			{
+				Catch(run, 7);
+				var button = (ChallengeMainscreenButtonInjector)Field(Field(GameRun.State, "window"), "challengesButtonInjector");
+				run.Tap(Field(button.Component, "button"));
+				run.Until("ChallengeWindowState");
+				run.Frames(1);
+				Assert.Equal(ChallengeStatusReply.State.COMPETITION, Game.ChallengesManager.Status.State);
+				Assert.Equal("challenge_perch", Game.ChallengesManager.Status.Id);
+				Assert.Equal(1, Game.ChallengesManager.Status.Place);
+				Assert.Equal(7, Game.ChallengesManager.Ranking.Entries.Single().Points);
+				Assert.Equal(7, Game.ChallengesManager.Ranking.PlayerRecord.Score);
+
+				Catch(run, 10);
+				Assert.Equal(10, Game.ChallengesManager.Status.Score);
+
+				Server(run, "EndChallenge");
+				run.Until("ChallengeReceivedRewardState");
+				// Claimed as the reward window does once its claim animation ends (its slots are prefab content).
+				var reward = ((ChallengeReceivedRewardModel)Field(GameRun.State, "stateModel")).Reward;
+				Assert.Equal(5, reward.HC);
+				Game.RewardManager.ShowAndClaim(reward);
+				run.Frames(2, () => reward.FullClaimed);
+				Assert.Equal(55, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
+			}
 		}
 
 		[Fact]
@@ -101,7 +132,7 @@ namespace Game.Tests
 				Assert.Equal(1100, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 				Assert.Equal(60, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
 				Assert.Empty(Game.RewardManager.RewardsToClaimAfterLogin.Where(reward => !reward.FullClaimed));
-				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Tap(Field(Field(GameRun.State, "window"), "closeButton"));
 				run.Until("MainscreenWindowState");
 			}
 		}

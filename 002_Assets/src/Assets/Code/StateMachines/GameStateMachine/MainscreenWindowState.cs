@@ -44,12 +44,14 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.offerPackClicked += OnOfferPackClicked;
             window.howToPlayClicked += OnHowToPlayClicked;
             window.challengesButtonClicked += OnChallengesButtonClicked;
+            Game.ChallengesManager.statusReceived += window.SetupChallengeButton;
             window.buffBought += OnBuffBought;
             window.buffEquiped += OnBuffEquiped;
             window.buffUnequiped += OnBuffUnequiped;
             window.freeRewardClicked += OnFreeRewardClicked;
             window.duelBoosterClicked += OnDuelBoosterClicked;
             window.forceFinishQuest += OnForceFinishQuest;
+            window.showQuestRewards += OnShowQuestRewards;
             window.timedBoosterStartOpen += OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen += OnTimedBoosterInstantOpen;
@@ -79,12 +81,14 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.offerPackClicked -= OnOfferPackClicked;
             window.howToPlayClicked -= OnHowToPlayClicked;
             window.challengesButtonClicked -= OnChallengesButtonClicked;
+            Game.ChallengesManager.statusReceived -= window.SetupChallengeButton;
             window.buffBought -= OnBuffBought;
             window.buffEquiped -= OnBuffEquiped;
             window.buffUnequiped -= OnBuffUnequiped;
             window.freeRewardClicked -= OnFreeRewardClicked;
             window.duelBoosterClicked -= OnDuelBoosterClicked;
             window.forceFinishQuest -= OnForceFinishQuest;
+            window.showQuestRewards -= OnShowQuestRewards;
             window.timedBoosterStartOpen -= OnTimedBoosterStartOpen;
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen -= OnTimedBoosterInstantOpen;
@@ -242,6 +246,15 @@ namespace Assets.Code.StateMachines.GameStateMachine
         private void OnForceFinishQuest()
         {
             Game.QuestManager.ForceFinishStoryQuest(ShowReward);
+        }
+
+        private void OnShowQuestRewards()
+        {
+            Game.QuestManager.ClaimStoryQuest(reward =>
+            {
+                window.SwitchStoryQuest();
+                ShowReward(reward);
+            });
         }
 
         private void OnTimedBoosterStartOpen(TimedBoosterModel model)
