@@ -66,7 +66,6 @@ namespace Game.Tests
 				Assert.Equal(2, Game.DuelsManager.InitModel.Fish.Count);
 				Call(Window, "OnCardClicked", Component(((object[])Field(Window, "cardInjectors"))[1]));
 				run.Frames(2, () => Game.DuelsManager.Model != null);
-				Call(Window, "OnAnimationFinished");
 				run.Until("ContestMainscreenState");
 				Assert.Equal(2, Game.DuelsManager.Model.Fish.Count);
 
