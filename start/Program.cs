@@ -3,8 +3,8 @@
 // Game; the scenes are not written, so the start builds them when the engine stand-in asks. The
 // game scene's prefabs hold what their serialized fields would (the custom configs of configs.json,
 // the lockit file, the music entries, the window paths, how many parts a prefab's arrays hold where
-// the code cannot say), the scene's own objects carry the default options, and a tester picks the
-// first custom config in the game's config window.
+// the code cannot say), the scene's own objects carry the default options, the UI root and the
+// resource animation, and a tester picks the first custom config in the game's config window.
 // The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
 using System;
 using System.Collections;
@@ -23,6 +23,7 @@ using Assets.Code.Enums;
 using Assets.Code.Gui;
 using Assets.Code.Managers;
 using Assets.Code.Managers.Configs;
+using Assets.Code.Model.Content.Setting;
 using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using Assets.Code.Utils.SerializableDictionaries;
@@ -94,8 +95,16 @@ public static class Program
 		FillTables(Prefab<StaticManager>(component, "staticManagerPrefab"));
 		GiveFileLogger(Prefab<LoggerManager>(component, "loggerManagerPrefab"));
 		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
-			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions));
+			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions), typeof(ClaimResourceAnimation));
 		foreach (MonoBehaviour options in defaults.GetComponents<MonoBehaviour>()) GiveOptionsValues(options.GetType().GetField("options", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(options));
+		// The coins and gems won fly to the status bar, five at a time.
+		foreach (string resource in new[] { "defaultSCOptions", "defaultHCOptions" })
+		{
+			object options = Field<object>(defaults.GetComponent<ClaimResourceAnimation>(), resource);
+			GiveOptionsValues(options);
+			Field<IntOption>(options, "elementsAmount").Setup(OptionSource.Value, 5);
+		}
+		new GameObject("Root", typeof(Root), typeof(GestureDetector)); // the scene's UI root, which windows are moved to
 		game.AddComponent<Tester>().configName = choice;
 		game.SetActive(true);
 	}
@@ -279,6 +288,7 @@ public static class Program
 		if (script is FisheryElements fishery) GiveSwimArea(fishery);
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
+		if (script is MinigameWindow minigame) GiveTensionPanels(minigame);
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
@@ -326,6 +336,22 @@ public static class Program
 			new StateAnimation.PropertyGroup { Name = "normal", Properties = new List<StateAnimation.AnimatedProperty> { custom } },
 			new StateAnimation.PropertyGroup { Name = "basic", Properties = new List<StateAnimation.AnimatedProperty>() },
 		});
+	}
+
+	// The minigame window's reel tension panel of each type that the content may choose, the code names none: the circle's,
+	// the line's, the button's.
+	private static void GiveTensionPanels(MinigameWindow window)
+	{
+		var panels = Field<ReelTensionPanelSerializableDictionary>(window, "tensionPanels");
+		var values = Field<List<MinigameReelTensionPanel>>(panels, "values");
+		if (values.Count > 0) return;
+		SetField(panels, "keys", new List<ReelTensionPanelType> { ReelTensionPanelType.Circular, ReelTensionPanelType.Linear, ReelTensionPanelType.Button });
+		foreach (Type type in new[] { typeof(MinigameReelTensionCirclePanel), typeof(MinigameReelTensionLinePanel), typeof(MinigameReelTensionButtonPanel) })
+		{
+			var panel = new GameObject(type.Name);
+			panel.transform.SetParent(window.transform, false);
+			values.Add((MinigameReelTensionPanel)panel.AddComponent(type));
+		}
 	}
 
 	private static T Field<T>(object target, string name)

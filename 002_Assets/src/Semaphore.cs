@@ -34,10 +34,15 @@ public class Semaphore
     }
 
     /// <summary>
-    /// Runs the action on release, or at once when runIfReleased is set and nothing is pending.
+    /// Runs the action on release, or at once when runIfReleased is set and nothing is pending; a null action (a caller's
+    /// optional onFinish left out) waits for nothing.
     /// </summary>
     public void OnRelease(bool runIfReleased, Action action)
     {
+        if (action == null)
+        {
+            return;
+        }
         if (runIfReleased && count <= 0)
         {
             action();
