@@ -288,7 +288,12 @@ public static class Program
 		if (script is FisheryElements fishery) GiveSwimArea(fishery);
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
+		if (script is CardAlbumWindow albumWindow) GiveLureDetailAnimations(albumWindow);
 		if (script is MinigameWindow minigame) GiveTensionPanels(minigame);
+		// A scroll selection's scroll moves, and its anchor constraint anchors to, the virtual group that the selection fills.
+		VirtualElementScrollSelection selection = script.GetComponents<VirtualElementScrollSelection>().FirstOrDefault();
+		if (selection != null && script is AdvancedScroll) SetField(script, "content", selection.VirtualGroup.GetComponent<Widget>());
+		if (selection != null && script is VirtualElementAnchorConstraint) SetField(script, "virtualGroup", selection.VirtualGroup);
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
@@ -336,6 +341,17 @@ public static class Program
 			new StateAnimation.PropertyGroup { Name = "normal", Properties = new List<StateAnimation.AnimatedProperty> { custom } },
 			new StateAnimation.PropertyGroup { Name = "basic", Properties = new List<StateAnimation.AnimatedProperty>() },
 		});
+	}
+
+	// The album's lure details change with an animation of their own, apart from the fish model's; its tweens are art (none).
+	private static void GiveLureDetailAnimations(CardAlbumWindow window)
+	{
+		var details = new GameObject("lureDetailAnimations");
+		details.transform.SetParent(window.transform, false);
+		var animation = details.AddComponent<StateAnimation>();
+		SetField(animation, "propertyGroups", new[] { "normal", "basic" }
+			.Select(name => new StateAnimation.PropertyGroup { Name = name, Properties = new List<StateAnimation.AnimatedProperty>() }).ToList());
+		SetField(window, "lureDetailAnimations", animation);
 	}
 
 	// The minigame window's reel tension panel of each type that the content may choose, the code names none: the circle's,
