@@ -1,0 +1,150 @@
+using System.Linq;
+using System.Reflection;
+using Assets.Code.Enums;
+using Assets.Code.Model.Minigame;
+using Assets.Code.Model.Player;
+using Assets.Code.Model.Ranking;
+using Assets.Code.View.Elements;
+using Assets.Code.View.Windows;
+using Xunit;
+
+namespace Game.Tests
+{
+	// Fishing played from the main screen: the minigame to its outcome, the fisheries and the fish album, against the
+	// server stand-in. Each catch is played, not handed in to the server.
+	public class FishingTests
+	{
+		private static Assets.Code.Game Game
+		{
+			get { return GameRun.Game; }
+		}
+
+		private static object Field(object target, string name)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target);
+			}
+			return null;
+		}
+
+		private static object Component(object injector)
+		{
+			return injector.GetType().GetProperty("Component").GetValue(injector);
+		}
+
+		private static object Window
+		{
+			get { return Field(GameRun.State, "window"); }
+		}
+
+		// The reel tension that the minigame window's reel panel reports (0 none, 1 full).
+		private static void Reel(GameRun run, float tension)
+		{
+			typeof(MinigameWindow).GetMethod("OnReelTensionChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Window, new object[] { tension });
+			run.Frames(0.3);
+		}
+
+		// A cast; the bite struck with the reel at half its tension and the fight held there, or the line pulled at full
+		// tension; then the outcome.
+		private static MinigameModel Fish(GameRun run, float fightingTension, string outcome)
+		{
+			run.Frames(1);
+			run.Tap(Field(Window, "startFishingButtonInjector"));
+			run.Until("MinigameState", 15);
+			run.Frames(0.3);
+			Reel(run, 0.5f);
+			Reel(run, fightingTension);
+			run.Until(outcome, 15);
+			return Game.FishingManager.Minigame;
+		}
+
+		[Fact]
+		public void ALostFishShowsTheFailedOutcomeAndACatchItsFishRewardsAndTheLevelItReaches()
+		{
+			using (var run = new GameRun())
+			{
+				ResourcesModel resources = Game.PlayerManager.Player.Resources;
+				int coins = resources.SoftCurrency.Amount, experience = resources.Experience.Amount;
+
+				MinigameModel lost = Fish(run, 1f, "MinigameOutcomeFailedState");
+				Assert.Equal(MinigameResult.FAILURE_LINE_TENSION_TOO_HIGH, lost.MinigameResult);
+				Assert.True(lost.FailureFishInfo.AtLeastSize >= 0);
+				run.Tap(Field(Window, "buttonOkInjector"));
+				run.Until("MainscreenWindowState");
+				Assert.Equal(coins, resources.SoftCurrency.Amount);
+
+				MinigameModel caught = Fish(run, 0.5f, "MinigameOutcomeState");
+				Assert.Equal(MinigameResult.SUCCESS, caught.MinigameResult);
+				Assert.Same(caught, Field(Window, "minigame"));
+				Assert.NotNull(caught.Fish);
+				Assert.True(caught.SoftCurrencyReward > 0);
+				Assert.Equal(coins + caught.SoftCurrencyReward, resources.SoftCurrency.Amount);
+				Assert.True(resources.Experience.Amount > experience);
+				Assert.Equal(2, Game.PlayerManager.Player.Profile.Level);
+
+				// The level's message shows as the fishery that it unlocks.
+				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Until("FisheryUnlockedState");
+			}
+		}
+
+		[Fact]
+		public void TheFisheryUnlockedByACatchIsGoneToAndTheFirstIsChosenAgain()
+		{
+			using (var run = new GameRun())
+			{
+				Fish(run, 0.5f, "MinigameOutcomeState");
+				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Until("FisheryUnlockedState");
+				run.Tap(Field(Window, "goToFisheryButton"));
+				run.Until("MainscreenWindowState");
+				Assert.Equal("river", Game.FisheryManager.CurrentFisheryModel.Id);
+
+				run.Tap(Field(Component(Field(Window, "questPanelInjector")), "gotoFisheryButton"));
+				run.Until("ChooseFisheryState");
+				object panel = Component(Field(Window, "chooseFisheryPanelInjector"));
+				run.Tap(Field(panel, "previousFisheryButtonInjector"));
+				run.Tap(Field(panel, "chooseFisheryButtonInjector"));
+				run.Until("MainscreenWindowState");
+				Assert.Equal("lake", Game.FisheryManager.CurrentFisheryModel.Id);
+			}
+		}
+
+		[Fact]
+		public void TheAlbumShowsTheCaughtFishWithItsRecordCardDetailAndRanking()
+		{
+			using (var run = new GameRun())
+			{
+				MinigameModel caught = Fish(run, 0.5f, "MinigameOutcomeState");
+				string fishId = caught.Fish.Id;
+				int points = caught.BasePoints;
+				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Until("FisheryUnlockedState");
+				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Until("MainscreenWindowState");
+
+				run.Tap(Field(Component(Field(Component(Field(Window, "lureButton")), "icon")), "button"));
+				run.Until("CardAlbumWindowState");
+				LureModel lure = Game.PlayerManager.Player.Backpack.Lures.First(l => l.Fish.Id == fishId);
+				run.Tap(((CardAlbumWindow)Window).GetComponentsInChildren<LureCardElement>().First(card => card.Model == lure));
+				Assert.Same(lure, Field(Window, "currentLure"));
+				Assert.StartsWith(points + " ", ((Dallato.TextContent)Field(Window, "fishRecordWeight")).Text);
+
+				run.Tap(Field(Window, "fuseButton"));
+				run.Until("CardDetailWindowState");
+				Assert.Same(lure, Field(GameRun.State, "stateModel"));
+				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Until("CardAlbumWindowState");
+
+				run.Tap(Field(Window, "infoButton"));
+				run.Until("FishDetailedRankWindowState");
+				run.Frames(5, () => (bool)Field(GameRun.State, "isRankingLoaded"));
+				var me = (FishRankingEntryModel)((FishDetailedRankElement)Component(Field(Window, "playerElementInjector"))).Model;
+				Assert.True(me.IsMe);
+				Assert.Equal(1, me.Place);
+			}
+		}
+	}
+}
