@@ -17,8 +17,6 @@ namespace Server
 {
 	public partial class Players
 	{
-		private Timer contentWatch;
-
 		// The reply to a request of this part, or null when the request is not of this part. The tutorial's choice of
 		// lure gives the player the lure chosen before the equipment is answered.
 		private IExtensible AnswerTutorial(Player player, IExtensible request)
@@ -68,12 +66,12 @@ namespace Server
 				.FirstOrDefault(File.Exists);
 			if (file == null) return;
 			DateTime written = File.GetLastWriteTimeUtc(file);
-			contentWatch = new Timer(_ =>
+			lock (timers) timers.Add(new Timer(_ =>
 			{
 				if (File.GetLastWriteTimeUtc(file) == written) return;
 				written = File.GetLastWriteTimeUtc(file);
 				lock (this) Serve(File.ReadAllBytes(file));
-			}, null, 1000, 1000);
+			}, null, 1000, 1000));
 		}
 
 		private void Serve(byte[] newModel)

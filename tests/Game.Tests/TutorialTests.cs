@@ -41,8 +41,15 @@ namespace Game.Tests
 			return Field(run.Server, "players");
 		}
 
+		// The reel tension that the minigame window's reel panel reports (0 none, 1 full).
+		private static void Reel(GameRun run, float tension)
+		{
+			typeof(Assets.Code.View.Windows.MinigameWindow).GetMethod("OnReelTensionChange", Hidden).Invoke(Field(GameRun.State, "window"), new object[] { tension });
+			run.Frames(0.3);
+		}
+
 		[Fact]
-		public void ANewPlayerAgreesToTheConsentHearsTheTutorAndChoosesTheFishThatTheTutorialFishesFor()
+		public void ANewPlayerAgreesToTheConsentAndGoesThroughTheTutorialToTheMainScreen()
 		{
 			using (var run = new GameRun(false))
 			{
@@ -61,6 +68,7 @@ namespace Game.Tests
 				Assert.Equal("ftue_step_1_equip_lure", Game.TutorialManager.CurrentTutorialMiniStep.Id);
 				Assert.False(Game.TutorialManager.FirstPartFinished);
 
+				// The fish chosen is the lure equipped, and the cast goes on to its catch.
 				run.Tap(GameRun.WindowField("blendeButtonInjector"));
 				run.Until("FTUE_MainscreenWindowState");
 				run.Tap(GameRun.WindowField("castButton"));
@@ -70,10 +78,33 @@ namespace Game.Tests
 				LureModel spoon = Game.PlayerManager.Player.Backpack.GetLure("spoon");
 				Assert.Equal(0, spoon.Amount);
 				run.Tap(Field(Component(choices[1]), "button"));
-				run.Until("MinigameWaitForCatchState", 5);
+				run.Until("MinigameState", 15);
 				Assert.Equal(1, spoon.Amount);
 				Assert.Same(spoon, Game.PlayerManager.Player.Equipment.LureModel);
 				Assert.Equal("ftue_step_1_catch", Game.FishingManager.Minigame.TutorialMinistep.Id);
+				run.Frames(0.3);
+				Reel(run, 0.5f);
+				Reel(run, 0.5f);
+				run.Until("FTUE_MinigameOutcomeState", 15);
+				Assert.Equal("ftue_step_3_quest", Game.TutorialManager.CurrentTutorialMiniStep.Id);
+
+				// The first quest's reward is claimed; the next quest leads through the congratulation to the championship.
+				run.Tap(GameRun.WindowField("claimButton"));
+				object quest = Component(GameRun.WindowField("storyQuest"));
+				run.Tap(Field(quest, "cardAlbumButton"));
+				run.Frames(5, () => Game.FisheryManager.CurrentFisheryModel.CurrentStoryQuest.IsFTUEChampionshipQuest);
+				run.Tap(Field(quest, "cardAlbumButton"));
+				run.Until("FTUE_CongratulationWindowState");
+				run.Tap(GameRun.WindowField("goToChampionshipButton"));
+				run.Until("FTUE_ChampionshipWindowState");
+				run.Frames(5, () => Game.TutorialManager.FirstPartFinished);
+				Assert.Equal("ftue_push_notification", Game.TutorialManager.CurrentTutorialMiniStep.Id);
+
+				// On the main screen the push notifications' ministep ends the tutorial.
+				run.Tap(GameRun.WindowField("skipButton"));
+				run.Frames(10, () => GameRun.StateName == "MainscreenWindowState" && !Game.TutorialManager.IsInTutorial);
+				Assert.Equal("MainscreenWindowState", GameRun.StateName);
+				Assert.False(Game.TutorialManager.IsInTutorial);
 			}
 		}
 
