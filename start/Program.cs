@@ -3,8 +3,8 @@
 // Game; the scenes are not written, so the start builds them when the engine stand-in asks. The
 // game scene's prefabs hold what their serialized fields would (the custom configs of configs.json,
 // the lockit file, the music entries, the window paths, how many parts a prefab's arrays hold where
-// the code cannot say), the scene's own objects carry the default options, and a tester picks the
-// first custom config in the game's config window.
+// the code cannot say, the scrolls' lists, the toggles), the scene's own objects are the UI's Root and
+// those carrying the default options, and a tester picks the first custom config in the game's config window.
 // The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
 using System;
 using System.Collections;
@@ -27,8 +27,12 @@ using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Elements;
+using Assets.Code.View.Elements.Animated;
+using Assets.Code.View.Elements.Buffs;
 using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.View.Elements.Minigame;
+using Assets.Code.View.Elements.Profile;
+using Assets.Code.View.Panels;
 using Assets.Code.View.Sliders;
 using Assets.Code.View.Windows;
 using Dallato;
@@ -93,6 +97,7 @@ public static class Program
 		GiveClanTabs();
 		FillTables(Prefab<StaticManager>(component, "staticManagerPrefab"));
 		GiveFileLogger(Prefab<LoggerManager>(component, "loggerManagerPrefab"));
+		new GameObject("Root", typeof(Root), typeof(GestureDetector));
 		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
 			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions));
 		foreach (MonoBehaviour options in defaults.GetComponents<MonoBehaviour>()) GiveOptionsValues(options.GetType().GetField("options", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(options));
@@ -117,6 +122,12 @@ public static class Program
 			(typeof(FTUE_ChampionshipWindow), "fishElementInjectors", 3),
 			(typeof(BoosterCardsWindow), "draftCards", 3), // up to three cards to draft from (DraftCardsStateSwitch)
 			(typeof(BoosterCardsWindow), "secondDraftCards", 3),
+			(typeof(StarsPanel), "lureLevelStarElementInjectors", Enum.GetValues(typeof(FishSize)).Length), // a star for each fish size, enough for a lure's power
+			(typeof(GearPerkLotteryElement), "slotPanels", 3), // the lottery's panels, rolling one after another
+			(typeof(GearPerkLotteryPanel), "slots", 5), // a panel's perks (the lottery's slotPanelItemsCount)
+			(typeof(PerkShuffleButtonsPanel), "shuffleButtons", 3), // a button for each shuffle that a perk slot offers
+			(typeof(RewardsWindow), "rewardElements", 4), // up to four rewards at once (RewardsWindowScaleRewardsStateSwitch)
+			(typeof(ShortEventRewardElement), "hideAnimation", 1), // the animation that hides a tapped reward
 		};
 		return counts.Where(c => c.script.IsAssignableFrom(script) && c.field == field).Select(c => c.count).FirstOrDefault();
 	}
@@ -257,6 +268,15 @@ public static class Program
 			.On("commonCard", true, "faceUp").On("rareCard", true, "faceUp").On("epicCard", true, "faceUp").On("mythicalCard", true, "faceUp")
 			.On("legendaryCard", true, "faceUp").On("specialCard", true, "faceUp").On("hide", true, "hidden").On("hideDraftCard", true, "hidden")),
 		(typeof(ContestMainscreenLuresElement), "animator", false, new RuntimeAnimatorController().On("switchCard", true, "afterFirst")),
+		(typeof(RewardsWindowItemSlotElement), "animator", true, new RuntimeAnimatorController()
+			.Events("claim", "OnClaimAnimationPartFinished", "OnClaimAnimationFinished")),
+	};
+
+	// The buttons that the prefabs make toggles: those whose toggled event the code listens to.
+	private static readonly (Type script, string field)[] ToggleButtons =
+	{
+		(typeof(SettingsPanel), "soundButton"), (typeof(SettingsPanel), "vibrationsButton"), (typeof(SettingsPanel), "connectWithFacebookButton"),
+		(typeof(BigBuffSlot), "equipButtonInjector"),
 	};
 
 	// The windows whose prefabs show the fishery behind them: the main screens, where the rod waits to be cast, and the minigame's.
@@ -275,7 +295,16 @@ public static class Program
 			if (entry.own && entry.field != null) SetField(script, entry.field, animator);
 			animator.runtimeAnimatorController = entry.controller;
 		}
+		foreach (var toggle in ToggleButtons.Where(t => t.script.IsInstanceOfType(script)))
+		{
+			var button = Field<ButtonInjector>(script, toggle.field);
+			SetField(button, "isToggle", true);
+			SetField(button.Component, "isToggle", true);
+		}
 		if (FisheryWindows.Contains(script.GetType())) SetField(script, "showFishery", true);
+		if (script is AdvancedScroll || script is VirtualElementAnchorConstraint) GiveScrollList(script);
+		GiveScrollConstraint(script);
+		if (script is GearPerkLotteryElement lottery) GiveShuffledPerkSlot(lottery);
 		if (script is FisheryElements fishery) GiveSwimArea(fishery);
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
@@ -283,6 +312,48 @@ public static class Program
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
 				badge.GetComponent<Animator>().runtimeAnimatorController = BadgeController;
+	}
+
+	// A scroll moves its content, which carries the list that the scripts beside the scroll name (on its object, else on
+	// its parent's), and the anchor constraint beside it keeps to that list.
+	private static void GiveScrollList(MonoBehaviour script)
+	{
+		VirtualElementGroup list = new[] { script.gameObject, script.transform.parent?.gameObject }.Where(go => go != null)
+			.SelectMany(go => go.GetComponents<MonoBehaviour>()).Where(other => other != script)
+			.SelectMany(other => Fields(other.GetType(), typeof(VirtualElementGroup)).Select(field => (VirtualElementGroup)field.GetValue(other)))
+			.FirstOrDefault(group => group != null);
+		if (list == null) return;
+		if (script is AdvancedScroll) SetField(script, "content", list.GetComponent<Widget>());
+		else SetField(script, "virtualGroup", list);
+	}
+
+	// A script's anchor constraint is the one on its scroll, where the scroll finds it.
+	private static void GiveScrollConstraint(MonoBehaviour script)
+	{
+		AdvancedScroll scroll = Fields(script.GetType(), typeof(AdvancedScroll)).Select(field => (AdvancedScroll)field.GetValue(script)).FirstOrDefault(s => s != null);
+		foreach (FieldInfo field in scroll == null ? new FieldInfo[0] : Fields(script.GetType(), typeof(VirtualElementAnchorConstraint)))
+		{
+			var constraint = (VirtualElementAnchorConstraint)field.GetValue(script);
+			if (constraint == null || constraint.gameObject == scroll.gameObject) continue;
+			UnityEngine.Object.Destroy(constraint.gameObject);
+			field.SetValue(script, scroll.GetComponent<VirtualElementAnchorConstraint>());
+		}
+	}
+
+	private static IEnumerable<FieldInfo> Fields(Type type, Type fieldType)
+	{
+		for (; type != null && type != typeof(MonoBehaviour); type = type.BaseType)
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				if (field.FieldType == fieldType) yield return field;
+	}
+
+	// The lottery's shuffled perk stops in a slot of one of its rolling panels.
+	private static void GiveShuffledPerkSlot(GearPerkLotteryElement lottery)
+	{
+		var panels = Field<GearPerkLotteryPanel[]>(lottery, "slotPanels");
+		var slots = Field<Array>(panels[panels.Length / 2], "slots");
+		SetField(lottery, "shuffledPerkPanel", panels[panels.Length / 2]);
+		SetField(lottery, "shuffledPerkSlot", slots.GetValue(slots.Length / 2));
 	}
 
 	// A fish badge's prefab (no script of its own) enlarges when shown.

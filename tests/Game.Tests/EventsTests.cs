@@ -64,11 +64,11 @@ namespace Game.Tests
 
 				Server(run, "EndChallenge");
 				run.Until("ChallengeReceivedRewardState");
-				// Claimed as the reward window does once its claim animation ends (its slots are prefab content).
 				var reward = ((ChallengeReceivedRewardModel)Field(GameRun.State, "stateModel")).Reward;
 				Assert.Equal(5, reward.HC);
-				Game.RewardManager.ShowAndClaim(reward);
-				run.Frames(2, () => reward.FullClaimed);
+				run.Tap(Field(Field(GameRun.State, "window"), "claimButtonInjector"));
+				run.Until("ChallengeWindowState");
+				Assert.True(reward.FullClaimed);
 				Assert.Equal(55, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
 			}
 		}
@@ -100,8 +100,7 @@ namespace Game.Tests
 				run.Until("MainscreenWindowState");
 				Server(run, "EndEvents");
 				run.Until("ClaimShortEventRewardsWindowState");
-				object state = GameRun.State;
-				state.GetType().GetMethod("OnRewardClicked", Hidden).Invoke(state, new[] { ((IList)Field(state, "stateModel"))[0] });
+				run.Tap(((IList)Field(Field(GameRun.State, "window"), "elements"))[0]);
 				run.Until("MainscreenWindowState");
 				Assert.Equal(1100, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 				Assert.Equal(55, Game.PlayerManager.Player.Resources.HardCurrency.Amount);

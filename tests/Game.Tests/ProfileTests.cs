@@ -60,13 +60,8 @@ namespace Game.Tests
 				Assert.Equal((level + 1).ToString(), Game.PlayerPreferencesManager.Preferences.QualityLevel);
 				Assert.Equal("Quality level: " + (level + 1), ((TextContent)Field(settings, "qualityLabel")).Text);
 
-				// The prefab's sound and vibration buttons are toggles.
-				foreach (string button in new[] { "soundButton", "vibrationsButton" })
-				{
-					var toggle = (Assets.Code.Gui.Button)Component(Field(settings, button));
-					typeof(Assets.Code.Gui.Button).GetField("isToggle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(toggle, true);
-					run.Tap(toggle);
-				}
+				run.Tap(Field(settings, "soundButton"));
+				run.Tap(Field(settings, "vibrationsButton"));
 				Assert.False(Game.PlayerPreferencesManager.Preferences.SoundEnabled);
 				Assert.False(Game.PlayerPreferencesManager.Preferences.VibrationsEnabled);
 				Assert.False((bool)Field(Game.VibrationManager, "vibrationsEnabled"));

@@ -3,8 +3,8 @@ using System.Reflection;
 using Assets.Code.Managers;
 using Assets.Code.Managers.Network;
 using Assets.Code.Model;
-using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Player;
+using Dallato;
 using Xunit;
 
 namespace Game.Tests
@@ -36,16 +36,17 @@ namespace Game.Tests
 			return Game.ShopManager.ShopCategories.SelectMany(category => category.ShopItems).First(item => item.Id == id);
 		}
 
-		// Buys the item, and claims the reward when it is bought.
-		private static ClaimableRewardModel Buy(GameRun run, string id, string stateOnTheWay = null)
+		// Taps the item in the shop window and the pay button of its preview; once bought, the window claims its reward.
+		private static void Buy(GameRun run, string id, string stateOnTheWay = null)
 		{
-			ClaimableRewardModel reward = null;
-			Game.ShopManager.Buy(Item(id), bought => Game.RewardManager.ShowAndClaim(reward = bought), () => { });
+			object window = Field(GameRun.State, "window");
+			run.Tap(((VirtualElementGroup)Field(window, "virtualElements")).elements.First(element => ((IShopItem)element.Data).Id == id).gameObject);
+			run.Tap(Field(Field(Field(window, "preview"), "slot"), "payButton"));
 			if (stateOnTheWay != null) run.Until(stateOnTheWay);
-			run.Frames(0.5);
-			if (stateOnTheWay == "BuyWithAlternativePriceState") run.Tap(Field(Field(GameRun.State, "window"), "priceButtonInjector"));
-			run.Frames(5, () => reward != null && reward.FullClaimed);
-			return reward;
+			if (stateOnTheWay == "BuyHardCurrencyState") return;
+			if (stateOnTheWay != null) run.Tap(Field(Field(GameRun.State, "window"), "priceButtonInjector"));
+			run.Until("ShopWindowState");
+			run.Frames(5, () => !(bool)Field(GameRun.State, "isDuringAnimation"));
 		}
 
 		[Fact]
@@ -53,15 +54,18 @@ namespace Game.Tests
 		{
 			using (var run = new GameRun())
 			{
-				Assert.True(Buy(run, "shop_gems").FullClaimed);
+				run.Frames(0.5);
+				run.Tap(Field(Field(GameRun.State, "window"), "shopButtonInjector"));
+				run.Until("ShopWindowState");
+				Buy(run, "shop_gems");
 				Assert.Equal(900, Resources.SoftCurrency.Amount);
 				Assert.Equal(55, Resources.HardCurrency.Amount);
 
-				Assert.True(Buy(run, "shop_coins_dear", "BuyWithAlternativePriceState").FullClaimed);
+				Buy(run, "shop_coins_dear", "BuyWithAlternativePriceState");
 				Assert.Equal(1000, Resources.SoftCurrency.Amount);
 				Assert.Equal(45, Resources.HardCurrency.Amount);
 
-				Assert.Null(Buy(run, "shop_coins", "BuyHardCurrencyState"));
+				Buy(run, "shop_coins", "BuyHardCurrencyState");
 				Assert.Equal(45, Resources.HardCurrency.Amount);
 			}
 		}

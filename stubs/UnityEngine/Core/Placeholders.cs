@@ -2,17 +2,18 @@
 // written, so what they would have set in a script's serialized fields is made blank, just before
 // its Awake: a field that holds a prefab (its name says prefab, template or original) gets a blank
 // prefab kept out of the scene; a component that is a part of the object is found on it or above it
-// (where it is placed for a purpose of its own), or is the part of that type that a script of
-// an unrelated class in the same instance was given, where few scripts name that type (one object that
-// the prefab places once, as a tab button names its panel), or else is a blank child carrying that
-// component; an asset is a blank one; a string is empty, and a [Serializable] value is made, as
-// Unity's serializer makes them. A field of an abstract type of the project's gets the subclass
-// that the project provides whose name is nearest the field's. An array or list holds every value
-// of an enum; one entry for each value of the enum that its [Serializable] entries are keyed by (its
-// object that of the script's part named nearest the value, as a tab's panel);
-// the parts of its type that the instance's other scripts name, where few scripts name that type;
-// else as many blank parts as EngineLoop.PartCount says (the start, where the code cannot say how
-// many a prefab places).
+// (where it is placed for a purpose of its own; on the object itself, one that another part needs
+// only for a field named after its type, as a script's widget), or is the part of that type that a
+// script of an unrelated class in the same instance was given, where few scripts name that type (one
+// object that the prefab places once, not one of a list's, as a tab button names its panel), or else
+// is a blank child carrying that component; an asset is a blank one; a string is empty, and a
+// [Serializable] value is made, as Unity's serializer makes them (without running a constructor where
+// it has none of no arguments). A field of an abstract type of the project's gets the subclass that
+// the project provides whose name is nearest the field's. An array or list holds every value of an
+// enum; one entry for each value of the enum that its [Serializable] entries are keyed by (its object
+// that of the script's part named nearest the value, as a tab's panel); as many blank parts as
+// EngineLoop.PartCount says (the start, where the code cannot say how many a prefab places); else the
+// parts of its type that the instance's other scripts name, where few scripts name that type.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -78,33 +79,35 @@ namespace UnityEngine
 				{
 					for (Transform t = owner.transform; t != null; t = t.parentTransform)
 						foreach (Component c in t.gameObject.components)
-							if (type.IsInstanceOfType(c) && (t == owner.transform || !c.incidental)) return c;
+							if (type.IsInstanceOfType(c) && (!c.incidental || t == owner.transform && name.EndsWith(type.Name, StringComparison.OrdinalIgnoreCase))) return c;
 					return Part(made, name, owner, owner.transform);
 				}
 				return Blank(made, name, false, owner.transform);
 			}
-			if (Makeable(type, nesting))
+			if (SerializedFields.IsSerializableClass(type) && nesting < MaxDepth)
 			{
-				object value = Activator.CreateInstance(type, true);
+				ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+				object value = ctor != null ? ctor.Invoke(null) : RuntimeHelpers.GetUninitializedObject(type);
 				FillFields(value, owner, nesting + 1);
 				return value;
 			}
 			return null;
 		}
 
-		// A [Serializable] value that Unity's serializer makes (one with a constructor of no arguments).
+		// A [Serializable] value with a constructor of no arguments, which an entry of a list is made with.
 		private static bool Makeable(Type type, int nesting)
 		{
 			return SerializedFields.IsSerializableClass(type) && nesting < MaxDepth && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
 		}
 
-		// A part of that type placed for a field of owner: the one another script of the instance was given, or a blank child of parent.
-		private static Component Part(Type type, string name, MonoBehaviour owner, Transform parent)
+		// A part of that type placed for a field of owner: the one another script of the instance was given (where the
+		// part is placed once, not one of a list's), or a blank child of parent.
+		private static Component Part(Type type, string name, MonoBehaviour owner, Transform parent, bool once = true)
 		{
 			if (type == null) return null;
-			if (Namers(type) <= FewNamers)
+			if (once && Namers(type) <= FewNamers)
 				foreach (Component c in Instance(owner.transform).gameObject.GetComponentsInChildren(type, true))
-					if (c.GetType() == type && c.placedFor != null && !c.placedFor.GetType().IsInstanceOfType(owner) && !owner.GetType().IsInstanceOfType(c.placedFor) && !Holds(owner, c)) return c;
+					if (c.GetType() == type && c.placedFor != null && !c.placedFor.GetType().IsInstanceOfType(owner) && !owner.GetType().IsInstanceOfType(c.placedFor) && !Holds(owner, c) && !Lists(c.placedFor, c)) return c;
 			var part = (Component)Blank(type, name, false, parent);
 			part.placedFor = owner;
 			return part;
@@ -113,6 +116,12 @@ namespace UnityEngine
 		private static bool Holds(MonoBehaviour script, Component part)
 		{
 			return SerializedFields.Fields(script.GetType()).Exists(f => ReferenceEquals(f.GetValue(script), part));
+		}
+
+		// Whether the part is an entry of one of the script's arrays or lists (one of many, not placed once).
+		private static bool Lists(MonoBehaviour script, Component part)
+		{
+			return SerializedFields.Fields(script.GetType()).Exists(f => f.GetValue(script) is IList list && list.Contains(part));
 		}
 
 		// The entries of an array or list field, as the rules at the top say.
@@ -136,7 +145,10 @@ namespace UnityEngine
 						entries.Add(entry);
 					}
 			}
-			else if (typeof(Component).IsAssignableFrom(element) && Namers(element) <= FewNamers)
+			int count = entries.Count > 0 || !(typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject)) || EngineLoop.PartCount == null ? 0 : EngineLoop.PartCount(owner.GetType(), name);
+			for (int i = 0; i < count; i++)
+				entries.Add(element == typeof(GameObject) ? Blank(element, name + i, false, owner.transform) : Part(Concrete(element, name), name + i, owner, owner.transform, false));
+			if (entries.Count == 0 && typeof(Component).IsAssignableFrom(element) && Namers(element) <= FewNamers)
 			{
 				foreach (MonoBehaviour script in Instance(owner.transform).gameObject.GetComponentsInChildren(typeof(MonoBehaviour), true))
 					if (script != owner)
@@ -147,12 +159,6 @@ namespace UnityEngine
 								object part = field.GetValue(script);
 								if (part != null && !entries.Contains(part)) entries.Add(part);
 							}
-			}
-			if (entries.Count == 0 && (typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject)))
-			{
-				int count = EngineLoop.PartCount == null ? 0 : EngineLoop.PartCount(owner.GetType(), name);
-				for (int i = 0; i < count; i++)
-					entries.Add(element == typeof(GameObject) ? Blank(element, name + i, false, owner.transform) : Part(Concrete(element, name), name + i, owner, owner.transform));
 			}
 			return entries;
 		}

@@ -1,5 +1,6 @@
 // Stands in for the Unity engine's API (UnityEngine.AnimationCurve, Keyframe): a curve of keys joined by cubic Hermite
-// segments, held at its first and last values outside its keys.
+// segments, held at its first and last values outside its keys; serialized in a script's fields, as the engine's is.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -15,9 +16,12 @@ namespace UnityEngine
 		public Keyframe(float time, float value, float inTangent, float outTangent) { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
 	}
 
+	[Serializable]
 	public class AnimationCurve
 	{
 		private readonly List<Keyframe> curveKeys = new List<Keyframe>();
+
+		public AnimationCurve() { }
 
 		public AnimationCurve(params Keyframe[] keys)
 		{
