@@ -99,8 +99,15 @@ public static class Program
 		GiveFileLogger(Prefab<LoggerManager>(component, "loggerManagerPrefab"));
 		new GameObject("Root", typeof(Root), typeof(GestureDetector));
 		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
-			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions));
+			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions), typeof(ClaimResourceAnimation));
 		foreach (MonoBehaviour options in defaults.GetComponents<MonoBehaviour>()) GiveOptionsValues(options.GetType().GetField("options", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(options));
+		// The resource animation's default options hold values of their own: one coin or gem flies to the status bar.
+		foreach (string field in new[] { "defaultSCOptions", "defaultHCOptions" })
+		{
+			object options = Field<object>(defaults.GetComponent<ClaimResourceAnimation>(), field);
+			GiveOptionsValues(options);
+			SetField(Field<object>(options, "elementsAmount"), "value", 1);
+		}
 		game.AddComponent<Tester>().configName = choice;
 		game.SetActive(true);
 	}

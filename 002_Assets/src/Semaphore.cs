@@ -34,10 +34,14 @@ public class Semaphore
     }
 
     /// <summary>
-    /// Runs the action on release, or at once when runIfReleased is set and nothing is pending.
+    /// Runs the action (if any) on release, or at once when runIfReleased is set and nothing is pending.
     /// </summary>
     public void OnRelease(bool runIfReleased, Action action)
     {
+        if (action == null)
+        {
+            return;
+        }
         if (runIfReleased && count <= 0)
         {
             action();

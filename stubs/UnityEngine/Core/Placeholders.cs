@@ -50,6 +50,21 @@ namespace UnityEngine
 				object value = Make(field.FieldType, field.Name, owner, nesting);
 				if (value != null && field.GetValue(target) == current && (current == null || ((IList)value).Count > 0)) field.SetValue(target, value);
 			}
+			if (!(target is MonoBehaviour)) FillTable(target, owner);
+		}
+
+		// A table (a list of an enum's values beside an empty list of objects) holds an object for each key: a part
+		// named after it, or a blank asset.
+		private static void FillTable(object table, MonoBehaviour owner)
+		{
+			List<FieldInfo> lists = SerializedFields.Fields(table.GetType()).Where(f => f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)).ToList();
+			FieldInfo keys = lists.FirstOrDefault(f => f.FieldType.GetGenericArguments()[0].IsEnum);
+			FieldInfo values = lists.FirstOrDefault(f => typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]));
+			if (keys == null || values == null || !(keys.GetValue(table) is IList keyList) || !(values.GetValue(table) is IList valueList) || valueList.Count > 0) return;
+			Type type = values.FieldType.GetGenericArguments()[0];
+			foreach (object key in keyList)
+				valueList.Add(typeof(Component).IsAssignableFrom(type) ? Part(Concrete(type, key.ToString()), key.ToString(), owner, owner.transform, false)
+					: Blank(type, key.ToString(), false, type == typeof(GameObject) ? owner.transform : null));
 		}
 
 		private static object Make(Type type, string name, MonoBehaviour owner, int nesting)
