@@ -7,6 +7,8 @@ using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Equipement;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
+using Assets.Code.View.Elements;
+using Dallato;
 using Xunit;
 
 namespace Game.Tests
@@ -27,6 +29,13 @@ namespace Game.Tests
 				if (field != null) return field.GetValue(target);
 			}
 			return null;
+		}
+
+		// The elements that the list of a panel makes (not the objects of its own that it shows beside them).
+		private static IEnumerable<T> Created<T>(object panel)
+		{
+			var group = (VirtualElementGroup)Field(panel, "virtualGroup");
+			return group.CreatedElements.Where(element => !element.UseOriginalObject).Select(element => group.GetGameObject(element).GetComponent<T>());
 		}
 
 		// A catch handed in to the server stand-in, as the fishing part hands in each catch.
@@ -80,18 +89,26 @@ namespace Game.Tests
 				GearModel gear = GameRun.Game.PlayerManager.Player.Equipment.GearModel;
 				Assert.True(Request(run, (ok, fail) => GameRun.Game.GearManager.UpgradeGearToPremium(gear.Id, ok)) && gear.IsPremium);
 
-				GearPerkSlotModel slot = gear.PerkSlots[0];
-				Assert.Equal(GearPerkSlotState.EMPTY, slot.State);
-				IList<ShuffledPerkModel> shuffled = null;
-				GameRun.Game.GearManager.ShufflePerk(slot, slot.Shuffles[0], delegate { }, perks => shuffled = perks);
-				run.Frames(5, () => shuffled != null);
-				Assert.Equal(slot.Shuffles[0].Amount, shuffled.Count);
-				GameRun.Game.GearManager.ConfirmPerk(shuffled[0]);
-				run.Frames(5, () => slot.State == GearPerkSlotState.FULL);
-				Assert.Same(shuffled[0].PerkModel, slot.PerkModel.PerkModel);
-
 				run.Tap(Field(Field(GameRun.State, "window"), "equipmentButtonInjector"));
 				run.Until("GearState");
+				GearPerkSlotModel slot = gear.PerkSlots[0];
+				Assert.Equal(GearPerkSlotState.EMPTY, slot.State);
+				// The slot's roll button opens the perk shuffle popup; its free shuffle rolls the lottery, then a shuffled perk is chosen and confirmed.
+				run.Tap(Field(Created<GearWindowPerkSlotElement>(Field(Field(GameRun.State, "window"), "perkPanel")).First(element => element.Model == slot), "rollButton"));
+				run.Until("GearWindowConfirmPopupState");
+				object popup = Field(GameRun.State, "window");
+				object shuffleButton = ((IList)Field(Field(popup, "shuffleButtons"), "shuffleButtons"))[0];
+				run.Tap(Field(shuffleButton.GetType().GetProperty("Component").GetValue(shuffleButton), "freeShuffleButton"));
+				run.Frames(3);
+				List<ShuffledGearPerkSlotElement> shuffled = Created<ShuffledGearPerkSlotElement>(Field(popup, "multiplePerkPanel")).ToList();
+				Assert.Equal(slot.Shuffles[0].Amount, shuffled.Count);
+				run.Tap(shuffled[0]);
+				run.Frames(2);
+				run.Tap(Field(popup, "newPerkButton"));
+				run.Until("GearState");
+				Assert.Equal(GearPerkSlotState.FULL, slot.State);
+				Assert.Same(shuffled[0].Model.PerkModel, slot.PerkModel.PerkModel);
+
 				Catch(run, 15);
 				Catch(run, 15);
 				GameRun.Game.ConnectionManager.SendRefreshRequest();
