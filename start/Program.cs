@@ -3,8 +3,9 @@
 // Game; the scenes are not written, so the start builds them when the engine stand-in asks. The
 // game scene's prefabs hold what their serialized fields would (the custom configs of configs.json,
 // the lockit file, the music entries, the window paths, how many parts a prefab's arrays hold where
-// the code cannot say, the scrolls' lists, the toggles), the scene's own objects are the UI's Root and
-// those carrying the default options, and a tester picks the first custom config in the game's config window.
+// the code cannot say, the scrolls' lists, the toggles), the scene's own objects carry the default
+// options, the UI root and the resource animation, and a tester picks the first custom config in the
+// game's config window.
 // The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
 using System;
 using System.Collections;
@@ -23,6 +24,7 @@ using Assets.Code.Enums;
 using Assets.Code.Gui;
 using Assets.Code.Managers;
 using Assets.Code.Managers.Configs;
+using Assets.Code.Model.Content.Setting;
 using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using Assets.Code.Utils.SerializableDictionaries;
@@ -97,17 +99,17 @@ public static class Program
 		GiveClanTabs();
 		FillTables(Prefab<StaticManager>(component, "staticManagerPrefab"));
 		GiveFileLogger(Prefab<LoggerManager>(component, "loggerManagerPrefab"));
-		new GameObject("Root", typeof(Root), typeof(GestureDetector));
 		var defaults = new GameObject("SceneElements", typeof(SharedMenuElementManager), typeof(DefaultTooltipOptions), typeof(DefaultTextContentOptions),
 			typeof(DefaultCarouselAlikeBehaviourOptions), typeof(DefaultAdvancedScrollBehaviourOptions), typeof(ClaimResourceAnimation));
 		foreach (MonoBehaviour options in defaults.GetComponents<MonoBehaviour>()) GiveOptionsValues(options.GetType().GetField("options", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(options));
-		// The resource animation's default options hold values of their own: one coin or gem flies to the status bar.
-		foreach (string field in new[] { "defaultSCOptions", "defaultHCOptions" })
+		// The coins and gems won fly to the status bar, five at a time.
+		foreach (string resource in new[] { "defaultSCOptions", "defaultHCOptions" })
 		{
-			object options = Field<object>(defaults.GetComponent<ClaimResourceAnimation>(), field);
+			object options = Field<object>(defaults.GetComponent<ClaimResourceAnimation>(), resource);
 			GiveOptionsValues(options);
-			SetField(Field<object>(options, "elementsAmount"), "value", 1);
+			Field<IntOption>(options, "elementsAmount").Setup(OptionSource.Value, 5);
 		}
+		new GameObject("Root", typeof(Root), typeof(GestureDetector)); // the scene's UI root, which windows are moved to
 		game.AddComponent<Tester>().configName = choice;
 		game.SetActive(true);
 	}
@@ -315,6 +317,7 @@ public static class Program
 		if (script is FisheryElements fishery) GiveSwimArea(fishery);
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
+		if (script is CardAlbumWindow albumWindow) GiveLureDetailAnimations(albumWindow);
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
@@ -404,6 +407,17 @@ public static class Program
 			new StateAnimation.PropertyGroup { Name = "normal", Properties = new List<StateAnimation.AnimatedProperty> { custom } },
 			new StateAnimation.PropertyGroup { Name = "basic", Properties = new List<StateAnimation.AnimatedProperty>() },
 		});
+	}
+
+	// The album's lure details change with an animation of their own, apart from the fish model's; its tweens are art (none).
+	private static void GiveLureDetailAnimations(CardAlbumWindow window)
+	{
+		var details = new GameObject("lureDetailAnimations");
+		details.transform.SetParent(window.transform, false);
+		var animation = details.AddComponent<StateAnimation>();
+		SetField(animation, "propertyGroups", new[] { "normal", "basic" }
+			.Select(name => new StateAnimation.PropertyGroup { Name = name, Properties = new List<StateAnimation.AnimatedProperty>() }).ToList());
+		SetField(window, "lureDetailAnimations", animation);
 	}
 
 	private static T Field<T>(object target, string name)

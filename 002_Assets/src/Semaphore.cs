@@ -34,7 +34,8 @@ public class Semaphore
     }
 
     /// <summary>
-    /// Runs the action (if any) on release, or at once when runIfReleased is set and nothing is pending.
+    /// Runs the action on release, or at once when runIfReleased is set and nothing is pending; a null action (a caller's
+    /// optional onFinish left out) waits for nothing.
     /// </summary>
     public void OnRelease(bool runIfReleased, Action action)
     {
