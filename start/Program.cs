@@ -30,7 +30,6 @@ using Assets.Code.Utils.Logging;
 using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Animated;
-using Assets.Code.View.Elements.Buffs;
 using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.View.Elements.Minigame;
 using Assets.Code.View.Elements.Profile;
@@ -285,7 +284,6 @@ public static class Program
 	private static readonly (Type script, string field)[] ToggleButtons =
 	{
 		(typeof(SettingsPanel), "soundButton"), (typeof(SettingsPanel), "vibrationsButton"), (typeof(SettingsPanel), "connectWithFacebookButton"),
-		(typeof(BigBuffSlot), "equipButtonInjector"),
 	};
 
 	// The windows whose prefabs show the fishery behind them: the main screens, where the rod waits to be cast, and the minigame's.

@@ -88,7 +88,7 @@ namespace Game.Tests
 				Assert.Equal(2, shortEvent.TargetsGroups.Single().Goals.Single().AchievedNumber);
 				Assert.True(shortEvent.Thresholds.Single().Achieved);
 
-				GameRun.State.GetType().GetMethod("OnEventDetail", Hidden).Invoke(GameRun.State, new object[] { shortEvent });
+				run.Tap(((Dallato.VirtualElementGroup)Field(Field(GameRun.State, "window"), "virtualGroup")).elements.Single().gameObject);
 				run.Until("ShortEventWindowStateRedesign");
 				ShortEventRankingModel ranking = null;
 				Game.EventsManager.GetShortEventRanking(shortEvent, downloaded => ranking = downloaded);
