@@ -41,7 +41,7 @@ namespace UnityEngine
 			finally { depth--; }
 		}
 
-		private static void FillFields(object target, MonoBehaviour owner, int nesting)
+		private static void FillFields(object target, MonoBehaviour owner, int nesting, string name = "")
 		{
 			foreach (FieldInfo field in SerializedFields.Fields(target.GetType()))
 			{
@@ -50,12 +50,12 @@ namespace UnityEngine
 				object value = Make(field.FieldType, field.Name, owner, nesting);
 				if (value != null && field.GetValue(target) == current && (current == null || ((IList)value).Count > 0)) field.SetValue(target, value);
 			}
-			if (!(target is MonoBehaviour)) FillTable(target, owner);
+			if (!(target is MonoBehaviour)) FillTable(target, name, owner);
 		}
 
 		// A table (a list of an enum's values beside an empty list of objects) holds an object for each key: a part
-		// named after it, or a blank asset.
-		private static void FillTable(object table, MonoBehaviour owner)
+		// named after it, a blank prefab where the table's name says prefab, or a blank asset.
+		private static void FillTable(object table, string name, MonoBehaviour owner)
 		{
 			List<FieldInfo> lists = SerializedFields.Fields(table.GetType()).Where(f => f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)).ToList();
 			FieldInfo keys = lists.FirstOrDefault(f => f.FieldType.GetGenericArguments()[0].IsEnum);
@@ -63,7 +63,8 @@ namespace UnityEngine
 			if (keys == null || values == null || !(keys.GetValue(table) is IList keyList) || !(values.GetValue(table) is IList valueList) || valueList.Count > 0) return;
 			Type type = values.FieldType.GetGenericArguments()[0];
 			foreach (object key in keyList)
-				valueList.Add(typeof(Component).IsAssignableFrom(type) ? Part(Concrete(type, key.ToString()), key.ToString(), owner, owner.transform, false)
+				valueList.Add(NamesPrefab(name) ? Blank(Concrete(type, key.ToString()), key.ToString(), true)
+					: typeof(Component).IsAssignableFrom(type) ? Part(Concrete(type, key.ToString()), key.ToString(), owner, owner.transform, false)
 					: Blank(type, key.ToString(), false, type == typeof(GameObject) ? owner.transform : null));
 		}
 
@@ -85,11 +86,9 @@ namespace UnityEngine
 			}
 			if (typeof(Object).IsAssignableFrom(type))
 			{
-				string lower = name.ToLowerInvariant();
-				bool prefab = lower.Contains("prefab") || lower.Contains("template") || lower.Contains("original");
 				Type made = Concrete(type, name);
 				if (made == null) return null;
-				if (prefab) return Blank(made, name, true);
+				if (NamesPrefab(name)) return Blank(made, name, true);
 				if (typeof(Component).IsAssignableFrom(type) && type != typeof(Transform))
 				{
 					for (Transform t = owner.transform; t != null; t = t.parentTransform)
@@ -103,10 +102,17 @@ namespace UnityEngine
 			{
 				ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 				object value = ctor != null ? ctor.Invoke(null) : RuntimeHelpers.GetUninitializedObject(type);
-				FillFields(value, owner, nesting + 1);
+				FillFields(value, owner, nesting + 1, name);
 				return value;
 			}
 			return null;
+		}
+
+		// Whether a field's name says it holds a prefab.
+		private static bool NamesPrefab(string name)
+		{
+			string lower = name.ToLowerInvariant();
+			return lower.Contains("prefab") || lower.Contains("template") || lower.Contains("original");
 		}
 
 		// A [Serializable] value with a constructor of no arguments, which an entry of a list is made with.
@@ -197,12 +203,14 @@ namespace UnityEngine
 			return Nearest(name, candidates, t => t.Name, false);
 		}
 
-		// The candidate whose name shares the most words with name (then the one of fewest words); with shared, only one that shares a word.
+		// The candidate whose name shares the most words with name (then the one of fewest words, then the one with a word
+		// that begins as one of name's, as Circle for Circular); with shared, only one that shares a word.
 		private static T Nearest<T>(string name, IEnumerable<T> candidates, Func<T, string> nameOf, bool shared)
 		{
 			string[] words = Words(name);
-			return candidates.Select(c => new { c, shares = Words(nameOf(c)).Count(words.Contains), length = Words(nameOf(c)).Length })
-				.Where(c => !shared || c.shares > 0).OrderByDescending(c => c.shares).ThenBy(c => c.length).Select(c => c.c).FirstOrDefault();
+			return candidates.Select(c => new { c, shares = Words(nameOf(c)).Count(words.Contains), length = Words(nameOf(c)).Length,
+					stem = Words(nameOf(c)).SelectMany(w => words.Select(n => Enumerable.Range(0, Math.Min(w.Length, n.Length)).TakeWhile(i => w[i] == n[i]).Count())).DefaultIfEmpty().Max() })
+				.Where(c => !shared || c.shares > 0).OrderByDescending(c => c.shares).ThenBy(c => c.length).ThenByDescending(c => c.stem).Select(c => c.c).FirstOrDefault();
 		}
 
 		// The words of a name in camel case, lower case and singular.
