@@ -148,9 +148,17 @@ namespace Game.Tests
 
 				BuffModel buff = Backpack.GetDefaultBuffForType(BuffType.DAMAGE);
 				Assert.False(Request(run, (ok, fail) => GameRun.Game.BuffManager.EquipBuff(buff, ok, fail)));
-				ClaimableRewardModel bought = null;
-				GameRun.Game.ShopManager.Buy(GameRun.Game.ShopManager.BuffCategory.ShopItems.First(), claimed => GameRun.Game.RewardManager.ShowAndClaim(bought = claimed), () => { });
-				run.Frames(5, () => bought != null && bought.FullClaimed);
+				// Bought in the shop window: the buff's slot, its pay button, then the preview closed, which claims the buff.
+				GameRun.Game.GameStateMachine.BackToMainscreen(true);
+				run.Until("MainscreenWindowState");
+				run.Tap(Field(Field(GameRun.State, "window"), "shopButtonInjector"));
+				run.Until("ShopWindowState");
+				object shop = Field(GameRun.State, "window");
+				run.Tap(((VirtualElementGroup)Field(shop, "virtualElements")).elements.First(element => element.Data == GameRun.Game.ShopManager.BuffCategory.ShopItems.First()).gameObject);
+				run.Tap(Field(Field(Field(shop, "preview"), "slot"), "payButton"));
+				run.Frames(1);
+				run.Tap(Field(Field(shop, "preview"), "background"));
+				run.Frames(5, () => buff.Amount == 3);
 				Assert.Equal(3, buff.Amount);
 				Assert.True(Request(run, (ok, fail) => GameRun.Game.BuffManager.EquipBuff(buff, ok, fail)));
 				Assert.Same(buff, GameRun.Game.PlayerManager.Player.Equipment.GetBuffForType(BuffType.DAMAGE));
