@@ -13,7 +13,8 @@
 // enum; one entry for each value of the enum that its [Serializable] entries are keyed by (its object
 // that of the script's part named nearest the value, as a tab's panel); as many blank parts as
 // EngineLoop.PartCount says (the start, where the code cannot say how many a prefab places); else the
-// parts of its type that the instance's other scripts name, where few scripts name that type.
+// parts of its type that the instance's other scripts name, where few scripts name that type. A table
+// (a list of an enum's values beside a list of objects) holds an object for each key.
 using System;
 using System.Collections;
 using System.Collections.Generic;
