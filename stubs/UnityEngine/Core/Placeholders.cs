@@ -2,17 +2,19 @@
 // written, so what they would have set in a script's serialized fields is made blank, just before
 // its Awake: a field that holds a prefab (its name says prefab, template or original) gets a blank
 // prefab kept out of the scene; a component that is a part of the object is found on it or above it
-// (where it is placed for a purpose of its own), or is the part of that type that a script of
-// an unrelated class in the same instance was given, where few scripts name that type (one object that
-// the prefab places once, as a tab button names its panel), or else is a blank child carrying that
-// component; an asset is a blank one; a string is empty, and a [Serializable] value is made, as
-// Unity's serializer makes them. A field of an abstract type of the project's gets the subclass
-// that the project provides whose name is nearest the field's. An array or list holds every value
-// of an enum; one entry for each value of the enum that its [Serializable] entries are keyed by (its
-// object that of the script's part named nearest the value, as a tab's panel);
-// the parts of its type that the instance's other scripts name, where few scripts name that type;
-// else as many blank parts as EngineLoop.PartCount says (the start, where the code cannot say how
-// many a prefab places).
+// (where it is placed for a purpose of its own; on the object itself, one that another part needs
+// only for a field named after its type, as a script's widget), or is the part of that type that a
+// script of an unrelated class in the same instance was given, where few scripts name that type (one
+// object that the prefab places once, not one of a list's, as a tab button names its panel), or else
+// is a blank child carrying that component; an asset is a blank one; a string is empty, and a
+// [Serializable] value is made, as Unity's serializer makes them (without running a constructor where
+// it has none of no arguments). A field of an abstract type of the project's gets the subclass that
+// the project provides whose name is nearest the field's. An array or list holds every value of an
+// enum; one entry for each value of the enum that its [Serializable] entries are keyed by (its object
+// that of the script's part named nearest the value, as a tab's panel); as many blank parts as
+// EngineLoop.PartCount says (the start, where the code cannot say how many a prefab places); else the
+// parts of its type that the instance's other scripts name, where few scripts name that type. A table
+// (a list of an enum's values beside a list of objects) holds an object for each key.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -40,7 +42,7 @@ namespace UnityEngine
 			finally { depth--; }
 		}
 
-		private static void FillFields(object target, MonoBehaviour owner, int nesting)
+		private static void FillFields(object target, MonoBehaviour owner, int nesting, string name = "")
 		{
 			foreach (FieldInfo field in SerializedFields.Fields(target.GetType()))
 			{
@@ -49,6 +51,22 @@ namespace UnityEngine
 				object value = Make(field.FieldType, field.Name, owner, nesting);
 				if (value != null && field.GetValue(target) == current && (current == null || ((IList)value).Count > 0)) field.SetValue(target, value);
 			}
+			if (!(target is MonoBehaviour)) FillTable(target, name, owner);
+		}
+
+		// A table (a list of an enum's values beside an empty list of objects) holds an object for each key: a part
+		// named after it, a blank prefab where the table's name says prefab, or a blank asset.
+		private static void FillTable(object table, string name, MonoBehaviour owner)
+		{
+			List<FieldInfo> lists = SerializedFields.Fields(table.GetType()).Where(f => f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)).ToList();
+			FieldInfo keys = lists.FirstOrDefault(f => f.FieldType.GetGenericArguments()[0].IsEnum);
+			FieldInfo values = lists.FirstOrDefault(f => typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]));
+			if (keys == null || values == null || !(keys.GetValue(table) is IList keyList) || !(values.GetValue(table) is IList valueList) || valueList.Count > 0) return;
+			Type type = values.FieldType.GetGenericArguments()[0];
+			foreach (object key in keyList)
+				valueList.Add(NamesPrefab(name) ? Blank(Concrete(type, key.ToString()), key.ToString(), true)
+					: typeof(Component).IsAssignableFrom(type) ? Part(Concrete(type, key.ToString()), key.ToString(), owner, owner.transform, false)
+					: Blank(type, key.ToString(), false, type == typeof(GameObject) ? owner.transform : null));
 		}
 
 		private static object Make(Type type, string name, MonoBehaviour owner, int nesting)
@@ -69,42 +87,49 @@ namespace UnityEngine
 			}
 			if (typeof(Object).IsAssignableFrom(type))
 			{
-				string lower = name.ToLowerInvariant();
-				bool prefab = lower.Contains("prefab") || lower.Contains("template") || lower.Contains("original");
 				Type made = Concrete(type, name);
 				if (made == null) return null;
-				if (prefab) return Blank(made, name, true);
+				if (NamesPrefab(name)) return Blank(made, name, true);
 				if (typeof(Component).IsAssignableFrom(type) && type != typeof(Transform))
 				{
 					for (Transform t = owner.transform; t != null; t = t.parentTransform)
 						foreach (Component c in t.gameObject.components)
-							if (type.IsInstanceOfType(c) && (t == owner.transform || !c.incidental)) return c;
+							if (type.IsInstanceOfType(c) && (!c.incidental || t == owner.transform && name.EndsWith(type.Name, StringComparison.OrdinalIgnoreCase))) return c;
 					return Part(made, name, owner, owner.transform);
 				}
 				return Blank(made, name, false, owner.transform);
 			}
-			if (Makeable(type, nesting))
+			if (SerializedFields.IsSerializableClass(type) && nesting < MaxDepth)
 			{
-				object value = Activator.CreateInstance(type, true);
-				FillFields(value, owner, nesting + 1);
+				ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+				object value = ctor != null ? ctor.Invoke(null) : RuntimeHelpers.GetUninitializedObject(type);
+				FillFields(value, owner, nesting + 1, name);
 				return value;
 			}
 			return null;
 		}
 
-		// A [Serializable] value that Unity's serializer makes (one with a constructor of no arguments).
+		// Whether a field's name says it holds a prefab.
+		private static bool NamesPrefab(string name)
+		{
+			string lower = name.ToLowerInvariant();
+			return lower.Contains("prefab") || lower.Contains("template") || lower.Contains("original");
+		}
+
+		// A [Serializable] value with a constructor of no arguments, which an entry of a list is made with.
 		private static bool Makeable(Type type, int nesting)
 		{
 			return SerializedFields.IsSerializableClass(type) && nesting < MaxDepth && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
 		}
 
-		// A part of that type placed for a field of owner: the one another script of the instance was given, or a blank child of parent.
-		private static Component Part(Type type, string name, MonoBehaviour owner, Transform parent)
+		// A part of that type placed for a field of owner: the one another script of the instance was given (where the
+		// part is placed once, not one of a list's), or a blank child of parent.
+		private static Component Part(Type type, string name, MonoBehaviour owner, Transform parent, bool once = true)
 		{
 			if (type == null) return null;
-			if (Namers(type) <= FewNamers)
+			if (once && Namers(type) <= FewNamers)
 				foreach (Component c in Instance(owner.transform).gameObject.GetComponentsInChildren(type, true))
-					if (c.GetType() == type && c.placedFor != null && !c.placedFor.GetType().IsInstanceOfType(owner) && !owner.GetType().IsInstanceOfType(c.placedFor) && !Holds(owner, c)) return c;
+					if (c.GetType() == type && c.placedFor != null && !c.placedFor.GetType().IsInstanceOfType(owner) && !owner.GetType().IsInstanceOfType(c.placedFor) && !Holds(owner, c) && !Lists(c.placedFor, c)) return c;
 			var part = (Component)Blank(type, name, false, parent);
 			part.placedFor = owner;
 			return part;
@@ -113,6 +138,12 @@ namespace UnityEngine
 		private static bool Holds(MonoBehaviour script, Component part)
 		{
 			return SerializedFields.Fields(script.GetType()).Exists(f => ReferenceEquals(f.GetValue(script), part));
+		}
+
+		// Whether the part is an entry of one of the script's arrays or lists (one of many, not placed once).
+		private static bool Lists(MonoBehaviour script, Component part)
+		{
+			return SerializedFields.Fields(script.GetType()).Exists(f => f.GetValue(script) is IList list && list.Contains(part));
 		}
 
 		// The entries of an array or list field, as the rules at the top say.
@@ -136,7 +167,10 @@ namespace UnityEngine
 						entries.Add(entry);
 					}
 			}
-			else if (typeof(Component).IsAssignableFrom(element) && Namers(element) <= FewNamers)
+			int count = entries.Count > 0 || !(typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject)) || EngineLoop.PartCount == null ? 0 : EngineLoop.PartCount(owner.GetType(), name);
+			for (int i = 0; i < count; i++)
+				entries.Add(element == typeof(GameObject) ? Blank(element, name + i, false, owner.transform) : Part(Concrete(element, name), name + i, owner, owner.transform, false));
+			if (entries.Count == 0 && typeof(Component).IsAssignableFrom(element) && Namers(element) <= FewNamers)
 			{
 				foreach (MonoBehaviour script in Instance(owner.transform).gameObject.GetComponentsInChildren(typeof(MonoBehaviour), true))
 					if (script != owner)
@@ -147,12 +181,6 @@ namespace UnityEngine
 								object part = field.GetValue(script);
 								if (part != null && !entries.Contains(part)) entries.Add(part);
 							}
-			}
-			if (entries.Count == 0 && (typeof(Component).IsAssignableFrom(element) || element == typeof(GameObject)))
-			{
-				int count = EngineLoop.PartCount == null ? 0 : EngineLoop.PartCount(owner.GetType(), name);
-				for (int i = 0; i < count; i++)
-					entries.Add(element == typeof(GameObject) ? Blank(element, name + i, false, owner.transform) : Part(Concrete(element, name), name + i, owner, owner.transform));
 			}
 			return entries;
 		}
@@ -176,12 +204,14 @@ namespace UnityEngine
 			return Nearest(name, candidates, t => t.Name, false);
 		}
 
-		// The candidate whose name shares the most words with name (then the one of fewest words); with shared, only one that shares a word.
+		// The candidate whose name shares the most words with name (then the one of fewest words, then the one with a word
+		// that begins as one of name's, as Circle for Circular); with shared, only one that shares a word.
 		private static T Nearest<T>(string name, IEnumerable<T> candidates, Func<T, string> nameOf, bool shared)
 		{
 			string[] words = Words(name);
-			return candidates.Select(c => new { c, shares = Words(nameOf(c)).Count(words.Contains), length = Words(nameOf(c)).Length })
-				.Where(c => !shared || c.shares > 0).OrderByDescending(c => c.shares).ThenBy(c => c.length).Select(c => c.c).FirstOrDefault();
+			return candidates.Select(c => new { c, shares = Words(nameOf(c)).Count(words.Contains), length = Words(nameOf(c)).Length,
+					stem = Words(nameOf(c)).SelectMany(w => words.Select(n => Enumerable.Range(0, Math.Min(w.Length, n.Length)).TakeWhile(i => w[i] == n[i]).Count())).DefaultIfEmpty().Max() })
+				.Where(c => !shared || c.shares > 0).OrderByDescending(c => c.shares).ThenBy(c => c.length).ThenByDescending(c => c.stem).Select(c => c.c).FirstOrDefault();
 		}
 
 		// The words of a name in camel case, lower case and singular.
