@@ -33,7 +33,7 @@ namespace Server
 					ClaimableReward collectionReward = player.ClaimFishCollection(collection.fisheryId, collection.fishCollectionId);
 					return Changed(player, new ClaimFishCollectionReply { result = collectionReward != null, reward = collectionReward });
 				case PlayerProfileRequest profile:
-					Player other = byAuthId.Values.FirstOrDefault(p => p.Id == profile.id);
+					Player other = AllPlayers().Concat(clans.SelectMany(c => c.Members)).FirstOrDefault(p => p.Id == profile.id);
 					if (other == null) return new ServerError { type = "PLAYER_NOT_FOUND", message = "no player " + profile.id };
 					return new PlayerProfileReply { result = true, profile = other.Info() };
 				default:

@@ -74,6 +74,12 @@ namespace Game.Tests
 				run.Until("ClanWindowState");
 				Call("OnInfo", 1L, false);
 				run.Until("ClanDetailWindowState");
+				// A member's profile is the server's stand-in player's.
+				var members = (Dallato.VirtualElementGroup)Field(Field(Window, "clanInfoPanel"), "playerVirtualGroup");
+				run.Tap(members.CreatedElements.Select(e => members.GetGameObject(e).GetComponent<Assets.Code.View.Elements.ClanMemberDetailElement>()).First(e => Field(e, "model") != null));
+				run.Until("ProfileState");
+				Call("GoBackToPreviousState");
+				run.Until("ClanDetailWindowState");
 				run.Tap(Field(Field(Window, "clanInfoPanel"), "joinButton"));
 				run.Until("ClanWindowState");
 				Assert.Equal("Pike Hunters", Game.PlayerManager.Player.Profile.ClanName);
