@@ -13,6 +13,8 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	// Lure cards, the gear and boosters, driven through the game's managers against the server stand-in.
 	public class CardsTests
 	{
@@ -21,29 +23,11 @@ namespace Game.Tests
 			get { return GameRun.Game.PlayerManager.Player.Backpack; }
 		}
 
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
-		}
-
 		// The elements that the list of a panel makes (not the objects of its own that it shows beside them).
 		private static IEnumerable<T> Created<T>(object panel)
 		{
 			var group = (VirtualElementGroup)Field(panel, "virtualGroup");
 			return group.CreatedElements.Where(element => !element.UseOriginalObject).Select(element => group.GetGameObject(element).GetComponent<T>());
-		}
-
-		// A catch handed in to the server stand-in, as the fishing part hands in each catch.
-		private static void Catch(GameRun run, int points)
-		{
-			object players = Field(run.Server, "players");
-			object player = ((IDictionary)Field(players, "bySession")).Values.Cast<object>().First();
-			lock (players) players.GetType().GetMethod("Caught", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(players, new[] { player, new FishInstance { fishId = "perch", stats = new CaughtFishStats { points = points } } });
 		}
 
 		// Runs a request of the game that ends in one of two callbacks; true when it ended well.
@@ -109,8 +93,8 @@ namespace Game.Tests
 				Assert.Equal(GearPerkSlotState.FULL, slot.State);
 				Assert.Same(shuffled[0].Model.PerkModel, slot.PerkModel.PerkModel);
 
-				Catch(run, 15);
-				Catch(run, 15);
+				run.Catch(15);
+				run.Catch(15);
 				GameRun.Game.ConnectionManager.SendRefreshRequest();
 				run.Frames(5, () => gear.CurrentUpgradeIndex == 1);
 				Assert.Equal(60, gear.ProfficencyPoints);

@@ -7,33 +7,10 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	public class ClansTests
 	{
-		private static Assets.Code.Game Game
-		{
-			get { return GameRun.Game; }
-		}
-
-		private static object Window
-		{
-			get { return Field(GameRun.State, "window"); }
-		}
-
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
-		}
-
-		private static object Component(object injector)
-		{
-			return injector.GetType().GetProperty("Component").GetValue(injector);
-		}
-
 		// Raises a state's handler, as its window's event would.
 		private static void Call(string name, params object[] arguments)
 		{

@@ -9,46 +9,17 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	public class EventsTests
 	{
-		private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-		private static Assets.Code.Game Game
-		{
-			get { return GameRun.Game; }
-		}
-
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, Hidden | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
-		}
-
-		// Runs a method of the server stand-in's player store, as its timers and the fishing part run them.
-		private static void Server(GameRun run, string method, params object[] args)
-		{
-			object players = Field(run.Server, "players");
-			lock (players) players.GetType().GetMethod(method, Hidden).Invoke(players, args);
-			run.Frames(1);
-		}
-
-		// A catch handed in to the server stand-in, as the fishing part hands in each catch.
-		private static void Catch(GameRun run, int points)
-		{
-			object player = ((IDictionary)Field(Field(run.Server, "players"), "bySession")).Values.Cast<object>().First();
-			Server(run, "Caught", player, new FishInstance { fishId = "perch", stats = new CaughtFishStats { points = points, fishSizeId = "small" } });
-		}
 
 		[Fact]
 		public void AChallengeShowsItsRankingAndStatusCountsACatchAndGivesItsReward()
 		{
 			using (var run = new GameRun())
 			{
-				Catch(run, 7);
+				run.Catch(7);
 				var button = (ChallengeMainscreenButtonInjector)Field(Field(GameRun.State, "window"), "challengesButtonInjector");
 				run.Tap(Field(button.Component, "button"));
 				run.Until("ChallengeWindowState");
@@ -59,10 +30,10 @@ namespace Game.Tests
 				Assert.Equal(7, Game.ChallengesManager.Ranking.Entries.Single().Points);
 				Assert.Equal(7, Game.ChallengesManager.Ranking.PlayerRecord.Score);
 
-				Catch(run, 10);
+				run.Catch(10);
 				Assert.Equal(10, Game.ChallengesManager.Status.Score);
 
-				Server(run, "EndChallenge");
+				run.RunOnServer("EndChallenge");
 				run.Until("ChallengeReceivedRewardState");
 				var reward = ((ChallengeReceivedRewardModel)Field(GameRun.State, "stateModel")).Reward;
 				Assert.Equal(5, reward.HC);
@@ -78,8 +49,8 @@ namespace Game.Tests
 		{
 			using (var run = new GameRun())
 			{
-				Catch(run, 0);
-				Catch(run, 0);
+				run.Catch(0);
+				run.Catch(0);
 				run.Tap(Field(Field(GameRun.State, "window"), "shortEventButtonInjector"));
 				run.Until("ShortEventHubState");
 				ShortEventModel shortEvent = Game.EventsManager.SortedShortEvents.Single();
@@ -98,7 +69,7 @@ namespace Game.Tests
 
 				Game.GameStateMachine.BackToMainscreen(true);
 				run.Until("MainscreenWindowState");
-				Server(run, "EndEvents");
+				run.RunOnServer("EndEvents");
 				run.Until("ClaimShortEventRewardsWindowState");
 				run.Tap(((IList)Field(Field(GameRun.State, "window"), "elements"))[0]);
 				run.Until("MainscreenWindowState");
@@ -120,10 +91,10 @@ namespace Game.Tests
 				Assert.Equal(0, Game.PlayerManager.UnreadInboxMessagesNotification.Value);
 
 				// A challenge and an event end with rewards that the player leaves unclaimed; the game is started again.
-				Catch(run, 10);
-				Catch(run, 10);
-				Server(run, "EndChallenge");
-				Server(run, "EndEvents");
+				run.Catch(10);
+				run.Catch(10);
+				run.RunOnServer("EndChallenge");
+				run.RunOnServer("EndEvents");
 				UnityEngine.SceneManagement.SceneManager.LoadScene("empty");
 				Program.Launch("[{\"name\":\"Local\",\"tcpServerUrl\":\"127.0.0.1\",\"tcpServerPort\":" + run.Server.Port + ",\"assetBundleName\":\"\"}]");
 				run.Until("ShowPlayerChangesState", 60);

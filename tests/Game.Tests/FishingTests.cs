@@ -10,42 +10,12 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	// Fishing played from the main screen: the minigame to its outcome, the fisheries and the fish album, against the
 	// server stand-in. Each catch is played, not handed in to the server.
 	public class FishingTests
 	{
-		private static Assets.Code.Game Game
-		{
-			get { return GameRun.Game; }
-		}
-
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
-		}
-
-		private static object Component(object injector)
-		{
-			return injector.GetType().GetProperty("Component").GetValue(injector);
-		}
-
-		private static object Window
-		{
-			get { return Field(GameRun.State, "window"); }
-		}
-
-		// The reel tension that the minigame window's reel panel reports (0 none, 1 full).
-		private static void Reel(GameRun run, float tension)
-		{
-			typeof(MinigameWindow).GetMethod("OnReelTensionChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Window, new object[] { tension });
-			run.Frames(0.3);
-		}
-
 		// A cast; the bite struck with the reel at half its tension and the fight held there, or the line pulled at full
 		// tension; then the outcome.
 		private static MinigameModel Fish(GameRun run, float fightingTension, string outcome)
@@ -54,8 +24,8 @@ namespace Game.Tests
 			run.Tap(Field(Window, "startFishingButtonInjector"));
 			run.Until("MinigameState", 15);
 			run.Frames(0.3);
-			Reel(run, 0.5f);
-			Reel(run, fightingTension);
+			run.Reel(0.5f);
+			run.Reel(fightingTension);
 			run.Until(outcome, 15);
 			return Game.FishingManager.Minigame;
 		}

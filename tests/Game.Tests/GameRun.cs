@@ -1,11 +1,14 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Assets.Code.Gui;
 using Assets.Code.StateMachines;
 using Assets.Code.StateMachines.GameStateMachine;
+using Assets.Code.View.Windows;
 using Dallato;
 using Dallato.Input;
 using Dallato.Input.Events;
@@ -58,6 +61,28 @@ namespace Game.Tests
 			}
 		}
 
+		// A field of any visibility, the object's own or its base types'.
+		public static object Field(object target, string name)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (field != null) return field.GetValue(target);
+			}
+			return null;
+		}
+
+		// An injector's component.
+		public static object Component(object injector)
+		{
+			return injector.GetType().GetProperty("Component").GetValue(injector);
+		}
+
+		public static object Window
+		{
+			get { return Field(State, "window"); }
+		}
+
 		public static Assets.Code.Game Game
 		{
 			get { return Assets.Code.Game.Instance; }
@@ -99,6 +124,28 @@ namespace Game.Tests
 			GameObject gameObject = target as GameObject ?? ((Component)target).gameObject;
 			GestureHandlers handlers = gameObject.GetGestureHandlers();
 			handlers.tap.Invoke(new TapInfo().Init(handlers, Vector3.zero, 1, 0));
+			Frames(0.3);
+		}
+
+		// Runs a method of the server stand-in's player store, as its timers and the fishing part run them, then a frame.
+		public void RunOnServer(string method, params object[] args)
+		{
+			object players = Field(Server, "players");
+			lock (players) players.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(players, args);
+			Frames(1);
+		}
+
+		// A small perch caught by the player, handed in to the server stand-in as the fishing part hands in each catch.
+		public void Catch(int points)
+		{
+			object player = ((IDictionary)Field(Field(Server, "players"), "bySession")).Values.Cast<object>().First();
+			RunOnServer("Caught", player, new Assets.Code.Model.Proto.FishInstance { fishId = "perch", stats = new Assets.Code.Model.Proto.CaughtFishStats { points = points, fishSizeId = "small" } });
+		}
+
+		// The reel tension that the minigame window's reel panel reports (0 none, 1 full).
+		public void Reel(float tension)
+		{
+			typeof(MinigameWindow).GetMethod("OnReelTensionChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Window, new object[] { tension });
 			Frames(0.3);
 		}
 

@@ -12,33 +12,10 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	public class ProfileTests
 	{
-		private static Assets.Code.Game Game
-		{
-			get { return GameRun.Game; }
-		}
-
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
-		}
-
-		private static object Component(object injector)
-		{
-			return injector.GetType().GetProperty("Component").GetValue(injector);
-		}
-
-		private static object Window
-		{
-			get { return Field(GameRun.State, "window"); }
-		}
-
 		// The status bar's player button, then the profile window's settings panel.
 		private static SettingsPanel OpenSettings(GameRun run)
 		{

@@ -9,26 +9,13 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	public class ShopTests
 	{
-		private static Assets.Code.Game Game
-		{
-			get { return GameRun.Game; }
-		}
-
 		private static ResourcesModel Resources
 		{
 			get { return Game.PlayerManager.Player.Resources; }
-		}
-
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
 		}
 
 		private static IShopItem Item(string id)

@@ -11,41 +11,15 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	public class TutorialTests
 	{
 		private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-		private static Assets.Code.Game Game
-		{
-			get { return GameRun.Game; }
-		}
-
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, Hidden | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
-		}
-
-		// The part that an injector places.
-		private static object Component(object injector)
-		{
-			return injector.GetType().GetProperty("Component").GetValue(injector);
-		}
-
 		private static object Players(GameRun run)
 		{
 			return Field(run.Server, "players");
-		}
-
-		// The reel tension that the minigame window's reel panel reports (0 none, 1 full).
-		private static void Reel(GameRun run, float tension)
-		{
-			typeof(Assets.Code.View.Windows.MinigameWindow).GetMethod("OnReelTensionChange", Hidden).Invoke(Field(GameRun.State, "window"), new object[] { tension });
-			run.Frames(0.3);
 		}
 
 		[Fact]
@@ -83,8 +57,8 @@ namespace Game.Tests
 				Assert.Same(spoon, Game.PlayerManager.Player.Equipment.LureModel);
 				Assert.Equal("ftue_step_1_catch", Game.FishingManager.Minigame.TutorialMinistep.Id);
 				run.Frames(0.3);
-				Reel(run, 0.5f);
-				Reel(run, 0.5f);
+				run.Reel(0.5f);
+				run.Reel(0.5f);
 				run.Until("FTUE_MinigameOutcomeState", 15);
 				Assert.Equal("ftue_step_3_quest", Game.TutorialManager.CurrentTutorialMiniStep.Id);
 
