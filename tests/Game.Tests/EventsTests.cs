@@ -13,7 +13,6 @@ namespace Game.Tests
 
 	public class EventsTests
 	{
-
 		[Fact]
 		public void AChallengeShowsItsRankingAndStatusCountsACatchAndGivesItsReward()
 		{
