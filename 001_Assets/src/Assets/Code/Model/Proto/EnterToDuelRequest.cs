@@ -6,7 +6,8 @@ namespace Assets.Code.Model.Proto {
     [ProtoContract]
     public class EnterToDuelRequest : IExtensible {
         [ProtoMember(1, IsRequired = false, Name = "preferredFisheryId", DataFormat = DataFormat.Default)]
-        public string preferredFisheryId { get; set; }
+        public string preferredFisheryId { get { return _preferredFisheryId; } set { _preferredFisheryId = value; preferredFisheryIdSpecified = true; } }
+        private string _preferredFisheryId;
 
         [ProtoIgnore]
         public bool preferredFisheryIdSpecified { get; set; }
