@@ -123,7 +123,8 @@ namespace Server
 				Player player = ranked[place - 1];
 				ClaimableReward reward = player.Reward(player.Claimable(band.rewardId));
 				player.challengeRewards[reward.id] = DateTime.UtcNow;
-				Push(player, new ChallengeGivenRewardMessage { place = place, reward = reward, challengeId = challenge.id });
+				// A player in a duel is not interrupted (the duel's window would miss its end): the reward comes back at his next login.
+				if (player.duel == null) Push(player, new ChallengeGivenRewardMessage { place = place, reward = reward, challengeId = challenge.id });
 			}
 			foreach (Player player in Known) player.challengeFish = null;
 			StartChallenge();
