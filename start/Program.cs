@@ -30,6 +30,7 @@ using Assets.Code.Utils.SerializableDictionaries;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.View.Elements.Minigame;
+using Assets.Code.View.Elements.RankWindow;
 using Assets.Code.View.Sliders;
 using Assets.Code.View.Windows;
 using Dallato;
@@ -126,6 +127,7 @@ public static class Program
 			(typeof(FTUE_ChampionshipWindow), "fishElementInjectors", 3),
 			(typeof(BoosterCardsWindow), "draftCards", 3), // up to three cards to draft from (DraftCardsStateSwitch)
 			(typeof(BoosterCardsWindow), "secondDraftCards", 3),
+			(typeof(Assets.Code.Gui.Tweens.ContestWinLooseWinnerAnimation), "hooks", 5), // a hook for each anchor that a won duel earns, up to a duel booster's
 		};
 		return counts.Where(c => c.script.IsAssignableFrom(script) && c.field == field).Select(c => c.count).FirstOrDefault();
 	}
@@ -290,6 +292,10 @@ public static class Program
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
 		if (script is CardAlbumWindow albumWindow) GiveLureDetailAnimations(albumWindow);
 		if (script is MinigameWindow minigame) GiveTensionPanels(minigame);
+		// The ranking window opens on its duel tab, which two of its fields name; its fishery selection has no tutorial hand (its entries for
+		// all fisheries and for the event's fish have no fishery).
+		if (script is RankWindow rank) SetField(rank, "duelButton", Field<object>(rank, "duelRadioButton"));
+		if (script is BiggestFishRankingPanel panel) SetField(Field<FisheryInAlbumElement>(panel, "fisheryPrefab"), "tutorialHand", Missing());
 		// A scroll selection's scroll moves, and its anchor constraint anchors to, the virtual group that the selection fills.
 		VirtualElementScrollSelection selection = script.GetComponents<VirtualElementScrollSelection>().FirstOrDefault();
 		if (selection != null && script is AdvancedScroll) SetField(script, "content", selection.VirtualGroup.GetComponent<Widget>());
@@ -298,6 +304,14 @@ public static class Program
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
 				badge.GetComponent<Animator>().runtimeAnimatorController = BadgeController;
+	}
+
+	// A reference that the prefab leaves empty, which equals null as a destroyed object does (where a placeholder would fill a null).
+	private static GameObject Missing()
+	{
+		var missing = new GameObject("missing");
+		UnityEngine.Object.DestroyImmediate(missing);
+		return missing;
 	}
 
 	// A fish badge's prefab (no script of its own) enlarges when shown.
