@@ -34,6 +34,7 @@ using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.View.Elements.Minigame;
 using Assets.Code.View.Elements.Profile;
 using Assets.Code.View.Panels;
+using Assets.Code.View.Elements.RankWindow;
 using Assets.Code.View.Sliders;
 using Assets.Code.View.Tutorial;
 using Assets.Code.View.Windows;
@@ -139,6 +140,7 @@ public static class Program
 			(typeof(PerkShuffleButtonsPanel), "shuffleButtons", 3), // a button for each shuffle that a perk slot offers
 			(typeof(RewardsWindow), "rewardElements", 4), // up to four rewards at once (RewardsWindowScaleRewardsStateSwitch)
 			(typeof(ShortEventRewardElement), "hideAnimation", 1), // the animation that hides a tapped reward
+			(typeof(Assets.Code.Gui.Tweens.ContestWinLooseWinnerAnimation), "hooks", 5), // a hook for each anchor that a won duel earns, up to a duel booster's
 		};
 		return counts.Where(c => c.script.IsAssignableFrom(script) && c.field == field).Select(c => c.count).FirstOrDefault();
 	}
@@ -356,6 +358,10 @@ public static class Program
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
 		if (script is CardAlbumWindow albumWindow) GiveLureDetailAnimations(albumWindow);
+		// The ranking window opens on its duel tab, which two of its fields name; its fishery selection has no tutorial hand (its entries for
+		// all fisheries and for the event's fish have no fishery).
+		if (script is RankWindow rank) SetField(rank, "duelButton", Field<object>(rank, "duelRadioButton"));
+		if (script is BiggestFishRankingPanel panel) SetField(Field<FisheryInAlbumElement>(panel, "fisheryPrefab"), "tutorialHand", Missing());
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
@@ -402,6 +408,14 @@ public static class Program
 		var slots = Field<Array>(panels[panels.Length / 2], "slots");
 		SetField(lottery, "shuffledPerkPanel", panels[panels.Length / 2]);
 		SetField(lottery, "shuffledPerkSlot", slots.GetValue(slots.Length / 2));
+	}
+
+	// A reference that the prefab leaves empty, which equals null as a destroyed object does (where a placeholder would fill a null).
+	private static GameObject Missing()
+	{
+		var missing = new GameObject("missing");
+		UnityEngine.Object.DestroyImmediate(missing);
+		return missing;
 	}
 
 	// A fish badge's prefab (no script of its own) enlarges when shown.
