@@ -6,23 +6,10 @@ using Xunit;
 
 namespace Game.Tests
 {
+	using static GameRun;
+
 	public class DuelsTests
 	{
-		private static Assets.Code.Game Game
-		{
-			get { return GameRun.Game; }
-		}
-
-		private static object Field(object target, string name)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (field != null) return field.GetValue(target);
-			}
-			return null;
-		}
-
 		private static void Call(object target, string name, params object[] arguments)
 		{
 			for (var type = target.GetType(); type != null; type = type.BaseType)
@@ -34,16 +21,6 @@ namespace Game.Tests
 					return;
 				}
 			}
-		}
-
-		private static object Window
-		{
-			get { return Field(GameRun.State, "window"); }
-		}
-
-		private static object Component(object injector)
-		{
-			return injector.GetType().GetProperty("Component").GetValue(injector);
 		}
 
 		[Fact]
