@@ -28,13 +28,15 @@ using Assets.Code.Model.Content.Setting;
 using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using Assets.Code.Utils.SerializableDictionaries;
+using Assets.Code.View.Buttons;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Animated;
 using Assets.Code.View.Elements.Mainscreen;
 using Assets.Code.View.Elements.Minigame;
 using Assets.Code.View.Elements.Profile;
-using Assets.Code.View.Panels;
 using Assets.Code.View.Elements.RankWindow;
+using Assets.Code.View.Injectors;
+using Assets.Code.View.Panels;
 using Assets.Code.View.Sliders;
 using Assets.Code.View.Tutorial;
 using Assets.Code.View.Windows;
@@ -361,6 +363,12 @@ public static class Program
 		// The ranking window opens on its duel tab, which two of its fields name; its fishery selection has no tutorial hand (its entries for
 		// all fisheries and for the event's fish have no fishery).
 		if (script is RankWindow rank) SetField(rank, "duelButton", Field<object>(rank, "duelRadioButton"));
+		// The ranking window's duel radio buttons: the global one, and one for the country that no field names.
+		if (script is RadioButtons radio && radio.GetComponentInParent<RankWindow>() != null)
+		{
+			var global = Field<RadioButtonInjector[]>(radio, "injectors")[0];
+			SetField(radio, "injectors", new[] { global, UnityEngine.Object.Instantiate(global) });
+		}
 		if (script is BiggestFishRankingPanel panel) SetField(Field<FisheryInAlbumElement>(panel, "fisheryPrefab"), "tutorialHand", Missing());
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)

@@ -85,6 +85,9 @@ namespace Game.Tests
 				var duels = (DuelRankingModel)Field(GameRun.State, "duelRankingModel");
 				Assert.Equal(6, duels.GlobalRanking.Count);
 				Assert.Equal(duels.GlobalRanking.Single(entry => entry.Player.Id == Game.PlayerManager.Player.Profile.Id).Place, duels.PlayerRankingEntry.Place);
+				run.Tap(((System.Array)Field(Field(Window, "duelModelRadioButtons"), "injectors")).GetValue(1));
+				run.Frames(2, () => duels.CountryRanking.Count > 0);
+				Assert.NotEmpty(duels.CountryRanking);
 
 				run.Tap(Field(Window, "friendsRadioButton"));
 				run.Frames(2, () => Field(GameRun.State, "friendsRankingModel") != null);
