@@ -61,10 +61,9 @@ namespace Server
 		// player connected is told of it.
 		private void WatchContent()
 		{
-			string file = new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() }
-				.SelectMany(start => Enumerable.Range(0, 12).Select(up => Path.Combine(start, string.Concat(Enumerable.Repeat("../", up)), "002_Assets/src/Assets/Resources/model.bytes")))
-				.FirstOrDefault(File.Exists);
-			if (file == null) return;
+			string root = ModelFile.ProjectRoot();
+			string file = root == null ? null : Path.Combine(root, ModelFile.ModelPath);
+			if (file == null || !File.Exists(file)) return;
 			DateTime written = File.GetLastWriteTimeUtc(file);
 			lock (timers) timers.Add(new Timer(_ =>
 			{
@@ -79,7 +78,7 @@ namespace Server
 			if (Hash(newModel) == Hash(model)) return;
 			model = newModel;
 			content = ProtoUtils.DecodeMessage<GameModelCoreMsg>(model);
-			foreach (Player player in bySession.Values.Distinct().ToList()) Push(player, new NewContentNotificationMessage { isRestartForced = false });
+			foreach (Player player in Known.ToList()) Push(player, new NewContentNotificationMessage { isRestartForced = false });
 		}
 
 		// A VCDIFF patch (RFC 3284) that makes the target from any model: one window that adds the whole target.

@@ -11,9 +11,8 @@ namespace Server
 		{
 			if (args.Length > 0 && args[0] == "--write-model")
 			{
-				string root = AppContext.BaseDirectory;
-				while (!Directory.Exists(Path.Combine(root, "002_Assets"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-				ModelFile.Write(Path.Combine(root, "stubs/Server/model.json"), Path.Combine(root, "002_Assets/src/Assets/Resources/model.bytes"));
+				string root = ModelFile.ProjectRoot();
+				ModelFile.Write(Path.Combine(root, "stubs/Server/model.json"), Path.Combine(root, ModelFile.ModelPath));
 				return;
 			}
 			using (var server = new GameServer(args.Length > 0 ? int.Parse(args[0]) : 0))
