@@ -22,7 +22,7 @@ namespace Game.Tests
 				var button = (ChallengeMainscreenButtonInjector)Field(Field(GameRun.State, "window"), "challengesButtonInjector");
 				run.Tap(Field(button.Component, "button"));
 				run.Until("ChallengeWindowState");
-				run.Frames(1);
+				run.Frames(2, () => Game.ChallengesManager.Status != null && Game.ChallengesManager.Ranking != null);
 				Assert.Equal(ChallengeStatusReply.State.COMPETITION, Game.ChallengesManager.Status.State);
 				Assert.Equal("challenge_perch", Game.ChallengesManager.Status.Id);
 				Assert.Equal(1, Game.ChallengesManager.Status.Place);
