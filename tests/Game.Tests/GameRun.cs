@@ -138,8 +138,11 @@ namespace Game.Tests
 		// A small perch caught by the player, handed in to the server stand-in as the fishing part hands in each catch.
 		public void Catch(int points)
 		{
+			string before = StateName;
 			object player = ((IDictionary)Field(Field(Server, "players"), "bySession")).Values.Cast<object>().First();
 			RunOnServer("Caught", player, new Assets.Code.Model.Proto.FishInstance { fishId = "perch", stats = new Assets.Code.Model.Proto.CaughtFishStats { points = points, fishSizeId = "small" } });
+			// A catch that lifts the player into the championship's top places shows the promotion, which closes by itself.
+			if (StateName == "ChampionshipPromotionWindowState") Until(before);
 		}
 
 		// The reel tension that the minigame window's reel panel reports (0 none, 1 full).
