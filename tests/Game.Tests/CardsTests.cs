@@ -90,6 +90,7 @@ namespace Game.Tests
 				run.Frames(2);
 				run.Tap(Field(popup, "newPerkButton"));
 				run.Until("GearState");
+				run.Frames(2, () => slot.State == GearPerkSlotState.FULL); // the popup goes back at once; the slot fills at the server's reply
 				Assert.Equal(GearPerkSlotState.FULL, slot.State);
 				Assert.Same(shuffled[0].Model.PerkModel, slot.PerkModel.PerkModel);
 
