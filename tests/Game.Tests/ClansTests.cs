@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using Assets.Code.Gui;
 using Assets.Code.Model;
 using Assets.Code.Model.Player;
@@ -14,7 +13,7 @@ namespace Game.Tests
 		// Raises a state's handler, as its window's event would.
 		private static void Call(string name, params object[] arguments)
 		{
-			GameRun.State.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(GameRun.State, arguments);
+			GameRun.Call(GameRun.State, name, arguments);
 		}
 
 		private static void Type(object input, string text)

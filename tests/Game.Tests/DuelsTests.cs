@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using Assets.Code.Enums;
 using Assets.Code.Model.Duels;
 using Xunit;
@@ -10,19 +9,6 @@ namespace Game.Tests
 
 	public class DuelsTests
 	{
-		private static void Call(object target, string name, params object[] arguments)
-		{
-			for (var type = target.GetType(); type != null; type = type.BaseType)
-			{
-				MethodInfo method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (method != null)
-				{
-					method.Invoke(target, arguments);
-					return;
-				}
-			}
-		}
-
 		[Fact]
 		public void ADuelIsSearchedCancelledFoundAndGivenUp()
 		{

@@ -8,7 +8,6 @@ using System.Threading;
 using Assets.Code.Gui;
 using Assets.Code.StateMachines;
 using Assets.Code.StateMachines.GameStateMachine;
-using Assets.Code.View.Windows;
 using Dallato;
 using Dallato.Input;
 using Dallato.Input.Events;
@@ -41,7 +40,7 @@ namespace Game.Tests
 			Frames(10, () => StateName == "TutorWindowState" || StateName == "OfferPackPopupState");
 			if (StateName == "OfferPackPopupState")
 			{
-				typeof(Window).GetMethod("OnCloseButtonClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(((WindowState)State).Window, null);
+				Call(((WindowState)State).Window, "OnCloseButtonClicked");
 				Until("TutorWindowState");
 			}
 			Tap(WindowField("skipButton"));
@@ -70,6 +69,20 @@ namespace Game.Tests
 				if (field != null) return field.GetValue(target);
 			}
 			return null;
+		}
+
+		// A method of any visibility, the object's own or its base types', raised as the game's events would.
+		public static void Call(object target, string name, params object[] arguments)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				MethodInfo method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (method != null)
+				{
+					method.Invoke(target, arguments);
+					return;
+				}
+			}
 		}
 
 		// An injector's component.
@@ -148,7 +161,7 @@ namespace Game.Tests
 		// The reel tension that the minigame window's reel panel reports (0 none, 1 full).
 		public void Reel(float tension)
 		{
-			typeof(MinigameWindow).GetMethod("OnReelTensionChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Window, new object[] { tension });
+			Call(Window, "OnReelTensionChange", tension);
 			Frames(0.3);
 		}
 

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Linq;
-using System.Reflection;
 using Assets.Code.Enums;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
@@ -108,14 +107,9 @@ namespace Game.Tests
 			{
 				long coins = Game.PlayerManager.Player.Resources.SoftCurrency.Amount;
 				// A catch handed in to the server stand-in, as the fishing part hands in each catch.
-				object players = Field(run.Server, "players");
-				object player = ((IDictionary)Field(players, "bySession")).Values.Cast<object>().First();
+				object player = ((IDictionary)Field(Field(run.Server, "players"), "bySession")).Values.Cast<object>().First();
 				foreach (string fish in new[] { "perch", "pike" })
-				{
-					lock (players) players.GetType().GetMethod("Caught", BindingFlags.Instance | BindingFlags.NonPublic)
-						.Invoke(players, new[] { player, new FishInstance { fishId = fish, stats = new CaughtFishStats { fishSizeId = "small" } } });
-				}
-				run.Frames(1);
+					run.RunOnServer("Caught", player, new FishInstance { fishId = fish, stats = new CaughtFishStats { fishSizeId = "small" } });
 				Assert.True(Game.FisheryManager.CurrentFisheryModel.CurrentStoryQuest.IsCompleted);
 
 				run.Tap(Field(Window, "questButtonInjector"));

@@ -1,7 +1,5 @@
 using System.Linq;
-using System.Reflection;
 using Assets.Code.Managers;
-using Assets.Code.Managers.Network;
 using Assets.Code.Model;
 using Assets.Code.Model.Player;
 using Dallato;
@@ -96,7 +94,7 @@ namespace Game.Tests
 				Assert.Equal(55, Resources.HardCurrency.Amount);
 
 				// The server's message asking for a rating, as it comes after some catches.
-				typeof(ConnectionManager).GetMethod("OnResponse", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Game.ConnectionManager, new object[] { null, 0, new Assets.Code.Model.Proto.RateUsMessage() });
+				Call(Game.ConnectionManager, "OnResponse", null, 0, new Assets.Code.Model.Proto.RateUsMessage());
 				run.Until("RateUsState");
 				run.Tap(Field(Field(GameRun.State, "window"), "fiveStarButton"));
 				run.Until("ThanksForRateState");

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.Model.Proto.Content;
@@ -15,8 +14,6 @@ namespace Game.Tests
 
 	public class TutorialTests
 	{
-		private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
 		private static object Players(GameRun run)
 		{
 			return Field(run.Server, "players");
@@ -35,7 +32,7 @@ namespace Game.Tests
 				run.Frames(10, () => GameRun.StateName == "OfferPackPopupState" || GameRun.StateName == "TutorWindowState");
 				if (GameRun.StateName == "OfferPackPopupState")
 				{
-					typeof(Assets.Code.Gui.Window).GetMethod("OnCloseButtonClicked", Hidden).Invoke(((WindowState)GameRun.State).Window, null);
+					Call(((WindowState)GameRun.State).Window, "OnCloseButtonClicked");
 				}
 				run.Until("TutorWindowState");
 				Assert.False(Game.RodoManager.NeedRodoClaim);
@@ -125,7 +122,7 @@ namespace Game.Tests
 				// The server stand-in serves new content while the player is connected.
 				var content = ProtoUtils.DecodeMessage<GameModelCoreMsg>(Assets.Code.Managers.ContentManager.GetCachedContent());
 				content.settingsTable[0].minFishWeight = 0.5f;
-				lock (Players(run)) Players(run).GetType().GetMethod("Serve", Hidden).Invoke(Players(run), new object[] { ProtoUtils.EncodeMessage(content) });
+				run.RunOnServer("Serve", ProtoUtils.EncodeMessage(content));
 				run.Until("NewContentWindowState");
 				run.Tap(GameRun.WindowField("reloadButton"));
 				run.Until("MainscreenWindowState", 60);
