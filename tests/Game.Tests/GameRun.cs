@@ -40,7 +40,7 @@ namespace Game.Tests
 			Frames(10, () => StateName == "TutorWindowState" || StateName == "OfferPackPopupState");
 			if (StateName == "OfferPackPopupState")
 			{
-				Call(((WindowState)State).Window, "OnCloseButtonClicked");
+				Tap(WindowField("closeButton"));
 				Until("TutorWindowState");
 			}
 			Tap(WindowField("skipButton"));

@@ -32,7 +32,7 @@ namespace Game.Tests
 				run.Frames(10, () => GameRun.StateName == "OfferPackPopupState" || GameRun.StateName == "TutorWindowState");
 				if (GameRun.StateName == "OfferPackPopupState")
 				{
-					Call(((WindowState)GameRun.State).Window, "OnCloseButtonClicked");
+					run.Tap(GameRun.WindowField("closeButton"));
 				}
 				run.Until("TutorWindowState");
 				Assert.False(Game.RodoManager.NeedRodoClaim);

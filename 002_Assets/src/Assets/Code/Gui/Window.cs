@@ -39,6 +39,9 @@ namespace Assets.Code.Gui
 		[SerializeField]
 		private string newStateAnimation;
 
+		[SerializeField]
+		private ButtonInjector closeButton;
+
 		public event Action closeWindowEvent;
 		public event Action<FishContentModel> fishTaped;
 		public event Action<List<BasePerkModel>> perkPreviewTaped;
@@ -129,6 +132,7 @@ namespace Assets.Code.Gui
 
 		protected virtual void Awake()
 		{
+			closeButton.clicked += OnCloseButtonClicked;
 		}
 
 		protected virtual void Start()
