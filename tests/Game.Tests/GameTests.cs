@@ -63,6 +63,17 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheBackKeyOnTheMainScreenLeavesItInPlace()
+        {
+            using (var run = new GameRun())
+            {
+                GameRun.Game.GameStateMachine.OnNativeBackButtonClicked();
+                run.Frames(0.5);
+                Assert.Equal("MainscreenWindowState", GameRun.StateName);
+            }
+        }
+
         private static void Set(object target, string field, object value)
         {
             target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);

@@ -282,5 +282,10 @@ namespace Assets.Code.StateMachines.GameStateMachine
         {
             Game.RewardManager.ShowAndClaim(reward);
         }
+
+        protected override bool CloseOnNativeBackButtonClicked
+        {
+            get { return false; }
+        }
     }
 }
