@@ -41,6 +41,10 @@ namespace Game.Tests
 				Assert.False(Game.PlayerPreferencesManager.Preferences.SoundEnabled);
 				Assert.False(Game.PlayerPreferencesManager.Preferences.VibrationsEnabled);
 				Assert.False((bool)Field(Game.VibrationManager, "vibrationsEnabled"));
+
+				// The Facebook toggle, its sign-in refused, is off again.
+				run.Tap(Field(settings, "connectWithFacebookButton"));
+				Assert.False(((Assets.Code.Gui.Button)Component(Field(settings, "connectWithFacebookButton"))).IsToggled);
 			}
 		}
 

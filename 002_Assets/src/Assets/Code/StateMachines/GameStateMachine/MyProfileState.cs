@@ -10,7 +10,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
         protected override void OnStartState()
         {
             base.OnStartState();
+            SetupFromPlayer();
+        }
 
+        private void SetupFromPlayer()
+        {
             Setup(new Model
             {
                 PlayerModel = Game.PlayerManager.Player,
@@ -136,7 +140,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
         {
             if (connect)
             {
-                Game.FacebookManager.ConnectWithFacebook(DoNothing, DoNothing);
+                Game.FacebookManager.ConnectWithFacebook(DoNothing, () => { SetupFromPlayer(); ShowSettingsTab(); });
             }
             else
             {
