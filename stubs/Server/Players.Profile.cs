@@ -58,7 +58,7 @@ namespace Server
 		{
 			foreach (QuestMsg quest in player.CountCatch(fish))
 			{
-				bool story = content.storyQuestTable.Contains(quest);
+				bool story = player.Content.storyQuestTable.Contains(quest);
 				Push(player, new QuestCompletedMessage { questId = quest.id, questType = story ? Quest.Type.STORY : Quest.Type.ACHIEVEMENT });
 			}
 		}

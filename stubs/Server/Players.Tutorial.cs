@@ -48,9 +48,11 @@ namespace Server
 			player.FinishMinistep("CATCH_FISH");
 		}
 
-		// At login: the consent asked of a player who has not agreed, and the patch from the client's content model to the one served.
+		// At login: the consent asked of a player who has not agreed, and the patch from the client's content model to the one served,
+		// which the player's answers rest on from then on.
 		private LoginReply Consent(Player player, LoginRequest login, LoginReply reply)
 		{
+			player.Content = content;
 			reply.rodo = player.RodoAgreed ? null : new NeedRodoClaimMessage();
 			reply.modelPatchSpecified = login.modelHash != reply.modelMD5;
 			if (reply.modelPatchSpecified) reply.modelPatch = Patch(model);

@@ -191,7 +191,7 @@ namespace Server
 	public partial class Player
 	{
 		public readonly string Id;
-		private readonly GameModelCoreMsg content;
+		private GameModelCoreMsg content;
 		private readonly string name;
 		private string fisheryId;
 		private readonly string gearId;
@@ -241,6 +241,13 @@ namespace Server
 		}
 
 		partial void GiveItems(ClaimableRewardPart part);
+
+		// The content that the game was last given: the player's answers rest on it.
+		public GameModelCoreMsg Content
+		{
+			get { return content; }
+			set { content = value; }
+		}
 
 		// A reward that the player claims part by part: numbered, its parts numbered from 1, kept until claimed.
 		public ClaimableReward Reward(ClaimableReward reward)

@@ -128,6 +128,10 @@ namespace Game.Tests
 				run.Until("MainscreenWindowState", 60);
 				Assert.Equal(0.5f, Game.content.Settings.MinFishWeight);
 				Assert.False(Game.RodoManager.NeedRodoClaim);
+
+				// A catch on the new content counts for the story quest.
+				run.Catch(10);
+				Assert.True(Game.QuestManager.GetStoryQuest("sq_lake_1").IsCompleted);
 			}
 		}
 	}
