@@ -19,7 +19,9 @@ namespace Server
 			switch (request)
 			{
 				case NameChangeRequest change:
-					if (!player.ChangeName(change.newName)) return new NameChangeReply();
+					// A name that a player the server keeps already holds is refused.
+					bool taken = AllPlayers().Concat(clans.SelectMany(c => c.Members)).Any(p => p.Info().generalInfo.name == change.newName);
+					if (taken || !player.ChangeName(change.newName)) return new NameChangeReply();
 					Push(player, player.NameChangePossibility());
 					return Changed(player, new NameChangeReply { result = true });
 				case ClaimAchievementRequest claim:
