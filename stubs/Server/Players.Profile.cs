@@ -22,8 +22,8 @@ namespace Server
 					// A name that a player the server keeps already holds is refused.
 					bool taken = AllPlayers().Concat(clans.SelectMany(c => c.Members)).Any(p => p.Info().generalInfo.name == change.newName);
 					if (taken || !player.ChangeName(change.newName)) return new NameChangeReply();
-					Push(player, player.NameChangePossibility());
-					return Changed(player, new NameChangeReply { result = true });
+					// The update that ends the name changes is the player's new state: it comes before the reply, as PlayerInfo does.
+					return Multi(player.Info(), player.NameChangePossibility(), new NameChangeReply { result = true });
 				case ClaimAchievementRequest claim:
 					ClaimableReward achievementReward = player.ClaimAchievement(claim.achievementId);
 					return Changed(player, new ClaimAchievementReply { result = achievementReward != null, reward = achievementReward });

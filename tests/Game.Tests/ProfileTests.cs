@@ -45,22 +45,34 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ANameOfTheAllowedLengthIsTakenOnceAndATooShortOneIsRefused()
+		public void ANameOfTheAllowedLengthThatNoPlayerHoldsIsTakenOnceAndATooShortOrAHeldOneIsRefused()
 		{
 			using (var run = new GameRun())
 			{
-				run.Tap(Field(OpenSettings(run), "setPlayerNameButton"));
+				SettingsPanel settings = OpenSettings(run);
+				run.Tap(Field(settings, "setPlayerNameButton"));
 				run.Until("SetPlayerNameState");
 				var input = (KeyboardInput)Field(Window, "input");
 				input.Text = "ab";
 				run.Tap(Field(Window, "confirm"));
 				Assert.Equal("SetPlayerNameState", GameRun.StateName);
 
+				// A second player of the server takes the name first: the window stays for another one.
+				run.RunOnServer("Reply", "second", new LoginRequest { authId = "second" });
+				run.RunOnServer("Reply", "second", new NameChangeRequest { newName = "Fisherman" });
 				input.Text = "Fisherman";
 				run.Tap(Field(Window, "confirm"));
+				Assert.Equal("SetPlayerNameState", GameRun.StateName);
+				Assert.Equal("Angler", Game.PlayerManager.Player.Profile.Name);
+
+				input.Text = "Sailor";
+				run.Tap(Field(Window, "confirm"));
 				run.Until("MyProfileState");
-				Assert.Equal("Fisherman", Game.PlayerManager.Player.Profile.Name);
+				Assert.Equal("Sailor", Game.PlayerManager.Player.Profile.Name);
 				Assert.False(Game.PlayerManager.IsNameChangePossible);
+				// With no change left, the name button opens no window.
+				run.Tap(Field(settings, "setPlayerNameButton"));
+				Assert.Equal("MyProfileState", GameRun.StateName);
 			}
 		}
 
