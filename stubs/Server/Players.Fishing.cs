@@ -32,8 +32,7 @@ namespace Server
 			}
 		}
 
-		// The end of a fishing: a catch adds its points and coins, and pushes a level up (and the fishery
-		// it unlocks) when the experience passes a level; a lost fish tells at least how big it was.
+		// The end of a fishing: a catch adds its points and coins; a lost fish tells at least how big it was.
 		private IExtensible Finish(Player player, FinishFishingRequest finish)
 		{
 			FishInstance fish = player.Unhook();
@@ -48,19 +47,21 @@ namespace Server
 				}
 				return new FinishFishingReply { failureInfo = failure };
 			}
-			int level = player.Level;
 			var success = player.Catch(fish, finish);
 			success.placeInRanking = Ranking(fish.fishId).FindIndex(record => record.Key == player) + 1;
 			Caught(player, fish);
-			if (player.Level > level)
-			{
-				// A fishery unlocked at the new level comes with the level's reward, which the game then shows in its place.
-				ClaimableReward reward = player.LevelReward();
-				Push(player, new LevelUpMessage { currentLevel = player.Level, reward = reward });
-				foreach (FisheryMsg fishery in content.fisheryTable.Where(f => f.minimalLevel.level > level && f.minimalLevel.level <= player.Level))
-					Push(player, new UnlockedFisheryMessage { fisheryId = fishery.id, reward = reward });
-			}
 			return Changed(player, new FinishFishingReply { successInfo = success });
+		}
+
+		// Pushes a level up (and the fisheries it unlocks) when the player's experience passed the level he had.
+		private void LevelUp(Player player, int level)
+		{
+			if (player.Level <= level) return;
+			// A fishery unlocked at the new level comes with the level's reward, which the game then shows in its place.
+			ClaimableReward reward = player.LevelReward();
+			Push(player, new LevelUpMessage { currentLevel = player.Level, reward = reward });
+			foreach (FisheryMsg fishery in content.fisheryTable.Where(f => f.minimalLevel.level > level && f.minimalLevel.level <= player.Level))
+				Push(player, new UnlockedFisheryMessage { fisheryId = fishery.id, reward = reward });
 		}
 
 		// Each player's best catch of the fish, the best first.

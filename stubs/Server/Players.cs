@@ -36,14 +36,19 @@ namespace Server
 			WatchContent();
 		}
 
-		// Answers a request: write gets the reply, then the messages that answering it made due.
+		// Answers a request: write gets the reply, then the messages that answering it made due, among
+		// them a level that the answer's experience reached (a catch's, a fusion's, a reward's).
 		public void Answer(string session, IExtensible request, Action<IExtensible> write, Action<string, IExtensible> send)
 		{
 			lock (this)
 			{
 				this.send = send;
 				answering = true;
+				Player player;
+				bySession.TryGetValue(session, out player);
+				int level = player == null ? 0 : player.Level;
 				IExtensible reply = Reply(session, request);
+				if (player != null) LevelUp(player, level);
 				Specify(reply);
 				write(reply);
 				answering = false;

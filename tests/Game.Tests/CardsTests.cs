@@ -41,7 +41,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void LureCardIsFusedOnlyFromEnoughCardsAndSoldPastItsLastLevel()
+		public void LureCardIsFusedOnlyFromEnoughCardsItsExperiencePassingALevelAndSoldPastItsLastLevel()
 		{
 			using (var run = new GameRun())
 			{
@@ -51,6 +51,8 @@ namespace Game.Tests
 				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.UpgradeLure(worm, ok, fail)));
 				Assert.Equal(2, worm.Level);
 				Assert.Equal(1, worm.Amount);
+				// The fusion's experience passes level 2: the level's window shows and claims the level's reward.
+				run.Until("LevelUpAnimationState");
 
 				LureModel spoon = Backpack.GetLure("spoon");
 				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.AddLure("spoon", 3, ok, fail)));
