@@ -1,6 +1,6 @@
 // Part of the stand-in for the Unity engine (no Unity API of its own): scenes and prefabs are not
 // written, so what they would have set in a script's serialized fields is made blank, just before
-// its Awake: a field that holds a prefab (its name says prefab, template or original) gets a blank
+// its Awake: a field that holds a prefab (its name says prefab, template or original, not only in its type's) gets a blank
 // prefab kept out of the scene; a component that is a part of the object is found on it or above it
 // (where it is placed for a purpose of its own; on the object itself, one that another part needs
 // only for a field named after its type, as a script's widget), or is the part of that type that a
@@ -89,7 +89,7 @@ namespace UnityEngine
 			{
 				Type made = Concrete(type, name);
 				if (made == null) return null;
-				if (NamesPrefab(name)) return Blank(made, name, true);
+				if (NamesPrefab(name, type)) return Blank(made, name, true);
 				if (typeof(Component).IsAssignableFrom(type) && type != typeof(Transform))
 				{
 					for (Transform t = owner.transform; t != null; t = t.parentTransform)
@@ -109,10 +109,14 @@ namespace UnityEngine
 			return null;
 		}
 
-		// Whether a field's name says it holds a prefab.
-		private static bool NamesPrefab(string name)
+		// Whether a field's name says it holds a prefab in words of its own, not in the words of its type's name that it
+		// ends with (a field named after its type PrefabContent holds that part, which holds an instance).
+		private static bool NamesPrefab(string name, Type type = null)
 		{
-			string lower = name.ToLowerInvariant();
+			string[] words = Words(name), typeWords = Words(type == null ? "" : type.Name);
+			int own = words.Length;
+			for (int i = typeWords.Length - 1; i >= 0 && own > 0 && words[own - 1] == typeWords[i]; i--) own--;
+			string lower = string.Concat(words.Take(own));
 			return lower.Contains("prefab") || lower.Contains("template") || lower.Contains("original");
 		}
 
