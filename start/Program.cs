@@ -318,7 +318,8 @@ public static class Program
 			.On("FuseCard", true, "FusionAnimation", null).On("SellCard", true, "sellCard", null)),
 		(typeof(BoosterLureCardElement), null, true, new RuntimeAnimatorController()
 			.On("commonCard", true, "faceUp").On("rareCard", true, "faceUp").On("epicCard", true, "faceUp").On("mythicalCard", true, "faceUp")
-			.On("legendaryCard", true, "faceUp").On("specialCard", true, "faceUp").On("hide", true, "hidden").On("hideDraftCard", true, "hidden")),
+			.On("legendaryCard", true, "faceUp").On("specialCard", true, "faceUp").On("hide", true, "hide", "hidden").On("hideDraftCard", true, "hidden")
+			.Events("hide", "InformShowNextCard")),
 		(typeof(ContestMainscreenLuresElement), "animator", false, new RuntimeAnimatorController().On("switchCard", true, "afterFirst")),
 		(typeof(RewardsWindowItemSlotElement), "animator", true, new RuntimeAnimatorController()
 			.Events("claim", "OnClaimAnimationPartFinished", "OnClaimAnimationFinished")),

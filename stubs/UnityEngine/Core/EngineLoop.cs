@@ -138,6 +138,7 @@ namespace UnityEngine
 			foreach (Component c in go.components.ToArray())
 			{
 				if (go.activeInHierarchy != active) return;
+				if (!active && c is Animator animator) animator.Deactivated();
 				var script = c as MonoBehaviour;
 				if (script == null || script.destroyed) continue;
 				if (!active) { Disable(script); script.StopAllCoroutines(); }
