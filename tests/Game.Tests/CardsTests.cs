@@ -117,6 +117,22 @@ namespace Game.Tests
 				Assert.NotEmpty(reward.Boosters[0].Lures);
 				GameRun.Game.RewardManager.ShowAndClaim(reward);
 				run.Until("BoosterCardsState");
+				// The booster opens (its model loads and explodes) and its cards follow each other by taps up to the summary: a single
+				// card is faced up, then hidden, and of a draft's cards one is chosen.
+				object window = Window;
+				List<ClaimableRewardItemModel> items = ((ClaimableRewardPartModel)Field(GameRun.State, "stateModel")).AllItems;
+				run.Frames(2, () => Field(window, "activeBoosterCards") != null);
+				var shown = new List<ClaimableRewardItemModel>();
+				for (int tap = 0; tap < 3 * items.Count && !(bool)Field(window, "wasSummaryShown"); tap++)
+				{
+					var cards = (ActiveBoosterCards)Field(window, "activeBoosterCards");
+					Assert.NotNull(cards);
+					shown.AddRange(cards.ActiveCards.Select(card => card.Model).Except(shown));
+					run.Tap(cards is DraftActiveBoosterCards ? Field(cards.ActiveCards[0], "cardButtonInjector") : Field(window, "blendeButton"));
+				}
+				Assert.True((bool)Field(window, "wasSummaryShown"));
+				Assert.Equal(items.Count, shown.Count);
+				Assert.Empty(items.Except(shown));
 
 				TimedBoosterModel timed = GameRun.Game.PlayerManager.Player.TimedBoosters.Boosters[0];
 				Assert.Equal(reward.TimedBooster, timed.Content);
