@@ -354,7 +354,7 @@ public static class Program
 		}
 		if (FisheryWindows.Contains(script.GetType())) SetField(script, "showFishery", true);
 		if (script is AdvancedScroll || script is VirtualElementAnchorConstraint) GiveScrollList(script);
-		GiveScrollConstraint(script);
+		if (script is AdvancedScroll scroll) GiveScrollConstraint(scroll);
 		if (script is GearPerkLotteryElement lottery) GiveShuffledPerkSlot(lottery);
 		if (script is FisheryElements fishery) GiveSwimArea(fishery);
 		if (script is RodLineElements line) GiveLineShapes(line);
@@ -389,17 +389,14 @@ public static class Program
 		else SetField(script, "virtualGroup", list);
 	}
 
-	// A script's anchor constraint is the one on its scroll, where the scroll finds it.
-	private static void GiveScrollConstraint(MonoBehaviour script)
+	// A script's anchor constraint is on its scroll, where the scroll finds it as it wakes: the prefab places it there, so the
+	// script that names the scroll (its parent, whose field the scroll is named after) holds it before a placeholder is made.
+	private static void GiveScrollConstraint(AdvancedScroll scroll)
 	{
-		AdvancedScroll scroll = Fields(script.GetType(), typeof(AdvancedScroll)).Select(field => (AdvancedScroll)field.GetValue(script)).FirstOrDefault(s => s != null);
-		foreach (FieldInfo field in scroll == null ? new FieldInfo[0] : Fields(script.GetType(), typeof(VirtualElementAnchorConstraint)))
-		{
-			var constraint = (VirtualElementAnchorConstraint)field.GetValue(script);
-			if (constraint == null || constraint.gameObject == scroll.gameObject) continue;
-			UnityEngine.Object.Destroy(constraint.gameObject);
-			field.SetValue(script, scroll.GetComponent<VirtualElementAnchorConstraint>());
-		}
+		foreach (MonoBehaviour script in scroll.transform.parent == null ? new MonoBehaviour[0] : scroll.transform.parent.GetComponents<MonoBehaviour>())
+			if (Fields(script.GetType(), typeof(AdvancedScroll)).Any(field => field.Name == scroll.name && field.GetValue(script) == null))
+				foreach (FieldInfo field in Fields(script.GetType(), typeof(VirtualElementAnchorConstraint)).Where(field => field.GetValue(script) == null))
+					field.SetValue(script, scroll.GetComponents<VirtualElementAnchorConstraint>().FirstOrDefault() ?? scroll.gameObject.AddComponent<VirtualElementAnchorConstraint>());
 	}
 
 	private static IEnumerable<FieldInfo> Fields(Type type, Type fieldType)
