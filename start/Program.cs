@@ -369,6 +369,8 @@ public static class Program
 			var global = Field<RadioButtonInjector[]>(radio, "injectors")[0];
 			SetField(radio, "injectors", new[] { global, UnityEngine.Object.Instantiate(global) });
 		}
+		// A language's name is given as its translation id (LanguageElement.OnModelChanged): the prefab's text translates it.
+		if (script is LanguageElement language) SetField(language, "nameText", Field<TextContent>(language, "nameText").gameObject.AddComponent<LockitTextContent>());
 		if (script is BiggestFishRankingPanel panel) SetField(Field<FisheryInAlbumElement>(panel, "fisheryPrefab"), "tutorialHand", Missing());
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
