@@ -141,6 +141,8 @@ public static class Program
 			(typeof(GearPerkLotteryPanel), "slots", 5), // a panel's perks (the lottery's slotPanelItemsCount)
 			(typeof(PerkShuffleButtonsPanel), "shuffleButtons", 3), // a button for each shuffle that a perk slot offers
 			(typeof(RewardsWindow), "rewardElements", 4), // up to four rewards at once (RewardsWindowScaleRewardsStateSwitch)
+			(typeof(LevelUpAnimationWindow), "rewards", 4), // the level's reward items, up to four as the rewards window shows them
+			(typeof(ClanDonationSummaryWindow), "givers", 5), // the members who gave to an ask, a name each
 			(typeof(ShortEventRewardElement), "hideAnimation", 1), // the animation that hides a tapped reward
 			(typeof(Assets.Code.Gui.Tweens.ContestWinLooseWinnerAnimation), "hooks", 5), // a hook for each anchor that a won duel earns, up to a duel booster's
 		};
