@@ -141,6 +141,8 @@ public static class Program
 			(typeof(GearPerkLotteryPanel), "slots", 5), // a panel's perks (the lottery's slotPanelItemsCount)
 			(typeof(PerkShuffleButtonsPanel), "shuffleButtons", 3), // a button for each shuffle that a perk slot offers
 			(typeof(RewardsWindow), "rewardElements", 4), // up to four rewards at once (RewardsWindowScaleRewardsStateSwitch)
+			(typeof(LevelUpAnimationWindow), "rewards", 4), // the level's reward items, up to four as the rewards window shows them
+			(typeof(ClanDonationSummaryWindow), "givers", 5), // the members who gave to an ask, a name each
 			(typeof(ShortEventRewardElement), "hideAnimation", 1), // the animation that hides a tapped reward
 			(typeof(Assets.Code.Gui.Tweens.ContestWinLooseWinnerAnimation), "hooks", 5), // a hook for each anchor that a won duel earns, up to a duel booster's
 		};
@@ -355,7 +357,7 @@ public static class Program
 		}
 		if (FisheryWindows.Contains(script.GetType())) SetField(script, "showFishery", true);
 		if (script is AdvancedScroll || script is VirtualElementAnchorConstraint) GiveScrollList(script);
-		GiveScrollConstraint(script);
+		if (script is AdvancedScroll scroll) GiveScrollConstraint(scroll);
 		if (script is GearPerkLotteryElement lottery) GiveShuffledPerkSlot(lottery);
 		if (script is FisheryElements fishery) GiveSwimArea(fishery);
 		if (script is RodLineElements line) GiveLineShapes(line);
@@ -370,6 +372,8 @@ public static class Program
 			var global = Field<RadioButtonInjector[]>(radio, "injectors")[0];
 			SetField(radio, "injectors", new[] { global, UnityEngine.Object.Instantiate(global) });
 		}
+		// A language's name is given as its translation id (LanguageElement.OnModelChanged): the prefab's text translates it.
+		if (script is LanguageElement language) SetField(language, "nameText", Field<TextContent>(language, "nameText").gameObject.AddComponent<LockitTextContent>());
 		if (script is BiggestFishRankingPanel panel) SetField(Field<FisheryInAlbumElement>(panel, "fisheryPrefab"), "tutorialHand", Missing());
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
@@ -390,17 +394,14 @@ public static class Program
 		else SetField(script, "virtualGroup", list);
 	}
 
-	// A script's anchor constraint is the one on its scroll, where the scroll finds it.
-	private static void GiveScrollConstraint(MonoBehaviour script)
+	// A script's anchor constraint is on its scroll, where the scroll finds it as it wakes: the prefab places it there, so the
+	// script that names the scroll (its parent, whose field the scroll is named after) holds it before a placeholder is made.
+	private static void GiveScrollConstraint(AdvancedScroll scroll)
 	{
-		AdvancedScroll scroll = Fields(script.GetType(), typeof(AdvancedScroll)).Select(field => (AdvancedScroll)field.GetValue(script)).FirstOrDefault(s => s != null);
-		foreach (FieldInfo field in scroll == null ? new FieldInfo[0] : Fields(script.GetType(), typeof(VirtualElementAnchorConstraint)))
-		{
-			var constraint = (VirtualElementAnchorConstraint)field.GetValue(script);
-			if (constraint == null || constraint.gameObject == scroll.gameObject) continue;
-			UnityEngine.Object.Destroy(constraint.gameObject);
-			field.SetValue(script, scroll.GetComponent<VirtualElementAnchorConstraint>());
-		}
+		foreach (MonoBehaviour script in scroll.transform.parent == null ? new MonoBehaviour[0] : scroll.transform.parent.GetComponents<MonoBehaviour>())
+			if (Fields(script.GetType(), typeof(AdvancedScroll)).Any(field => field.Name == scroll.name && field.GetValue(script) == null))
+				foreach (FieldInfo field in Fields(script.GetType(), typeof(VirtualElementAnchorConstraint)).Where(field => field.GetValue(script) == null))
+					field.SetValue(script, scroll.GetComponents<VirtualElementAnchorConstraint>().FirstOrDefault() ?? scroll.gameObject.AddComponent<VirtualElementAnchorConstraint>());
 	}
 
 	private static IEnumerable<FieldInfo> Fields(Type type, Type fieldType)
