@@ -15,7 +15,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             return new ContestMainscreenWindow.Model
             {
                 Duel = stateModel,
-                Lures = player.Backpack.Lures.ToList(),
+                Lures = stateModel.FishLures.Concat(new[] { player.Backpack.GetLure(stateModel.FisheryModel.DefaultLure.Id) }).ToList(),
                 BuffModels = Game.BuffManager.GetAvailableBuffs(),
                 LifeTime = stateModel.LifeTime,
                 EquipedLure = player.Equipment.LureModel,
