@@ -312,13 +312,14 @@ namespace Server
 			return reward;
 		}
 
-		// A booster's cards, drawn from the lures of the player's fishery: its lure groups' cards, its guaranteed lures and its drafts to choose from.
+		// A booster's cards, drawn from the lures of the player's fishery's fish (its basic lure is no card): its lure groups' cards, its guaranteed
+		// lures and its drafts to choose from.
 		private ClaimableRewardPart BoosterPart(BoosterParamsPackMsg paramsPack, ClaimableRewardBoosterInfo boosterInfo)
 		{
 			BoosterParamsRefMsg forLeague = paramsPack.paramsForLeague.FirstOrDefault(p => p.id == leagueId);
 			BoosterParamsMsg parameters = content.boosterParamsTable.First(p => p.id == (forLeague == null ? paramsPack.defaultParamsId : forLeague.paramsId));
 			FisheryMsg fishery = content.fisheryTable.First(f => f.id == fisheryId);
-			List<string> cards = content.lureTable.Where(l => l.id == fishery.defaultLure || fishery.listOfFish.Contains(l.fishId)).Select(l => l.id).ToList();
+			List<string> cards = content.lureTable.Where(l => fishery.listOfFish.Contains(l.fishId)).Select(l => l.id).ToList();
 			var part = new ClaimableRewardPart { boosterInfo = boosterInfo };
 			IEnumerable<string> drawn = parameters.lureGroups.SelectMany(g => Enumerable.Range(0, g.amount).Select(n => cards[Random.Shared.Next(cards.Count)]));
 			part.lures.AddRange(drawn.GroupBy(id => id).Select(g => new ClaimableRewardItem { id = g.Key, amount = g.Count() }));

@@ -195,7 +195,7 @@ namespace Server
 			Push(player, finished);
 		}
 
-		// A duel booster, when one is stacked and the anchors it needs are earned.
+		// A duel booster, when one is stacked and the anchors it needs are earned; its cards are lures of fish (a fishery's basic lure is no card).
 		private IExtensible ClaimDuelBooster(Player player)
 		{
 			SettingsMsg settings = content.settingsTable[0];
@@ -206,7 +206,8 @@ namespace Server
 			player.anchors -= settings.duelBoosterRequiredAnchors;
 			int draft = content.boosterParamsTable.First(p => p.id == content.boosterTable.First(b => b.id == settings.duelBoosterReward).paramsPack.defaultParamsId).draftAmount;
 			var booster = new ClaimableRewardPart { boosterInfo = new ClaimableRewardBoosterInfo { boosterId = settings.duelBoosterReward } };
-			booster.lures.AddRange(Enumerable.Range(0, draft).Select(_ => new ClaimableRewardItem { id = content.lureTable[dice.Next(content.lureTable.Count)].id, amount = 1 }));
+			List<LureMsg> cards = content.lureTable.Where(l => l.rank != "BASIC").ToList();
+			booster.lures.AddRange(Enumerable.Range(0, draft).Select(_ => new ClaimableRewardItem { id = cards[dice.Next(cards.Count)].id, amount = 1 }));
 			var reward = new ClaimableReward { mainPart = new ClaimableRewardPart { boosterInfo = new ClaimableRewardBoosterInfo() } };
 			reward.boosters.Add(booster);
 			return Changed(player, new ClaimDuelBoosterReply { result = true, reward = player.Reward(reward) });

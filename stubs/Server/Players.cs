@@ -214,7 +214,7 @@ namespace Server
 			fisheryId = fishery.id;
 			gearId = fishery.eqId;
 			leagueId = content.leagueTable.OrderBy(l => l.pointRange.min).First().id;
-			lures.Add(new Lure { id = fishery.defaultLure, level = 1, amount = 1 });
+			lures.Add(new Lure { id = fishery.defaultLure, amount = 1 });
 		}
 
 		// Pays a price's first entry (the default price) when the player has enough; false, and nothing paid, when not.

@@ -46,6 +46,7 @@ namespace Game.Tests
 			using (var run = new GameRun())
 			{
 				LureModel worm = Backpack.GetLure("worm");
+				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.AddLure("worm", 1, ok, fail)));
 				Assert.False(Request(run, (ok, fail) => GameRun.Game.LureManager.UpgradeLure(worm, ok, fail)));
 				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.AddLure("worm", 2, ok, fail)));
 				Assert.True(Request(run, (ok, fail) => GameRun.Game.LureManager.UpgradeLure(worm, ok, fail)));

@@ -63,11 +63,11 @@ namespace Game.Tests
 				run.Until("SelectCardToRequestWindowState");
 				LureModel worm = Game.PlayerManager.Player.Backpack.Lures.First(l => l.Id == "worm");
 				Call("OnLureSelected", worm);
-				run.Frames(6, () => worm.Amount == 3);
-				Assert.Equal(3, worm.Amount);
+				run.Frames(6, () => worm.Amount == 2);
+				Assert.Equal(2, worm.Amount);
 				Call("OnDonateClicked", Game.ClanWallManager.WallModel.Messages.OfType<ClanCardRequestWallMessage>().First(m => m.Available));
 				run.Until("ClanDonationSummaryWindowState");
-				Assert.Equal(2, worm.Amount);
+				Assert.Equal(1, worm.Amount);
 				Assert.Equal(1000, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 			}
 		}
