@@ -360,6 +360,10 @@ public static class Program
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
 		if (script is CardAlbumWindow albumWindow) GiveLureDetailAnimations(albumWindow);
+		if (script is CardAlbumWindow cardAlbum) GiveAlbumStrips(cardAlbum);
+		// A scroll selection's object carries the anchor constraint that the selection and its scroll keep to, there before the
+		// scroll looks for one.
+		if (script is VirtualElementScrollSelection && script.GetComponents<VirtualElementAnchorConstraint>().Length == 0) script.gameObject.AddComponent<VirtualElementAnchorConstraint>();
 		// The ranking window opens on its duel tab, which two of its fields name; its fishery selection has no tutorial hand (its entries for
 		// all fisheries and for the event's fish have no fishery).
 		if (script is RankWindow rank) SetField(rank, "duelButton", Field<object>(rank, "duelRadioButton"));
@@ -478,6 +482,18 @@ public static class Program
 		SetField(animation, "propertyGroups", new[] { "normal", "basic" }
 			.Select(name => new StateAnimation.PropertyGroup { Name = name, Properties = new List<StateAnimation.AnimatedProperty>() }).ToList());
 		SetField(window, "lureDetailAnimations", animation);
+	}
+
+	// The album's cards (at their own scale) and fishery elements each take a place of their own, side by side in strips
+	// five of them wide.
+	private static void GiveAlbumStrips(CardAlbumWindow window)
+	{
+		SetField(window, "cardSize", 1f);
+		foreach (var strip in new[] { ("lureSelection", "lurePrefab"), ("fisherySelection", "fisheryPrefab") })
+		{
+			Field<Component>(window, strip.Item2).GetComponent<Widget>().Width = 1f;
+			Field<Component>(window, strip.Item1).GetComponent<Widget>().Width = 5f;
+		}
 	}
 
 	private static T Field<T>(object target, string name)

@@ -6,6 +6,8 @@ using Assets.Code.Model.Player;
 using Assets.Code.Model.Ranking;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Windows;
+using Dallato;
+using Dallato.Scrolls;
 using Xunit;
 
 namespace Game.Tests
@@ -97,7 +99,11 @@ namespace Game.Tests
 
 				run.Tap(Field(Component(Field(Component(Field(Window, "lureButton")), "icon")), "button"));
 				run.Until("CardAlbumWindowState");
-				LureModel lure = Game.PlayerManager.Player.Backpack.Lures.First(l => l.Fish.Id == fishId);
+				// The album opens on the equipped basic lure's card, the last; a tap on the second card selects it.
+				VirtualElementGroup cards = ((VirtualElementScrollSelection)Field(Window, "lureSelection")).VirtualGroup;
+				run.Tap(cards.GetGameObject(cards.elements[1]));
+				Assert.Same(cards.elements[1].Data, Field(Window, "currentLure"));
+				LureModel lure = Game.PlayerManager.Player.Backpack.Lures.First(l => l.Fish?.Id == fishId);
 				run.Tap(((CardAlbumWindow)Window).GetComponentsInChildren<LureCardElement>().First(card => card.Model == lure));
 				Assert.Same(lure, Field(Window, "currentLure"));
 				Assert.StartsWith(points + " ", ((Dallato.TextContent)Field(Window, "fishRecordWeight")).Text);
@@ -114,6 +120,14 @@ namespace Game.Tests
 				var me = (FishRankingEntryModel)((FishDetailedRankElement)Component(Field(Window, "playerElementInjector"))).Model;
 				Assert.True(me.IsMe);
 				Assert.Equal(1, me.Place);
+
+				// The other fishery's element shows its cards.
+				Game.GameStateMachine.OnNativeBackButtonClicked();
+				run.Until("CardAlbumWindowState");
+				VirtualElementGroup fisheries = ((VirtualElementScrollSelection)Field(Window, "fisherySelection")).VirtualGroup;
+				run.Tap(fisheries.GetGameObject(fisheries.elements[1]));
+				Assert.Equal("river", ((FisheryModel)Field(Window, "selectedFishery")).Id);
+				Assert.Equal(new[] { "fly", "river_basic" }, cards.CreatedElements.Select(card => ((LureModel)card.Data).Id).OrderBy(id => id));
 			}
 		}
 	}
