@@ -78,7 +78,8 @@ namespace UnityEngine
 		public void ResetTrigger(string name) { ResetTrigger(StringToHash(name)); }
 		public void ResetTrigger(int id) { State.parameters[id] = false; }
 
-		// A trigger, or a parameter changed to a value that leads to states, sets off the animator there at its next update.
+		// A trigger, or a parameter changed to a value that leads to states, sets off the animator there at its next update; a
+		// trigger set while other states are still due (as while the animator's object is inactive) follows them.
 		private void Set(int id, object value, bool trigger)
 		{
 			object old;
@@ -86,7 +87,7 @@ namespace UnityEngine
 			State.parameters[id] = value;
 			if (!changed) return;
 			int?[] states = controller != null ? controller.StatesAfter(id, value) : null;
-			if (states == null && true.Equals(value) && State.due == null) states = new int?[] { id, null };
+			if (states == null && true.Equals(value) && (State.due == null || trigger && !State.due.Contains(id))) states = (State.due ?? new int?[0]).Concat(new int?[] { id, null }).ToArray();
 			if (states == null) return;
 			State.due = states;
 			State.dueTrigger = trigger ? id : 0;
