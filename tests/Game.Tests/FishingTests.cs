@@ -70,9 +70,9 @@ namespace Game.Tests
 				// The outcome closed before its animation ends goes in a frame's animator update; the messages after it (the
 				// fishery unlocked, maybe a championship promotion that closes by itself) hide the fishery with the rod's idle due.
 				Fish(run, 0.5f, "MinigameOutcomeState");
-				Call(Window, "OnCloseButtonClicked");
+				run.Tap(Field(Window, "closeButton"));
 				run.Until("FisheryUnlockedState");
-				Call(Window, "OnCloseButtonClicked");
+				run.Tap(Field(Window, "closeButton"));
 				run.Until("MainscreenWindowState", 8);
 				run.Tap(Field(Window, "startFishingButtonInjector"));
 				run.Until("MinigameState", 15);
