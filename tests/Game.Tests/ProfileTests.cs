@@ -73,6 +73,7 @@ namespace Game.Tests
 				run.Tap(Field(Window, "confirm"));
 				run.Until("MyProfileState");
 				Assert.Equal("Sailor", Game.PlayerManager.Player.Profile.Name);
+				Assert.Contains("Playing as Sailor", ((TextContent)Field(settings, "loginText")).Text);
 				Assert.False(Game.PlayerManager.IsNameChangePossible);
 				// With no change left, the name button opens no window.
 				run.Tap(Field(settings, "setPlayerNameButton"));

@@ -150,7 +150,9 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnSetPlayerName()
         {
-            ChangeState<SetPlayerNameState>().Setup(new ChangeNameMessage(Content.Settings.MinPlayerNameLength, Content.Settings.MaxPlayerNameLength, Game.PlayerManager.Player.Profile.Name));
+            SetPlayerNameState setPlayerNameState = ChangeState<SetPlayerNameState>();
+            setPlayerNameState.nameChanged += () => { SetupFromPlayer(); ShowSettingsTab(); };
+            setPlayerNameState.Setup(new ChangeNameMessage(Content.Settings.MinPlayerNameLength, Content.Settings.MaxPlayerNameLength, Game.PlayerManager.Player.Profile.Name));
         }
 
         private void OnOpenFBGroup()
