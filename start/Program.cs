@@ -378,11 +378,17 @@ public static class Program
 		}
 		// A language's name is given as its translation id (LanguageElement.OnModelChanged): the prefab's text translates it.
 		if (script is LanguageElement language) SetField(language, "nameText", Field<TextContent>(language, "nameText").gameObject.AddComponent<LockitTextContent>());
-		if (script is BiggestFishRankingPanel panel) SetField(Field<FisheryInAlbumElement>(panel, "fisheryPrefab"), "tutorialHand", Missing());
+		if (script is BiggestFishRankingPanel panel)
+		{
+			SetField(Field<FisheryInAlbumElement>(panel, "fisheryPrefab"), "tutorialHand", Missing());
+			GiveStrip(panel, "fisherySelection", "fisheryPrefab");
+		}
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
 				badge.GetComponent<Animator>().runtimeAnimatorController = BadgeController;
+		// The outcome's weight shows its decimals, where its points and coins are whole.
+		if (script is MinigameOutcomeWindow weighed) Field<PrecisionAnimTextContent>(weighed, "fishWeightText").precision = 2;
 	}
 
 	// A scroll moves its content, which carries the list that the scripts beside the scroll name (on its object, else on
@@ -486,16 +492,19 @@ public static class Program
 		SetField(window, "lureDetailAnimations", animation);
 	}
 
-	// The album's cards (at their own scale) and fishery elements each take a place of their own, side by side in strips
-	// five of them wide.
+	// The album's cards (at their own scale) and fishery elements, as the ranking's fishery elements, each take a place of
+	// their own, side by side in strips five of them wide.
 	private static void GiveAlbumStrips(CardAlbumWindow window)
 	{
 		SetField(window, "cardSize", 1f);
-		foreach (var strip in new[] { ("lureSelection", "lurePrefab"), ("fisherySelection", "fisheryPrefab") })
-		{
-			Field<Component>(window, strip.Item2).GetComponent<Widget>().Width = 1f;
-			Field<Component>(window, strip.Item1).GetComponent<Widget>().Width = 5f;
-		}
+		GiveStrip(window, "lureSelection", "lurePrefab");
+		GiveStrip(window, "fisherySelection", "fisheryPrefab");
+	}
+
+	private static void GiveStrip(MonoBehaviour script, string selection, string prefab)
+	{
+		Field<Component>(script, prefab).GetComponent<Widget>().Width = 1f;
+		Field<Component>(script, selection).GetComponent<Widget>().Width = 5f;
 	}
 
 	private static T Field<T>(object target, string name)
