@@ -481,14 +481,22 @@ public static class Program
 		});
 	}
 
-	// The album's lure details change with an animation of their own, apart from the fish model's; its tweens are art (none).
+	// The album's lure details change with an animation of their own, apart from the fish model's: the parts of a normal card
+	// (its fish's record and the info button on its ranking) and those of a fishery's basic card (the fishery's icon and
+	// description) each slide out of view while the other card's show.
 	private static void GiveLureDetailAnimations(CardAlbumWindow window)
 	{
 		var details = new GameObject("lureDetailAnimations");
 		details.transform.SetParent(window.transform, false);
 		var animation = details.AddComponent<StateAnimation>();
-		SetField(animation, "propertyGroups", new[] { "normal", "basic" }
-			.Select(name => new StateAnimation.PropertyGroup { Name = name, Properties = new List<StateAnimation.AnimatedProperty>() }).ToList());
+		SetField(animation, "propertyGroups", new[] { ("normal", new[] { "infoButton", "starsPanel", "fishRecordWeight" }), ("basic", new[] { "fisheryIcon", "basicCardDescription" }) }
+			.Select(group => new StateAnimation.PropertyGroup { Name = group.Item1, Properties = group.Item2.Select(part => new StateAnimation.AnimatedProperty
+			{
+				Type = StateAnimation.AnimationType.Move, Target = Field<Component>(window, part).GetComponent<Widget>() ?? Field<Component>(window, part).gameObject.AddComponent<Widget>()
+			}).ToList() }).ToList());
+		SetField(animation, "moveDistance", 20f);
+		SetField(animation, "hideDynamic", AnimationCurve.Linear(0f, 0f, 1f, 1f));
+		SetField(animation, "showDynamic", AnimationCurve.Linear(0f, 0f, 1f, 1f));
 		SetField(window, "lureDetailAnimations", animation);
 	}
 

@@ -116,7 +116,9 @@ namespace Game.Tests
 
 				run.Tap(Field(Component(Field(Component(Field(Window, "lureButton")), "icon")), "button"));
 				run.Until("CardAlbumWindowState");
-				// The album opens on the equipped basic lure's card, the last; a tap on the second card selects it.
+				// The album opens on the equipped basic lure's card, the last, whose layout moves the normal card's info button away
+				// from its own parts; a tap on the second card selects it.
+				Assert.NotEqual(((UnityEngine.Component)Field(Window, "fisheryIcon")).transform.position, ((UnityEngine.Component)Field(Window, "infoButton")).transform.position);
 				VirtualElementGroup cards = ((VirtualElementScrollSelection)Field(Window, "lureSelection")).VirtualGroup;
 				run.Tap(cards.GetGameObject(cards.elements[1]));
 				Assert.Same(cards.elements[1].Data, Field(Window, "currentLure"));
