@@ -492,7 +492,7 @@ public static class Program
 		SetField(animation, "propertyGroups", new[] { ("normal", new[] { "infoButton", "starsPanel", "fishRecordWeight" }), ("basic", new[] { "fisheryIcon", "basicCardDescription" }) }
 			.Select(group => new StateAnimation.PropertyGroup { Name = group.Item1, Properties = group.Item2.Select(part => new StateAnimation.AnimatedProperty
 			{
-				Type = StateAnimation.AnimationType.Move, Target = Field<Component>(window, part).GetComponent<Widget>() ?? Field<Component>(window, part).gameObject.AddComponent<Widget>()
+				Type = StateAnimation.AnimationType.Move, Target = Field<Component>(window, part).GetComponent<Widget>()
 			}).ToList() }).ToList());
 		SetField(animation, "moveDistance", 20f);
 		SetField(animation, "hideDynamic", AnimationCurve.Linear(0f, 0f, 1f, 1f));
