@@ -20,7 +20,7 @@ namespace Game.Tests
 	{
 		// A cast; the bite struck with the reel at half its tension and the fight held there, or the line pulled at full
 		// tension; then the outcome.
-		private static MinigameModel Fish(GameRun run, float fightingTension, string outcome)
+		internal static MinigameModel Fish(GameRun run, float fightingTension, string outcome)
 		{
 			run.Frames(1);
 			run.Tap(Field(Window, "startFishingButtonInjector"));

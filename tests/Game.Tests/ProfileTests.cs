@@ -148,5 +148,23 @@ namespace Game.Tests
 				Assert.Equal(coins + 300, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 			}
 		}
+
+		[Fact]
+		public void AStoryQuestDoneByAPlayedCatchIsClaimedFromTheQuestButtonWhenTheMainScreenComesBack()
+		{
+			using (var run = new GameRun())
+			{
+				// The catch hides the main screen, whose quest panel's animator lets its behaviours go, and its messages bring it back.
+				FishingTests.Fish(run, 0.5f, "MinigameOutcomeState");
+				run.Tap(Field(Window, "closeButton"));
+				run.Until("FisheryUnlockedState");
+				run.Tap(Field(Window, "closeButton"));
+				run.Until("MainscreenWindowState", 8);
+				Assert.True(Game.FisheryManager.CurrentFisheryModel.CurrentStoryQuest.IsCompleted);
+				run.Tap(Field(Window, "questButtonInjector"));
+				run.Until("TutorWindowState");
+				Assert.Equal("sq_lake_2", Game.FisheryManager.CurrentFisheryModel.CurrentStoryQuest.Id);
+			}
+		}
 	}
 }

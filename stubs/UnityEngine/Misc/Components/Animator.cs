@@ -1,6 +1,6 @@
 // Stands in for the Unity engine's API (UnityEngine.Animator, AnimatorStateInfo, StateMachineBehaviour,
 // RuntimeAnimatorController): an animator keeps its parameters, layers and played states, and its controller has a
-// blank behaviour of each kind that is asked for, until its object is deactivated: it then starts afresh. The controllers are not shipped: the start gives a prefab's animator
+// blank behaviour of each kind that is asked for, until its object is deactivated: it then starts afresh, and the behaviours it let go equal null. The controllers are not shipped: the start gives a prefab's animator
 // the states that it enters when it becomes active and that setting a parameter leads to; a trigger, or a bool set
 // true, that the controller leads nowhere enters the state of its name. Each animator update (after the coroutines,
 // before LateUpdate) an active animator with states to go through leaves its state and enters the next one: the
@@ -113,8 +113,14 @@ namespace UnityEngine
 			}
 		}
 
-		// Deactivated, an animator forgets what it was told: its parameters, states and behaviours start afresh when it wakes again.
-		internal void Deactivated() { runState = null; }
+		// Deactivated, an animator forgets what it was told: its parameters, states and behaviours start afresh when it wakes again,
+		// and the behaviours that it lets go compare equal to null, as destroyed objects do.
+		internal void Deactivated()
+		{
+			if (runState != null && runState.owner == this)
+				foreach (StateMachineBehaviour behaviour in runState.behaviours) behaviour.destroyed = true;
+			runState = null;
+		}
 
 		private void Step()
 		{
