@@ -56,6 +56,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterClaimClicked += OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen += OnTimedBoosterInstantOpen;
             window.watchAdTimedBooster += OnWatchAdTimedBooster;
+            window.BoosterShowTween.onFinished += OnBoosterArrived;
             Game.MessagesManager.newMessage += CheckForMessages;
             Game.ConnectionManager.connectivityChanged += OnConnectivityChanged;
 
@@ -93,6 +94,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.timedBoosterClaimClicked -= OnTimedBoosterClaimClicked;
             window.timedBoosterInstantOpen -= OnTimedBoosterInstantOpen;
             window.watchAdTimedBooster -= OnWatchAdTimedBooster;
+            window.BoosterShowTween.onFinished -= OnBoosterArrived;
             Game.MessagesManager.newMessage -= CheckForMessages;
             Game.ConnectionManager.connectivityChanged -= OnConnectivityChanged;
         }
@@ -126,6 +128,22 @@ namespace Assets.Code.StateMachines.GameStateMachine
             window.SetupAd(Game.RewardedAdsManager.MainscreenAd.IsAvailable, Game.RewardedAdsManager.MainscreenAd.Reward.CurrentPack);
         }
 
+        // A timed booster placed in its slot while the main screen was away flies to it once no message is left to show; the slot shows it when it lands.
+        private void AnimateArrivedBooster()
+        {
+            TimedBoosterModel arrived = Game.PlayerManager.Player.TimedBoosters.Boosters.Find(b => b.WaitingForReceiveAnimation);
+            if (arrived != null && !window.BoosterShowTween.IsDuringAnimation())
+            {
+                window.AnimateBoosterArrived(arrived);
+            }
+        }
+
+        private void OnBoosterArrived()
+        {
+            Game.PlayerManager.Player.TimedBoosters.Boosters.Find(b => b.WaitingForReceiveAnimation).NotifyReceiveAnimationFinished();
+            AnimateArrivedBooster();
+        }
+
         private void CheckForMessages()
         {
             if (Game.MessagesManager.HasWaitingMessages)
@@ -135,6 +153,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
             else
             {
                 window.OnNoMessages();
+                AnimateArrivedBooster();
             }
         }
 

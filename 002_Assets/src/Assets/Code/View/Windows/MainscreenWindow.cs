@@ -689,6 +689,11 @@ namespace Assets.Code.View.Windows
             boosterShowTween.Animate(timedBoosters[model.Index].Component);
         }
 
+        public MainscreenWindowShowBoosterTween BoosterShowTween
+        {
+            get { return boosterShowTween; }
+        }
+
         public void AnimateDuelBoosterProgressBar()
         {
             duelBooster.Component.AnimateProgressBar();
