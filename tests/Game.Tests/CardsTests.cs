@@ -139,6 +139,12 @@ namespace Game.Tests
 
 				TimedBoosterModel timed = GameRun.Game.PlayerManager.Player.TimedBoosters.Boosters[0];
 				Assert.Equal(reward.TimedBooster, timed.Content);
+				// Back on the main screen, the timed booster flies to its slot, which shows it once it lands.
+				Assert.True(timed.WaitingForReceiveAnimation);
+				run.Tap(Field(window, "closeButton"));
+				run.Until("MainscreenWindowState");
+				run.Frames(2, () => !timed.WaitingForReceiveAnimation);
+				Assert.False(timed.WaitingForReceiveAnimation);
 				int gems = GameRun.Game.PlayerManager.Player.Resources.HardCurrency.Amount;
 				GameRun.Game.DuelsManager.OpenTimedBooster(timed.Index);
 				run.Frames(timed.Content.UnlockTime + 0.5);
