@@ -340,6 +340,24 @@ public static class Program
 		typeof(MinigameWaitForCatchWindow), typeof(MinigameWindow), typeof(MinigameOutcomeWindow), typeof(MinigameOutcomeFailedWindow), typeof(FTUE_MinigameOutcomeWindow),
 	};
 
+	// The windows whose prefabs have no close button (the base Window wires one only where it is there): those that the game
+	// leaves only by their own buttons, where going back to the previous state would skip what those do, and those that no
+	// state listens to. The main screens are the first state (going back leaves none); the duel's and the minigame's run until
+	// they end; the failed outcome's OK tells the fishing that it closed; a reward is claimed by the claim button or the back
+	// key, the short event's by a tap on each reward; the popups tell their callers which button was tapped; the consent, the
+	// config, the tutorial's steps, the perk's confirmation and the gift code go on only by their choice; the reload, the
+	// server's shutdown and the superseded session restart; the tutor is tapped through its texts. The player's changes close
+	// by a button of their own; the throbber and the clan's pack panel are shown by no state.
+	private static readonly Type[] WindowsWithoutCloseButton =
+	{
+		typeof(MainscreenWindow), typeof(FTUE_MainscreenWindow), typeof(ContestMainscreenWindow), typeof(ContestChooseFishWindow), typeof(PlayerVsPlayerWindow),
+		typeof(MinigameWaitForCatchWindow), typeof(MinigameWindow), typeof(MinigameOutcomeFailedWindow), typeof(RewardsWindow), typeof(ClaimShowEventRewardWindow),
+		typeof(ChampionshipGratificationWindow), typeof(Assets.Code.View.Popups.OkCancelPopup), typeof(Assets.Code.View.Popups.CrashPopup), typeof(AccountAlertPopup),
+		typeof(AccountLoginConfirmWindow), typeof(RodoWindow), typeof(ChooseConfigWindow), typeof(FTUE_ChooseDifficultyWindow), typeof(FTUE_ChooseFishWindow),
+		typeof(FTUE_CongratulationWindow), typeof(GearWindowConfirmPopup), typeof(GiftCodeWindow), typeof(ReloadWindow), typeof(ServerShutdownWindow),
+		typeof(SessionSupersededWindow), typeof(TutorWindow), typeof(ShowPlayerChangesWindow), typeof(Assets.Code.View.Popups.ThrobberPopup), typeof(ClanPackWindow),
+	};
+
 	// What a prefab holds that the code cannot say and the placeholders leave blank, given to each script as it wakes.
 	private static void GivePrefabContent(MonoBehaviour script)
 	{
@@ -356,6 +374,7 @@ public static class Program
 			SetField(button.Component, "isToggle", true);
 		}
 		if (FisheryWindows.Contains(script.GetType())) SetField(script, "showFishery", true);
+		if (script is Window window) GiveCloseButton(window);
 		if (script is AdvancedScroll || script is VirtualElementAnchorConstraint) GiveScrollList(script);
 		if (script is AdvancedScroll scroll) GiveScrollConstraint(scroll);
 		if (script is GearPerkLotteryElement lottery) GiveShuffledPerkSlot(lottery);
@@ -383,6 +402,17 @@ public static class Program
 		if (script is MinigameOutcomeWindow outcome)
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
 				badge.GetComponent<Animator>().runtimeAnimatorController = BadgeController;
+	}
+
+	// A window's close button where its prefab has one: none for the windows above; the new content window's is the one that
+	// it hides itself where the reload is forced.
+	private static void GiveCloseButton(Window window)
+	{
+		FieldInfo field = typeof(Window).GetField("closeButton", BindingFlags.Instance | BindingFlags.NonPublic);
+		ButtonInjector own = window is NewContentWindow ? Field<ButtonInjector>(window, "closeButton") : null;
+		if (own == null && !WindowsWithoutCloseButton.Contains(window.GetType())) return;
+		UnityEngine.Object.Destroy(((ButtonInjector)field.GetValue(window)).gameObject);
+		field.SetValue(window, own);
 	}
 
 	// A scroll moves its content, which carries the list that the scripts beside the scroll name (on its object, else on

@@ -63,6 +63,25 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ACastOfTheSameFishAfterALossLeftByItsOkButtonGoesOnToTheBite()
+		{
+			using (var run = new GameRun())
+			{
+				// The failed outcome's OK tells the fishing that the outcome closed; the fish kept loaded then bites again.
+				string lost = Fish(run, 1f, "MinigameOutcomeFailedState").Fish.Id;
+				for (int cast = 1; ; cast++)
+				{
+					run.Tap(Field(Window, "buttonOkInjector"));
+					run.Until("MainscreenWindowState");
+					string next = Fish(run, 1f, "MinigameOutcomeFailedState").Fish.Id;
+					if (next == lost) break;
+					lost = next;
+					Assert.True(cast < 10);
+				}
+			}
+		}
+
+		[Fact]
 		public void ACastAsTheMainScreenComesBackFromTheMessagesOfACatchGoesOnToTheBite()
 		{
 			using (var run = new GameRun())

@@ -132,7 +132,10 @@ namespace Assets.Code.Gui
 
 		protected virtual void Awake()
 		{
-			closeButton.clicked += OnCloseButtonClicked;
+			if (closeButton != null)
+			{
+				closeButton.clicked += OnCloseButtonClicked;
+			}
 		}
 
 		protected virtual void Start()
