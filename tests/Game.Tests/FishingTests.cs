@@ -71,6 +71,7 @@ namespace Game.Tests
 				string lost = Fish(run, 1f, "MinigameOutcomeFailedState").Fish.Id;
 				for (int cast = 1; ; cast++)
 				{
+					run.Frames(1);
 					run.Tap(Field(Window, "buttonOkInjector"));
 					run.Until("MainscreenWindowState");
 					string next = Fish(run, 1f, "MinigameOutcomeFailedState").Fish.Id;
