@@ -100,7 +100,7 @@ namespace Game.Tests
 				run.Until("ThanksForRateState");
 				Game.GameStateMachine.OnNativeBackButtonClicked();
 				run.Until("MainscreenWindowState");
-				Assert.Equal(1100, Resources.SoftCurrency.Amount);
+				Assert.Equal(60, Resources.HardCurrency.Amount);
 			}
 		}
 	}
