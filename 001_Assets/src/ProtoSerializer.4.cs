@@ -47,9 +47,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
             }
+            case Assets.Code.Model.Proto.ChallengeStatusReply.State.LIVE:
+            {
+                ProtoBuf.ProtoWriter.WriteInt32(6, writer);
+                break;
+            }
             default:
             {
-                // Any value outside the three named members, such as an integer cast to State, is
+                // Any value outside the named members, such as an integer cast to State, is
                 // rejected rather than written as a raw number.
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, state);
                 break;
@@ -110,7 +115,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     // first.
                     if((object) instance == null) ProtoBuf.ProtoReader.NoteObject((object) (instance = new Assets.Code.Model.Proto.ChallengeStatusReply()), reader);
                     num = reader.ReadInt32();
-                    // The wire number is compared with the integer values of the three members. An
+                    // The wire number is compared with the integer values of the named members. An
                     // unmatched number throws instead of producing an undefined enum value.
                     switch(num)
                     {
@@ -127,6 +132,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         case (int) Assets.Code.Model.Proto.ChallengeStatusReply.State.COMPETITION:
                         {
                             state = Assets.Code.Model.Proto.ChallengeStatusReply.State.COMPETITION;
+                            break;
+                        }
+                        case (int) Assets.Code.Model.Proto.ChallengeStatusReply.State.LIVE:
+                        {
+                            state = Assets.Code.Model.Proto.ChallengeStatusReply.State.LIVE;
                             break;
                         }
                         default:
@@ -190,7 +200,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         return instance;
     }
     /// <summary>
-    /// Writes a bare State as field 1, using the same 1/2/3 mapping as the state field inside
+    /// Writes a bare State as field 1, using the same 1/2/3/6 mapping as the state field inside
     /// ChallengeStatusReply.
     /// </summary>
     private static void Write(Assets.Code.Model.Proto.ChallengeStatusReply.State value, ProtoBuf.ProtoWriter writer)
@@ -211,6 +221,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             case Assets.Code.Model.Proto.ChallengeStatusReply.State.COMPETITION:
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
+                break;
+            }
+            case Assets.Code.Model.Proto.ChallengeStatusReply.State.LIVE:
+            {
+                ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                 break;
             }
             default:
@@ -244,6 +259,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             case (int) Assets.Code.Model.Proto.ChallengeStatusReply.State.COMPETITION:
             {
                 value = Assets.Code.Model.Proto.ChallengeStatusReply.State.COMPETITION;
+                break;
+            }
+            case (int) Assets.Code.Model.Proto.ChallengeStatusReply.State.LIVE:
+            {
+                value = Assets.Code.Model.Proto.ChallengeStatusReply.State.LIVE;
                 break;
             }
             default:

@@ -1,9 +1,10 @@
 // Stand-in for the game's server, its answers about challenges, short events, the inbox, claimable rewards and player changes.
 // From the first login the content's challenges run one after another, each for its duration (seconds), and the content's
 // short events run for EventSeconds, then again; a catch counts toward both, and at an end the players who scored get their
-// rewards. Each player has the content's inbox messages. At login, the rewards the player has not claimed yet (of an event
-// that ended while the player was away) come back to claim, but a challenge reward left unclaimed longer than the settings'
-// auto-claim time (seconds) is claimed by the stand-in and told as a player change.
+// rewards (a challenge's, to a player who is fishing, once his catch is answered). Each player has the content's inbox
+// messages. At login, the rewards the player has not claimed yet (of an event that ended while the player was away) come back
+// to claim, but a challenge reward left unclaimed longer than the settings' auto-claim time (seconds) is claimed by the
+// stand-in and told as a player change.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,7 +30,7 @@ namespace Server
 			switch (request)
 			{
 				case ChallengeStatusRequest _:
-					return new ChallengeStatusReply { state = ChallengeStatusReply.State.COMPETITION, challengeId = challenge.id, timeToEnd = (int)(challengeEnd - DateTime.UtcNow).TotalMilliseconds, place = ChallengeRanked().IndexOf(player) + 1 };
+					return new ChallengeStatusReply { state = ChallengeStatusReply.State.LIVE, challengeId = challenge.id, timeToEnd = (int)(challengeEnd - DateTime.UtcNow).TotalMilliseconds, place = ChallengeRanked().IndexOf(player) + 1 };
 				case ChallengeRankingRequest _:
 					return new ChallengeRankingReply { ranking = ChallengeRanking(player) };
 				case GetEventsRequest _:
@@ -53,6 +54,9 @@ namespace Server
 				StartChallenge();
 				StartEvents();
 			}
+			// A cast left unfinished is over; the rewards it held come back with the others below.
+			player.casting = false;
+			player.heldOverCast.Clear();
 			Push(player, new GetEventReply { info = EventsInfo(player, SingleEventInfo.Status.Active) });
 			var rewards = new AfterLoginClaimableRewards();
 			foreach (ClaimableReward reward in player.Unclaimed())
@@ -124,10 +128,22 @@ namespace Server
 				ClaimableReward reward = player.Reward(player.Claimable(band.rewardId));
 				player.challengeRewards[reward.id] = DateTime.UtcNow;
 				// A player in a duel is not interrupted (the duel's window would miss its end): the reward comes back at his next login.
-				if (player.duel == null) Push(player, new ChallengeGivenRewardMessage { place = place, reward = reward, challengeId = challenge.id });
+				if (player.duel != null) continue;
+				var given = new ChallengeGivenRewardMessage { place = place, reward = reward, challengeId = challenge.id };
+				// Nor is a player from his cast to his catch's answer (the reward's window would lie over the fishing): it comes after.
+				if (player.casting) player.heldOverCast.Add(given);
+				else Push(player, given);
 			}
 			foreach (Player player in Known) player.challengeFish = null;
 			StartChallenge();
+		}
+
+		// The cast is over: the rewards held meanwhile come.
+		private void CastOver(Player player)
+		{
+			player.casting = false;
+			player.heldOverCast.ForEach(given => Push(player, given));
+			player.heldOverCast.Clear();
 		}
 
 		// The players who caught the challenge's fish in this round, the best catch first.
@@ -277,6 +293,8 @@ namespace Server
 	public partial class Player
 	{
 		internal ChallengeFish challengeFish;
+		internal bool casting;
+		internal readonly List<ChallengeGivenRewardMessage> heldOverCast = new List<ChallengeGivenRewardMessage>();
 		internal readonly Dictionary<long, DateTime> challengeRewards = new Dictionary<long, DateTime>();
 		internal readonly Dictionary<string, int> eventPoints = new Dictionary<string, int>();
 		internal readonly Dictionary<string, int> goalsAchieved = new Dictionary<string, int>();

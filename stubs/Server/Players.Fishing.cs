@@ -16,11 +16,15 @@ namespace Server
 			switch (request)
 			{
 				case StartFishingRequest _:
+					player.casting = true;
 					return player.Bite();
 				case RestartFishingRequest restart when player.Pay(player.RestartPrice(restart.priceId)):
+					player.casting = true;
 					return Changed(player, player.Bite());
 				case FinishFishingRequest finish:
-					return Finish(player, finish);
+					IExtensible finished = Finish(player, finish);
+					CastOver(player);
+					return finished;
 				case ChangeFisheryRequest change:
 					return Changed(player, new ChangeFisheryReply { result = player.ChangeFishery(change.fisheryId) });
 				case WorldFishRecordRequest records:

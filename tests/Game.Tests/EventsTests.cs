@@ -23,7 +23,8 @@ namespace Game.Tests
 				run.Tap(Field(button.Component, "button"));
 				run.Until("ChallengeWindowState");
 				run.Frames(2, () => Game.ChallengesManager.Status != null && Game.ChallengesManager.Ranking != null);
-				Assert.Equal(ChallengeStatusReply.State.COMPETITION, Game.ChallengesManager.Status.State);
+				Assert.Equal(ChallengeStatusReply.State.LIVE, Game.ChallengesManager.Status.State);
+				Assert.True(((UnityEngine.Component)WindowField("timerTextContent")).gameObject.activeSelf);
 				Assert.Equal("challenge_perch", Game.ChallengesManager.Status.Id);
 				Assert.Equal(1, Game.ChallengesManager.Status.Place);
 				Assert.Equal(7, Game.ChallengesManager.Ranking.Entries.Single().Points);
@@ -40,6 +41,24 @@ namespace Game.Tests
 				run.Until("ChallengeWindowState");
 				Assert.True(reward.FullClaimed);
 				Assert.Equal(55, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
+			}
+		}
+
+		[Fact]
+		public void AChallengeRewardDueDuringACastComesAfterTheCatch()
+		{
+			using (var run = new GameRun())
+			{
+				run.Catch(7);
+				run.Tap(Field(Window, "startFishingButtonInjector"));
+				run.RunOnServer("EndChallenge");
+				Assert.NotEqual("ChallengeReceivedRewardState", StateName);
+				run.Until("MinigameState", 15);
+				run.Reel(0.5f);
+				run.Reel(0.5f);
+				run.Until("ChallengeReceivedRewardState", 15);
+				run.Tap(WindowField("claimButtonInjector"));
+				run.Until("MinigameOutcomeState");
 			}
 		}
 

@@ -93,7 +93,7 @@ namespace Assets.Code.View.Windows {
         }
 
         private void SetupTimer(ChallengeStatusModel model) {
-            if (model.State == ChallengeStatusReply.State.ACTIVE) {
+            if (model.State == ChallengeStatusReply.State.LIVE) {
                 timerTextContent.gameObject.SetActive(true);
                 timerTextContent.Timestamp = model.TimeToEnd + Timer.TimeFromStart;
             } else {
