@@ -1,6 +1,6 @@
 // Stand-in for the game's server, its answers about clans and the account link. It keeps the clans that
-// players create and two of its own, whose members are stand-in players of its own: an open clan that
-// takes a player at once and an invite-only one that keeps his application. Each change of a clan's wall
+// players create and two of its own from its start, whose members are stand-in players of its own: an open clan
+// that takes a player at once and an invite-only one that keeps his application. Each change of a clan's wall
 // (a chat, an ask for lures, a donation, a member who joins or leaves) is sent to its members as a
 // ClanWallUpdateMessage; the stand-in members fill a player's ask a few seconds after it is made, and the
 // player is told who gave with a ClanDonationGrantedMessage. Clans rank by their members' duel trophies.
@@ -28,7 +28,6 @@ namespace Server
 		// The reply to a request of this part, or null when the request is not of this part.
 		private IExtensible AnswerClans(Player player, IExtensible request)
 		{
-			if (clans.Count == 0) OpenClans();
 			Clan clan = player.clan;
 			switch (request)
 			{
@@ -97,7 +96,7 @@ namespace Server
 			}
 		}
 
-		// The stand-in's own clans: an open one with an ask for the first lure of the content, and an invite-only one.
+		// The stand-in's own clans, made at its start: an open one with an ask for the first lure of the content, and an invite-only one.
 		private void OpenClans()
 		{
 			SettingsMsg settings = content.settingsTable[0];

@@ -33,6 +33,7 @@ namespace Server
 		public Players()
 		{
 			content = ProtoUtils.DecodeMessage<GameModelCoreMsg>(model);
+			OpenClans();
 			WatchContent();
 		}
 

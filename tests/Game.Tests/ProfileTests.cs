@@ -81,6 +81,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheNameOfAClanMateIsRefusedBeforeAnyClanWindowWasOpened()
+		{
+			using (var run = new GameRun())
+			{
+				run.Tap(Field(OpenSettings(run), "setPlayerNameButton"));
+				run.Until("SetPlayerNameState");
+				((KeyboardInput)Field(Window, "input")).Text = "Angler B";
+				run.Tap(Field(Window, "confirm"));
+				run.Frames(1);
+				Assert.Equal("SetPlayerNameState", GameRun.StateName);
+				Assert.Equal("Angler", Game.PlayerManager.Player.Profile.Name);
+			}
+		}
+
+		[Fact]
 		public void AChosenLanguageReloadsTheGameWithItsTranslations()
 		{
 			using (var run = new GameRun())
