@@ -119,11 +119,18 @@ namespace Server
 			get { return content.levelTable.Where(l => l.expNeeded <= resources[ResourceType.EXPERIENCE]).Max(l => l.order); }
 		}
 
-		// A fish of the current fishery bites, of a weight between the content's least and its greatest.
+		// A fish of the current fishery bites, of a weight between the content's least and its greatest: the equipped lure's
+		// fish at its level's chance (at the tutorial's catch always), another fish of the fishery otherwise; a basic lure,
+		// which has no fish, draws any.
 		public StartFishingReply Bite()
 		{
 			FisheryMsg fishery = content.fisheryTable.First(f => f.id == fisheryId);
-			string fishId = fishery.listOfFish[random.Next(fishery.listOfFish.Count)];
+			Lure equipped = lures.FirstOrDefault(l => l.id == equippedLure && LureFishery(l.id) == fisheryId);
+			LureMsg lure = equipped == null ? null : content.lureTable.First(l => l.id == equipped.id);
+			List<string> others = fishery.listOfFish.Where(f => lure == null || f != lure.fishId).ToList();
+			bool follows = lure != null && (others.Count == 0 || TutorialCatch
+				|| random.NextDouble() < content.lureUpgradeTable.First(u => u.id == lure.listOfUpgrades[(int)equipped.level]).probablity);
+			string fishId = follows ? lure.fishId : others[random.Next(others.Count)];
 			FishMsg fish = content.fishTable.First(f => f.id == fishId);
 			float least = Settings.minFishWeight;
 			float share = least + (float)random.NextDouble() * (1 - least);

@@ -1,6 +1,6 @@
 // Stand-in for the game's server, its answers about the tutorial, level up, new content, window introductions and the consent.
 // A new player starts at the content tutorial's first ministep; a ministep ends as its step type says (CHANGE_LURE: the lure
-// chosen is equipped, CATCH_FISH: a fish is caught, any other: the game claims it), a skip leads to the tutorial's skip step, and
+// chosen is equipped, CATCH_FISH: its fish is caught, any other: the game claims it), a skip leads to the tutorial's skip step, and
 // after the last ministep the tutorial has no step. Each window introduction of the content shows once, the consent is asked
 // until the player agrees, and a content model file written anew while the server runs is served from then on.
 using System;
@@ -182,6 +182,12 @@ namespace Server
 			if (ministep == null || ministep.stepType != "CHANGE_LURE" || !ministep.availableLures.Contains(lureId)) return;
 			if (!lures.Any(l => l.id == lureId)) Give(new ClaimableRewardPart { lures = { new ClaimableRewardItem { id = lureId, amount = 1 } } });
 			FinishMinistep("CHANGE_LURE");
+		}
+
+		// At the tutorial's catch the fish of the lure chosen bites.
+		private bool TutorialCatch
+		{
+			get { return Ministep()?.stepType == "CATCH_FISH"; }
 		}
 
 		// A skip leads from a step before the skip step to the skip step.

@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Assets.Code.Enums;
 using Assets.Code.Model.Minigame;
 using Assets.Code.Model.Player;
+using Assets.Code.Model.Proto;
 using Assets.Code.Model.Ranking;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Windows;
@@ -98,6 +100,33 @@ namespace Game.Tests
 				run.Tap(Field(panel, "chooseFisheryButtonInjector"));
 				run.Until("MainscreenWindowState");
 				Assert.Equal("lake", Game.FisheryManager.CurrentFisheryModel.Id);
+			}
+		}
+
+		// The fish of a hundred bites that the game's start of fishing asks for.
+		private static List<string> Bites(GameRun run)
+		{
+			var fish = new List<string>();
+			for (int i = 0; i < 100; i++)
+			{
+				Game.ConnectionManager.SendDataAndRegister<StartFishingRequest, StartFishingReply>(new StartFishingRequest(), reply => fish.Add(reply.id));
+				run.Frames(5, () => fish.Count > i);
+			}
+			return fish;
+		}
+
+		[Fact]
+		public void TheEquippedLuresFishBitesAtItsLevelsChanceAndABasicLureDrawsAnyFishOfTheFishery()
+		{
+			using (var run = new GameRun())
+			{
+				Assert.Equal(new[] { "perch", "pike" }, Bites(run).Distinct().OrderBy(id => id));
+
+				LureModel worm = Game.PlayerManager.Player.Backpack.GetLure("worm");
+				Game.LureManager.AddLure("worm", 1, () => Game.LureManager.EquipLure("worm", true, null, null), null);
+				run.Frames(5, () => worm.IsEquipped);
+				Assert.Same(worm, Game.PlayerManager.Player.Equipment.LureModel);
+				Assert.InRange(Bites(run).Count(id => id == "perch"), (int)worm.CurrentUpgrade.Probability - 15, 99);
 			}
 		}
 

@@ -39,7 +39,7 @@ namespace Game.Tests
 				Assert.Equal("ftue_step_1_equip_lure", Game.TutorialManager.CurrentTutorialMiniStep.Id);
 				Assert.False(Game.TutorialManager.FirstPartFinished);
 
-				// The fish chosen is the lure equipped, and the cast goes on to its catch.
+				// The fish chosen is the lure equipped, and the cast goes on to its bite and catch.
 				run.Tap(GameRun.WindowField("blendeButtonInjector"));
 				run.Until("FTUE_MainscreenWindowState");
 				run.Tap(GameRun.WindowField("castButton"));
@@ -54,6 +54,7 @@ namespace Game.Tests
 				Assert.Same(spoon, Game.PlayerManager.Player.Equipment.LureModel);
 				Assert.Equal("ftue_step_1_catch", Game.FishingManager.Minigame.TutorialMinistep.Id);
 				run.Frames(0.3);
+				Assert.Equal("pike", Game.FishingManager.Minigame.Fish.Id);
 				run.Reel(0.5f);
 				run.Reel(0.5f);
 				run.Until("FTUE_MinigameOutcomeState", 15);
