@@ -45,6 +45,8 @@ namespace Game.Tests
 				MinigameModel lost = Fish(run, 1f, "MinigameOutcomeFailedState");
 				Assert.Equal(MinigameResult.FAILURE_LINE_TENSION_TOO_HIGH, lost.MinigameResult);
 				Assert.True(lost.FailureFishInfo.AtLeastSize >= 0);
+				// The failed outcome's state hears its buttons once its window has opened.
+				run.Frames(1);
 				run.Tap(Field(Window, "buttonOkInjector"));
 				run.Until("MainscreenWindowState");
 				Assert.Equal(coins, resources.SoftCurrency.Amount);
