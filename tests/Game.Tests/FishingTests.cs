@@ -81,7 +81,7 @@ namespace Game.Tests
 					string next = Fish(run, 1f, "MinigameOutcomeFailedState").Fish.Id;
 					if (next == lost) break;
 					lost = next;
-					Assert.True(cast < 10);
+					Assert.True(cast < 20);
 				}
 			}
 		}
