@@ -404,10 +404,12 @@ public static class Program
 		}
 		if (script is FishAnimationController fish && fish.HookBone == null) new GameObject("Hook_Bone").transform.SetParent(fish.transform, false);
 		if (script is MinigameOutcomeWindow outcome)
+		{
 			foreach (GameObject badge in Field<List<GameObject>>(Field<object>(outcome, "fishBadgePrefabs"), "values"))
 				badge.GetComponent<Animator>().runtimeAnimatorController = BadgeController;
-		// The outcome's weight shows its decimals, where its points and coins are whole.
-		if (script is MinigameOutcomeWindow weighed) Field<PrecisionAnimTextContent>(weighed, "fishWeightText").precision = 2;
+			// The outcome's weight shows its decimals, where its points and coins are whole.
+			Field<PrecisionAnimTextContent>(outcome, "fishWeightText").precision = 2;
+		}
 	}
 
 	// A window's close button where its prefab has one: none for the windows above; the new content window's is the one that
