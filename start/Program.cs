@@ -3,7 +3,8 @@
 // Game; the scenes are not written, so the start builds them when the engine stand-in asks. The
 // game scene's prefabs hold what their serialized fields would (the custom configs of configs.json,
 // the lockit file, the music entries, the window paths, how many parts a prefab's arrays hold where
-// the code cannot say, the scrolls' lists, the toggles), the scene's own objects carry the default
+// the code cannot say, the scrolls' lists, the toggles, the perk buttons' states), the scene's own
+// objects carry the default
 // options, the UI root and the resource animation, and a tester picks the first custom config in the
 // game's config window.
 // The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
@@ -22,12 +23,15 @@ using Assets.Code.Controllers.Animations.RodLines;
 using Assets.Code.Controllers.Game;
 using Assets.Code.Enums;
 using Assets.Code.Gui;
+using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Managers;
 using Assets.Code.Managers.Configs;
 using Assets.Code.Model.Content.Setting;
 using Assets.Code.Utils;
 using Assets.Code.Utils.Logging;
 using Assets.Code.Utils.SerializableDictionaries;
+using Assets.Code.Utils.StateSwitches;
+using Assets.Code.Utils.StateSwitches.Parameter;
 using Assets.Code.View.Buttons;
 using Assets.Code.View.Elements;
 using Assets.Code.View.Elements.Animated;
@@ -378,6 +382,11 @@ public static class Program
 		if (script is AdvancedScroll || script is VirtualElementAnchorConstraint) GiveScrollList(script);
 		if (script is AdvancedScroll scroll) GiveScrollConstraint(scroll);
 		if (script is GearPerkLotteryElement lottery) GiveShuffledPerkSlot(lottery);
+		// A perk slot's roll button shows only where the slot takes a perk; the perk popup's keep and new-perk buttons only once a perk is drawn.
+		if (script is GearWindowPerkSlotElement perkSlot)
+			GiveStates(Field<PerkSlotElementStateSwitch>(perkSlot, "activeStateSwitch"), state => state == PerkSlotElementStateSwitch.State.PERK_EMPTY || state == PerkSlotElementStateSwitch.State.PERK_ACTIVE, Field<Component>(perkSlot, "rollButton"));
+		if (script is GearWindowConfirmPopup perkPopup)
+			GiveStates(Field<ToggleStateSwitch>(perkPopup, "perkToConfirmStateSwitch"), state => state == ToggleStateSwitch.State.ON, Field<Component>(perkPopup, "oldPerkButton"), Field<Component>(perkPopup, "newPerkButton"));
 		if (script is FisheryElements fishery) GiveSwimArea(fishery);
 		if (script is RodLineElements line) GiveLineShapes(line);
 		if (script is CardAlbumFishModel album) GiveFishModelAnimation(album);
@@ -460,6 +469,16 @@ public static class Program
 		var slots = Field<Array>(panels[panels.Length / 2], "slots");
 		SetField(lottery, "shuffledPerkPanel", panels[panels.Length / 2]);
 		SetField(lottery, "shuffledPerkSlot", slots.GetValue(slots.Length / 2));
+	}
+
+	// A state switch's states (one for each of its values), each showing the parts where shows says and hiding them elsewhere; the
+	// switch, awake before its owner is given them, shows its current state's.
+	private static void GiveStates<TParameters, TState>(StateSwitch<TParameters, TState> stateSwitch, Func<TState, bool> shows, params Component[] parts)
+		where TParameters : StateParameters<TState>, new() where TState : struct, IComparable, IFormattable, IConvertible
+	{
+		foreach (TParameters state in Field<List<TParameters>>(stateSwitch, "statesParameters"))
+			SetField(state, "gameObjectVisbibilities", parts.Select(part => new GameObjectVisibilityParameter(part.gameObject, shows(state.State))).ToArray());
+		stateSwitch.ForceSwitch(stateSwitch.Current);
 	}
 
 	// A reference that the prefab leaves empty, which equals null as a destroyed object does (where a placeholder would fill a null).

@@ -40,6 +40,12 @@ namespace Game.Tests
 			return result.Value;
 		}
 
+		// Whether the part that a field of the target holds is on screen.
+		private static bool Shows(object target, string part)
+		{
+			return ((UnityEngine.Component)Field(target, part)).gameObject.activeInHierarchy;
+		}
+
 		[Fact]
 		public void LureCardIsFusedOnlyFromEnoughCardsItsExperiencePassingALevelAndSoldPastItsLastLevel()
 		{
@@ -80,10 +86,16 @@ namespace Game.Tests
 				run.Until("GearState");
 				GearPerkSlotModel slot = gear.PerkSlots[0];
 				Assert.Equal(GearPerkSlotState.EMPTY, slot.State);
-				// The slot's roll button opens the perk shuffle popup; its free shuffle rolls the lottery, then a shuffled perk is chosen and confirmed.
-				run.Tap(Field(Created<GearWindowPerkSlotElement>(Field(Field(GameRun.State, "window"), "perkPanel")).First(element => element.Model == slot), "rollButton"));
+				// The slot's roll button opens the perk shuffle popup (a slot locked by level offers none); its free shuffle rolls the lottery,
+				// then a shuffled perk is chosen and confirmed, by buttons that show only once a perk is drawn.
+				List<GearWindowPerkSlotElement> slots = Created<GearWindowPerkSlotElement>(Field(Field(GameRun.State, "window"), "perkPanel")).ToList();
+				Assert.Equal(GearPerkSlotState.LOCKED_LEVEL, gear.PerkSlots[1].State);
+				Assert.False(Shows(slots.First(element => element.Model == gear.PerkSlots[1]), "rollButton"));
+				Assert.True(Shows(slots.First(element => element.Model == slot), "rollButton"));
+				run.Tap(Field(slots.First(element => element.Model == slot), "rollButton"));
 				run.Until("GearWindowConfirmPopupState");
 				object popup = Field(GameRun.State, "window");
+				Assert.False(Shows(popup, "oldPerkButton") || Shows(popup, "newPerkButton"));
 				object shuffleButton = ((IList)Field(Field(popup, "shuffleButtons"), "shuffleButtons"))[0];
 				run.Tap(Field(shuffleButton.GetType().GetProperty("Component").GetValue(shuffleButton), "freeShuffleButton"));
 				run.Frames(3);
@@ -91,6 +103,7 @@ namespace Game.Tests
 				Assert.Equal(slot.Shuffles[0].Amount, shuffled.Count);
 				run.Tap(shuffled[0]);
 				run.Frames(2);
+				Assert.True(Shows(popup, "oldPerkButton") && Shows(popup, "newPerkButton"));
 				run.Tap(Field(popup, "newPerkButton"));
 				run.Until("GearState");
 				run.Frames(2, () => slot.State == GearPerkSlotState.FULL); // the popup goes back at once; the slot fills at the server's reply
