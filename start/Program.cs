@@ -345,7 +345,7 @@ public static class Program
 	// state listens to. The main screens are the first state (going back leaves none); the duel's and the minigame's run until
 	// they end; the failed outcome's OK tells the fishing that it closed; a reward is claimed by the claim button or the back
 	// key, the short event's by a tap on each reward; the popups tell their callers which button was tapped; the consent, the
-	// config, the tutorial's steps, the perk's confirmation and the gift code go on only by their choice; the reload, the
+	// config, the tutorial's steps and the gift code go on only by their choice; the reload, the
 	// server's shutdown and the superseded session restart; the tutor is tapped through its texts. The player's changes close
 	// by a button of their own; the throbber and the clan's pack panel are shown by no state.
 	private static readonly Type[] WindowsWithoutCloseButton =
@@ -354,7 +354,7 @@ public static class Program
 		typeof(MinigameWaitForCatchWindow), typeof(MinigameWindow), typeof(MinigameOutcomeFailedWindow), typeof(RewardsWindow), typeof(ClaimShowEventRewardWindow),
 		typeof(ChampionshipGratificationWindow), typeof(Assets.Code.View.Popups.OkCancelPopup), typeof(Assets.Code.View.Popups.CrashPopup), typeof(AccountAlertPopup),
 		typeof(AccountLoginConfirmWindow), typeof(RodoWindow), typeof(ChooseConfigWindow), typeof(FTUE_ChooseDifficultyWindow), typeof(FTUE_ChooseFishWindow),
-		typeof(FTUE_CongratulationWindow), typeof(GearWindowConfirmPopup), typeof(GiftCodeWindow), typeof(ReloadWindow), typeof(ServerShutdownWindow),
+		typeof(FTUE_CongratulationWindow), typeof(GiftCodeWindow), typeof(ReloadWindow), typeof(ServerShutdownWindow),
 		typeof(SessionSupersededWindow), typeof(TutorWindow), typeof(ShowPlayerChangesWindow), typeof(Assets.Code.View.Popups.ThrobberPopup), typeof(ClanPackWindow),
 	};
 

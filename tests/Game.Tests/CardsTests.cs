@@ -176,5 +176,26 @@ namespace Game.Tests
 				Assert.False(GameRun.Game.PlayerManager.Player.Equipment.HasBuffForType(BuffType.DAMAGE));
 			}
 		}
+
+		[Fact]
+		public void GearPerkPopupLeftBeforeADrawByItsCloseButtonGoesBackToTheGearWindowWhoseRollButtonOpensItAgain()
+		{
+			using (var run = new GameRun())
+			{
+				GearPerkSlotModel slot = GameRun.Game.PlayerManager.Player.Equipment.GearModel.PerkSlots[0];
+				run.Tap(Field(Field(GameRun.State, "window"), "equipmentButtonInjector"));
+				run.Until("GearState");
+				System.Func<GearWindowPerkSlotElement> element = () => Created<GearWindowPerkSlotElement>(Field(Field(GameRun.State, "window"), "perkPanel")).First(created => created.Model == slot);
+				run.Tap(Field(element(), "rollButton"));
+				run.Until("GearWindowConfirmPopupState");
+				// Before any draw, the popup's close button leaves it; the gear window, resumed, unlocks its perk panel.
+				run.Tap(Field(Field(GameRun.State, "window"), "closeButton"));
+				run.Until("GearState");
+				Assert.False((bool)Field(element(), "locked"));
+				Assert.Equal(GearPerkSlotState.EMPTY, slot.State);
+				run.Tap(Field(element(), "rollButton"));
+				run.Until("GearWindowConfirmPopupState");
+			}
+		}
 	}
 }
