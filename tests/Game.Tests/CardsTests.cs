@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Assets.Code.Enums;
+using Assets.Code.Gui.StateSwitches;
 using Assets.Code.Model.ClaimableRewards;
 using Assets.Code.Model.Equipement;
 using Assets.Code.Model.Player;
@@ -108,43 +109,50 @@ namespace Game.Tests
 			}
 		}
 
+		// The free booster claimed and its cards shown up to the summary, then its timed booster landed in its slot on the main screen.
+		private static TimedBoosterModel FreeBoosterOpened(GameRun run)
+		{
+			ClaimableRewardModel reward = null;
+			GameRun.Game.FreeRewardManager.ClaimFreeBooster(claimed => reward = claimed);
+			run.Frames(5, () => reward != null);
+			Assert.Equal(0, GameRun.Game.FreeRewardManager.FreeBooster.Amount);
+			Assert.NotEmpty(reward.Boosters[0].Lures);
+			GameRun.Game.RewardManager.ShowAndClaim(reward);
+			run.Until("BoosterCardsState");
+			// The booster opens (its model loads and explodes) and its cards follow each other by taps up to the summary: a single
+			// card is faced up, then hidden, and of a draft's cards one is chosen.
+			object window = Window;
+			List<ClaimableRewardItemModel> items = ((ClaimableRewardPartModel)Field(GameRun.State, "stateModel")).AllItems;
+			run.Frames(2, () => Field(window, "activeBoosterCards") != null);
+			var shown = new List<ClaimableRewardItemModel>();
+			for (int tap = 0; tap < 3 * items.Count && !(bool)Field(window, "wasSummaryShown"); tap++)
+			{
+				var cards = (ActiveBoosterCards)Field(window, "activeBoosterCards");
+				Assert.NotNull(cards);
+				shown.AddRange(cards.ActiveCards.Select(card => card.Model).Except(shown));
+				run.Tap(cards is DraftActiveBoosterCards ? Field(cards.ActiveCards[0], "cardButtonInjector") : Field(window, "blendeButton"));
+			}
+			Assert.True((bool)Field(window, "wasSummaryShown"));
+			Assert.Equal(items.Count, shown.Count);
+			Assert.Empty(items.Except(shown));
+
+			TimedBoosterModel timed = GameRun.Game.PlayerManager.Player.TimedBoosters.Boosters[0];
+			Assert.Equal(reward.TimedBooster, timed.Content);
+			// Back on the main screen, the timed booster flies to its slot, which shows it once it lands.
+			Assert.True(timed.WaitingForReceiveAnimation);
+			run.Tap(Field(window, "closeButton"));
+			run.Until("MainscreenWindowState");
+			run.Frames(2, () => !timed.WaitingForReceiveAnimation);
+			Assert.False(timed.WaitingForReceiveAnimation);
+			return timed;
+		}
+
 		[Fact]
 		public void FreeBoosterShowsItsCardsItsTimedBoosterOpensAndABoughtBuffIsEquipped()
 		{
 			using (var run = new GameRun())
 			{
-				ClaimableRewardModel reward = null;
-				GameRun.Game.FreeRewardManager.ClaimFreeBooster(claimed => reward = claimed);
-				run.Frames(5, () => reward != null);
-				Assert.Equal(0, GameRun.Game.FreeRewardManager.FreeBooster.Amount);
-				Assert.NotEmpty(reward.Boosters[0].Lures);
-				GameRun.Game.RewardManager.ShowAndClaim(reward);
-				run.Until("BoosterCardsState");
-				// The booster opens (its model loads and explodes) and its cards follow each other by taps up to the summary: a single
-				// card is faced up, then hidden, and of a draft's cards one is chosen.
-				object window = Window;
-				List<ClaimableRewardItemModel> items = ((ClaimableRewardPartModel)Field(GameRun.State, "stateModel")).AllItems;
-				run.Frames(2, () => Field(window, "activeBoosterCards") != null);
-				var shown = new List<ClaimableRewardItemModel>();
-				for (int tap = 0; tap < 3 * items.Count && !(bool)Field(window, "wasSummaryShown"); tap++)
-				{
-					var cards = (ActiveBoosterCards)Field(window, "activeBoosterCards");
-					Assert.NotNull(cards);
-					shown.AddRange(cards.ActiveCards.Select(card => card.Model).Except(shown));
-					run.Tap(cards is DraftActiveBoosterCards ? Field(cards.ActiveCards[0], "cardButtonInjector") : Field(window, "blendeButton"));
-				}
-				Assert.True((bool)Field(window, "wasSummaryShown"));
-				Assert.Equal(items.Count, shown.Count);
-				Assert.Empty(items.Except(shown));
-
-				TimedBoosterModel timed = GameRun.Game.PlayerManager.Player.TimedBoosters.Boosters[0];
-				Assert.Equal(reward.TimedBooster, timed.Content);
-				// Back on the main screen, the timed booster flies to its slot, which shows it once it lands.
-				Assert.True(timed.WaitingForReceiveAnimation);
-				run.Tap(Field(window, "closeButton"));
-				run.Until("MainscreenWindowState");
-				run.Frames(2, () => !timed.WaitingForReceiveAnimation);
-				Assert.False(timed.WaitingForReceiveAnimation);
+				TimedBoosterModel timed = FreeBoosterOpened(run);
 				int gems = GameRun.Game.PlayerManager.Player.Resources.HardCurrency.Amount;
 				GameRun.Game.DuelsManager.OpenTimedBooster(timed.Index);
 				run.Frames(timed.Content.UnlockTime + 0.5);
@@ -174,6 +182,28 @@ namespace Game.Tests
 				Assert.Same(buff, GameRun.Game.PlayerManager.Player.Equipment.GetBuffForType(BuffType.DAMAGE));
 				Assert.True(Request(run, (ok, fail) => GameRun.Game.BuffManager.UnequipBuff(buff, ok, fail)));
 				Assert.False(GameRun.Game.PlayerManager.Player.Equipment.HasBuffForType(BuffType.DAMAGE));
+			}
+		}
+
+		[Fact]
+		public void TimedBoosterOpenedAtOnceByItsInfoWindowsPriceShowsItsCardsAndIsPaidOnce()
+		{
+			using (var run = new GameRun())
+			{
+				TimedBoosterModel timed = FreeBoosterOpened(run);
+				int gems = GameRun.Game.PlayerManager.Player.Resources.HardCurrency.Amount, price = timed.PriceToInstantOpen.Price;
+				// The slot's tap shows its info window; its price button closes it and opens the booster.
+				object slot = Component(((IList)Field(Window, "timedBoosters"))[timed.Index]);
+				run.Tap(Field(slot, "mainButton"));
+				object info = Field(slot, "infoWindow");
+				Assert.Equal("Shown", Field(info, "state").ToString());
+				run.Tap(Field(info, "buyButton"));
+				run.Until("BoosterCardsState");
+				Assert.NotEmpty(((ClaimableRewardPartModel)Field(GameRun.State, "stateModel")).AllItems);
+				Assert.NotEqual("Shown", Field(info, "state").ToString());
+				Assert.True(timed.IsNull);
+				Assert.Equal(BattleBoosterSlotStateSwitch.State.BASIC, ((BattleBoosterSlotStateSwitch)Field(slot, "stateSwitch")).Current);
+				Assert.Equal(gems - price, GameRun.Game.PlayerManager.Player.Resources.HardCurrency.Amount);
 			}
 		}
 	}

@@ -288,7 +288,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnTimedBoosterInstantOpen(TimedBoosterModel model)
         {
-            Game.ShopManager.CheckResources(new PriceContentModel(model.PriceToInstantOpen), price => Game.DuelsManager.ClaimTimeBooster(model.Index, ShowReward), DoNothing, ShopEnterModel.FromResourceDeficiency.ToInstantOpenTimedBooster);
+            Game.ShopManager.CheckResources(new PriceContentModel(model.PriceToInstantOpen), price =>
+            {
+                window.CloseInfoTooltip(model);
+                Game.DuelsManager.ClaimTimeBooster(model.Index, ShowReward);
+            }, DoNothing, ShopEnterModel.FromResourceDeficiency.ToInstantOpenTimedBooster);
         }
 
         private void OnWatchAdTimedBooster(TimedBoosterModel model, RewardedAdContentModel ad)
