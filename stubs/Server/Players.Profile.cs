@@ -237,7 +237,8 @@ namespace Server
 				fishery.storyQuest = new StoryQuestInfo { completedQuestsAmount = completed, currentQuest = current == null ? null : new CurrentStoryQuestInfo { questId = current.id } };
 				foreach (FishCollectionMsg collection in content.fisheryTable.First(f => f.id == fishery.fisheryId).fishCollections)
 				{
-					var entry = new FishCollection { id = collection.id, level = LevelOf(collection), status = CollectionStatus(collection) };
+					// The game reads the level as an index into the collection's levels: a completed collection is sent at its last level.
+					var entry = new FishCollection { id = collection.id, level = Math.Min(LevelOf(collection), CollectionLevels(collection).Count - 1), status = CollectionStatus(collection) };
 					entry.fish.AddRange(collection.fishIds.Where(biggestSizes.ContainsKey).Where(fishId => biggestSizes[fishId] >= 0)
 						.Select(fishId => new FishInCollection { fishId = fishId, fishSizeId = content.fishSizeCategoriesTable[biggestSizes[fishId]].id }));
 					fishery.collections.Add(entry);

@@ -138,10 +138,10 @@ namespace Game.Tests
 			using (var run = new GameRun())
 			{
 				long coins = Game.PlayerManager.Player.Resources.SoftCurrency.Amount;
-				// A catch handed in to the server stand-in, as the fishing part hands in each catch.
+				// A catch handed in to the server stand-in, as the fishing part hands in each catch; big ones, enough for both levels of the collection.
 				object player = ((IDictionary)Field(Field(run.Server, "players"), "bySession")).Values.Cast<object>().First();
 				foreach (string fish in new[] { "perch", "pike" })
-					run.RunOnServer("Caught", player, new FishInstance { fishId = fish, stats = new CaughtFishStats { fishSizeId = "small" } });
+					run.RunOnServer("Caught", player, new FishInstance { fishId = fish, stats = new CaughtFishStats { fishSizeId = "big" } });
 				Assert.True(Game.FisheryManager.CurrentFisheryModel.CurrentStoryQuest.IsCompleted);
 
 				run.Tap(Field(Window, "questButtonInjector"));
@@ -162,6 +162,19 @@ namespace Game.Tests
 				run.Tap(Field(((ProfileWindow)Window).GetComponentsInChildren<CollectionRewardSlot>().Single(), "claimButton"));
 				run.Frames(2, () => Game.PlayerManager.Player.Resources.SoftCurrency.Amount == coins + 300);
 				Assert.Equal(coins + 300, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+
+				// The last level is claimed once; the collection is then completed at that level, and its tab opens again.
+				var slot = ((ProfileWindow)Window).GetComponentsInChildren<CollectionRewardSlot>().Single();
+				run.Tap(Field(slot, "claimButton"));
+				run.Frames(2, () => Game.PlayerManager.Player.Resources.SoftCurrency.Amount == coins + 400);
+				run.Tap(Field(Window, "achievementTabInjector"));
+				run.Tap(Field(Window, "fishCollectionTabInjector"));
+				run.Tap(Field(slot, "claimButton"));
+				run.Frames(1);
+				Assert.Equal(coins + 400, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
+				var collection = (FishCollectionModel)Field(slot, "model");
+				Assert.Equal(ClaimableModelState.COMPLETED, collection.State);
+				Assert.Equal(1, collection.CurrentLevel);
 			}
 		}
 
