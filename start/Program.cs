@@ -4,9 +4,8 @@
 // game scene's prefabs hold what their serialized fields would (the custom configs of configs.json,
 // the lockit file, the music entries, the window paths, how many parts a prefab's arrays hold where
 // the code cannot say, the scrolls' lists, the toggles, the perk buttons' states), the scene's own
-// objects carry the default
-// options, the UI root and the resource animation, and a tester picks the first custom config in the
-// game's config window.
+// objects carry the default options, the UI root and the resource animation, and a tester picks the
+// first custom config in the game's config window.
 // The server stand-in runs beside the game on the first config's port. Usage: Start [seconds].
 using System;
 using System.Collections;
