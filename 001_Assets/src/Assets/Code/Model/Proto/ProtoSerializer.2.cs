@@ -154,7 +154,7 @@ using pbc=global::ProtoBuf.Meta;
 							ProtoReader.NoteObject(instance, reader);
 						}
 						List<Assets.Code.Model.Proto.ClanInfo> var_clans = instance.clans;
-						if (var_clans == null) var_clans = new List<Assets.Code.Model.Proto.ClanInfo>();
+						if (var_clans == null) { var_clans = new List<Assets.Code.Model.Proto.ClanInfo>(); instance.clans = var_clans; }
 						// The field number is kept so the do/while below can go on consuming
 						// consecutive entries that carry the same number.
 						int field_clans = reader.FieldNumber;
