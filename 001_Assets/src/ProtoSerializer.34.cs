@@ -62,9 +62,8 @@ public sealed partial class ProtoSerializer : TypeModel {
                 }
                 case 3:
                     value.place = reader.ReadInt32();
-                    // The place setter does not touch placeSpecified, so this line is what marks
-                    // place as received. A reply without field 3 keeps place at 0 and
-                    // placeSpecified false.
+                    // The place setter already marks place as received, so this line repeats it.
+                    // A reply without field 3 keeps place at 0 and placeSpecified false.
                     value.placeSpecified = true;
                     break;
                 default:

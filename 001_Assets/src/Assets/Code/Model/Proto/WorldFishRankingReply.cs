@@ -29,10 +29,13 @@ namespace Assets.Code.Model.Proto {
         }
 
         /// <summary>
-        /// This flag is not on the wire; the serializer sets it to true once field 3 has been read.
+        /// This flag is not on the wire; it is true once place has been set or field 3 has been read.
         /// </summary>
         [ProtoIgnore]
-        public bool placeSpecified { get; set; }
+        public bool placeSpecified {
+            get { return _place != null; }
+            set { if (value == (_place == null)) _place = value ? place : (int?)null; }
+        }
 
         private IExtension _extensionObject;
 
