@@ -90,6 +90,7 @@
                             if (list == null)
                             {
                                 list = new global::System.Collections.Generic.List<float>();
+                                obj.additionalCardsProbabilities = list;
                             }
 
                             // The wire type shows how the sender encoded the repeated field. A
