@@ -526,7 +526,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     // entries are all read during one visit to this case.
                     list = obj.introTranslations;
                     if (list == null)
-                        list = new global::System.Collections.Generic.List<string>();
+                        list = obj.introTranslations = new global::System.Collections.Generic.List<string>();
                     // number is reused here to hold the field number, which TryReadFieldHeader
                     // compares against the next header.
                     number = source.FieldNumber;
@@ -558,7 +558,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
                     list = obj.outroTranslations;
                     if (list == null)
-                        list = new global::System.Collections.Generic.List<string>();
+                        list = obj.outroTranslations = new global::System.Collections.Generic.List<string>();
                     // The outro strings use the same same-number loop, keyed to field 4.
                     number = source.FieldNumber;
                     do
@@ -730,7 +730,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
                     list = obj.storyQuests;
                     if (list == null)
-                        list = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Content.StoryQuestMsg>();
+                        list = obj.storyQuests = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Content.StoryQuestMsg>();
                     // fieldNumber is kept so that TryReadFieldHeader consumes only adjacent
                     // headers that repeat field 2.
                     fieldNumber = source.FieldNumber;
