@@ -571,7 +571,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new Assets.Code.Model.Proto.Equipment(), source);
                     if ((_buffs = instance.buffs) == null)
                     {
-                        _buffs = new List<string>();
+                        instance.buffs = _buffs = new List<string>();
                     }
                     // The outer loop has already consumed the first field 3 key, so the do-while
                     // reads a value before it checks for more. TryReadFieldHeader consumes the
