@@ -306,6 +306,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                     List<global::Assets.Code.Model.Proto.DuelSelectFishInfo> list = ((global::Assets.Code.Model.Proto.FishToChooseInfo)obj).fish;
                     if(list == null) {
                         list = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelSelectFishInfo>();
+                        ((global::Assets.Code.Model.Proto.FishToChooseInfo)obj).fish = list;
                     }
                     // Saves the current field number so the do-while can keep reading consecutive
                     // entries with that number without going back through the switch.
