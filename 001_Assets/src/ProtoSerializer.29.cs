@@ -418,6 +418,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                     List<Assets.Code.Model.Proto.SingleLock> locks = value.locks;
                     if ((locks == null)) {
                         locks = new List<Assets.Code.Model.Proto.SingleLock>();
+                        value.locks = locks;
                     }
                     // FieldNumber is the number of the header just consumed, which here is 2.
                     // TryReadFieldHeader consumes the next header only if it has the same number,
