@@ -344,7 +344,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                     // existing request therefore extends its draftedLures instead of replacing
                     // them.
                     List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures> lures = a.draftedLures;
-                    if (lures == null) { lures = new List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures>(); }
+                    if (lures == null) { lures = new List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures>(); a.draftedLures = lures; }
                     // b.FieldNumber is 3 here. TryReadFieldHeader(3) consumes the next header only
                     // when it is field 3 again, so a run of consecutive entries is read in one
                     // pass and the first different field is left for the outer loop.
