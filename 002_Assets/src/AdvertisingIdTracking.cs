@@ -63,5 +63,6 @@ public class AdvertisingIdTracking : MonoBehaviour {
       Debug.Log("[AdvertisingIdTracking] OK!");
     else
       Debug.Log("[AdvertisingIdTracking] Error: " + www.error);
+    www.Dispose();
   }
 }
