@@ -115,7 +115,7 @@ namespace Assets.Code.Controllers.Animations
 	        {
 	            Quaternion basicRotationCopy = basicRotation;
 	
-	            Quaternion rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, calculateRotation(), transform.rotation.eulerAngles.z);
+	            Quaternion rotation = Quaternion.Euler(0f, calculateRotation(), 0f);
 	
 	            basicRotationCopy *= rotation;
 	
