@@ -230,17 +230,17 @@ namespace Assets.Code.Controllers.Animations
             Vector3 axisW = GetWorldPositionFromFishPosition(new Vector3(0.0f, 0.0f, 1.0f)) - origin;
             // U
             matrix.m00 = axisU.x;
-            matrix.m01 = axisU.y;
-            matrix.m02 = axisU.z;
+            matrix.m10 = axisU.y;
+            matrix.m20 = axisU.z;
             matrix.m03 = origin.x;
             // V
-            matrix.m10 = axisV.x;
+            matrix.m01 = axisV.x;
             matrix.m11 = axisV.y;
-            matrix.m12 = axisV.z;
+            matrix.m21 = axisV.z;
             matrix.m13 = origin.y;
             // W
-            matrix.m20 = axisW.x;
-            matrix.m21 = axisW.y;
+            matrix.m02 = axisW.x;
+            matrix.m12 = axisW.y;
             matrix.m22 = axisW.z;
             matrix.m23 = origin.z;
             // Bottom row
@@ -325,6 +325,11 @@ namespace Assets.Code.Controllers.Animations
         #region DebugCode
         void OnDrawGizmos()
         {
+            if (!CanDrawGizmos())
+            {
+                return;
+            }
+
             if (mesh == null)
             {
                 GenerateGizmoMesh();
