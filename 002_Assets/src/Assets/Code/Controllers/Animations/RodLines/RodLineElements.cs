@@ -144,7 +144,7 @@ namespace Assets.Code.Controllers.Animations.RodLines
 
 			if (NextPartLengthRatio != 1f)
 			{
-				linePartsLength[0] = (1 - NextPartLengthRatio) / (1 - Mathf.Pow(NextPartLengthRatio, NumberOfLineParts - 1));
+				linePartsLength[0] = (1 - NextPartLengthRatio) / (1 - Mathf.Pow(NextPartLengthRatio, NumberOfLineParts));
 			}
 			else
 			{
@@ -158,6 +158,8 @@ namespace Assets.Code.Controllers.Animations.RodLines
                 linePartsLength[i] = Mathf.Clamp01(linePartsLength[i - 1] * NextPartLengthRatio);
                 cummulativeLinePartsLength[i] = cummulativeLinePartsLength[i - 1] + linePartsLength[i];
 			}
+			// The parts add up to the whole line; rounding must not leave the last end short of it.
+			cummulativeLinePartsLength[NumberOfLineParts - 1] = 1f;
 		}
 
 		private void ResampleCurves()
