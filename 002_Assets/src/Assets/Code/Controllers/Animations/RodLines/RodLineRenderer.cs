@@ -79,7 +79,13 @@ namespace Assets.Code.Controllers.Animations.RodLines
 					i++;
 				}
 
+				for (int j = maxElements; j < cylinders.Length; j++)
+				{
+					Destroy(cylinders[j]);
+				}
+
 				cylinders = newCylinders;
+				numberOfActiveCylinders = Mathf.Min(numberOfActiveCylinders, maxElements);
 			}
 		} 
 
@@ -112,7 +118,7 @@ namespace Assets.Code.Controllers.Animations.RodLines
 				{
 					cylinders[i].SetActive(false);
 				}
-				numberOfActiveCylinders = numberOfPoints;
+				numberOfActiveCylinders = Mathf.Max(numberOfPoints - 1, 0);
 			}
 		}
 
@@ -135,11 +141,12 @@ namespace Assets.Code.Controllers.Animations.RodLines
 		{
 			float zDiff = endPosition.z - startPosition.z;
 			float xRotation = 0;
-			if (Mathf.Abs(zDiff) > MIN_EPSILON)
+			if (Mathf.Abs(zDiff) > MIN_EPSILON || Mathf.Abs(endPosition.x - startPosition.x) > MIN_EPSILON)
 			{
 				xRotation = Mathf.Atan2(endPosition.x - startPosition.x, zDiff);
 			}
-			float zRotation = Mathf.Acos((endPosition.y - startPosition.y) / (endPosition - startPosition).magnitude);
+			float segmentLength = (endPosition - startPosition).magnitude;
+			float zRotation = segmentLength > MIN_EPSILON ? Mathf.Acos((endPosition.y - startPosition.y) / segmentLength) : 0f;
 
 			return new Vector3(zRotation, xRotation, 0f) * Mathf.Rad2Deg;
         }
