@@ -20,8 +20,8 @@ namespace Assets.Code.Controllers.Game
         void Awake()
 		{
 			counter.counterCompletedEvent += SetupLockitModel;
-			LoadLockitFromFile();
 			GetPlayerPreferences();
+			LoadLockitFromFile();
 			StartCoroutine(LoadGameCoroutine());
 		}
 
