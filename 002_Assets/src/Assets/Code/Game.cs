@@ -477,6 +477,7 @@ namespace Assets.Code
             instance = this;
             managers.Clear();
             Assert.raiseExceptions = !Config.ProductionEnvironment;
+            CreateContext();
             InitManagers();
             configManager.RegisterOnConfigLoaded(OnConfigLoaded);
             contentManager.contentModelAvailable += OnContentModelAvailable;
@@ -534,6 +535,7 @@ namespace Assets.Code
         {
             context = new AssetBundleEntryModelContext(null);
             context.StandardParameters.Platform = Application.platform.ToString();
+            Context = context;
         }
 
         void Update()
