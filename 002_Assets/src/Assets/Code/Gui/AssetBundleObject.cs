@@ -141,6 +141,11 @@ namespace Assets.Code.Gui
 
         private bool IsPathCurrent(string path)
         {
+            if (currentAssetBundleEntryModel == null)
+            {
+                return false;
+            }
+
             if (currentAssetBundleEntryModel.Source == AssetBundleEntrySource.AssetBundle)
             {
                 return currentAssetBundleEntryModel.Path == path;
