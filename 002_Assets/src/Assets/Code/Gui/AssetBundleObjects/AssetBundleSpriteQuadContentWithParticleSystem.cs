@@ -18,10 +18,7 @@ namespace Assets.Code.Gui.AssetBundleObjects
 
             if (particleSystemRenderer.material.mainTexture != sprite.texture)
             {
-                particleSystemRenderer.material = new Material(particleSystemRenderer.material)
-                {
-                    mainTexture = sprite.texture
-                };
+                particleSystemRenderer.material.mainTexture = sprite.texture;
             }
         }
     }
