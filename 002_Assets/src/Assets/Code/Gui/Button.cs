@@ -71,7 +71,14 @@ namespace Assets.Code.Gui
 
         protected virtual void Awake()
         {
-            Unlock();
+            if (state == ButtonState.DISABLED)
+            {
+                Lock();
+            }
+            else
+            {
+                Unlock();
+            }
         }
 
         private void OnDestroy()
