@@ -172,7 +172,6 @@ namespace Assets.Code.Gui
 					button.transform.localPosition = Vector3.zero;
 					button.transform.localScale = buttonPrefab.transform.localScale;
 					gameObjectToData.Add(button.gameObject, obj);
-					SetupText(button, obj);
 				}
 				else
 				{
@@ -253,7 +252,7 @@ namespace Assets.Code.Gui
 					d.Value.gameObject.SetActive(false);
 				});
 			}
-			if (selected != data)
+			if (!object.Equals(selected, data))
 			{
 				ClearSelection();
 				selected = data;
