@@ -51,7 +51,8 @@ namespace Assets.Code.Gui
 			{
 				return;
 			}
-			if (this.isLocked && !this.model.Locked)
+			bool unlocking = this.isLocked && !this.model.Locked;
+			if (unlocking)
 			{
 				this.ShowUnlockAnimation();
 			}
@@ -62,7 +63,10 @@ namespace Assets.Code.Gui
 			{
 				this.button.GetComponent<global::Dallato.Input.GestureHandlers>().Options.SetBlocked(this.model.Locked);
 			}
-			this.lockerInjector.gameObject.SetActive(this.isLocked);
+			if (!unlocking)
+			{
+				this.lockerInjector.gameObject.SetActive(this.isLocked);
+			}
 			if (this.changed != null)
 			{
 				this.changed(this.isLocked);
