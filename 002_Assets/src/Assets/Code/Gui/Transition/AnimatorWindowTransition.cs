@@ -26,6 +26,7 @@ namespace Assets.Code.Gui.Transition
 		[SerializeField] private List<BoolParameter> boolParameters = new List<BoolParameter>();
 
 		private Action onFinish = null;
+		private Coroutine timeoutRoutine = null;
 
 		public override void DoTransition(Window window, Action onFinish)
 		{
@@ -43,6 +44,7 @@ namespace Assets.Code.Gui.Transition
 			}
 			foreach (var onStateExit in animator.GetBehaviours<OnStateExitEventAnimatorBehaviour>())
 			{
+				onStateExit.onStateExitEvent -= OnAnimatorStateExit;
 				onStateExit.onStateExitEvent += OnAnimatorStateExit;
 			}
 		}
@@ -51,7 +53,11 @@ namespace Assets.Code.Gui.Transition
 		{
 			if (timeOut > 0)
 			{
-				StartCoroutine(DoTimeout());
+				if (timeoutRoutine != null)
+				{
+					StopCoroutine(timeoutRoutine);
+				}
+				timeoutRoutine = StartCoroutine(DoTimeout());
 			}
 		}
 
