@@ -63,7 +63,7 @@ namespace Assets.Code.Gui.Tweens
         {
             var go = UnityEngine.Object.Instantiate<GameObject>(this.prefab);
             go.transform.parent = this.transform;
-            go.transform.localPosition = Vector3.one;
+            go.transform.localPosition = Vector3.zero;
             go.transform.localRotation = Quaternion.identity;
             go.transform.localScale = Vector3.one;
             go.SetActive(true);
