@@ -44,6 +44,10 @@ namespace Assets.Code.Gui.Tweens
 			if(hash == lastStateHash)
 			{
 				finished = true;
+				foreach (var onStateExit in this.animator.GetBehaviours<OnStateExitEventAnimatorBehaviour>())
+				{
+					onStateExit.onStateExitEvent -= OnStateExit;
+				}
 			}
 		}
 	}
