@@ -17,7 +17,11 @@ namespace Assets.Code.Gui.Tweens
         protected override void DoRun(Hashtable parameters, Action onFinish)
         {
             GameObject pickedButtonObject = this.ButtonObject.Pick(this.gameObject);
-            var button = pickedButtonObject.GetComponent<Button>() ?? pickedButtonObject.GetComponent<ButtonInjector>().Component;
+            var button = pickedButtonObject.GetComponent<Button>();
+            if (button == null)
+            {
+                button = pickedButtonObject.GetComponent<ButtonInjector>().Component;
+            }
             if (this.AnimateEnabled)
             {
                 button.SetEnabled(this.TargetEnabled);
