@@ -148,7 +148,7 @@ namespace Assets.Code.Gui.Tweens
 				var objectsWithComponents = this.GetObjectsWithComponents(root, requiredComponents, onlyChildren);
 				if (requiredName != null)
 				{
-					return objectsWithComponents.First(g => g.name == requiredName);
+					return objectsWithComponents.FirstOrDefault(g => g.name == requiredName);
 				}
 				return objectsWithComponents.Count > 0 ? objectsWithComponents[0] : null;
 			}
@@ -255,8 +255,8 @@ namespace Assets.Code.Gui.Tweens
 				var allComponents = true;
 				if (onlyChildren && go.transform.parent != root.transform)
 				{
-					// transform search is in order top -> bottom. If it doesn't have root as parent we are searching too deep.
-					break;
+					// If it doesn't have root as parent it is not a direct child, so skip it.
+					continue;
 				}
 
 				for (int i = 1; i < components.Count; i++)
