@@ -58,10 +58,17 @@ namespace Assets.Code.Gui.Tweens
         public void Run(Hashtable parameters, Action onFinish)
         {
             if (isRunning)
+            {
+                this.onFinish += onFinish;
                 return;
+            }
 
             if (wasRun && onlyOnce)
+            {
+                if (onFinish != null)
+                    onFinish();
                 return;
+            }
 
             wasRun = true;
 
