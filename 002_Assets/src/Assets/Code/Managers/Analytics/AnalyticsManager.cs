@@ -250,7 +250,7 @@ namespace Assets.Code.Managers.Analytics
         {
             StopSession();
 
-            for (int i = 0; i < analytics.Length; i++)
+            for (int i = 0; analytics != null && i < analytics.Length; i++)
             {
                 analytics[i].Dispose();
             }
