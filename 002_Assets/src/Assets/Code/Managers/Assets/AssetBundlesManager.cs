@@ -22,6 +22,7 @@ namespace Assets.Code.Managers.Assets
         private RuntimePlatform forcedPlatformForBundle;
 
         private const string TAG = "AssetBundlesManager";
+        private const int MaxLoadAssetAttempts = 3;
         private string platformPreferredVariationSuffix = "_and";
 
         public event Action assetBundleManifestLoaded;
@@ -41,6 +42,7 @@ namespace Assets.Code.Managers.Assets
             Game.QualityManager.qualityLevelChanged -= OnQualityLevelChanged;
             Game.QualityManager.qualityLevelChanged += OnQualityLevelChanged;
 
+            AssetBundleManager.bundleDownloaded -= OnAssetBundleDownloaded;
             AssetBundleManager.bundleDownloaded += OnAssetBundleDownloaded;
         }
 
@@ -173,6 +175,12 @@ namespace Assets.Code.Managers.Assets
         private IEnumerator SignalLoadAssetFailure<T>(String error, AssetBundleSingleEntryModel entry, Action<LoadDataResult<T>> callback, int attempt) where T:UnityEngine.Object
         {
             Log.Warning(this.gameObject, TAG, error);
+
+            if (attempt + 1 >= MaxLoadAssetAttempts)
+            {
+                callback(new LoadDataResult<T>(false, null, entry.Path, error));
+                yield break;
+            }
 
             yield return new WaitForSeconds(1f);
 
