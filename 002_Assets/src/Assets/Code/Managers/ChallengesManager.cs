@@ -26,6 +26,8 @@ namespace Assets.Code.Managers
 
         private TimerManager.TimerTask statusTask;
         private TimerManager.TimerTask rankingTask;
+        private bool statusPaused;
+        private bool rankingPaused;
 
         public override void OnGameStarted()
         {
@@ -49,6 +51,8 @@ namespace Assets.Code.Managers
         [ContextMenu("Pause")]
         public void Pause()
         {
+            statusPaused = true;
+            rankingPaused = true;
             if (statusTask != null)
             {
                 Game.TimerManager.RemoveTask(statusTask.id);
@@ -79,6 +83,7 @@ namespace Assets.Code.Managers
 
         public void SendRankingRequestTask()
         {
+            rankingPaused = false;
             SendGeneralRequest<ChallengeRankingRequest, ChallengeRankingReply>(new ChallengeRankingRequest(), OnRankingReceivedTask);
                 OnGeneralReply<ChallengeRankingReply>();
         }
@@ -87,11 +92,13 @@ namespace Assets.Code.Managers
         {
             
             OnRankingReceived(reply);
-            StartRankingRequestTask(GetUpdateInterval(Status.GetUpdateIntervalMode()));
+            if (!rankingPaused)
+                StartRankingRequestTask(GetUpdateInterval(Status.GetUpdateIntervalMode()));
         }
 
         public void SendStatusRequestTask()
         {
+            statusPaused = false;
             SendGeneralRequest<ChallengeStatusRequest, ChallengeStatusReply>(new ChallengeStatusRequest(), OnStatusReceivedTask);
             OnGeneralReply<ChallengeStatusReply>();
         }
@@ -99,7 +106,8 @@ namespace Assets.Code.Managers
         void OnStatusReceivedTask(ChallengeStatusReply status)
         {
             OnStatusReceived(status);
-            StartStatusRequestTask(GetUpdateInterval(Status.GetUpdateIntervalMode()));
+            if (!statusPaused)
+                StartStatusRequestTask(GetUpdateInterval(Status.GetUpdateIntervalMode()));
         }
 
         private void OnStatusReceived(ChallengeStatusReply status)
