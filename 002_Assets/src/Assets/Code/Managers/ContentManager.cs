@@ -307,7 +307,6 @@ namespace Assets.Code.Managers
             }
             List<EventContentModel> shortEvents = gameModel.shortEventTable.ConvertAll(msg => new ShortEventContentModel(msg, allBasketsDict, gameModel.shortEventThresholdTable, rewards, shortEventsRankings, allGoalsDict)).Cast<EventContentModel>().ToList();
             shortEvents.AddRange(gameModel.fisheryEventTable.ConvertAll(msg => new FisheryEventContentModel(msg, allBasketsDict, gameModel.shortEventThresholdTable, rewards, shortEventsRankings, allGoalsDict)).Cast<EventContentModel>().ToList());
-            shortEvents.Add(new FisheryEventContentModel(gameModel.fisheryEventTable[0], allBasketsDict, gameModel.shortEventThresholdTable, rewards, shortEventsRankings, allGoalsDict));
 
             var shopBundles = gameModel.shopBundleTable.ToDictionary(
                 msg => msg.id,
