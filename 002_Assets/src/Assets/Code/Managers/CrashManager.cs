@@ -117,7 +117,7 @@ namespace Assets.Code.Managers
             if (args == null || args.ExceptionObject == null)
                 return;
 
-            if(args.ExceptionObject.GetType() == typeof(System.Exception))
+            if(args.ExceptionObject is System.Exception)
             {
                 Exception e = (Exception)args.ExceptionObject;
                 StoreErrorReport(e.Source, e.StackTrace, "UnresolvedException");
