@@ -365,7 +365,7 @@ namespace Assets.Code.Managers
                 Game.SoundManager.PlaySoundEffect(Enums.SoundName.PVP_END_TICKING, true);
             }
 
-            if (ticking && model != null && (!IsDuringDuel || model.LifeTime <= 0 || Game.GameStateMachine.HasState<GameStateMachine.ContestWinLoseState>()))
+            if (ticking && (model == null || !IsDuringDuel || model.LifeTime <= 0 || Game.GameStateMachine.HasState<GameStateMachine.ContestWinLoseState>()))
             {
                 ticking = false;
                 Game.SoundManager.StopSoundEffect(Enums.SoundName.PVP_END_TICKING);
@@ -662,7 +662,7 @@ namespace Assets.Code.Managers
 
         private void Clear()
         {
-            duelStarted = true;
+            duelStarted = false;
 
             initModel = null;
             model = null;
