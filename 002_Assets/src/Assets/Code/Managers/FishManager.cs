@@ -55,6 +55,8 @@ namespace Assets.Code.Managers
             else
             {
                 this.fishModel = fishModel;
+                fishAssetBundleGameObject.loadSucceeded -= OnFishLoaded;
+                fishAssetBundleGameObject.loadFailed -= OnFishLoadFailed;
                 fishAssetBundleGameObject.loadSucceeded += OnFishLoaded;
                 fishAssetBundleGameObject.loadFailed += OnFishLoadFailed;
                 fishAssetBundleGameObject.AssetBundleEntryModel = fishModel.AssetModel;
@@ -75,6 +77,7 @@ namespace Assets.Code.Managers
 
         private void OnFishLoadFailed()
         {
+            fishModel = null;
             Game.CrashManager.ShowAssetBundleLoadErrorPopup();
         }
 
