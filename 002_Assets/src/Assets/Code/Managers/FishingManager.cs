@@ -106,6 +106,10 @@ namespace Assets.Code.Managers
             Game.FisheryManager.WaterSplashesAnimationController.FinishMinigame();
             minigame.UnregisterOnStatusChangeListener(OnMinigameStatusChanged);
             minigame = null;
+            if (minigameSoundController != null)
+            {
+                Destroy(minigameSoundController);
+            }
             minigameSoundController = null;
             if (endedMinigame != null)
             {
