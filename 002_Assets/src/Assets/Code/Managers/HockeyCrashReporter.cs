@@ -64,11 +64,12 @@ namespace Assets.Code.Managers
 			var lHeaders = new Dictionary<string, string>();
 			lHeaders.Add("Content-Type", lContent);
 			
-            WWW www = new WWW(endpointUrl, form.data, lHeaders);
+            using (WWW www = new WWW(endpointUrl, form.data, lHeaders))
+            {
+                yield return www;
 
-            yield return www;
-
-            onCompleted(string.IsNullOrEmpty (www.error) );
+                onCompleted(string.IsNullOrEmpty (www.error) );
+            }
         }
     }
 }
