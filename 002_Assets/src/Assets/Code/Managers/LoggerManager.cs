@@ -60,7 +60,10 @@ namespace Assets.Code.Managers
                 else
                 {
                     LogUninitialized(logLevel, context, message);
-                    logQueue.Enqueue(new LogEntry(logLevel, context, message));
+                    lock (logQueue)
+                    {
+                        logQueue.Enqueue(new LogEntry(logLevel, context, message));
+                    }
                 }
             }
         }
@@ -83,7 +86,10 @@ namespace Assets.Code.Managers
                 else
                 {
                     LogExceptionUninitialized(context, message, exception);
-                    logQueue.Enqueue(new LogEntry(LogLevel.Exception, context, message, exception));
+                    lock (logQueue)
+                    {
+                        logQueue.Enqueue(new LogEntry(LogLevel.Exception, context, message, exception));
+                    }
                 }
             }
         }
@@ -167,10 +173,18 @@ namespace Assets.Code.Managers
             numLoggers = loggers.Length;
 
             // Process log entries that occurred before this manager was created
-            while (logQueue.Count > 0)
+            while (true)
             {
-                LogEntry logEntry = logQueue.Dequeue();
-                if (logEntry.logLevel == LogLevel.Exception)
+                LogEntry logEntry;
+                lock (logQueue)
+                {
+                    if (logQueue.Count == 0)
+                    {
+                        break;
+                    }
+                    logEntry = logQueue.Dequeue();
+                }
+                if (logEntry.logLevel == LogLevel.Exception && logEntry.exception != null)
                 {
                     LogException(logEntry.context, logEntry.message, logEntry.exception);
                 }
@@ -262,7 +276,10 @@ namespace Assets.Code.Managers
             }
             else if (!IsLoggerUninitializedMessage(logEntry))
             {
-                logQueue.Enqueue(new LogEntry(GetLogLevelFromLogType(logType), null, logEntry));
+                lock (logQueue)
+                {
+                    logQueue.Enqueue(new LogEntry(GetLogLevelFromLogType(logType), null, logEntry));
+                }
             }
         }
 
