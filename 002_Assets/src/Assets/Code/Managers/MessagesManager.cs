@@ -63,7 +63,7 @@ namespace Assets.Code.Managers {
             return this.DequeueMessage((messages.Count > 0) ? messages.Values[0] : null);
         }
         private AsynchronousMessage DequeueMessage(Queue<AsynchronousMessage> queue) {
-            if (queue == null) {
+            if (queue == null || this.Game.RodoManager.NeedRodoClaim) {
                 return this.Game.RodoManager.NeedRodoClaim ? new NeedRodoClaimMessage() : null;
             }
             AsynchronousMessage message = queue.Dequeue();
