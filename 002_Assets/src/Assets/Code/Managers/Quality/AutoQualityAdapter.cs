@@ -42,7 +42,7 @@ namespace Assets.Code.Managers.Quality
             string bundle = content.GetQualityLevel(Level).AssetBundleVariant;
             for (; result > 0; result--)
             {
-                if (bundle != content.GetQualityLevel((QualityLevel)result).AssetBundleVariant)
+                if (bundle != content.GetQualityLevel((QualityLevel)(result - 1)).AssetBundleVariant)
                     break;
             }
             return (QualityLevel)result;
@@ -54,7 +54,7 @@ namespace Assets.Code.Managers.Quality
             string bundle = content.GetQualityLevel(Level).AssetBundleVariant;
             for (; result < (int)QualityLevel.FANTASTIC; result++)
             {
-                if (bundle != content.GetQualityLevel((QualityLevel)result).AssetBundleVariant)
+                if (bundle != content.GetQualityLevel((QualityLevel)(result + 1)).AssetBundleVariant)
                     break;
             }
             return (QualityLevel)result;
