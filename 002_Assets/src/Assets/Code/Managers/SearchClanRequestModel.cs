@@ -36,6 +36,7 @@ namespace Assets.Code.Managers
 			{
 				Name = this.Name,
 				AdvancedSearch = this.AdvancedSearch,
+				Country = this.Country,
 				MinNumberOfPlayers = this.MinNumberOfPlayers,
 				MaxNumberOfPlayers = this.MaxNumberOfPlayers,
 				MinThropies = this.MinThropies
