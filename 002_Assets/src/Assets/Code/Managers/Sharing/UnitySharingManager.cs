@@ -29,7 +29,7 @@ namespace Assets.Code.Managers.Sharing {
 
         private string escapeUrl(string url)
         {
-            return System.Uri.EscapeUriString(url);
+            return System.Uri.EscapeDataString(url);
         }
     }
 }
