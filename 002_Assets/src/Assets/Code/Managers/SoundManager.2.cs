@@ -35,6 +35,7 @@ namespace Assets.Code.Managers
         private MusicType musicType = MusicType.Main;
         private float musicVolume = 1f;
         private float targetVolume = -1f;
+        private Coroutine fadeCoroutine;
 
         private AudioSource reelAudioSource;
         private AudioSource musicAudioSource;
@@ -189,7 +190,11 @@ namespace Assets.Code.Managers
 
         public void ChangeMusicVolume (float volume, float time = -1f)
         {
-            StartCoroutine (FadeMusic (volume, time < 0f ? Content.Settings.MusicFadeTime : time));
+            if (fadeCoroutine != null)
+            {
+                StopCoroutine (fadeCoroutine);
+            }
+            fadeCoroutine = StartCoroutine (FadeMusic (volume, time < 0f ? Content.Settings.MusicFadeTime : time));
         }
 
         public float GetMusicVolume ()
