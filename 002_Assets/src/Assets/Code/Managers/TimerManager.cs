@@ -124,6 +124,7 @@ namespace Assets.Code.Managers
                 if (task.repeat && !task.forceRemove)
                 {
                     task.DesignateNextRunTime ();
+                    needToSort = true;
                 }
                 else
                 {
@@ -131,6 +132,10 @@ namespace Assets.Code.Managers
                     task.forceRemove = false;
                 }
                 task.action ();
+            }
+            if (needToSort)
+            {
+                sortedTasks = sortedTasks.OrderBy (x => x.timeOfRun).ToList ();
             }
         }
 
