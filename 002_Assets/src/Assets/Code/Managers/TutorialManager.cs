@@ -40,7 +40,7 @@ namespace Assets.Code.Managers {
         }
 
         public TutorialStepModel CurrentTutorialStep {
-            get { return IsTutorialAvailable ? Tutorial.CurrentStep : null; }
+            get { return IsTutorialAvailable && Tutorial != null ? Tutorial.CurrentStep : null; }
         }
 
         public TutorialMiniStepModel CurrentTutorialMiniStep {
