@@ -77,6 +77,7 @@ namespace Assets.Code.Managers {
 				GameObject windowLayerObject = GameObject.FindGameObjectWithTag(WindowLayerUtils.GetWindowLayerTag(layer));
                 if (windowLayerObject == null) {
                     Debug.LogWarning("there is no object with tag: " + layer);
+                    continue;
                 }
                 windowLayerTransforms[layer] = windowLayerObject.transform;
             }
@@ -140,7 +141,7 @@ namespace Assets.Code.Managers {
                 windows[index] = lastWindow;
             }
 
-		    SortWindows(WindowLayer.WINDOW);
+		    SortWindows(window.Layer);
 		}
 
 		public void CloseWindow(Window window) {
