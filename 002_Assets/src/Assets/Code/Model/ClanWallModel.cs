@@ -33,7 +33,7 @@ namespace Assets.Code.Model
 		{
 			var jan1st1970 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 			Order = order;
-			MessageTime = TimeModel.FromSecondsFromNowPast((float)(DateTime.UtcNow - jan1st1970).TotalSeconds - messageModel.PostTime);
+			MessageTime = TimeModel.FromSecondsFromNowPast((float)((DateTime.UtcNow - jan1st1970).TotalSeconds - messageModel.PostTime));
 			Message = Lockit.GetLockit(messageModel.Text);
 			if (messageModel.HasTutor)
 				Author = new PlayerProfileModel(messageModel.Tutor);
