@@ -168,6 +168,7 @@ namespace Assets.Code.Model.Content
             this.languages = languages;
             this.challenges = challenges;
             LuresAmount = Lures.Count;
+            allFish = null;
             SetupFisheryInFish();
             SetupLuresInFish();
             SetupLuresInFisheries();
