@@ -17,11 +17,11 @@ namespace Assets.Code.Model.Content.Item.Booster
 			        var rarity = ProtoEnumUtils.Convert(lures[l.id].Rarity);
 					if (amountPerRarity.ContainsKey(rarity))
 					{
-						amountPerRarity[rarity]++;
+						amountPerRarity[rarity] += l.amount;
 					}
 					else
 					{
-						amountPerRarity[rarity] = 1;
+						amountPerRarity[rarity] = l.amount;
 					}
 			    });
 			LureCardsAmount = guaranteedLures.Sum(msg => msg.amount);
