@@ -20,7 +20,7 @@ namespace Assets.Code.Model.Content
 
         private static LockFeatureType GetType(string id)
         {
-            return (LockFeatureType) Enum.Parse(typeof(LockFeatureType), id.ToUpper());
+            return (LockFeatureType) Enum.Parse(typeof(LockFeatureType), id.ToUpperInvariant());
         }
     }
 }
