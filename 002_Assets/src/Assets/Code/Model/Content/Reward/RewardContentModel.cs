@@ -35,11 +35,11 @@ namespace Assets.Code.Model.Content.Reward
         {
             get
             {
-                if (fisheryPacks.Count > 0)
+                if (fisheryPacks != null && fisheryPacks.Count > 0)
                 {
                     return fisheryPacks.ContainsKey(lastUnlockedFisheryAndLeagueModel.FisheryId) ? fisheryPacks[lastUnlockedFisheryAndLeagueModel.FisheryId] : defaultPack;
                 }
-                return leaguePacks.ContainsKey(lastUnlockedFisheryAndLeagueModel.LeagueId) ? leaguePacks[lastUnlockedFisheryAndLeagueModel.LeagueId] : defaultPack;
+                return leaguePacks != null && leaguePacks.ContainsKey(lastUnlockedFisheryAndLeagueModel.LeagueId) ? leaguePacks[lastUnlockedFisheryAndLeagueModel.LeagueId] : defaultPack;
             }
         }
 
