@@ -49,7 +49,6 @@ namespace Assets.Code.Model.Content.Setting
             DuelBoosterRequiredAnchors = message.duelBoosterRequiredAnchors;
             TimedBoosterNotificationTime = message.timedBoosterNotificationTime;
             TimeToTickBeforeDuelEnd = message.timeToTickBeforeDuelEnd;
-            TimedBoosterNotificationTime = 0;
             FishSpeedInAlbum = message.fishSpeedInAlbum;
             MusicLevelFishingDuel = message.musicLevelFishingDuel;
             TutorialFishingCount = message.tutorialFishingCount;
