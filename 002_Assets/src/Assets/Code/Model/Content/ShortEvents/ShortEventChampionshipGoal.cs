@@ -19,6 +19,10 @@ namespace Assets.Code.Model.Content.ShortEvents
             : base(other)
         {
             this.Place = other.Place;
+
+            this.transformer.Add("{eg_place}", () => { return this.Place.Min + "-" + this.Place.Max; });
+            this.transformer.Add("{eg_place.min}", () => { return this.Place.Min.ToString(); });
+            this.transformer.Add("{eg_place.max}", () => { return this.Place.Max.ToString(); });
         }
 
         public MinMaxModel Place { get; private set; }

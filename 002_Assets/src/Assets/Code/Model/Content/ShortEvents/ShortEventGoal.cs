@@ -36,6 +36,7 @@ namespace Assets.Code.Model.Content.ShortEvents
         protected ShortEventGoal(ShortEventGoal original)
         {
             this.Points = original.Points;
+            this.transformer.Add("{eg_points}", () => this.Points.ToString());
             this.Conditions = original.Conditions;
             this.TargetId = original.TargetId;
             this.TargetType = original.TargetType;
