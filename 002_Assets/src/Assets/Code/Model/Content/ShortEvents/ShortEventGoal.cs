@@ -41,10 +41,15 @@ namespace Assets.Code.Model.Content.ShortEvents
             this.TargetId = original.TargetId;
             this.TargetType = original.TargetType;
             this.titleTranslationId = original.titleTranslationId;
+            this.Id = original.Id;
 
             this.Infinity = original.Infinity;
             this.Limit = original.Limit;
             this.shortcut = original.shortcut;
+            this.shortcutFishId = original.shortcutFishId;
+            this.shortcutLureId = original.shortcutLureId;
+            this.shortcutGearId = original.shortcutGearId;
+            this.shortcutFisheryId = original.shortcutFisheryId;
         }
 
         public int Points { get; protected set; }
