@@ -18,6 +18,7 @@ namespace Assets.Code.Model.Content.ShortEvents
                 new ShortEventRankingRewardContentModel(r, rewards)
             );
             this.Rewards.Sort((ShortEventRankingRewardContentModel r1, ShortEventRankingRewardContentModel r2) => r1.Order.CompareTo(r2.Order));
+            this.ClanRewards.Sort((ShortEventRankingRewardContentModel r1, ShortEventRankingRewardContentModel r2) => r1.Order.CompareTo(r2.Order));
             this.ShowRanking = proto.showRanking;
             this.ShowRankingInClan = proto.showRankingInClan;
             this.ShowClanRanking = proto.showClanRanking;
