@@ -47,7 +47,7 @@ namespace Assets.Code.Model.Item
             Lock();
             base.Update(amount, level);
             IsBeingDelivered = isBeingDelivered;
-            DeliveryTimestamp = Timer.TimeFromStart + timeToDeliver;
+            DeliveryTimestamp = isBeingDelivered ? Timer.TimeFromStart + timeToDeliver : 0;
             Unlock();
         }
 
