@@ -38,19 +38,23 @@ namespace Assets.Code.Model
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "sentence")
                     {
                         string id = reader.GetAttribute("id");
-                        while (reader.Read() && !(reader.NodeType == XmlNodeType.EndElement && reader.Name == "sentence"))
+                        reader.Read();
+                        while (!reader.EOF && !(reader.NodeType == XmlNodeType.EndElement && reader.Name == "sentence"))
                         {
                             if (reader.NodeType == XmlNodeType.Element)
                             {
                                 if (reader.Name == languageId)
                                 {
                                     AddLockit(id, reader.ReadElementContentAsString());
+                                    continue;
                                 }
                                 else if (reader.Name == DEFAULT_LANGUAGE_ID)
                                 {
                                     AddLockit(id, reader.ReadElementContentAsString(), false);
+                                    continue;
                                 }
                             }
+                            reader.Read();
                         }
                     }
                 }
