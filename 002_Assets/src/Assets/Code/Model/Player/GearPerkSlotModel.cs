@@ -35,7 +35,10 @@ namespace Assets.Code.Model.Player
                 this.perkModel.Update(content, proto.perkInfo);
             }
 
-            this.Shuffles = proto.shuffleIds.ConvertAll(id => content.GetGearShuffle(id));
+            if (proto != null)
+            {
+                this.Shuffles = proto.shuffleIds.ConvertAll(id => content.GetGearShuffle(id));
+            }
 
             this.UpdateState();
 
