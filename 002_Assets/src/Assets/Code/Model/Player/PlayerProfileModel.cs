@@ -203,7 +203,11 @@ namespace Assets.Code.Model.Player
 
         public void NotifyClanKickOut()
         {
-            this.clanName = null;
+            Lock();
+            this.UpdateValue(ref clanName, null);
+            this.UpdateValue(ref clanId, 0L);
+            this.UpdateValue(ref clanAvatar, null);
+            Unlock();
         }
 	}
 }
