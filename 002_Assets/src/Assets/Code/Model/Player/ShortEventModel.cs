@@ -229,7 +229,7 @@ namespace Assets.Code.Model.Player
         {
             get
             {
-                return this.CurrentBacket.HasRanking;
+                return !this.CurrentBacket.HasRanking;
             }
         }
 
