@@ -25,6 +25,7 @@ namespace Assets.Code.Model.Player
         private int timerTaskId = -1;
 
         private List<Price> prices;
+        private List<TimedBoosterInstantOpenPrice> openPrices;
         private int currentPriceIndex;
 
         private SinglePriceContentModel emptyPrice = new SinglePriceContentModel(ResourceType.HARD_CURRENCY, 0);
@@ -44,6 +45,7 @@ namespace Assets.Code.Model.Player
             this.Index = index;
             this.openingIndex = openingIndex;
             this.openingTimestamp = openingTimestamp;
+            this.openPrices = openPrices;
 
             if (this.IsNull)
             {
@@ -82,6 +84,20 @@ namespace Assets.Code.Model.Player
         public void UpdateOpeningIndex(int openingIndex, float openingTimestamp)
         {
             this.UpdateValue(ref this.openingTimestamp, openingTimestamp);
+            if (openingIndex == this.Index && this.openingIndex != openingIndex && this.openPrices != null)
+            {
+                if (this.timerTaskId != -1)
+                {
+                    Timer.RemoveTask(this.timerTaskId);
+                    this.timerTaskId = -1;
+                }
+
+                int now = (int)Timer.TimeFromStart;
+                this.prices = this.openPrices.ConvertAll(p => new Price { price = new SinglePriceContentModel(p.price), timestamp = now + p.time });
+                this.prices.Sort((p1, p2) => p2.timestamp.CompareTo(p1.timestamp));
+
+                this.UpdateCurrentPriceIndex();
+            }
             this.UpdateValue(ref this.openingIndex, openingIndex);
         }
 
@@ -166,7 +182,7 @@ namespace Assets.Code.Model.Player
         {
             get
             {
-                return this.IsNull ? this.emptyPrice : (this.Index == this.openingIndex ? this.prices[this.currentPriceIndex].price : this.Content.UnlockPrice);
+                return this.IsNull ? this.emptyPrice : (this.Index == this.openingIndex && this.prices.Count > 0 ? this.prices[this.currentPriceIndex].price : this.Content.UnlockPrice);
             }
         }
 
