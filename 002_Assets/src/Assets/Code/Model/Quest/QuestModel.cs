@@ -48,6 +48,7 @@ namespace Assets.Code.Model.Quest
 
 		public void Update(Proto.Quest questProto)
 		{
+            forceFinished = false;
 			CurrentValue = Math.Min((float) questProto.progress, TargetValue);
             forceFinished = questProto.finished;
 		}
