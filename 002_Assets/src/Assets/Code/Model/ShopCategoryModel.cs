@@ -36,6 +36,7 @@ namespace Assets.Code.Model
         private void AfterListChange()
         {
             shopItemsList = shopItems.Values.ToList();
+            shopItemsList.ForEach(item => item.ShopCategoryLabelTranslationId = null);
             shopItemsList.Sort((a, b) => a.Order - b.Order);
             if (shopItemsList.Count > 0)
             {
