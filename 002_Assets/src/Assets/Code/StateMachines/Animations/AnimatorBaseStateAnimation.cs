@@ -54,9 +54,9 @@ namespace Assets.Code.StateMachines.Animations
 
         private IEnumerator DoRun(GameStateMachine.WindowState windowState, Action onFinish)
         {
-            yield return frameDelay;
+            for (var i = 0; i < frameDelay; i++) yield return null;
 
-            var animator = this.animator ?? windowState.Window.GetComponent<Animator>();
+            var animator = this.animator != null ? this.animator : windowState.Window.GetComponent<Animator>();
 
             Action notifyFinish = null;
             notifyFinish = delegate
