@@ -82,8 +82,8 @@ namespace Assets.Code.StateMachines.Animations
             var oldAnimation = GetBaseAnimation(oldState, AnimationType.OldStateAnimation, changeAnimation, null);
             var newAnimation = GetBaseAnimation(newState, AnimationType.NewStateAnimation, changeAnimation, null);
 
-            var order = GetAnimationOrder(null, oldAnimation, newAnimation);
-            var windowOrder = GetWindowOrder(null, oldAnimation, newAnimation);
+            var order = GetAnimationOrder(changeAnimation, oldAnimation, newAnimation);
+            var windowOrder = GetWindowOrder(changeAnimation, oldAnimation, newAnimation);
 
             Run(order, windowOrder, oldState, oldAnimation, newState, newAnimation);
         }
@@ -177,7 +177,7 @@ namespace Assets.Code.StateMachines.Animations
             var oldWindowBaseBaseStateAnimation = oldStateAnimation as BaseWindowStateAnimation;
             var newWindowBaseBaseStateAnimation = newStateAnimation as BaseWindowStateAnimation;
 
-            if (oldWindowBaseBaseStateAnimation != null)
+            if (oldWindowBaseBaseStateAnimation != null && oldState != null)
                 oldWindowBaseBaseStateAnimation.AfterAllAnimationFinished(oldState as WindowState);
 
             if (newWindowBaseBaseStateAnimation != null)
