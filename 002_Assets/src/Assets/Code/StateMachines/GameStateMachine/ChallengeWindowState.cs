@@ -62,6 +62,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			{
 				Game.ChallengesManager.GetCurrentRanking((x) => OnRankingInit(x));
 			}
+			else
+			{
+				window.ToggleThrobber(false);
+				Root.GetInstance().UnlockInput();
+			}
 
 			SetupStatus(status);
 		}
