@@ -29,8 +29,11 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
         private void OnLureSelected(LureModel lureModel)
         {
-            Game.LureManager.EquipLure(lureModel.Id, true, OnLureEquiped, OnFail);
-            window.NotifyEquiped(lureModel);
+            Game.LureManager.EquipLure(lureModel.Id, true, () =>
+            {
+                window.NotifyEquiped(lureModel);
+                OnLureEquiped();
+            }, OnFail);
         }
 
         private void OnLureEquiped()
