@@ -94,6 +94,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 			}
 			else
 			{
+				Game.EquipmentManager.lureLoadedEvent -= OnLureLoaded;
 				Game.EquipmentManager.lureLoadedEvent += OnLureLoaded;
 			}
         }
