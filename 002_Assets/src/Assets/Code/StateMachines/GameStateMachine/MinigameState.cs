@@ -47,7 +47,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
             set
             {
-                if (showLineTensionTooLowWarningEffect != value)
+                if (showLineTensionTooLowWarningEffect != value && !showLineTensionTooHighWarningEffect)
                 {
                     if (value)
                     {
@@ -72,7 +72,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 
             set
             {
-                if (showLineTensionTooHighWarningEffect != value)
+                if (showLineTensionTooHighWarningEffect != value && !showLineTensionTooLowWarningEffect)
                 {
                     if (value)
                     {
