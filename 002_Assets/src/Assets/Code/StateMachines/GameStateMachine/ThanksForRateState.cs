@@ -24,6 +24,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 				return;
 			}
 
+			claimed = true;
 			Game.RewardManager.ShowAndClaim(stateModel, 
 			base.GoBackToPreviousState);
 		}
