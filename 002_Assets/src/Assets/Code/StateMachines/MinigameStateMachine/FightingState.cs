@@ -183,7 +183,6 @@ namespace Assets.Code.StateMachines.MinigameStateMachine
                     minigame.Finished(minigame.LineTension < 0f ? MinigameResult.FAILURE_LINE_TENSION_TOO_LOW : MinigameResult.FAILURE_LINE_TENSION_TOO_HIGH);
 
                     Game.FishingManager.RequestFinishFishing();
-                    StateMachine.PopAndAddState<FinishedState>();
                     ChangeStateAndRemoveMeFromHistory<FinishedState>();
                 }
             }
