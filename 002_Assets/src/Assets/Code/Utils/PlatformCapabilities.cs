@@ -63,6 +63,9 @@ namespace Assets.Code.Utils
 
 		public static string PublicStoragePath {
 			get {
+				if (Application.platform != RuntimePlatform.Android) {
+					return Application.persistentDataPath;
+				}
 				if (PlatformCapabilities.androidPublicStoragePath == null) {
 					AndroidJavaClass unityPlayer = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 					AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
@@ -78,6 +81,9 @@ namespace Assets.Code.Utils
 
 		public static string PrivateStoragePath {
 			get {
+				if (Application.platform != RuntimePlatform.Android) {
+					return Application.persistentDataPath;
+				}
 				if (PlatformCapabilities.androidPrivateStoragePath == null) {
 					AndroidJavaClass unityPlayer = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 					AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject> ("currentActivity");
