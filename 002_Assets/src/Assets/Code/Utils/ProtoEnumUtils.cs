@@ -12,7 +12,8 @@ namespace Assets.Code.Utils
 	{
 		private static readonly Dictionary<ResourceType, Model.Proto.ResourceType> resourceTypeToProtoResourceType = new Dictionary<ResourceType, Model.Proto.ResourceType> {
 			{ ResourceType.SOFT_CURRENCY, Model.Proto.ResourceType.SOFT_CURRENCY },
-			{ ResourceType.HARD_CURRENCY, Model.Proto.ResourceType.HARD_CURRENCY }
+			{ ResourceType.HARD_CURRENCY, Model.Proto.ResourceType.HARD_CURRENCY },
+			{ ResourceType.EXPERIENCE, Model.Proto.ResourceType.EXPERIENCE }
 		};
 
 		private static readonly Dictionary<Model.Proto.ResourceType, ResourceType> protoResourceTypeToResourceType = new Dictionary<Model.Proto.ResourceType, ResourceType> {
