@@ -43,7 +43,7 @@ namespace Assets.Code.Utils
 
         public static void StopSoundEffect(SoundName soundName)
         {
-            if (soundManager != null)
+            if (SoundManager != null)
             {
                 SoundManager.StopSoundEffect(soundName);
             }
