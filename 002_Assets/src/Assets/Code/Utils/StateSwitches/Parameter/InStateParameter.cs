@@ -34,7 +34,7 @@ namespace Assets.Code.Utils.StateSwitches.Parameter
         {
             if (obj is InStateParameter<Object, Param>)
             {
-                return (target == null && obj == null) || (target != null && target.Equals(((InStateParameter<Object, Param>)obj).target));
+                return (target == null && ((InStateParameter<Object, Param>)obj).target == null) || (target != null && target.Equals(((InStateParameter<Object, Param>)obj).target));
             }
 
             return false;
@@ -42,13 +42,13 @@ namespace Assets.Code.Utils.StateSwitches.Parameter
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return target == null ? 0 : target.GetHashCode();
         }
 
         public override List<CorrectionError> CheckCorrectness()
         {
             List<CorrectionError> errorList = new List<CorrectionError>();
-            if (target.Equals(null))
+            if (target == null || target.Equals(null))
             {
                 CorrectionError targetError = new CorrectionError();
                 targetError.ErrorMessage = "Target is null";
