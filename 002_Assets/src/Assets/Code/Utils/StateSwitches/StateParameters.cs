@@ -337,6 +337,7 @@ namespace Assets.Code.Utils.StateSwitches
             result.AddRange(CheckCorrectness("pivots", pivots));
             result.AddRange(CheckCorrectness("sizes", sizes));
             result.AddRange(CheckCorrectness("sprites", sprites));
+            result.AddRange(CheckCorrectness("shaders", shaders));
             result.AddRange(CheckCorrectness("positions", positions));
             result.AddRange(CheckCorrectness("dallatoPositions", dallatoPositions));
             result.AddRange(CheckCorrectness("scales", scales));
