@@ -156,7 +156,10 @@ namespace Assets.Code.Utils.StateSwitches
                 SetupCurrentParameters();
             }
             
-            currentParameters.BeginApply();
+            if (currentParameters != null)
+            {
+                currentParameters.BeginApply();
+            }
         }
 
         private void LerpApply(float ratio)
@@ -168,7 +171,10 @@ namespace Assets.Code.Utils.StateSwitches
                 currentNotAssignedParameters.LerpApply(normalizedRatio);
             }
 
-            currentParameters.LerpApply(normalizedRatio);
+            if (currentParameters != null)
+            {
+                currentParameters.LerpApply(normalizedRatio);
+            }
         }
 
         private void EndApply()
