@@ -156,6 +156,7 @@ namespace Assets.Code.View.Elements
                     if (!isLastPart)
                     {
                         isLastPart = true;
+                        int previousLevel = currentLevel;
                         currentLevel = subtargetLevel;
 
                         subtargetPoints = targetPoints;
@@ -165,7 +166,7 @@ namespace Assets.Code.View.Elements
 
                         OnPointsChanged(currentPoints);
 
-                        OnLevelChanged(currentLevel, subtargetLevel);
+                        OnLevelChanged(previousLevel, currentLevel);
                     }
                     else
                     {
