@@ -160,7 +160,7 @@ namespace Assets.Code.View.Elements
                         Assets.Code.Utils.Sound.PlaySoundEffect(SoundName.OPENING_BOOSTER_MYTHICAL, false);
                         break;
                     case LureRarity.SPECIAL:
-                        this.animator.SetTrigger(FACE_UP_LEGENDARY_TRIGGER_HASH);
+                        this.animator.SetTrigger(FACE_UP_SPECIAL_TRIGGER_HASH);
                         Assets.Code.Utils.Sound.PlaySoundEffect(SoundName.OPENING_BOOSTER_MYTHICAL, false);
                         break;
                 }
