@@ -105,6 +105,10 @@ namespace Assets.Code.View.Elements
 				{
 					ResizeFishModel();
 				}
+				else
+				{
+					SetVisibility(fishVisible);
+				}
 				lastLureModel = lureModel;
 				Action action = onFishModelLoaded;
 				onFishModelLoaded = null;
