@@ -79,6 +79,7 @@ namespace Assets.Code.View.Elements
 			{
 				iconStateSwitch.Visible = false;
 				textStateSwitch.Visible = false;
+				isShown = false;
 				return;
 			}
 			iconStateSwitch.Visible = (duelChatItemContentModel.Type == DuelChatItemType.Icon);
@@ -91,6 +92,7 @@ namespace Assets.Code.View.Elements
 			{
 				text.Text = duelChatItemContentModel.TranslationId;
 			}
+			isShown = true;
 			timerTaskId = Timer.AddTask(ShowNext, model.Settings.ChatShowTime, false);
 		}
 
