@@ -200,7 +200,7 @@ namespace Assets.Code.View.Elements
 			if (!TryUpdateVirtualElement(message))
 			{
 				InsertNewMessage(message);
-				added = true;
+				added = message.IsVisible;
 			}
 
 			if (notifyChange)
