@@ -63,6 +63,7 @@ namespace Assets.Code.View.Elements
 		public void SetupWithInt(int minValue, int delta, int elementsCount)
 		{
 			items = new List<ComboBoxItem>();
+			selectedIndex = -1;
 			for (int i = 0; i < elementsCount; ++i)
 			{
 				int value = minValue + i * delta;
@@ -73,11 +74,13 @@ namespace Assets.Code.View.Elements
 		public void SetupWithToString<T>(IEnumerable<T> elements)
 		{
 			items = elements.Select(e => new ComboBoxItem(e, e.ToString())).ToList();
+			selectedIndex = -1;
 		}
 
 		public void Setup(IEnumerable<ComboBoxItem> items)
 		{
 			this.items = new List<ComboBoxItem>(items);
+			selectedIndex = -1;
 		}
 
 		public void SelectFirst()
