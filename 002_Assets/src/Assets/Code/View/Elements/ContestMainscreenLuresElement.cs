@@ -55,6 +55,11 @@ namespace Assets.Code.View.Elements
             animator.GetBehaviour<OnStateEnterEventAnimatorBehaviour>().onStateEnterEvent += OnStateExit;
         }
 
+        private void OnDisable()
+        {
+            animator.GetBehaviour<OnStateEnterEventAnimatorBehaviour>().onStateEnterEvent -= OnStateExit;
+        }
+
         private void OnStateExit(int stateHash)
         {
             if (END_ANIMATION_STATE_HASHES.Contains(stateHash))
