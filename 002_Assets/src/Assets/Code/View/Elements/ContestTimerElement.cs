@@ -38,14 +38,14 @@ namespace Assets.Code.View.Elements
             float relativeTimeStamp = timestamp - Timer.TimeFromStart;
             if (useWarning)
             {
-                if (timestamp < 0)
+                if (relativeTimeStamp < 0)
                 {
                     ShowWarning();
                     EndContest();
                     return;
                 }
 
-                if (timestamp < timeToWarning)
+                if (relativeTimeStamp < timeToWarning)
                 {
                     ShowWarning();
                     StartEndContestTimer(relativeTimeStamp);
