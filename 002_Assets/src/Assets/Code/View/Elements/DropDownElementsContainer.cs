@@ -85,7 +85,7 @@ namespace Assets.Code.View.Elements {
       for (int i = 0; i < newElementsCount; i++) {
         elements[i].Setup(elementsData[i]);
       }
-      dropDownHeight = elements[0].Height * newElementsCount;
+      dropDownHeight = newElementsCount > 0 ? elements[0].Height * newElementsCount : 0;
       SetPosition(dropDownHeight);
       container.Revalidate();
     }
