@@ -39,7 +39,7 @@ namespace Assets.Code.View.Elements
 
 		public void Setup(T newModel)
 		{
-			if (this.model == null || !newModel.Equals(this.model))
+			if (this.model == null || newModel == null || !newModel.Equals(this.model))
 			{
 				T oldModel = this.model;
 				this.DetachFromModel();
