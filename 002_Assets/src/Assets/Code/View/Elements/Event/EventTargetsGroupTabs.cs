@@ -37,6 +37,7 @@ namespace Assets.Code.View.Elements.Event
 			{
 				if (i < targetsGroups.Count) 
 				{
+					groupTabs[i].gameObject.SetActive(true);
 					groupTabs[i].Component.Setup(targetsGroups[i]);
 					groupTabs[i].Component.SetBlende(blende);
 					groupTabs[i].Component.SetHintOrientation(HintBubbleStateSwitch.State.BOTTOM);
