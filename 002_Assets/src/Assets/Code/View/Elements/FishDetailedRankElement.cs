@@ -32,6 +32,10 @@ namespace Assets.Code.View.Elements
             {
                 this.starsPanel.Component.Setup(this.model.Fish.Size.StarsCount);
             }
+            else
+            {
+                this.starsPanel.Component.Setup(0);
+            }
             this.place.Component.Setup(this.model.Place);
             this.playerFrameStateSwitch.Visible = this.model.IsMe;
         }
