@@ -28,6 +28,7 @@ namespace Assets.Code.View.Elements
             {
                 UnityEngine.Object.Destroy(this.boosterAnimationController.gameObject);
             }
+            this.boosterModelPrefabContent.loadSucceeded -= new Action(this.OnBoosterModelSetup);
             this.boosterModelPrefabContent.loadSucceeded += new Action(this.OnBoosterModelSetup);
             this.boosterModelPrefabContent.AssetBundleEntryModel = boosterModel;
         }
