@@ -46,7 +46,7 @@ namespace Assets.Code.View.Elements
             title.Text = model.Title;
 
             DateTime timenow = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            timer.Timestamp = TimeModel.FromSecondsFromNowPast((float)(DateTime.UtcNow - timenow).TotalSeconds - model.PostTime).Timestamp;
+            timer.Timestamp = TimeModel.FromSecondsFromNowPast((float)((DateTime.UtcNow - timenow).TotalSeconds - model.PostTime)).Timestamp;
 
             if (model.HasTutor)
                 avatar.Component.Setup(new PlayerProfileModel(model.Tutor));
