@@ -315,6 +315,7 @@ namespace Assets.Code.View.Elements
 				locks.Values.ForEach(l => l.SetActive(false));
                 this.lockedStateSwitch.Switch(false);
             } else {
+				locks.Values.ForEach(l => l.SetActive(false));
 				this.model.LureLock.Locks.ForEach(lck => {
                     this.SetupLock(lck);
                 });
