@@ -95,6 +95,7 @@ namespace Assets.Code.View.Elements.Mainscreen
 
 				if (lureModel != null)
 				{
+					lureCardInjector.gameObject.SetActive(true);
 					if (lureCardInjector.GetComponent<OnScreenChecker>().IsOnScreen)
 					{
 						lureCardInjector.Component.Setup(lureModel);
