@@ -26,6 +26,11 @@ namespace Assets.Code.View.Elements.Minigame
 			animator.GetBehaviour<OnStateEnterEventAnimatorBehaviour>().onStateEnterEvent += OnStateEnter;
 		}
 
+		private void OnDisable()
+		{
+			animator.GetBehaviour<OnStateEnterEventAnimatorBehaviour>().onStateEnterEvent -= OnStateEnter;
+		}
+
 		public void Setup(ComboGratificationMessagesContentModel gratificationMessages)
 		{
 			this.gratificationMessages = gratificationMessages;
@@ -38,7 +43,7 @@ namespace Assets.Code.View.Elements.Minigame
 				ComboGratificationMessageContentModel message = null;
 				while (previousMultiplier < value)
 				{
-					message = gratificationMessages.GetMessageForMultiplier(++previousMultiplier);
+					message = gratificationMessages.GetMessageForMultiplier(++previousMultiplier) ?? message;
 				}
 				if (message != null)
 				{
