@@ -166,6 +166,7 @@ namespace Assets.Code.View.Elements
             if (model.CanBeBought)
             {
                 visibilityStateSwitch.Switch(ElementVisibilityStateSwitch.State.HIDDEN);
+                priceRoot.gameObject.SetActive(true);
             }
             else
             {
@@ -227,7 +228,10 @@ namespace Assets.Code.View.Elements
 
             SetupItemsLeftText(offerPackModel.PurchaseLeft);
 
-            buyButton.Component.SetEnabled(offerPackModel.CanBeBought);
+            if (buyButton != null)
+            {
+                buyButton.Component.SetEnabled(offerPackModel.CanBeBought);
+            }
 
             isPopupSlot = true;
         }
