@@ -108,7 +108,11 @@ namespace Assets.Code.View.Elements
                 }
                 else if (model.Avatar != null)
                 {
-                    Assets.Code.Utils.Asset.LoadAssetFromAssetBundle<Sprite>(Model.Avatar.DefaultModel,OnAvatarLoaded);
+                    var requestedModel = model;
+                    Assets.Code.Utils.Asset.LoadAssetFromAssetBundle<Sprite>(Model.Avatar.DefaultModel, result =>
+                    {
+                        if (this != null && model == requestedModel) OnAvatarLoaded(result);
+                    });
                 }
             }
             if (thropiesText != null) thropiesText.Text = model.Thropies.ToString();
