@@ -72,6 +72,8 @@ namespace Assets.Code.View.Elements.Profile
         [SerializeField]
         private PackLayout packLayout;
 
+        private bool inboxTapAdded;
+
         private bool OnInboxTap(Dallato.Input.Events.TapInfo tapInfo)
         {
             gameObject.GetComponentInParent<Window>().OnInboxTap();
@@ -94,7 +96,12 @@ namespace Assets.Code.View.Elements.Profile
             }
             else
             {
-                Util.GetGestureHandlers(inboxInfo).tap.Add(OnInboxTap);
+                inboxInfo.SetActive(true);
+                if (!inboxTapAdded)
+                {
+                    Util.GetGestureHandlers(inboxInfo).tap.Add(OnInboxTap);
+                    inboxTapAdded = true;
+                }
             }
             inboxNewMessagesStateSwitch.Switch(Game.Instance.PlayerManager.UnreadInboxMessagesNotification.GetAmountNotification() > 0);
             if (inboxNotificationInjector.Instance != null)
