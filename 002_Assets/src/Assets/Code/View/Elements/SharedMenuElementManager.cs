@@ -65,7 +65,7 @@ namespace Assets.Code.View.Elements
 		private Data GetCreatedElement(SharedMenuElement element)
 		{
 			// Trying to find an existing object
-			Data widget = freeElements.FirstOrDefault(e => e.prefab == element.Prefab && e.tag == this.tag);
+			Data widget = freeElements.FirstOrDefault(e => e.prefab == element.Prefab && e.tag == element.tag);
 			
 			if (widget != null)
 			{
@@ -75,7 +75,7 @@ namespace Assets.Code.View.Elements
 			}
 			
 			// Creating new object
-			return new Data { prefab = element.Prefab, tag = this.tag, widget = CreateWidget(element.Prefab), element = element };
+			return new Data { prefab = element.Prefab, tag = element.tag, widget = CreateWidget(element.Prefab), element = element };
 		}
 
 		
