@@ -108,6 +108,7 @@ namespace Assets.Code.View.Elements
 			else
 			{
                 dayEndedStateSwitch.Switch(false);
+                currentDayText.gameObject.SetActive(model.TargetsGroups.Count != 1);
 
                 if (targetGroupModel.TimeToEnd != null)
                 {
