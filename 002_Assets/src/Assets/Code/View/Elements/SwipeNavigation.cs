@@ -102,6 +102,8 @@ namespace Assets.Code.View.Elements
                 Elements[activeElement].Switch(SwipeNavigationPointsStateSwitch.State.BASIC);
             }
 
+            firstPage = Math.Min(firstPage, Math.Max(0, pageCount - maxPageCount));
+
             if (currentPage < firstPage)
             {
                 firstPage = currentPage;
