@@ -34,6 +34,7 @@ namespace Assets.Code.View.Elements
         {
             if (options.SizeAnimation.ShowTime < 0.001f)
             {
+                TweenManager.Main.Cancel( tweenId );
                 element.transform.localScale = options.SizeAnimation.VisibleSize;
                 if (onFinish != null)
                 {
@@ -65,6 +66,7 @@ namespace Assets.Code.View.Elements
         {
             if (options.SizeAnimation.HideTime < 0.001f)
             {
+                TweenManager.Main.Cancel( tweenId );
                 element.transform.localScale = options.SizeAnimation.InvisibleSize;
                 if (onFinish != null)
                 {
