@@ -16,13 +16,20 @@ namespace Assets.Code.View.Popups
 		protected override void Start()
 		{
 			base.Start();
-			priceButtonInjector.clicked += onConfirmClicked;
+			priceButtonInjector.clicked += OnPriceButtonClicked;
 		}
 
 		protected override void OnDestroy()
 		{
-			priceButtonInjector.clicked -= onConfirmClicked;
+			priceButtonInjector.clicked -= OnPriceButtonClicked;
 			base.OnDestroy();
+		}
+
+		private void OnPriceButtonClicked()
+		{
+			var handler = onConfirmClicked;
+			if (handler != null)
+				handler();
 		}
 
 		public void Setup(SinglePriceContentModel alternativePrice)
