@@ -67,12 +67,12 @@ namespace Assets.Code.View
         // For example, with keys from 0 to 2, time 1.8, dt 0.1 and time scale 3, time becomes 2.1
         // and wraps to 0.1.
         time += dt * currentTimeScale;
-        while (time < minCurveTime)
+        while (durationTime > 0f && time < minCurveTime)
         {
           time += durationTime;
           continue;
         }
-        while (time > maxCurveTime)
+        while (durationTime > 0f && time > maxCurveTime)
         {
           time -= durationTime;
           continue;
