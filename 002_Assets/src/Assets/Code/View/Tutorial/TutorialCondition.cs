@@ -249,6 +249,10 @@ namespace Assets.Code.View.Tutorial
 			{
 				tutorialMiniStepModel = tutorialStepModel.GetMiniStep(0);
 			}
+			if (tutorialMiniStepModel == null)
+			{
+				return NO_SUCH_STEP;
+			}
 			return model.CurrentMiniStep.Order.CompareTo(tutorialMiniStepModel.Order);
 		}
 
