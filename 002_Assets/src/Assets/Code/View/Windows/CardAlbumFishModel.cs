@@ -37,6 +37,7 @@ namespace Assets.Code.View.Windows
 		private LureModel lastLureModel;
 		private LureModel lureModel;
 		private bool fishVisible = true;
+		private bool lastFishVisible = true;
 		private void Awake()
 		{
 			this.fishModelAnimation.SetupInitDelegate("normal", new StateAnimation.InitDelegate<LureModel>(this.LoadFishModel));
@@ -134,12 +135,13 @@ namespace Assets.Code.View.Windows
 			if (flag)
 			{
 				this.fishAnimationController = this.fishModel.Object.AddComponent<FishAnimationController>();
-				bool flag2 = this.lureModel != this.lastLureModel;
+				bool flag2 = this.lureModel != this.lastLureModel || this.fishVisible != this.lastFishVisible;
 				if (flag2)
 				{
 					this.ResizeFishModel();
 				}
 				this.lastLureModel = this.lureModel;
+				this.lastFishVisible = this.fishVisible;
 				Action action = this.onFishModelLoaded;
 				this.onFishModelLoaded = null;
 				action();
