@@ -27,7 +27,7 @@ using System.Collections;
         }
         
         private IEnumerator DoStartAnimation() {
-            yield return 2;
+            yield return new WaitForSeconds(2f);
             animator.SetBool("showWindow", true);
         }
         
