@@ -128,7 +128,7 @@ using System;
 
         private void SetupTimers() {
             ClearTask();
-            Timer.AddSecondTask(RefreshTimers);
+            refreshTimeToFinishTaskId = Timer.AddSecondTask(RefreshTimers);
             RefreshTimers();
         }
 
