@@ -50,6 +50,7 @@ namespace Assets.Code.View.Windows
 				buttonPackContainer.AddElement(button.gameObject);
 				button.clicked += OnButtonClicked;
 			}
+			authInput.Text = defaultAuthId;
 			UpdateToggleButton();
 		}
 
