@@ -56,6 +56,7 @@ namespace Assets.Code.View.Windows
 		{
 			base.OnEnable();
 
+			OnStateEnterEventAnimatorBehaviour.onStateEnterEvent -= OnStateEnter;
 			OnStateEnterEventAnimatorBehaviour.onStateEnterEvent += OnStateEnter;
 		}
 
@@ -64,6 +65,11 @@ namespace Assets.Code.View.Windows
 			base.OnDestroy();
 
 			Timer.RemoveTask(timerTaskId);
+
+			if (onStateEnterEventAnimatorBehaviour != null)
+			{
+				onStateEnterEventAnimatorBehaviour.onStateEnterEvent -= OnStateEnter;
+			}
 		}
 
 		protected override void OnCloseButtonClicked()
