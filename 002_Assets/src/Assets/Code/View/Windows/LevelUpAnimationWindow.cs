@@ -26,7 +26,7 @@ namespace Assets.Code.View.Windows
         [SerializeField]
         private PackLayout rewardPackLayout;
 
-        private int timerTaskId;
+        private int timerTaskId = -1;
         private Semaphore sem;
 
         protected override void Awake()
@@ -69,7 +69,7 @@ namespace Assets.Code.View.Windows
             if (hash == Animator.StringToHash("FinishedState"))
             {
                 this.visibilityStateSwitch.Switch(ElementVisibilityStateSwitch.State.HIDDEN);
-                Timer.AddTask(this.sem.Decreament, 0.35f, false);
+                this.timerTaskId = Timer.AddTask(this.sem.Decreament, 0.35f, false);
             }
         }
 
