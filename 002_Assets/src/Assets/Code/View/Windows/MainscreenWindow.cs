@@ -576,6 +576,10 @@ namespace Assets.Code.View.Windows
             {
                 lureHint.Show();
             }
+            else
+            {
+                lureHint.Hide();
+            }
         }
 
         private void OnStartFishingButtonClicked()
