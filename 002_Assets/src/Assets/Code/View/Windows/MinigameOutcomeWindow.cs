@@ -264,6 +264,7 @@ namespace Assets.Code.View.Windows
             handlers.touchUp.Remove(this.OnFishReleased);
             handlers.moveOut.Remove(this.OnFishReleased);
             handlers.tap.Remove(this.OnFishTapped);
+            scRewardInfoButton.clicked -= ShowScRewardTooltip;
             if (this.badges != null)
             {
                 foreach (var stampInfo in this.badges)
@@ -271,6 +272,7 @@ namespace Assets.Code.View.Windows
                     Destroy(stampInfo);
                 }
                 this.badges = null;
+                badgesNotVisible = true;
             }
             base.OnDisable();
         }
