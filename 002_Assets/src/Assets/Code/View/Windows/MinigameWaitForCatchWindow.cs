@@ -176,6 +176,11 @@ namespace Assets.Code.View.Windows
 
         private void DetachSonarFromWindow()
         {
+            if (this.sonarElementInjector == null)
+            {
+                return;
+            }
+
             // get the transform of the Root object already in the scene
             var parent = FindObjectOfType<Root>().transform;
 
