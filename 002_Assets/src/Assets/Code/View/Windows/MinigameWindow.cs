@@ -116,7 +116,7 @@ namespace Assets.Code.View.Windows
                     Destroy(sonarElementInjector.gameObject);
 
                     // chat panel is activated again, but only in a duel
-                    if (duel)
+                    if (duel && duelModel.Settings.ChatEnabled && !duelModel.IsTutorialDuel)
                     {
                         chat.gameObject.SetActive(true);
                     }
