@@ -53,7 +53,7 @@ namespace Assets.Code.View.Windows
 
         private void OnReloadNotForced()
         {
-            skipButton.clicked += onSkipButtonClicked;
+            skipButton.clicked += OnSkipButtonClicked;
             skipButton.gameObject.SetActive(true);
             closeButton.gameObject.SetActive(true);
         }
