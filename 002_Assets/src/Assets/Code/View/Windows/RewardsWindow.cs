@@ -57,6 +57,8 @@ namespace Assets.Code.View.Windows {
         [SerializeField]
         private GameObject blende;
 
+        private bool claimFinishedRaised;
+
         public event Action claimClicked;
         public event Action claimFinished;
 
@@ -116,6 +118,7 @@ namespace Assets.Code.View.Windows {
         }
 
         public void Claim() {
+            claimFinishedRaised = false;
             var sequencer = new ActionSequencer();
 
             sequencer.Add(rewardElements.FindAll(slot => slot.gameObject.activeSelf).ConvertAll(slot => slot.Component));
@@ -167,6 +170,10 @@ namespace Assets.Code.View.Windows {
         }
 
         private void OnClaimFinished() {
+            if (claimFinishedRaised) {
+                return;
+            }
+            claimFinishedRaised = true;
             if (claimFinished != null) {
                 claimFinished();
             }
