@@ -82,6 +82,11 @@ namespace Assets.Code.View.Windows
 
         public void Setup(ShortEventModel model)
         {
+            if (this.model != null)
+            {
+                this.model.statusChanged -= this.OnStatusChanged;
+            }
+
             this.model = model;
             this.model.statusChanged += this.OnStatusChanged;
             OnStatusChanged();
