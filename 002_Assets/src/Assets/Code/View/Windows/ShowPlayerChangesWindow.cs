@@ -44,6 +44,7 @@ namespace Assets.Code.View.Windows
 
         private void OnClose()
         {
+            this.animator.GetBehaviour<OnStateExitEventAnimatorBehaviour>().onStateExitEvent -= this.OnStateExit;
             this.animator.GetBehaviour<OnStateExitEventAnimatorBehaviour>().onStateExitEvent += this.OnStateExit;
             this.animator.SetTrigger("close");
         }
