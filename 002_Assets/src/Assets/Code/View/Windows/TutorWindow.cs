@@ -60,6 +60,7 @@ namespace Assets.Code.View.Windows
 		protected override void OnEnable()
 		{
 			base.OnEnable();
+			OnStateEnterEventAnimatorBehaviour.onStateEnterEvent -= OnStateEnter;
 			OnStateEnterEventAnimatorBehaviour.onStateEnterEvent += OnStateEnter;
 			animator.SetBool(CHARACTER_VISIBLE_ANIM_HASH, true);
 		}
