@@ -57,6 +57,7 @@ namespace Code.Effects {
                 vintageObject = null;
                 vintageSprite = null;
             }
+            onFinish();
         }
     }
 }
