@@ -75,6 +75,11 @@ namespace Code.Effects {
             // then B becomes current.
             currentEffect = enabledEffects.Count > 0 ? enabledEffects[0] : null;
             SetupEffect();
+
+            if (currentEffect != null) {
+                currentEffect.PostprocessStarted();
+                currentEffect.PostprocessUpdate(material);
+            }
         }
 
         private void ReleaseEffect() {
@@ -125,6 +130,9 @@ namespace Code.Effects {
             virtualCamera.enabled = true;
             // Each setup makes a fresh copy, so every effect starts from its own material's
             // values.
+            if (material != null) {
+                Destroy(material);
+            }
             material = new Material(currentEffect.PostprocessMaterial);
             material.mainTexture = renderTexture;
             renderQuad.material = material;
