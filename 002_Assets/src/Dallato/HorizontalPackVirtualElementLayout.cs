@@ -83,7 +83,7 @@ namespace Dallato
                 linePosX += element.Padding[Padding.LEFT];
 
                 // Update position if outside lines
-                if (linePosX + size.x + element.Padding[Padding.RIGHT] > width)
+                if (linePosX + size.x + element.Padding[Padding.RIGHT] > padding[Padding.LEFT] + width)
                 {
                     linePosX = padding[Padding.LEFT] + element.Padding[Padding.LEFT];
                     linePosY -= currentLineMaxHeight;
@@ -106,7 +106,7 @@ namespace Dallato
 
                 currentData.localPosition = new Vector3(
                         +linePosX + pivot.x * size.x - 0.5f * resizedWidth,
-                       linePosY + (pivot.y - 1) * size.y + element.Padding[Padding.TOP],
+                       linePosY + (pivot.y - 1) * size.y - element.Padding[Padding.TOP],
                         element.Z
                     );
 
@@ -177,6 +177,12 @@ namespace Dallato
                 return false;
 
             if (elementParent.GetLocalPosition().x + data.elements[element].localVolume.XMin > window.volume.XMax)
+                return false;
+
+            if (elementParent.GetLocalPosition().y + data.elements[element].localVolume.YMax < window.volume.YMin)
+                return false;
+
+            if (elementParent.GetLocalPosition().y + data.elements[element].localVolume.YMin > window.volume.YMax)
                 return false;
 
             return true;
