@@ -19,7 +19,7 @@ namespace Dallato
 
             data.elements = new Dictionary<VirtualElement, ElementData>();
 
-            float linePosX = padding[Padding.LEFT] - padding[Padding.RIGHT];
+            float linePosX = padding[Padding.LEFT];
             float linePosY = padding[Padding.TOP];
 
             for (int i = 0; i < group.elements.Count; i++)
