@@ -56,7 +56,7 @@ namespace Dallato
 
             if (this.maskEnabled)
             {
-                this.SwitchShader();
+                this.SwitchShader(this.currentMaskShader);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Dallato
 
         public virtual void DisableMask(Shader maskShader)
         {
-            if (this.maskEnabled && this.suppressMask)
+            if (this.maskEnabled)
             {
                 this.SwitchShader(maskShader);
             }
@@ -219,9 +219,12 @@ namespace Dallato
                                 { OpaqueShader.name, OpaqueMasked1Shader }, { TransparentShader.name, TransparentMasked1Shader }, 
                                 { OpaqueMasked1Shader.name, OpaqueShader }, { TransparentMasked1Shader.name, TransparentShader }, 
                                 { DesaturateTransparent1Shader.name, DesaturateTransparentMasked1Shader },
+                                { DesaturateTransparentMasked1Shader.name, DesaturateTransparent1Shader },
                                 { FishLocked2.name, FishLocked2 },
                                 { TextShader.name, TextShaderMask1 }, { TextShaderShadow.name, TextShaderShadowMask1 },
+                                { TextShaderMask1.name, TextShader }, { TextShaderShadowMask1.name, TextShaderShadow },
                                 { TransparentCircleShader.name, TransparentCircleMasked1Shader },
+                                { TransparentCircleMasked1Shader.name, TransparentCircleShader },
                             }
                         },
                         {   "Dallato/Mask2",
@@ -230,9 +233,12 @@ namespace Dallato
                                 { OpaqueShader.name, OpaqueMasked2Shader }, { TransparentShader.name, TransparentMasked2Shader }, 
                                 { OpaqueMasked2Shader.name, OpaqueShader }, { TransparentMasked2Shader.name, TransparentShader },
                                 { DesaturateTransparent1Shader.name, DesaturateTransparentMasked2Shader },
+                                { DesaturateTransparentMasked2Shader.name, DesaturateTransparent1Shader },
                                 { FishLocked2.name, FishLocked2 },
                                 { TextShader.name, TextShaderMask2 }, { TextShaderShadow.name, TextShaderShadowMask2 },
+                                { TextShaderMask2.name, TextShader }, { TextShaderShadowMask2.name, TextShaderShadow },
                                 { TransparentCircleShader.name, TransparentCircleMasked2Shader },
+                                { TransparentCircleMasked2Shader.name, TransparentCircleShader },
                             }
                         },
                     };
