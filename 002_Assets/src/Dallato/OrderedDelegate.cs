@@ -52,7 +52,7 @@ namespace Dallato
 		{
 			if (!this.isSorted)
 			{
-				this.delegates.Sort((d1, d2) => d1.priority.CompareTo(d2.priority));
+				this.delegates = this.delegates.OrderBy(d => d.priority).ToList();
 				this.isSorted = true;
 			}
 
