@@ -64,7 +64,7 @@ public class PackLayout : MonoBehaviour, ILayout {
 
 			// If it doesn't fit, go to next row
 			float afterAdditionAlongX = currentXPos + childWidget.Width;
-			if (afterAdditionAlongX > w.Width + horizontalOverpackTolerance) {
+			if (currentXPos > 0 && afterAdditionAlongX > w.Width + horizontalOverpackTolerance) {
 				currentXPos = 0;
 				currentYPos -= currentRowHeight + distanceBetweenRows;
 				currentRowHeight = childWidget.Height;
