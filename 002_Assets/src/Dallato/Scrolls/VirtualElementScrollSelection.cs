@@ -217,6 +217,8 @@ namespace Dallato.Scrolls
 
 				if (content != null)
 				{
+                    waitToNotifyElementSelected = false;
+
                     OnElementSelected.Invoke(this, selected, content);
                 }
 				else
