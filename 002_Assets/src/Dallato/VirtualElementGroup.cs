@@ -521,7 +521,10 @@ namespace Dallato
 			onPeek(element, go, element.widget);
             element.NotifyReleased(go);
             onElementReleased.Invoke(this, element, go);
-            pool.Push(element.Prefab, go);
+            if (!element.UseOriginalObject)
+            {
+                pool.Push(element.Prefab, go);
+            }
             element.gameObject = previous;
         }
 
