@@ -58,6 +58,7 @@ namespace Dallato
         {
             base.BeforeAnimation();
 
+            nextElementIndex = 0;
             elementsToAnimate = virtualGroup.CreatedElements
                 .Select(e => new VirtualElementCreatedElement(virtualGroup, e, virtualGroup.GetGameObject(e)))
                 .ToList();
@@ -124,7 +125,7 @@ namespace Dallato
                 case OrderType.Index:
                     return ModifyCompareAlgorithm(CompareIndex);
                 default:
-                    return ModifyCompareAlgorithm(this.customComparison);
+                    return ModifyCompareAlgorithm(this.customComparison ?? CompareIndex);
             }
         }
 
