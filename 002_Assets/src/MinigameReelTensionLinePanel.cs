@@ -24,6 +24,7 @@ public class MinigameReelTensionLinePanel : MinigameReelTensionStandardPanel
 
 	protected override void Start()
 	{
+		base.Start();
 		Util.GetGestureHandlers(gameObject).move.Add(OnTouchMoved);
 		Util.GetGestureHandlers(gameObject).touchDown.Add(OnTouchDown);
 		Util.GetGestureHandlers(gameObject).touchUp.Add(OnTouchUp);
