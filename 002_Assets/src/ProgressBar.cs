@@ -64,6 +64,7 @@ public class ProgressBar : MonoBehaviour
     private void Awake()
     {
 		widget = GetComponent<Widget>();
+		UpdateProgressValue();
     }
 
     private void Update()
