@@ -24,14 +24,18 @@ namespace QuaroVio {
                     // find instance from current object   
                     instance = FindObjectOfType(typeof (T)) as T;
                     // if didn't find, create it
-                    if (instance == null) {
+                    bool autocreated = instance == null;
+                    if (autocreated) {
                         instance = new GameObject("Autocreated " + typeof (T), typeof (T)).GetComponent<T>();
                     }
 
                     // Only an instance reached through get is kept across scene loads. An instance
                     // adopted in Awake is not.
                     DontDestroyOnLoad(instance);
-                    instance.Init();
+                    // An autocreated instance already ran Init from its Awake.
+                    if (!autocreated) {
+                        instance.Init();
+                    }
                 }
 
                 return instance;
