@@ -60,6 +60,7 @@ using ProtoBuf;
                             if (list == null)
                             {
                                 list = new List<System.String>();
+                                obj.lureIds = list;
                             }
                             // The field number is remembered so that TryReadFieldHeader consumes
                             // the following header only when it repeats the same field. For
@@ -254,6 +255,7 @@ using ProtoBuf;
                             if (list == null)
                             {
                                 list = new List<Assets.Code.Model.Proto.SerializedMessage>();
+                                obj.replies = list;
                             }
                             int ____fieldNumber = reader.FieldNumber;
                             do
@@ -334,6 +336,7 @@ using ProtoBuf;
                             if (list == null)
                             {
                                 list = new List<Assets.Code.Model.Proto.SerializedMessage>();
+                                obj.requests = list;
                             }
                             int ____fieldNumber = reader.FieldNumber;
                             do
@@ -533,6 +536,7 @@ using ProtoBuf;
                             if (features == null)
                             {
                                 features = new List<Assets.Code.Model.Proto.LockedFeatureType>();
+                                obj.lockedFeatures = features;
                             }
                             // Field 4 is accepted in both encodings. A varint wire type means one
                             // value per header, which is the unpacked form this class writes. A
@@ -721,6 +725,7 @@ using ProtoBuf;
                             if (products == null)
                             {
                                 products = new List<Assets.Code.Model.Proto.FacebookStoreProductInfo>();
+                                obj.facebookStoreProducts = products;
                             }
                             int ____fieldNumber = reader.FieldNumber;
                             do
