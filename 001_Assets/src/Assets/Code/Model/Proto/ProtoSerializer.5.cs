@@ -38,7 +38,7 @@ using ProtoBuf.Meta;
 						}
 						var field = instance.items;
 						if (field == null)
-							field = new global::System.Collections.Generic.List<Assets.Code.Model.Proto.ShopItem>();
+							field = instance.items = new global::System.Collections.Generic.List<Assets.Code.Model.Proto.ShopItem>();
 						// Remembers field 1 so the loop below keeps reading entries only while the
 						// next header carries that same number.
 						var index = reader.FieldNumber;
@@ -117,7 +117,7 @@ using ProtoBuf.Meta;
 						// the group reader.
 						var field = instance.lures;
 						if (field == null)
-							field = new global::System.Collections.Generic.List<Assets.Code.Model.Proto.ShopAdditionalItemsGroupMessage>();
+							field = instance.lures = new global::System.Collections.Generic.List<Assets.Code.Model.Proto.ShopAdditionalItemsGroupMessage>();
 						var index = reader.FieldNumber;
 						do {
 							var token = ProtoBuf.ProtoReader.StartSubItem(reader);
@@ -136,7 +136,7 @@ using ProtoBuf.Meta;
 						// swapped.
 						var index = instance.boosters;
 						if (index == null)
-							index = new global::System.Collections.Generic.List<Assets.Code.Model.Proto.ShopAdditionalItemsGroupMessage>();
+							index = instance.boosters = new global::System.Collections.Generic.List<Assets.Code.Model.Proto.ShopAdditionalItemsGroupMessage>();
 						var field = reader.FieldNumber;
 						do {
 							var token = ProtoBuf.ProtoReader.StartSubItem(reader);
