@@ -338,6 +338,7 @@ using System.Collections.Generic;
                     System.Collections.Generic.List<Assets.Code.Model.Proto.SuccessFinishFishingInfo.Badge> oversz_subItem_lv1 = instance.badges;
                     if ((oversz_subItem_lv1 == null)) {
                         oversz_subItem_lv1 = new System.Collections.Generic.List<Assets.Code.Model.Proto.SuccessFinishFishingInfo.Badge>();
+                        instance.badges = oversz_subItem_lv1;
                     }
                     // A wire type other than String means unpacked entries. The first value
                     // follows the header already read here.
@@ -673,6 +674,7 @@ using System.Collections.Generic;
                     System.Collections.Generic.List<Assets.Code.Model.Proto.TimedBooster> oversz_subItem_lv1 = instance.timedBoosters;
                     if ((oversz_subItem_lv1 == null)) {
                         oversz_subItem_lv1 = new System.Collections.Generic.List<Assets.Code.Model.Proto.TimedBooster>();
+                        instance.timedBoosters = oversz_subItem_lv1;
                     }
                     // Consecutive field-1 entries are read in one run. The run stops at the first
                     // header with a different number, which the outer loop then handles.
