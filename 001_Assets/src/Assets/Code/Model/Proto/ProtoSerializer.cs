@@ -191,7 +191,7 @@
                         // present.
                         var tmp3_fishIds = (global::System.Collections.Generic.List<string>)obj.fishIds;
                         if(tmp3_fishIds == null)
-                            tmp3_fishIds = new global::System.Collections.Generic.List<string>();
+                            tmp3_fishIds = obj.fishIds = new global::System.Collections.Generic.List<string>();
                         // Remembering the current field number lets the do-while drain a run of
                         // consecutive field-2 records in one pass. TryReadFieldHeader consumes the
                         // next header only when it has that number and otherwise leaves it for the
@@ -314,7 +314,7 @@
                             ProtoBuf.ProtoReader.NoteObject(obj = new global::Assets.Code.Model.Proto.DuelStatusMessage(), source);
                         var tmp1_playerFishScores = (global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelFishScore>)obj.playerFishScores;
                         if(tmp1_playerFishScores == null)
-                            tmp1_playerFishScores = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelFishScore>();
+                            tmp1_playerFishScores = obj.playerFishScores = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelFishScore>();
                         // This local is scoped to the whole switch block, so cases 3 and 7 reuse
                         // it by assignment instead of declaring their own.
                         int field = source.FieldNumber;
@@ -340,7 +340,7 @@
                         // collected for the opponent's list.
                         var tmp4_opponentFishScores = (global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelFishScore>)obj.opponentFishScores;
                         if(tmp4_opponentFishScores == null)
-                            tmp4_opponentFishScores = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelFishScore>();
+                            tmp4_opponentFishScores = obj.opponentFishScores = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelFishScore>();
                         field = source.FieldNumber;
                         do
                         {
@@ -388,7 +388,7 @@
                         // field-7 records is read in one pass.
                         var tmp10_opponentChats = (global::System.Collections.Generic.List<string>)obj.opponentChats;
                         if(tmp10_opponentChats == null)
-                            tmp10_opponentChats = new global::System.Collections.Generic.List<string>();
+                            tmp10_opponentChats = obj.opponentChats = new global::System.Collections.Generic.List<string>();
                         field = source.FieldNumber;
                         do
                         {
