@@ -853,6 +853,7 @@ using System.Collections.Generic;
 								if (list == null)
 								{
 									list = new System.Collections.Generic.List<global::Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice>();
+									instance.prices = list;
 								}
 								// Remembers the current field number, 3, so the loop below keeps
 								// reading only while the next header carries that same number.
