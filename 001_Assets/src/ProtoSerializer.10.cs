@@ -221,6 +221,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					System.Collections.Generic.List<Assets.Code.Model.Proto.Content.ChampionshipRewardMsg> local_rewards = result.rewards;
 					if (local_rewards == null) {
 						local_rewards = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.ChampionshipRewardMsg>();
+						result.rewards = local_rewards;
 					}
 					// Remembers the tag that opened this run of entries, so the loop below keeps
 					// consuming headers only while they repeat it.
@@ -423,6 +424,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				System.Collections.Generic.List<Assets.Code.Model.Proto.Content.ScheduledChampionshipParamMsg> local_drafts = result.drafts;
 				if (local_drafts == null) {
 					local_drafts = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.ScheduledChampionshipParamMsg>();
+					result.drafts = local_drafts;
 				}
 				// As in the rewards reader, the tag is captured so consecutive field-1 drafts are
 				// drained in one run, each read into a fresh ScheduledChampionshipParamMsg.
