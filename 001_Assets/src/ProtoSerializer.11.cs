@@ -161,6 +161,7 @@ Write(val, b);
         List<global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg> vals = a.limitsPerRarity;
         if(vals == null) {
           vals = new List<global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg>();
+          a.limitsPerRarity = vals;
         }
         // The field number is saved so that the loop keeps consuming consecutive field-2 entries;
         // TryReadFieldHeader advances only when the next header has that number, and otherwise
