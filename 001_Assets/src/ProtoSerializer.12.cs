@@ -125,6 +125,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     System.Collections.Generic.List<int> list = obj.clanRequiredThropiesThresholds;
                     if (list == null) {
                         list = new System.Collections.Generic.List<int>();
+                        obj.clanRequiredThropiesThresholds = list;
                     }
                     // Repeated ints can arrive unpacked, with one field-8 header per value, or
                     // packed as one length-delimited block, which the reader reports as
@@ -188,6 +189,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     System.Collections.Generic.List<Assets.Code.Model.Proto.Content.DonationRewardMsg> list2 = obj.donationRewards;
                     if (list2 == null) {
                         list2 = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.DonationRewardMsg>();
+                        obj.donationRewards = list2;
                     }
                     {
                         // The field number is captured before the loop so TryReadFieldHeader can
@@ -246,6 +248,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     System.Collections.Generic.List<Assets.Code.Model.Proto.Content.InfluenceOnClanRankingMsg> list3 = obj.influenceOnRanking;
                     if (list3 == null) {
                         list3 = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.InfluenceOnClanRankingMsg>();
+                        obj.influenceOnRanking = list3;
                     }
                     {
                         var fieldNr = reader.FieldNumber;
@@ -267,6 +270,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     System.Collections.Generic.List<Assets.Code.Model.Proto.Content.ClanKickCooldownMsg> list4 = obj.kickCooldowns;
                     if (list4 == null) {
                         list4 = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.ClanKickCooldownMsg>();
+                        obj.kickCooldowns = list4;
                     }
                     {
                         var fieldNr = reader.FieldNumber;
@@ -296,6 +300,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     System.Collections.Generic.List<Assets.Code.Model.Proto.Content.LureRarityExchangeRatesMsg> list5 = obj.lureRarityExchangeRates;
                     if (list5 == null) {
                         list5 = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.LureRarityExchangeRatesMsg>();
+                        obj.lureRarityExchangeRates = list5;
                     }
                     {
                         var fieldNr = reader.FieldNumber;
