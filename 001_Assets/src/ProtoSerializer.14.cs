@@ -291,7 +291,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     // a result, entries from several separate occurrences of field 29 accumulate
                     // rather than replace each other.
                     List<string> list = instance.waitingForOpponentTips;
-                    if(list == null) list = new List<string>();
+                    if(list == null) list = instance.waitingForOpponentTips = new List<string>();
                     // The field number is captured so that TryReadFieldHeader continues only while
                     // consecutive headers repeat 29. When a different field follows, the outer
                     // loop handles it.
