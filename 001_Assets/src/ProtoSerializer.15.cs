@@ -56,6 +56,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp1 == null)
 				{
 					tmp1 = new List<Assets.Code.Model.Proto.Content.AbOptionMsg>();
+					obj.abOptions = tmp1;
 				}
 				// Stores 1, this table's number, because the nested Read below reads inner headers
 				// and moves reader.FieldNumber on. The look-ahead check at the bottom of the loop
@@ -108,6 +109,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp3 == null)
 				{
 					tmp3 = new List<Assets.Code.Model.Proto.Content.QuestMsg>();
+					obj.achievementQuestTable = tmp3;
 				}
 				// Stores 2 for the look-ahead. With headers 2, 2, 98, only the first two are
 				// consumed here, and the third is left for the outer loop, which sends it to the
@@ -139,6 +141,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp5 == null)
 				{
 					tmp5 = new List<Assets.Code.Model.Proto.Content.AchievementMsg>();
+					obj.achievementTable = tmp5;
 				}
 				int num2 = reader.FieldNumber;
 				do
@@ -167,6 +170,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp7 == null)
 				{
 					tmp7 = new List<Assets.Code.Model.Proto.Content.AssetBundleEntryMsg>();
+					obj.assetBundleEntries = tmp7;
 				}
 				int num3 = reader.FieldNumber;
 				do
@@ -198,6 +202,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp9 == null)
 				{
 					tmp9 = new List<Assets.Code.Model.Proto.Content.BoosterParamsMsg>();
+					obj.boosterParamsTable = tmp9;
 				}
 				int num4 = reader.FieldNumber;
 				do
@@ -226,6 +231,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp11 == null)
 				{
 					tmp11 = new List<Assets.Code.Model.Proto.Content.BoosterShopItemMsg>();
+					obj.boosterShopItemTable = tmp11;
 				}
 				int num5 = reader.FieldNumber;
 				do
@@ -254,6 +260,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp13 == null)
 				{
 					tmp13 = new List<Assets.Code.Model.Proto.Content.BoosterMsg>();
+					obj.boosterTable = tmp13;
 				}
 				int num6 = reader.FieldNumber;
 				do
@@ -281,6 +288,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp15 == null)
 				{
 					tmp15 = new List<Assets.Code.Model.Proto.Content.BuffMsg>();
+					obj.buffTable = tmp15;
 				}
 				int num7 = reader.FieldNumber;
 				do
@@ -309,6 +317,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp17 == null)
 				{
 					tmp17 = new List<Assets.Code.Model.Proto.Content.ChallengeRewardsMsg>();
+					obj.challengeRewardsTable = tmp17;
 				}
 				int num8 = reader.FieldNumber;
 				do
@@ -337,6 +346,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp19 == null)
 				{
 					tmp19 = new List<Assets.Code.Model.Proto.Content.ChallengeMsg>();
+					obj.challengeTable = tmp19;
 				}
 				int num9 = reader.FieldNumber;
 				do
@@ -364,6 +374,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp21 == null)
 				{
 					tmp21 = new List<Assets.Code.Model.Proto.Content.ChampionshipBagMsg>();
+					obj.championshipBagTable = tmp21;
 				}
 				int num10 = reader.FieldNumber;
 				do
@@ -392,6 +403,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp23 == null)
 				{
 					tmp23 = new List<Assets.Code.Model.Proto.Content.ChampionshipRewardsMsg>();
+					obj.championshipRewardsTable = tmp23;
 				}
 				int num11 = reader.FieldNumber;
 				do
@@ -420,6 +432,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp25 == null)
 				{
 					tmp25 = new List<Assets.Code.Model.Proto.Content.ChampionshipScheduleMsg>();
+					obj.championshipScheduleTable = tmp25;
 				}
 				int num12 = reader.FieldNumber;
 				do
@@ -447,6 +460,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp27 == null)
 				{
 					tmp27 = new List<Assets.Code.Model.Proto.Content.ChampionshipMsg>();
+					obj.championshipTable = tmp27;
 				}
 				int num13 = reader.FieldNumber;
 				do
@@ -479,6 +493,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp29 == null)
 				{
 					tmp29 = new List<Assets.Code.Model.Proto.Content.CharactersAssetsMsg>();
+					obj.charactersAssetsTable = tmp29;
 				}
 				int num14 = reader.FieldNumber;
 				do
@@ -506,6 +521,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp31 == null)
 				{
 					tmp31 = new List<Assets.Code.Model.Proto.Content.ClanAvatarMsg>();
+					obj.clanAvatarTable = tmp31;
 				}
 				int num15 = reader.FieldNumber;
 				do
@@ -534,6 +550,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp33 == null)
 				{
 					tmp33 = new List<Assets.Code.Model.Proto.Content.ClanChestMsg>();
+					obj.clanChestTable = tmp33;
 				}
 				int num16 = reader.FieldNumber;
 				do
@@ -562,6 +579,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp35 == null)
 				{
 					tmp35 = new List<Assets.Code.Model.Proto.Content.ClanSettingsMsg>();
+					obj.clanSettingsTable = tmp35;
 				}
 				int num17 = reader.FieldNumber;
 				do
@@ -589,6 +607,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp37 == null)
 				{
 					tmp37 = new List<Assets.Code.Model.Proto.Content.CountryMsg>();
+					obj.countryList = tmp37;
 				}
 				int num18 = reader.FieldNumber;
 				do
@@ -616,6 +635,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp39 == null)
 				{
 					tmp39 = new List<Assets.Code.Model.Proto.Content.CycledOffersSegmentMsg>();
+					obj.cycledOffersSegmentTable = tmp39;
 				}
 				int num19 = reader.FieldNumber;
 				do
@@ -643,6 +663,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp41 == null)
 				{
 					tmp41 = new List<Assets.Code.Model.Proto.Content.UI_DisableMsg>();
+					obj.disable = tmp41;
 				}
 				int num20 = reader.FieldNumber;
 				do
@@ -670,6 +691,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp43 == null)
 				{
 					tmp43 = new List<Assets.Code.Model.Proto.Content.DuelChatMsg>();
+					obj.duelChatTable = tmp43;
 				}
 				int num21 = reader.FieldNumber;
 				do
@@ -697,6 +719,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp45 == null)
 				{
 					tmp45 = new List<Assets.Code.Model.Proto.Content.FisheryProbabilityPackMsg>();
+					obj.duelFisheryProbabilityTable = tmp45;
 				}
 				int num22 = reader.FieldNumber;
 				do
@@ -724,6 +747,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp47 == null)
 				{
 					tmp47 = new List<Assets.Code.Model.Proto.Content.DuelRewardOrderMsg>();
+					obj.duelRewardOrderTable = tmp47;
 				}
 				int num23 = reader.FieldNumber;
 				do
@@ -752,6 +776,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp49 == null)
 				{
 					tmp49 = new List<Assets.Code.Model.Proto.Content.DuelSettingsMsg>();
+					obj.duelSettingsTable = tmp49;
 				}
 				int num24 = reader.FieldNumber;
 				do
@@ -779,6 +804,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp51 == null)
 				{
 					tmp51 = new List<Assets.Code.Model.Proto.Content.ExpAnimationMsg>();
+					obj.expAnimations = tmp51;
 				}
 				int num25 = reader.FieldNumber;
 				do
@@ -806,6 +832,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp53 == null)
 				{
 					tmp53 = new List<Assets.Code.Model.Proto.Content.FacebookProductMsg>();
+					obj.facebookStoreTable = tmp53;
 				}
 				int num26 = reader.FieldNumber;
 				do
@@ -833,6 +860,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp55 == null)
 				{
 					tmp55 = new List<Assets.Code.Model.Proto.Content.FishAggressionModifierMsg>();
+					obj.fishAggressionModifierTable = tmp55;
 				}
 				int num27 = reader.FieldNumber;
 				do
@@ -860,6 +888,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp57 == null)
 				{
 					tmp57 = new List<Assets.Code.Model.Proto.Content.FishSizeCategoriesMsg>();
+					obj.fishSizeCategoriesTable = tmp57;
 				}
 				int num28 = reader.FieldNumber;
 				do
@@ -887,6 +916,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp59 == null)
 				{
 					tmp59 = new List<Assets.Code.Model.Proto.Content.FishMsg>();
+					obj.fishTable = tmp59;
 				}
 				int num29 = reader.FieldNumber;
 				do
@@ -914,6 +944,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp61 == null)
 				{
 					tmp61 = new List<Assets.Code.Model.Proto.Content.FisheryEventMsg>();
+					obj.fisheryEventTable = tmp61;
 				}
 				int num30 = reader.FieldNumber;
 				do
@@ -942,6 +973,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp63 == null)
 				{
 					tmp63 = new List<Assets.Code.Model.Proto.Content.FisheryMsg>();
+					obj.fisheryTable = tmp63;
 				}
 				int num31 = reader.FieldNumber;
 				do
@@ -969,6 +1001,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp65 == null)
 				{
 					tmp65 = new List<Assets.Code.Model.Proto.Content.ForcedChampionshipBoosterDrawsMsg>();
+					obj.forcedChampionshipBoosterDrawsTable = tmp65;
 				}
 				int num32 = reader.FieldNumber;
 				do
@@ -996,6 +1029,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp67 == null)
 				{
 					tmp67 = new List<Assets.Code.Model.Proto.Content.FreeRewardMsg>();
+					obj.freeRewardTable = tmp67;
 				}
 				int num33 = reader.FieldNumber;
 				do
@@ -1023,6 +1057,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp69 == null)
 				{
 					tmp69 = new List<Assets.Code.Model.Proto.Content.GearPerkMsg>();
+					obj.gearPerkTable = tmp69;
 				}
 				int num34 = reader.FieldNumber;
 				do
@@ -1050,6 +1085,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp71 == null)
 				{
 					tmp71 = new List<Assets.Code.Model.Proto.Content.GearShuffleMsg>();
+					obj.gearShuffleTable = tmp71;
 				}
 				int num35 = reader.FieldNumber;
 				do
@@ -1077,6 +1113,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp73 == null)
 				{
 					tmp73 = new List<Assets.Code.Model.Proto.Content.GearMsg>();
+					obj.gearTable = tmp73;
 				}
 				int num36 = reader.FieldNumber;
 				do
@@ -1103,6 +1140,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp75 == null)
 				{
 					tmp75 = new List<Assets.Code.Model.Proto.Content.GearUpgradeMsg>();
+					obj.gearUpgradeTable = tmp75;
 				}
 				int num37 = reader.FieldNumber;
 				do
@@ -1130,6 +1168,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp77 == null)
 				{
 					tmp77 = new List<Assets.Code.Model.Proto.Content.InAppPurchasePackMsg>();
+					obj.inAppTable = tmp77;
 				}
 				int num38 = reader.FieldNumber;
 				do
@@ -1157,6 +1196,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp79 == null)
 				{
 					tmp79 = new List<Assets.Code.Model.Proto.Content.InboxMessageMsg>();
+					obj.inboxTable = tmp79;
 				}
 				int num39 = reader.FieldNumber;
 				do
@@ -1184,6 +1224,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp81 == null)
 				{
 					tmp81 = new List<Assets.Code.Model.Proto.Content.IncreasingPriceMsg>();
+					obj.increasingPriceTable = tmp81;
 				}
 				int num40 = reader.FieldNumber;
 				do
@@ -1211,6 +1252,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp83 == null)
 				{
 					tmp83 = new List<Assets.Code.Model.Proto.Content.LanguageMsg>();
+					obj.languageList = tmp83;
 				}
 				int num41 = reader.FieldNumber;
 				do
@@ -1237,6 +1279,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp85 == null)
 				{
 					tmp85 = new List<Assets.Code.Model.Proto.Content.LeagueMsg>();
+					obj.leagueTable = tmp85;
 				}
 				int num42 = reader.FieldNumber;
 				do
@@ -1264,6 +1307,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp87 == null)
 				{
 					tmp87 = new List<Assets.Code.Model.Proto.Content.LevelMsg>();
+					obj.levelTable = tmp87;
 				}
 				int num43 = reader.FieldNumber;
 				do
@@ -1291,6 +1335,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp89 == null)
 				{
 					tmp89 = new List<Assets.Code.Model.Proto.Content.LockFeatureMsg>();
+					obj.lockFeatureTable = tmp89;
 				}
 				int num44 = reader.FieldNumber;
 				do
@@ -1318,6 +1363,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp91 == null)
 				{
 					tmp91 = new List<Assets.Code.Model.Proto.Content.LureShopOrderMsg>();
+					obj.lureShopOrderTable = tmp91;
 				}
 				int num45 = reader.FieldNumber;
 				do
@@ -1345,6 +1391,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp93 == null)
 				{
 					tmp93 = new List<Assets.Code.Model.Proto.Content.LureShopParamScheduleMsg>();
+					obj.lureShopParamScheduleTable = tmp93;
 				}
 				int num46 = reader.FieldNumber;
 				do
@@ -1371,6 +1418,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp95 == null)
 				{
 					tmp95 = new List<Assets.Code.Model.Proto.Content.LureShopParamMsg>();
+					obj.lureShopParamTable = tmp95;
 				}
 				int num47 = reader.FieldNumber;
 				do
@@ -1398,6 +1446,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp97 == null)
 				{
 					tmp97 = new List<Assets.Code.Model.Proto.Content.LureSlotShopParamMsg>();
+					obj.lureSlotShopParamTable = tmp97;
 				}
 				int num48 = reader.FieldNumber;
 				do
@@ -1425,6 +1474,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp99 == null)
 				{
 					tmp99 = new List<Assets.Code.Model.Proto.Content.LureMsg>();
+					obj.lureTable = tmp99;
 				}
 				int num49 = reader.FieldNumber;
 				do
@@ -1451,6 +1501,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp101 == null)
 				{
 					tmp101 = new List<Assets.Code.Model.Proto.Content.LureUpgradeMsg>();
+					obj.lureUpgradeTable = tmp101;
 				}
 				int num50 = reader.FieldNumber;
 				do
@@ -1478,6 +1529,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp103 == null)
 				{
 					tmp103 = new List<Assets.Code.Model.Proto.Content.OfferPackMsg>();
+					obj.offerPackTable = tmp103;
 				}
 				int num51 = reader.FieldNumber;
 				do
@@ -1505,6 +1557,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp105 == null)
 				{
 					tmp105 = new List<Assets.Code.Model.Proto.Content.PackMsg>();
+					obj.packTable = tmp105;
 				}
 				int num52 = reader.FieldNumber;
 				do
@@ -1532,6 +1585,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp107 == null)
 				{
 					tmp107 = new List<Assets.Code.Model.Proto.Content.PremiumBoosterShopItemMsg>();
+					obj.premiumBoosterShopItemTable = tmp107;
 				}
 				int num53 = reader.FieldNumber;
 				do
@@ -1558,6 +1612,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp109 == null)
 				{
 					tmp109 = new List<Assets.Code.Model.Proto.Content.QualityLevelMsg>();
+					obj.qualityLevelTable = tmp109;
 				}
 				int num54 = reader.FieldNumber;
 				do
@@ -1585,6 +1640,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp111 == null)
 				{
 					tmp111 = new List<Assets.Code.Model.Proto.Content.ResourceIconMsg>();
+					obj.resourceIconTable = tmp111;
 				}
 				int num55 = reader.FieldNumber;
 				do
@@ -1612,6 +1668,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp113 == null)
 				{
 					tmp113 = new List<Assets.Code.Model.Proto.Content.RewardMsg>();
+					obj.rewardTable = tmp113;
 				}
 				int num56 = reader.FieldNumber;
 				do
@@ -1638,6 +1695,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp115 == null)
 				{
 					tmp115 = new List<Assets.Code.Model.Proto.Content.RewardedAdMsg>();
+					obj.rewardedAdsTable = tmp115;
 				}
 				int num57 = reader.FieldNumber;
 				do
@@ -1667,6 +1725,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp117 == null)
 				{
 					tmp117 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seBoosterTargetTable = tmp117;
 				}
 				int num58 = reader.FieldNumber;
 				do
@@ -1694,6 +1753,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp119 == null)
 				{
 					tmp119 = new List<Assets.Code.Model.Proto.Content.ShortEventChampionshipTargetMsg>();
+					obj.seChampionshipTargetTable = tmp119;
 				}
 				int num59 = reader.FieldNumber;
 				do
@@ -1722,6 +1782,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp121 == null)
 				{
 					tmp121 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seClanChestOpenTargetTable = tmp121;
 				}
 				int num60 = reader.FieldNumber;
 				do
@@ -1749,6 +1810,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp123 == null)
 				{
 					tmp123 = new List<Assets.Code.Model.Proto.Content.ShortEventNoneTargetMsg>();
+					obj.seClanHookGainTargetTable = tmp123;
 				}
 				int num61 = reader.FieldNumber;
 				do
@@ -1777,6 +1839,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp125 == null)
 				{
 					tmp125 = new List<Assets.Code.Model.Proto.Content.ShortEventNoneTargetMsg>();
+					obj.seClanJoinTargetTable = tmp125;
 				}
 				int num62 = reader.FieldNumber;
 				do
@@ -1804,6 +1867,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp127 == null)
 				{
 					tmp127 = new List<Assets.Code.Model.Proto.Content.ShortEventIntTargetMsg>();
+					obj.seDuelStreakTargetTable = tmp127;
 				}
 				int num63 = reader.FieldNumber;
 				do
@@ -1830,6 +1894,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp129 == null)
 				{
 					tmp129 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seDuelTargetTable = tmp129;
 				}
 				int num64 = reader.FieldNumber;
 				do
@@ -1857,6 +1922,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp131 == null)
 				{
 					tmp131 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seFishFisheryTargetTable = tmp131;
 				}
 				int num65 = reader.FieldNumber;
 				do
@@ -1884,6 +1950,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp133 == null)
 				{
 					tmp133 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seFishRarityTargetTable = tmp133;
 				}
 				int num66 = reader.FieldNumber;
 				do
@@ -1912,6 +1979,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp135 == null)
 				{
 					tmp135 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seFishTargetTable = tmp135;
 				}
 				int num67 = reader.FieldNumber;
 				do
@@ -1938,6 +2006,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp137 == null)
 				{
 					tmp137 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seGetBuffTargetTable = tmp137;
 				}
 				int num68 = reader.FieldNumber;
 				do
@@ -1966,6 +2035,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp139 == null)
 				{
 					tmp139 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seGetResourceTargetTable = tmp139;
 				}
 				int num69 = reader.FieldNumber;
 				do
@@ -1993,6 +2063,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp141 == null)
 				{
 					tmp141 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seLureDonateIdTargetTable = tmp141;
 				}
 				int num70 = reader.FieldNumber;
 				do
@@ -2020,6 +2091,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp143 == null)
 				{
 					tmp143 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seLureDonateRarityTargetTable = tmp143;
 				}
 				int num71 = reader.FieldNumber;
 				do
@@ -2047,6 +2119,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp145 == null)
 				{
 					tmp145 = new List<Assets.Code.Model.Proto.Content.ShortEventNoneTargetMsg>();
+					obj.seLureDonateTargetTable = tmp145;
 				}
 				int num72 = reader.FieldNumber;
 				do
@@ -2074,6 +2147,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp147 == null)
 				{
 					tmp147 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seLureFuseFisheryTargetTable = tmp147;
 				}
 				int num73 = reader.FieldNumber;
 				do
@@ -2101,6 +2175,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp149 == null)
 				{
 					tmp149 = new List<Assets.Code.Model.Proto.Content.ShortEventIntTargetMsg>();
+					obj.seLureFuseLevelTargetTable = tmp149;
 				}
 				int num74 = reader.FieldNumber;
 				do
@@ -2127,6 +2202,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp151 == null)
 				{
 					tmp151 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seLureFuseRarityTargetTable = tmp151;
 				}
 				int num75 = reader.FieldNumber;
 				do
@@ -2154,6 +2230,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp153 == null)
 				{
 					tmp153 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seLureFuseTargetTable = tmp153;
 				}
 				int num76 = reader.FieldNumber;
 				do
@@ -2180,6 +2257,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp155 == null)
 				{
 					tmp155 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seLureGetRarityTargetTable = tmp155;
 				}
 				int num77 = reader.FieldNumber;
 				do
@@ -2207,6 +2285,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp157 == null)
 				{
 					tmp157 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seLureGetTargetTable = tmp157;
 				}
 				int num78 = reader.FieldNumber;
 				do
@@ -2234,6 +2313,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp159 == null)
 				{
 					tmp159 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.sePerkFishRarityTargetTable = tmp159;
 				}
 				int num79 = reader.FieldNumber;
 				do
@@ -2260,6 +2340,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp161 == null)
 				{
 					tmp161 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.sePerkFishTargetTable = tmp161;
 				}
 				int num80 = reader.FieldNumber;
 				do
@@ -2287,6 +2368,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp163 == null)
 				{
 					tmp163 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.sePerkGearTargetTable = tmp163;
 				}
 				int num81 = reader.FieldNumber;
 				do
@@ -2315,6 +2397,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp165 == null)
 				{
 					tmp165 = new List<Assets.Code.Model.Proto.Content.ShortEventPerkTargetMsg>();
+					obj.sePerkTargetTable = tmp165;
 				}
 				int num82 = reader.FieldNumber;
 				do
@@ -2342,6 +2425,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp167 == null)
 				{
 					tmp167 = new List<Assets.Code.Model.Proto.Content.ShortEventIdTargetMsg>();
+					obj.seUseBuffTargetTable = tmp167;
 				}
 				int num83 = reader.FieldNumber;
 				do
@@ -2369,6 +2453,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp169 == null)
 				{
 					tmp169 = new List<Assets.Code.Model.Proto.Content.SettingsMsg>();
+					obj.settingsTable = tmp169;
 				}
 				int num84 = reader.FieldNumber;
 				do
@@ -2395,6 +2480,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp171 == null)
 				{
 					tmp171 = new List<Assets.Code.Model.Proto.Content.ShopBundleMsg>();
+					obj.shopBundleTable = tmp171;
 				}
 				int num85 = reader.FieldNumber;
 				do
@@ -2422,6 +2508,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp173 == null)
 				{
 					tmp173 = new List<Assets.Code.Model.Proto.Content.ShopCategoryMsg>();
+					obj.shopCategoriesTable = tmp173;
 				}
 				int num86 = reader.FieldNumber;
 				do
@@ -2449,6 +2536,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp175 == null)
 				{
 					tmp175 = new List<Assets.Code.Model.Proto.Content.ShopItemMsg>();
+					obj.shopItemTable = tmp175;
 				}
 				int num87 = reader.FieldNumber;
 				do
@@ -2476,6 +2564,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp177 == null)
 				{
 					tmp177 = new List<Assets.Code.Model.Proto.Content.ShortEventBasketMsg>();
+					obj.shortEventBasketTable = tmp177;
 				}
 				int num88 = reader.FieldNumber;
 				do
@@ -2502,6 +2591,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp179 == null)
 				{
 					tmp179 = new List<Assets.Code.Model.Proto.Content.ShortEventRankingMsg>();
+					obj.shortEventRankingTable = tmp179;
 				}
 				int num89 = reader.FieldNumber;
 				do
@@ -2529,6 +2619,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp181 == null)
 				{
 					tmp181 = new List<Assets.Code.Model.Proto.Content.ShortEventScheduleMsg>();
+					obj.shortEventScheduleTable = tmp181;
 				}
 				int num90 = reader.FieldNumber;
 				do
@@ -2557,6 +2648,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp183 == null)
 				{
 					tmp183 = new List<Assets.Code.Model.Proto.Content.ShortEventMsg>();
+					obj.shortEventTable = tmp183;
 				}
 				int num91 = reader.FieldNumber;
 				do
@@ -2583,6 +2675,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp185 == null)
 				{
 					tmp185 = new List<Assets.Code.Model.Proto.Content.ShortEventThresholdMsg>();
+					obj.shortEventThresholdTable = tmp185;
 				}
 				int num92 = reader.FieldNumber;
 				do
@@ -2610,6 +2703,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp187 == null)
 				{
 					tmp187 = new List<Assets.Code.Model.Proto.Content.SpecialPerkScheduleMsg>();
+					obj.specialPerkScheduleTable = tmp187;
 				}
 				int num93 = reader.FieldNumber;
 				do
@@ -2636,6 +2730,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp189 == null)
 				{
 					tmp189 = new List<Assets.Code.Model.Proto.Content.SpecialPerksMsg>();
+					obj.specialPerksTable = tmp189;
 				}
 				int num94 = reader.FieldNumber;
 				do
@@ -2664,6 +2759,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp191 == null)
 				{
 					tmp191 = new List<Assets.Code.Model.Proto.Content.StarsPerRarityPerLevelMsg>();
+					obj.starsPerLevelPerRarityTable = tmp191;
 				}
 				int num95 = reader.FieldNumber;
 				do
@@ -2691,6 +2787,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp193 == null)
 				{
 					tmp193 = new List<Assets.Code.Model.Proto.Content.StartingPlayerMsg>();
+					obj.startingPlayerTable = tmp193;
 				}
 				int num96 = reader.FieldNumber;
 				do
@@ -2718,6 +2815,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp195 == null)
 				{
 					tmp195 = new List<Assets.Code.Model.Proto.Content.QuestMsg>();
+					obj.storyQuestTable = tmp195;
 				}
 				int num97 = reader.FieldNumber;
 				do
@@ -2744,6 +2842,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp197 == null)
 				{
 					tmp197 = new List<Assets.Code.Model.Proto.Content.StoryQuestsGroupMsg>();
+					obj.storyQuestsGroupTable = tmp197;
 				}
 				int num98 = reader.FieldNumber;
 				do
@@ -2771,6 +2870,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp199 == null)
 				{
 					tmp199 = new List<Assets.Code.Model.Proto.Content.TimeLimitedLureMsg>();
+					obj.timeLimitedLureTable = tmp199;
 				}
 				int num99 = reader.FieldNumber;
 				do
@@ -2798,6 +2898,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp201 == null)
 				{
 					tmp201 = new List<Assets.Code.Model.Proto.Content.TimedBoosterMsg>();
+					obj.timedBoosterTable = tmp201;
 				}
 				int num100 = reader.FieldNumber;
 				do
@@ -2825,6 +2926,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp203 == null)
 				{
 					tmp203 = new List<Assets.Code.Model.Proto.Content.TutorialAfterPlayerStateMsg>();
+					obj.tutorialAfterPlayerStateTable = tmp203;
 				}
 				int num101 = reader.FieldNumber;
 				do
@@ -2851,6 +2953,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp205 == null)
 				{
 					tmp205 = new List<Assets.Code.Model.Proto.Content.TutorialDuelEndMsg>();
+					obj.tutorialDuelEndTable = tmp205;
 				}
 				int num102 = reader.FieldNumber;
 				do
@@ -2878,6 +2981,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp207 == null)
 				{
 					tmp207 = new List<Assets.Code.Model.Proto.Content.TutorialDuelStartMsg>();
+					obj.tutorialDuelStartTable = tmp207;
 				}
 				int num103 = reader.FieldNumber;
 				do
@@ -2904,6 +3008,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp209 == null)
 				{
 					tmp209 = new List<Assets.Code.Model.Proto.Content.TutorialFishMsg>();
+					obj.tutorialFishTable = tmp209;
 				}
 				int num104 = reader.FieldNumber;
 				do
@@ -2931,6 +3036,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp211 == null)
 				{
 					tmp211 = new List<Assets.Code.Model.Proto.Content.TutorialMsg>();
+					obj.tutorialTable = tmp211;
 				}
 				int num105 = reader.FieldNumber;
 				do
@@ -2958,6 +3064,7 @@ public sealed partial class ProtoSerializer: TypeModel
 				if (tmp213 == null)
 				{
 					tmp213 = new List<Assets.Code.Model.Proto.Content.WindowIntroductionMsg>();
+					obj.windowIntroductionTable = tmp213;
 				}
 				int num106 = reader.FieldNumber;
 				do
