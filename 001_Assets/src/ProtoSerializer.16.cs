@@ -371,6 +371,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                             if (effectsAmount == null)
                             {
                                 effectsAmount = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.EffectAmountMsg>();
+                                a.effectsAmount = effectsAmount;
                             }
                             // The field number is saved so that TryReadFieldHeader keeps consuming
                             // headers only while they repeat field 4 back to back. A different
@@ -400,6 +401,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         if (effects == null)
                         {
                             effects = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.GearPerkEffectMsg>();
+                            a.effects = effects;
                         }
                         // Effects, field 3, are read the same way: consecutive field-3 headers are
                         // taken in one pass, one fresh GearPerkEffectMsg per occurrence, in wire
@@ -441,6 +443,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 if (conditions == null)
                 {
                     conditions = new System.Collections.Generic.List<Assets.Code.Model.Proto.Content.GearPerkConditionMsg>();
+                    a.conditions = conditions;
                 }
                 // Conditions, field 1, use the same batching: a run of consecutive field-1 headers
                 // is read here, one new GearPerkConditionMsg for each.
@@ -749,6 +752,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                                     if (shuffles == null)
                                     {
                                         shuffles = new System.Collections.Generic.List<string>();
+                                        a.shuffles = shuffles;
                                     }
                                     // The inner loop takes consecutive field-6 strings in a single
                                     // pass. If another field sits between two shuffle entries, the
@@ -800,6 +804,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         if (perk == null)
                         {
                             perk = new System.Collections.Generic.List<string>();
+                            a.perk = perk;
                         }
                         // Perk strings, field 3, are read in consecutive runs with the same
                         // TryReadFieldHeader loop used for shuffles.
