@@ -374,7 +374,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					List<Assets.Code.Model.Proto.Content.StorePurchasePriceMsg> propValue;
 					if ((propValue = instance.prices) == null)
-						propValue = new List<Assets.Code.Model.Proto.Content.StorePurchasePriceMsg>();
+						propValue = instance.prices = new List<Assets.Code.Model.Proto.Content.StorePurchasePriceMsg>();
 					// The current field number is captured so TryReadFieldHeader can take
 					// consecutive entries of the same field without going back to the outer
 					// switch.
@@ -747,7 +747,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					List<Assets.Code.Model.Proto.Content.PriceModelMsg> propValue;
 					if ((propValue = instance.prices) == null)
-						propValue = new List<Assets.Code.Model.Proto.Content.PriceModelMsg>();
+						propValue = instance.prices = new List<Assets.Code.Model.Proto.Content.PriceModelMsg>();
 					// The field number is captured so the do-while below can keep taking
 					// consecutive field 2 entries, each read as a new PriceModelMsg starting from
 					// null.
