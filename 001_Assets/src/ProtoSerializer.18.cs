@@ -64,6 +64,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     if (ranges == null)
                     {
                         ranges = new List<LureShopParamRangeMsg>();
+                        message.ranges = ranges;
                     }
                     // The field number is saved so that the loop below can keep reading entries
                     // for this same field.
@@ -200,6 +201,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     if (slotParams == null)
                     {
                         slotParams = new List<string>();
+                        message.slotParams = slotParams;
                     }
                     // Consecutive field-2 strings are consumed in one pass. For three headers in a
                     // row, this loop adds three entries before returning to the outer switch.
@@ -323,6 +325,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     if (drafts == null)
                     {
                         drafts = new List<ScheduledLureShopParamMsg>();
+                        message.drafts = drafts;
                     }
                     // Drafts arrive as a run of field-1 headers. Each one is bounded by its own
                     // sub-item token and decoded into a new instance.
@@ -576,6 +579,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     if (lureIds == null)
                     {
                         lureIds = new List<string>();
+                        message.lureIds = lureIds;
                     }
                     int fieldNumber = reader.FieldNumber;
                     do
@@ -643,6 +647,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     if (ranges == null)
                     {
                         ranges = new List<AmountProbabilityParamRangeMsg>();
+                        message.ranges = ranges;
                     }
                     // Each range entry is decoded into a new instance inside its own sub-item
                     // bounds.
@@ -803,6 +808,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     if (elements == null)
                     {
                         elements = new List<LureSlotShopParamElementMsg>();
+                        message.elements = elements;
                     }
                     // Saving the field number lets TryReadFieldHeader keep consuming consecutive
                     // field-1 elements in one case visit.
