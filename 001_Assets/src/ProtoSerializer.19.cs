@@ -562,6 +562,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						if (sizes == null)
 						{
 							sizes = new List<int>();
+							instance.failedCaughtFishSizes = sizes;
 						}
 						// A length-delimited wire type means the packed form: one key, one length,
 						// then all values back to back. For sizes 5 and 7 that is the key (37 <<
@@ -687,6 +688,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						if (probabilities == null)
 						{
 							probabilities = new List<Assets.Code.Model.Proto.Content.FishRankInBoosterProbabilityMsg>();
+							instance.fishRankInBoosterProbabilities = probabilities;
 						}
 						// Keeps the number 44 so the loop below goes on only while the next key
 						// repeats this field.
@@ -1046,6 +1048,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						if (texts == null)
 						{
 							texts = new List<string>();
+							instance.minigameCongratulationTexts = texts;
 						}
 						int fieldNumber = source.FieldNumber;
 						do
