@@ -201,6 +201,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure>();
+					a.lures = list;
 				}
 				// The do-while loop reads a run of consecutive field-3 records. TryReadFieldHeader
 				// advances only when the next header has the same number, so a field-3 record that
@@ -231,6 +232,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list2 == null)
 				{
 					list2 = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff>();
+					a.buffs = list2;
 				}
 				int fieldNumber = b.FieldNumber;
 				do
@@ -256,6 +258,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list3 == null)
 				{
 					list3 = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster>();
+					a.boosters = list3;
 				}
 				// The same run-reading pattern is used for the booster list under field 6.
 				int fieldNumber = b.FieldNumber;
@@ -365,6 +368,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			if (list == null)
 			{
 				list = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery>();
+				a.boostersForFisheries = list;
 			}
 			// Reads consecutive field-2 records in one pass, each framed by its own sub-item
 			// token.
