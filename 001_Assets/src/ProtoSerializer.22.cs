@@ -182,6 +182,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list == null)
 				{
 					list = new List<string>();
+					instance.fishIds = list;
 				}
 				fieldNumber = source.FieldNumber;
 				do
@@ -202,6 +203,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					if (list2 == null)
 					{
 						list2 = new List<DuelFishScore>();
+						instance.playerFishScores = list2;
 					}
 					// Every score element is read into a fresh object, since
 					// default(DuelFishScore) is passed, so list elements never merge with one
@@ -231,6 +233,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					if (list4 == null)
 					{
 						list4 = new List<DuelFishScore>();
+						instance.opponentFishScores = list4;
 					}
 					fieldNumber = source.FieldNumber;
 					do
@@ -576,6 +579,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					if (list == null)
 					{
 						list = new List<PerkInSlot>();
+						instance.perks = list;
 					}
 					fieldNumber = source.FieldNumber;
 					do
@@ -602,6 +606,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list3 == null)
 				{
 					list3 = new List<string>();
+					instance.buffs = list3;
 				}
 				fieldNumber = source.FieldNumber;
 				do
