@@ -353,6 +353,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     List<Assets.Code.Model.Proto.FishInCollection> fish = instance.fish;
                     if (fish == null) {
                         fish = new List<Assets.Code.Model.Proto.FishInCollection>();
+                        instance.fish = fish;
                     }
                     // The current field number is saved so the loop below can keep consuming
                     // consecutive field-3 entries.
@@ -521,6 +522,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     List<string> caughtFish = instance.caughtFish;
                     if (caughtFish == null) {
                         caughtFish = new System.Collections.Generic.List<string>();
+                        instance.caughtFish = caughtFish;
                     }
                     int num15 = source.FieldNumber;
                     do {
@@ -541,6 +543,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     List<string> caughtBosses = instance.caughtBosses;
                     if (caughtBosses == null) {
                         caughtBosses = new System.Collections.Generic.List<string>();
+                        instance.caughtBosses = caughtBosses;
                     }
                     int num42 = source.FieldNumber;
                     do {
@@ -558,6 +561,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     List<Assets.Code.Model.Proto.FishCollection> collections = instance.collections;
                     if (collections == null) {
                         collections = new List<Assets.Code.Model.Proto.FishCollection>();
+                        instance.collections = collections;
                     }
                     int num37 = source.FieldNumber;
                     do {
