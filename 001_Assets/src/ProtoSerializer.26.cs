@@ -76,7 +76,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     // the loop below can take every consecutive occurrence in one pass.
                     List<Assets.Code.Model.Proto.PerkSlot> perks = instance.perks;
                     if (perks == null)
-                        perks = new List<Assets.Code.Model.Proto.PerkSlot>();
+                        perks = instance.perks = new List<Assets.Code.Model.Proto.PerkSlot>();
                     int fieldNumber = source.FieldNumber;
                     // TryReadFieldHeader at the end of the loop consumes the next header only if
                     // it repeats this field number; otherwise the header is left for the outer
@@ -207,7 +207,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     // one pass, and each one is decoded into a new object.
                     List<Assets.Code.Model.Proto.PerkInSlot> perkInfo = instance.perkInfo;
                     if (perkInfo == null)
-                        perkInfo = new List<Assets.Code.Model.Proto.PerkInSlot>();
+                        perkInfo = instance.perkInfo = new List<Assets.Code.Model.Proto.PerkInSlot>();
                     int fieldNumber = source.FieldNumber;
                     do
                     {
@@ -312,7 +312,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance = new Assets.Code.Model.Proto.GearsInfo(), source);
                     List<Assets.Code.Model.Proto.Gear> gears = instance.gears;
                     if (gears == null)
-                        gears = new List<Assets.Code.Model.Proto.Gear>();
+                        gears = instance.gears = new List<Assets.Code.Model.Proto.Gear>();
                     int fieldNumber = source.FieldNumber;
                     do
                     {
@@ -459,7 +459,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance = new Assets.Code.Model.Proto.GetClanApplicationsReply(), source);
                     List<Assets.Code.Model.Proto.ClanApplicationInfo> applications = instance.applications;
                     if (applications == null)
-                        applications = new List<Assets.Code.Model.Proto.ClanApplicationInfo>();
+                        applications = instance.applications = new List<Assets.Code.Model.Proto.ClanApplicationInfo>();
                     int fieldNumber = source.FieldNumber;
                     do
                     {
@@ -625,7 +625,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance = new Assets.Code.Model.Proto.GetClanRankingReply(), source);
                     List<Assets.Code.Model.Proto.ClanRankingEntry> entries = instance.entries;
                     if (entries == null)
-                        entries = new List<Assets.Code.Model.Proto.ClanRankingEntry>();
+                        entries = instance.entries = new List<Assets.Code.Model.Proto.ClanRankingEntry>();
                     // Consecutive field-1 records are read in this one inner loop. If a different
                     // field comes between entries, the list is resumed on the next field-1 header.
                     int fieldNumber = source.FieldNumber;
