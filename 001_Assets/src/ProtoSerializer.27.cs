@@ -412,7 +412,7 @@ public sealed partial class ProtoSerializer : TypeModel
             case 1:
                 if (instance == null) ProtoReader.NoteObject(instance = new InboxOpenedReply(), source);
                 System.Collections.Generic.List<string> values;
-                if ((values = instance.messagesToShow) == null) { values = new System.Collections.Generic.List<string>(); }
+                if ((values = instance.messagesToShow) == null) { values = instance.messagesToShow = new System.Collections.Generic.List<string>(); }
                 // The first string's header has already been consumed by the outer loop.
                 // TryReadFieldHeader consumes the next header only if it is again field 1, so a
                 // run of consecutive entries is read in one pass. A different field number ends
@@ -517,7 +517,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 {
                     if (instance == null) ProtoReader.NoteObject(instance = new InDuelInfo(), source);
                     System.Collections.Generic.List<DuelFishScore> values;
-                    if ((values = instance.playerFishScores) == null) { values = new System.Collections.Generic.List<DuelFishScore>(); }
+                    if ((values = instance.playerFishScores) == null) { values = instance.playerFishScores = new System.Collections.Generic.List<DuelFishScore>(); }
                     // The field number is captured before the loop so TryReadFieldHeader continues
                     // only while the next entry is again field 2.
                     int num2 = source.FieldNumber;
@@ -540,7 +540,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 {
                     if (instance == null) ProtoReader.NoteObject(instance = new InDuelInfo(), source);
                     System.Collections.Generic.List<DuelFishScore> values2;
-                    if ((values2 = instance.opponentFishScores) == null) { values2 = new System.Collections.Generic.List<DuelFishScore>(); }
+                    if ((values2 = instance.opponentFishScores) == null) { values2 = instance.opponentFishScores = new System.Collections.Generic.List<DuelFishScore>(); }
                     // Same repeated-entry loop as field 2, tied to field 3 for the opponent's
                     // scores.
                     int num3 = source.FieldNumber;
@@ -558,7 +558,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 {
                     if (instance == null) ProtoReader.NoteObject(instance = new InDuelInfo(), source);
                     System.Collections.Generic.List<string> values3;
-                    if ((values3 = instance.fishInDuelIds) == null) { values3 = new System.Collections.Generic.List<string>(); }
+                    if ((values3 = instance.fishInDuelIds) == null) { values3 = instance.fishInDuelIds = new System.Collections.Generic.List<string>(); }
                     // Consecutive field-4 strings are read in one pass, as in the inbox reply.
                     int num4 = source.FieldNumber;
                     do { values3.Add(source.ReadString()); } while (source.TryReadFieldHeader(num4));
