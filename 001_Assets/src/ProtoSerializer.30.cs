@@ -67,7 +67,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         // the same field number. When value.lockits already holds a list, entries
                         // are added after its current items.
                         List<Lockit> __pbn__lockits = value.lockits;
-                        if (__pbn__lockits == null) { __pbn__lockits = new List<Lockit>(); }
+                        if (__pbn__lockits == null) { __pbn__lockits = value.lockits = new List<Lockit>(); }
                         // The field number is captured so TryReadFieldHeader below consumes the
                         // next header only when it is another field 6 entry. Any other header is
                         // left for the outer loop. For example, three lockits in a row are read in
@@ -283,7 +283,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         if (value == null) { LoginRequest __newRef = new LoginRequest(); ProtoReader.NoteObject(__newRef, reader); value = __newRef; }
                         List<AppLinkData> __pbn__appLinkData = value.appLinkData;
-                        if (__pbn__appLinkData == null) { __pbn__appLinkData = new List<AppLinkData>(); }
+                        if (__pbn__appLinkData == null) { __pbn__appLinkData = value.appLinkData = new List<AppLinkData>(); }
                         // Captured so TryReadFieldHeader only continues the do-while for further
                         // field 9 entries. New entries are added after any items already in
                         // value.appLinkData.
