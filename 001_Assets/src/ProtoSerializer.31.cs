@@ -198,6 +198,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<Assets.Code.Model.Proto.ParametrizedTranslationParameter>();
+					obj.parameters = list;
 				}
 				// Remembers the field number so the do/while loop consumes consecutive field 3
 				// entries in one pass. TryReadFieldHeader advances only when the next header
@@ -467,6 +468,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<Assets.Code.Model.Proto.PerkEffect>();
+					obj.perkEffects = list;
 				}
 				// Keeps reading PerkEffect elements while the next header is also field 2, with
 				// the same grouping rule as the parameter list above.
@@ -593,6 +595,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (list == null)
 				{
 					list = new System.Collections.Generic.List<string>();
+					obj.shuffleIds = list;
 				}
 				// Consecutive field 3 headers are drained here, one string per entry, and appended
 				// in stream order.
