@@ -519,6 +519,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 List<Assets.Code.Model.Proto.DuelSelectFishInfo> list = obj.fishToChoose;
                 if (list == null) {
                     list = new List<Assets.Code.Model.Proto.DuelSelectFishInfo>();
+                    obj.fishToChoose = list;
                 }
                 // The field number is remembered so that TryReadFieldHeader can recognise the next
                 // element of the same repeated field without going back through the outer loop.
