@@ -557,7 +557,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 {
                     if((object) instance == null) ProtoBuf.ProtoReader.NoteObject((object) (instance = new Assets.Code.Model.Proto.ChampionshipRanking()), reader);
                     ranking = instance.ranking;
-                    if(ranking == null) ranking = new List<Assets.Code.Model.Proto.ChampionshipRankingEntry>();
+                    if(ranking == null) ranking = instance.ranking = new List<Assets.Code.Model.Proto.ChampionshipRankingEntry>();
                     // Remembers the current field number so the loop below can keep consuming
                     // records that carry the same number.
                     num = reader.FieldNumber;
@@ -590,7 +590,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 {
                     if((object) instance == null) ProtoBuf.ProtoReader.NoteObject((object) (instance = new Assets.Code.Model.Proto.ChampionshipRanking()), reader);
                     List<Assets.Code.Model.Proto.ChampionshipFish> myFish = instance.myFish;
-                    if(myFish == null) myFish = new List<Assets.Code.Model.Proto.ChampionshipFish>();
+                    if(myFish == null) myFish = instance.myFish = new List<Assets.Code.Model.Proto.ChampionshipFish>();
                     num = reader.FieldNumber;
                     do
                     {
@@ -627,7 +627,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 {
                     if((object) instance == null) ProtoBuf.ProtoReader.NoteObject((object) (instance = new Assets.Code.Model.Proto.ChampionshipRanking()), reader);
                     List<string> fish = instance.fish;
-                    if(fish == null) fish = new List<string>();
+                    if(fish == null) fish = instance.fish = new List<string>();
                     num = reader.FieldNumber;
                     do
                     {
