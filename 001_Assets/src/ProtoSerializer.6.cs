@@ -165,7 +165,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (obj == null) { ClaimableReward created = new ClaimableReward(); ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
                 List<ClaimableRewardPart> boosters = obj.boosters;
-                if (boosters == null) boosters = new List<ClaimableRewardPart>();
+                if (boosters == null) boosters = obj.boosters = new List<ClaimableRewardPart>();
                 // The current field number is captured so the do-while keeps taking back-to-back
                 // field-4 entries. For a field sequence of 4, 4, 1, 4, it reads two parts, stops
                 // at field 1, and the outer loop later takes the last 4 as a separate run.
@@ -186,7 +186,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             {
                 if (obj == null) { ClaimableReward created = new ClaimableReward(); ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
                 List<ClaimableRewardPart> randomLures = obj.randomLures;
-                if (randomLures == null) randomLures = new List<ClaimableRewardPart>();
+                if (randomLures == null) randomLures = obj.randomLures = new List<ClaimableRewardPart>();
                 // Same run-of-consecutive-entries reading as boosters, here for field 5.
                 int listField = reader.FieldNumber;
                 do
