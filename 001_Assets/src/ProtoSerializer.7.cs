@@ -68,7 +68,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         // Elements are added to tmp, which starts as the current lures list, or as
                         // a new list when that list is null.
                         var tmp = instance.lures;
-                        if (tmp == null) tmp = new List<ClaimableRewardItem>();
+                        if (tmp == null) tmp = instance.lures = new List<ClaimableRewardItem>();
                         // The field number is saved so the do/while keeps going only while the
                         // next header has the same number. A later header with this number
                         // re-enters this case and starts another run.
@@ -90,7 +90,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         if (instance == null) ProtoReader.NoteObject(instance = new ClaimableRewardPart(), source);
                         // Same run-reading pattern as lures, for the buffs field.
                         var tmp = instance.buffs;
-                        if (tmp == null) tmp = new List<ClaimableRewardItem>();
+                        if (tmp == null) tmp = instance.buffs = new List<ClaimableRewardItem>();
                         field = source.FieldNumber;
                         do
                         {
@@ -107,7 +107,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         // Resource elements use the resource-item Read, which maps the integer on
                         // the wire to the ResourceType enum.
                         var tmp = instance.resources;
-                        if (tmp == null) tmp = new List<ClaimableRewardResourceItem>();
+                        if (tmp == null) tmp = instance.resources = new List<ClaimableRewardResourceItem>();
                         field = source.FieldNumber;
                         do
                         {
@@ -122,7 +122,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         if (instance == null) ProtoReader.NoteObject(instance = new ClaimableRewardPart(), source);
                         var tmp = instance.gears;
-                        if (tmp == null) tmp = new List<ClaimableRewardItem>();
+                        if (tmp == null) tmp = instance.gears = new List<ClaimableRewardItem>();
                         field = source.FieldNumber;
                         do
                         {
@@ -137,7 +137,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         if (instance == null) ProtoReader.NoteObject(instance = new ClaimableRewardPart(), source);
                         var tmp = instance.premiumGears;
-                        if (tmp == null) tmp = new List<ClaimableRewardItem>();
+                        if (tmp == null) tmp = instance.premiumGears = new List<ClaimableRewardItem>();
                         field = source.FieldNumber;
                         do
                         {
@@ -152,7 +152,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         if (instance == null) ProtoReader.NoteObject(instance = new ClaimableRewardPart(), source);
                         var tmp = instance.timedBoosters;
-                        if (tmp == null) tmp = new List<ClaimableRewardItem>();
+                        if (tmp == null) tmp = instance.timedBoosters = new List<ClaimableRewardItem>();
                         field = source.FieldNumber;
                         do
                         {
@@ -169,7 +169,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         var tmp = instance.draftLures;
                         // Draft-lure elements are their own message type, each carrying a draft
                         // id, a list of lure strings and an amount.
-                        if (tmp == null) tmp = new List<ClaimableRewardSingleDraftLures>();
+                        if (tmp == null) tmp = instance.draftLures = new List<ClaimableRewardSingleDraftLures>();
                         field = source.FieldNumber;
                         do
                         {
@@ -336,7 +336,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         if (instance == null) ProtoReader.NoteObject(instance = new ClaimableRewardSingleDraftLures(), source);
                         var tmp = instance.lures;
-                        if (tmp == null) tmp = new List<string>();
+                        if (tmp == null) tmp = instance.lures = new List<string>();
                         field = source.FieldNumber;
                         do
                         {
