@@ -553,6 +553,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 if (rewards == null)
                 {
                     rewards = new List<global::Assets.Code.Model.Proto.Content.ChallengeRewardMsg>();
+                    value.rewards = rewards;
                 }
                 // The current tag is captured so the do-while loop can keep consuming entries only
                 // while the very next header carries this same number.
@@ -801,6 +802,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 if (fisheries == null)
                 {
                     fisheries = new List<global::Assets.Code.Model.Proto.Content.ChampionshipBagFisheryMsg>();
+                    value.fisheries = fisheries;
                 }
                 // TryReadFieldHeader consumes the next header only when it matches the captured
                 // number. For example, tags 1, 1, 2 read two fisheries in one pass and leave tag 2
@@ -923,6 +925,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 if (baskets == null)
                 {
                     baskets = new List<global::Assets.Code.Model.Proto.Content.BasketMsg>();
+                    value.baskets = baskets;
                 }
                 int fieldNumber = reader.FieldNumber;
                 do
