@@ -145,7 +145,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                         // when it has the same field number. So three adjacent rewards cost one
                         // case entry and three loop turns, while a different field ends the run
                         // and goes back to the outer loop.
-                        System.Collections.Generic.List<global::Assets.Code.Model.Proto.ClaimableReward> list = instance.rewards; if (list == null) list = new System.Collections.Generic.List<global::Assets.Code.Model.Proto.ClaimableReward>(); int fieldNumber = source.FieldNumber; do { global::ProtoBuf.SubItemToken token_rewards = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.ClaimableReward subItem = ProtoSerializer.Read((global::Assets.Code.Model.Proto.ClaimableReward)null, source); global::ProtoBuf.ProtoReader.EndSubItem(token_rewards, source); list.Add(subItem); } while (source.TryReadFieldHeader(fieldNumber)); 
+                        System.Collections.Generic.List<global::Assets.Code.Model.Proto.ClaimableReward> list = instance.rewards; if (list == null) list = instance.rewards = new System.Collections.Generic.List<global::Assets.Code.Model.Proto.ClaimableReward>(); int fieldNumber = source.FieldNumber; do { global::ProtoBuf.SubItemToken token_rewards = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.ClaimableReward subItem = ProtoSerializer.Read((global::Assets.Code.Model.Proto.ClaimableReward)null, source); global::ProtoBuf.ProtoReader.EndSubItem(token_rewards, source); list.Add(subItem); } while (source.TryReadFieldHeader(fieldNumber)); 
                 break;
                 }
                 default:
