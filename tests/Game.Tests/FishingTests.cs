@@ -53,6 +53,8 @@ namespace Game.Tests
 
 				MinigameModel caught = Fish(run, 0.5f, "MinigameOutcomeState");
 				Assert.Equal(MinigameResult.SUCCESS, caught.MinigameResult);
+				// The lost cast's sound controller went with it: only this cast's hears the minigame.
+				Assert.Single(Game.FishingManager.GetComponents<Assets.Code.Controllers.Minigame.MinigameSoundController>());
 				Assert.Same(caught, Field(Window, "minigame"));
 				Assert.NotNull(caught.Fish);
 				Assert.True(caught.SoftCurrencyReward > 0);
