@@ -166,12 +166,16 @@ namespace Assets.Code.Managers
 
             rodAnimationController = null;
             Game.WindowManager.ShowThrobber(true);
+            gearAssetBundleGameObject.loadSucceeded -= OnGearLoaded;
+            gearAssetBundleGameObject.loadFailed -= OnRequiredAssetLoadFailed;
             gearAssetBundleGameObject.loadSucceeded += OnGearLoaded;
             gearAssetBundleGameObject.loadFailed += OnRequiredAssetLoadFailed;
             gearAssetBundleGameObject.AssetBundleEntryModel = gearModel.AssetModel;
 
             lineAnimationController = null;
             Game.WindowManager.ShowThrobber(true);
+            lineAssetBundleGameObject.loadSucceeded -= OnLineLoaded;
+            lineAssetBundleGameObject.loadFailed -= OnRequiredAssetLoadFailed;
             lineAssetBundleGameObject.loadSucceeded += OnLineLoaded;
             lineAssetBundleGameObject.loadFailed += OnRequiredAssetLoadFailed;
             lineAssetBundleGameObject.AssetBundleEntryModel = gearModel.LineModelAssetBundleEntry;
@@ -270,6 +274,8 @@ namespace Assets.Code.Managers
             this.lureModel = lureModel;
             lureAnimationController = null;
             Game.WindowManager.ShowThrobber(true);
+            lureAssetBundleGameObject.loadSucceeded -= OnLureLoaded;
+            lureAssetBundleGameObject.loadFailed -= OnRequiredAssetLoadFailed;
             lureAssetBundleGameObject.loadSucceeded += OnLureLoaded;
             lureAssetBundleGameObject.loadFailed += OnRequiredAssetLoadFailed;
             lureAssetBundleGameObject.AssetBundleEntryModel = lureModel.CurrentUpgrade.AssetModel;
