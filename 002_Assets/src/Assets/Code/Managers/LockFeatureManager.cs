@@ -79,7 +79,7 @@ namespace Assets.Code.Managers
 
         private static LockFeatureType GetLockType(string id)
         {
-            return (LockFeatureType)Enum.Parse(typeof(LockFeatureType), id.ToUpper());
+            return (LockFeatureType)Enum.Parse(typeof(LockFeatureType), id.ToUpperInvariant());
         }
     }
 }
