@@ -72,6 +72,8 @@ namespace Assets.Code.Model.Content.ShortEvents
         private ShortEventIdGoal(ShortEventIdGoal other)
             : base(other)
         {
+            this.Id = other.Id;
+            requiredId = other.requiredId;
         }
 
         public string Id { get; private set; }
