@@ -22,6 +22,8 @@ namespace Assets.Code.Model.Content.ShortEvents
         {
             ParamsAmount = other.ParamsAmount;
             Id = other.Id;
+            if (IfContentItemlId(Id)) transformer.Add("{eg_perk}", delegate {return content.GetRodPerk(Id).TranslationId; });
+            transformer.Add("{eg_perk_amount}", delegate {return ParamsAmount.ToString(); });
         }
     }
 }
