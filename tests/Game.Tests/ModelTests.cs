@@ -165,6 +165,15 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LockitFileGivesEachSentenceItsOwnText()
+        {
+            var lockit = new LockitModel("en");
+            lockit.Setup(UnityEngine.Resources.Load<UnityEngine.TextAsset>("lockit").text);
+            Assert.Equal("English", lockit.GetLockit("language_en"));
+            Assert.Equal("German", lockit.GetLockit("language_de"));
+        }
+
+        [Fact]
         public void RemainingTimeShowsTheTwoLargestPeriodsOrTheSmallestAlone()
         {
             var lockit = new LockitModel("en");
