@@ -60,6 +60,15 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ProgressBarSetToItsSerializedValueIsDrawnAtThatSize()
+        {
+            var bar = new GameObject("bar", typeof(Widget), typeof(SpriteQuadContent), typeof(ProgressBar)).GetComponent<ProgressBar>();
+            bar.Setup(1f, 0f, 1f);
+            EngineLoop.RunFrame(0.1f);
+            Assert.Equal(1f, bar.GetComponent<Widget>().Width);
+        }
+
+        [Fact]
         public void LinePanelTurnsAPanBetweenItsMarkersIntoTheReelTensionAndAReleaseResetsIt()
         {
             var go = new GameObject("reel tension");
