@@ -33,6 +33,7 @@ namespace Assets.Code.View.Elements.Buffs
 
         protected override void Setup()
         {
+            this.buffIcon.loadSucceeded -= SetupIconShader;
             this.buffIcon.loadSucceeded += SetupIconShader;
 
             base.Setup();
