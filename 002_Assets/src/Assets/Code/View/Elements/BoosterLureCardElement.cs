@@ -242,6 +242,12 @@ namespace Assets.Code.View.Elements
             this.animator.GetBehaviour<OnStateEnterEventAnimatorBehaviour>().onStateEnterEvent += this.OnAnimatorStateEvent;
         }
 
+        protected override void OnDisable()
+        {
+            base.OnDisable();
+            this.animator.GetBehaviour<OnStateEnterEventAnimatorBehaviour>().onStateEnterEvent -= this.OnAnimatorStateEvent;
+        }
+
         void OnCardClicked(LureCardElement card)
         {
             OnCardClicked();
