@@ -98,8 +98,12 @@ namespace Game.Tests
 				run.Until("RateUsState");
 				run.Tap(Field(Field(GameRun.State, "window"), "fiveStarButton"));
 				run.Until("ThanksForRateState");
+				// A second back press while the reward is claimed neither claims it again nor closes the main screen.
+				Game.GameStateMachine.OnNativeBackButtonClicked();
 				Game.GameStateMachine.OnNativeBackButtonClicked();
 				run.Until("MainscreenWindowState");
+				run.Frames(1);
+				Assert.Equal("MainscreenWindowState", StateName);
 				Assert.Equal(60, Resources.HardCurrency.Amount);
 			}
 		}
