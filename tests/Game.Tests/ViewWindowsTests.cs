@@ -37,6 +37,11 @@ namespace Game.Tests
             combo.SelectPrevious();
             Assert.Equal(20, combo.GetSelected<int>());
             Assert.Equal(20, selected);
+
+            // Set up again with other items, the same place is a new selection.
+            combo.SetupWithInt(100, 5, 3);
+            combo.SelectLast();
+            Assert.Equal(110, selected);
         }
 
         [Fact]
