@@ -52,6 +52,14 @@ namespace Game.Tests
             VirtualElementGroup horizontal = CreateGroup<HorizontalVirtualElementLayout>(padding, new Vector3(0f, 0.5f, 0.5f));
             Assert.Equal(new[] { new Vector3(15, -10, 0), new Vector3(42, -10, 0) }, Place(horizontal, new Vector3(20, 50, 0), new Vector3(30, 50, 0)));
             Assert.Equal(57f, horizontal.Content.Width);
+
+            var rightPadding = new VirtualPadding();
+            rightPadding[Padding.LEFT] = 5;
+            rightPadding[Padding.TOP] = 10;
+            rightPadding[Padding.RIGHT] = 4;
+            VirtualElementGroup padded = CreateGroup<HorizontalVirtualElementLayout>(rightPadding, new Vector3(0f, 0.5f, 0.5f));
+            Assert.Equal(new[] { new Vector3(15, -10, 0), new Vector3(42, -10, 0) }, Place(padded, new Vector3(20, 50, 0), new Vector3(30, 50, 0)));
+            Assert.Equal(61f, padded.Content.Width);
         }
 
         [Fact]
