@@ -45,6 +45,25 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AChallengeRewardWhoseClaimAnimationIsSkippedByATapIsClaimedOnce()
+		{
+			using (var run = new GameRun())
+			{
+				run.Catch(7);
+				run.RunOnServer("EndChallenge");
+				run.Until("ChallengeReceivedRewardState");
+				// The claim button, then at once the blende that skips its animation.
+				var claim = Dallato.Util.GetGestureHandlers(((UnityEngine.Component)Component(WindowField("claimButtonInjector"))).gameObject);
+				claim.tap.Invoke(new Dallato.Input.Events.TapInfo().Init(claim, UnityEngine.Vector3.zero, 1, 0));
+				run.Tap(WindowField("blende"));
+				run.Until("MainscreenWindowState");
+				run.Frames(1);
+				Assert.Equal("MainscreenWindowState", StateName);
+				Assert.Equal(55, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
+			}
+		}
+
+		[Fact]
 		public void AChallengeRewardDueDuringACastComesAfterTheCatch()
 		{
 			using (var run = new GameRun())
