@@ -59,12 +59,14 @@ namespace Assets.Code.StateMachines.Animations
             var animator = this.animator != null ? this.animator : windowState.Window.GetComponent<Animator>();
 
             Action notifyFinish = null;
+            Action<int> onStateExit = null;
             notifyFinish = delegate
             {
                 if (onFinish != null)
                 {
                     // ReSharper disable once DelegateSubtraction
                     inFinished -= notifyFinish;
+                    animator.GetBehaviours<OnStateExitEventAnimatorBehaviour>().ForEach(b => b.onStateExitEvent -= onStateExit);
                     var tmp = onFinish;
                     onFinish = null;
                     tmp();
@@ -74,11 +76,11 @@ namespace Assets.Code.StateMachines.Animations
 
             if (!string.IsNullOrEmpty(transitionState))
             {
+                onStateExit = h => { if (h == Animator.StringToHash(transitionState)) notifyFinish(); };
                 animator.GetBehaviours<OnStateExitEventAnimatorBehaviour>()
                     .ForEach(
                         b =>
-                            b.onStateExitEvent +=
-                                h => { if (h == Animator.StringToHash(transitionState)) notifyFinish(); });
+                            b.onStateExitEvent += onStateExit);
             }
 
             if (timeout > 0) StartCoroutine(SetupTimeout(notifyFinish));
