@@ -318,12 +318,12 @@ namespace Assets.Code.Managers.Player
             OnGeneralReply<PlayerProfileReply>(reply.result);
         }
 
-        internal void AddResource(ResourceType arg1, int arg2)
+        internal void AddResource(ResourceType resourceType, int amount)
         {
             Game.ConnectionManager.SendData(new AddResourceRequest
             {
-                resourceType = arg1,
-                amount = (uint)arg2
+                resourceType = resourceType,
+                amount = (uint)amount
             });
         }
 
