@@ -159,7 +159,7 @@ namespace Assets.Code.View.Tutorial
 		private bool CheckCompare(Model.Tutorial.TutorialModel model)
 		{
 			int num = CompareToModel(model);
-			if (num == 2)
+			if (num == NO_SUCH_STEP)
 			{
 				return false;
 			}
@@ -228,7 +228,7 @@ namespace Assets.Code.View.Tutorial
 				tutorialStepModel = model.GetStep(step);
 				if (tutorialStepModel == null)
 				{
-					return 2;
+					return NO_SUCH_STEP;
 				}
 				int num = model.CurrentStep.Order.CompareTo(tutorialStepModel.Order);
 				if (num != 0)
