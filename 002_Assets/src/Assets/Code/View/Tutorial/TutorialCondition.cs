@@ -158,21 +158,21 @@ namespace Assets.Code.View.Tutorial
 
 		private bool CheckCompare(Model.Tutorial.TutorialModel model)
 		{
-			int num = CompareToModel(model);
-			if (num == NO_SUCH_STEP)
+			int comparison = CompareToModel(model);
+			if (comparison == NO_SUCH_STEP)
 			{
 				return false;
 			}
 			switch (type)
 			{
 			case ConditionType.BEFORE:
-				return num < 0;
+				return comparison < 0;
 			case ConditionType.BEFORE_OR_EQUAL:
-				return num <= 0;
+				return comparison <= 0;
 			case ConditionType.AFTER:
-				return num > 0;
+				return comparison > 0;
 			case ConditionType.AFTER_OR_EQUAL:
-				return num >= 0;
+				return comparison >= 0;
 			default:
 				return true;
 			}
