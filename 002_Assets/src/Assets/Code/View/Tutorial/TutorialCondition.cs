@@ -230,10 +230,10 @@ namespace Assets.Code.View.Tutorial
 				{
 					return NO_SUCH_STEP;
 				}
-				int num = model.CurrentStep.Order.CompareTo(tutorialStepModel.Order);
-				if (num != 0)
+				int stepComparison = model.CurrentStep.Order.CompareTo(tutorialStepModel.Order);
+				if (stepComparison != 0)
 				{
-					return num;
+					return stepComparison;
 				}
 			}
 			if (tutorialStepModel == null)
