@@ -95,20 +95,20 @@ namespace Assets.Code.View.Tutorial
 			{
 				return false;
 			}
-			bool flag = true;
+			bool result = true;
 			switch (type)
 			{
 			case ConditionType.STEP_MATCH:
-				flag = CheckMatch(model);
+				result = CheckMatch(model);
 				break;
 			case ConditionType.MINISTEP_MATCH:
-				flag = CheckMatch(model);
+				result = CheckMatch(model);
 				break;
 			case ConditionType.HAS_LOCAL_STEP:
-				flag = model.CurrentMiniStep.IsLocalStepFinished(localStep);
+				result = model.CurrentMiniStep.IsLocalStepFinished(localStep);
 				break;
 			case ConditionType.STATE_SWITCH:
-				flag = NotifyUpdate(element.gameObject);
+				result = NotifyUpdate(element.gameObject);
 				break;
 			case ConditionType.CUSTOM:
 				if (!customConditionAttached)
@@ -116,30 +116,30 @@ namespace Assets.Code.View.Tutorial
 					customCondition.update += NotifyUpdate;
 					customConditionAttached = true;
 				}
-				flag = customCondition.Check(element, model);
+				result = customCondition.Check(element, model);
 				break;
 			case ConditionType.WINDOW:
-				flag = CheckWindow(element);
+				result = CheckWindow(element);
 				break;
 			case ConditionType.TUTORIAL_ELEMENT_ENABLED:
-				flag = CheckTutorialElement();
+				result = CheckTutorialElement();
 				break;
 			case ConditionType.TUTORIAL_ID_MATCH:
-				flag = CheckTutorialId(model);
+				result = CheckTutorialId(model);
 				break;
 			case ConditionType.CHOOSE_FISH_AFTER_CAST_BUTTON:
-				flag = model.ChooseFishAfterCastButton;
+				result = model.ChooseFishAfterCastButton;
 				break;
 			default:
-				flag = CheckCompare(model);
+				result = CheckCompare(model);
 				break;
 			}
-			flag ^= negate;
+			result ^= negate;
 			if (debug)
 			{
-				UnityEngine.Debug.LogError(element.gameObject.name + ":" + element.GetType().Name + ", condition " + type + "=" + flag);
+				UnityEngine.Debug.LogError(element.gameObject.name + ":" + element.GetType().Name + ", condition " + type + "=" + result);
 			}
-			return flag;
+			return result;
 		}
 
 		public void SetDebug(bool debug)
