@@ -100,28 +100,28 @@ namespace Assets.Code.View.Tutorial
 
 		protected override void OnModelUpdated()
 		{
-			bool flag = false;
+			bool shouldEnable = false;
 			isInit = true;
-			flag = ((base.model != null && base.model.IsActive) ? (Check(base.model) && base.enabled) : false);
+			shouldEnable = ((base.model != null && base.model.IsActive) ? (Check(base.model) && base.enabled) : false);
 			if (!string.IsNullOrEmpty(singleRunTag) && singleRunTags.Contains(singleRunTag))
 			{
-				flag = false;
+				shouldEnable = false;
 			}
 			Window componentInParent = base.gameObject.GetComponentInParent<Window>();
 			Window topWindow = Game.Instance.WindowManager.TopWindow;
 			if (topWindow != componentInParent)
 			{
-				flag = false;
+				shouldEnable = false;
 			}
-			if (flag != isEnabled)
+			if (shouldEnable != isEnabled)
 			{
-				isEnabled = flag;
+				isEnabled = shouldEnable;
 				processedMinistep = Game.TutorialManager.CurrentTutorialMiniStep;
 				if (!string.IsNullOrEmpty(singleRunTag))
 				{
 					singleRunTags.Add(singleRunTag);
 				}
-				Process(base.model, flag);
+				Process(base.model, shouldEnable);
 				if (this.enableChanged != null)
 				{
 					this.enableChanged();
