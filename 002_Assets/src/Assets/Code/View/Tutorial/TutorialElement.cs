@@ -171,14 +171,14 @@ namespace Assets.Code.View.Tutorial
 				{
 					UnityEngine.Debug.LogError(base.gameObject.name + ":" + GetType().Name + ", StartConditionGroup");
 				}
-				bool flag2 = Check(condition);
-				if (flag2)
+				bool groupResult = Check(condition);
+				if (groupResult)
 				{
 					flag = true;
 				}
 				if (enableDebug)
 				{
-					UnityEngine.Debug.LogError(base.gameObject.name + ":" + GetType().Name + ", GroupResult = " + flag2);
+					UnityEngine.Debug.LogError(base.gameObject.name + ":" + GetType().Name + ", GroupResult = " + groupResult);
 				}
 			}
 			if (!flag)
