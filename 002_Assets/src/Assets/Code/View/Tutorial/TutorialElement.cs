@@ -164,7 +164,7 @@ namespace Assets.Code.View.Tutorial
 
 		private bool Check(TutorialModel model)
 		{
-			bool flag = conditions.Count == 0;
+			bool conditionsMet = conditions.Count == 0;
 			foreach (TutorialConditionGroup condition in conditions)
 			{
 				if (enableDebug)
@@ -174,14 +174,14 @@ namespace Assets.Code.View.Tutorial
 				bool groupResult = Check(condition);
 				if (groupResult)
 				{
-					flag = true;
+					conditionsMet = true;
 				}
 				if (enableDebug)
 				{
 					UnityEngine.Debug.LogError(base.gameObject.name + ":" + GetType().Name + ", GroupResult = " + groupResult);
 				}
 			}
-			if (!flag)
+			if (!conditionsMet)
 			{
 				return false;
 			}
