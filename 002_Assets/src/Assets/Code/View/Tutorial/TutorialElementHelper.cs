@@ -21,15 +21,15 @@ namespace Assets.Code.View.Tutorial
 
 		public static PositionMode AutoChoosePosition(Vector3 screenPosition)
 		{
-			float num = 0.3f;
+			float edgeMargin = 0.3f;
 			screenPosition = new Vector3(screenPosition.x / (float)Screen.width, screenPosition.y / (float)Screen.height, screenPosition.z);
-			if (screenPosition.x < num)
+			if (screenPosition.x < edgeMargin)
 			{
-				return ((screenPosition.y < num) ? PositionMode.LeftBottom : ((!(screenPosition.y > 1f - num)) ? PositionMode.MiddleLeft : PositionMode.LeftTop));
+				return ((screenPosition.y < edgeMargin) ? PositionMode.LeftBottom : ((!(screenPosition.y > 1f - edgeMargin)) ? PositionMode.MiddleLeft : PositionMode.LeftTop));
 			}
-			if (screenPosition.x > 1f - num)
+			if (screenPosition.x > 1f - edgeMargin)
 			{
-				return ((screenPosition.y < num) ? PositionMode.RightBottom : ((!(screenPosition.y > 1f - num)) ? PositionMode.MiddleRight : PositionMode.RightTop));
+				return ((screenPosition.y < edgeMargin) ? PositionMode.RightBottom : ((!(screenPosition.y > 1f - edgeMargin)) ? PositionMode.MiddleRight : PositionMode.RightTop));
 			}
 			return (screenPosition.y < 0.5f) ? PositionMode.MiddleBottom : PositionMode.MiddleTop;
 		}
