@@ -103,9 +103,9 @@ namespace Assets.Code.View.Windows
 		private List<Tween> CreateShowTween(Widget widget)
 		{
 			List<Tween> list = new List<Tween>();
-			float num = Vector3.Distance(widget.transform.position, this.initModelPosition) / this.velocity;
+			float duration = Vector3.Distance(widget.transform.position, this.initModelPosition) / this.velocity;
 			this.fishModel.transform.localEulerAngles = new Vector3(this.fishModel.transform.localEulerAngles.x, (this.fishModel.transform.position.x >= 0f) ? 270f : 90f, this.fishModel.transform.localEulerAngles.z);
-			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, this.initModelPosition, num, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.SoftExpire));
+			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, this.initModelPosition, duration, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.SoftExpire));
 			return list;
 		}
 		private List<Tween> CreateHideTween(Widget widget)
