@@ -111,21 +111,21 @@ namespace Assets.Code.View.Windows
 		private List<Tween> CreateHideTween(Widget widget)
 		{
 			List<Tween> list = new List<Tween>();
-			float num;
+			float targetAngle;
 			Vector3 to;
 			if (this.fishModel.gameObject.transform.localEulerAngles.y > 180f)
 			{
-				num = 270f;
+				targetAngle = 270f;
 				to = this.leftModelPosition;
 			}
 			else
 			{
-				num = 90f;
+				targetAngle = 90f;
 				to = this.rightModelPosition;
 			}
-			float num2 = Mathf.Abs(widget.transform.localEulerAngles.y - num) / this.angularVelocity;
+			float num2 = Mathf.Abs(widget.transform.localEulerAngles.y - targetAngle) / this.angularVelocity;
 			float num3 = Vector3.Distance(widget.transform.position, to) / this.velocity;
-			list.Add(new EulerRotationTween(RotationMode.Local, new Vector3(0f, num, 0f), num2, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
+			list.Add(new EulerRotationTween(RotationMode.Local, new Vector3(0f, targetAngle, 0f), num2, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
 			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, to, num3, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
 			return list;
 		}
