@@ -124,9 +124,9 @@ namespace Assets.Code.View.Windows
 				to = this.rightModelPosition;
 			}
 			float rotationDuration = Mathf.Abs(widget.transform.localEulerAngles.y - targetAngle) / this.angularVelocity;
-			float num3 = Vector3.Distance(widget.transform.position, to) / this.velocity;
+			float moveDuration = Vector3.Distance(widget.transform.position, to) / this.velocity;
 			list.Add(new EulerRotationTween(RotationMode.Local, new Vector3(0f, targetAngle, 0f), rotationDuration, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
-			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, to, num3, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
+			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, to, moveDuration, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
 			return list;
 		}
 		private void OnFishModelLoaded()
