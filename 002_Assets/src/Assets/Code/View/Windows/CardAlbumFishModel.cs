@@ -59,8 +59,7 @@ namespace Assets.Code.View.Windows
 		}
 		public void ShowFuse()
 		{
-			bool flag = this.fishAnimationController != null;
-			if (flag)
+			if (this.fishAnimationController != null)
 			{
 				this.fishAnimationController.Fuse();
 			}
@@ -76,8 +75,7 @@ namespace Assets.Code.View.Windows
 		private void OnShown(StateAnimation s)
 		{
 			this.fishRotation.enabled = true;
-			bool flag = this.fishAnimationController != null;
-			if (flag)
+			if (this.fishAnimationController != null)
 			{
 				this.fishAnimationController.Idle();
 			}
@@ -153,8 +151,7 @@ namespace Assets.Code.View.Windows
 			this.iconResize.Revalidate();
 			Renderer componentInChildren = this.fishModel.gameObject.GetComponentInChildren<Renderer>();
 			Texture mainTexture = componentInChildren.material.mainTexture;
-			bool flag = !this.fishVisible;
-			if (flag)
+			if (!this.fishVisible)
 			{
 				this.fishVisibleStateSwitch.Switch(false);
 				componentInChildren.material = this.fishInvisibleMaterial;
