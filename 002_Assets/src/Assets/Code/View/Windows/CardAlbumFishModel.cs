@@ -103,7 +103,7 @@ namespace Assets.Code.View.Windows
 			List<Tween> list = new List<Tween>();
 			float duration = Vector3.Distance(widget.transform.position, this.initModelPosition) / this.velocity;
 			this.fishModel.transform.localEulerAngles = new Vector3(this.fishModel.transform.localEulerAngles.x, (this.fishModel.transform.position.x >= 0f) ? 270f : 90f, this.fishModel.transform.localEulerAngles.z);
-			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, this.initModelPosition, duration, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.SoftExpire));
+			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, this.initModelPosition, duration, true, TweenDynamic.SoftExpire));
 			return list;
 		}
 		private List<Tween> CreateHideTween(Widget widget)
@@ -123,8 +123,8 @@ namespace Assets.Code.View.Windows
 			}
 			float rotationDuration = Mathf.Abs(widget.transform.localEulerAngles.y - targetAngle) / this.angularVelocity;
 			float moveDuration = Vector3.Distance(widget.transform.position, to) / this.velocity;
-			list.Add(new EulerRotationTween(RotationMode.Local, new Vector3(0f, targetAngle, 0f), rotationDuration, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
-			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, to, moveDuration, true, (TweenDelegates.TweenDynamicDelegate)TweenDynamic.LinearAccelerate));
+			list.Add(new EulerRotationTween(RotationMode.Local, new Vector3(0f, targetAngle, 0f), rotationDuration, true, TweenDynamic.LinearAccelerate));
+			list.Add(new PositionTween(TweenPositionMode.DallatoGlobal, to, moveDuration, true, TweenDynamic.LinearAccelerate));
 			return list;
 		}
 		private void OnFishModelLoaded()
