@@ -12,374 +12,374 @@ using System;
 using System.Collections.Generic;
 
 public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
-  private static void Write(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg a, global::ProtoBuf.ProtoWriter b) {
+  private static void Write(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg obj, global::ProtoBuf.ProtoWriter writer) {
     // Any runtime subtype is rejected before a byte is written, because the layout below covers
     // only the exact declared type and fields added by a derived class would otherwise be dropped.
-    if((object)a.GetType() != (object)typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg), a.GetType());
+    if((object)obj.GetType() != (object)typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg), obj.GetType());
     // The id is sent only when idSpecified is true and the string is non-null; a set flag with a
     // null value writes nothing, so the reader sees the field as absent.
-    if(a.idSpecified) {
-      string val = a.id;
+    if(obj.idSpecified) {
+      string val = obj.id;
       if(val != null) {
         // A header is (field << 3) | wire type: field 1 with String (2) gives (1 << 3) | 2 = 10,
         // followed by the UTF-8 byte length and then the bytes.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.ProtoWriter.WriteString(val, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.ProtoWriter.WriteString(val, writer);
       }
     }
-    if(a.oneTimeLimitSpecified) {
-      int val = a.oneTimeLimit;
+    if(obj.oneTimeLimitSpecified) {
+      int val = obj.oneTimeLimit;
       // The Variant header for field 2 is (2 << 3) | 0 = 16. The value is a base-128 varint: 300
       // becomes 0xAC 0x02, while a negative int is sign-extended to 64 bits and takes ten bytes.
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.requestAmountSpecified) {
-      int val = a.requestAmount;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.requestAmountSpecified) {
+      int val = obj.requestAmount;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
     // Unknown fields captured by an earlier Read are re-emitted after all known fields.
-    global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
   /// <summary>
   /// The caller passes null for a nested message, or an existing instance to merge into; fields in
   /// the stream overwrite its values, and fields that are absent leave it unchanged.
   /// </summary>
-  private static global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg Read(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg a, global::ProtoBuf.ProtoReader b) {
+  private static global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg Read(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg obj, global::ProtoBuf.ProtoReader reader) {
     int num;
     // ReadFieldHeader returns 0 at the end of the stream or of the current sub-item, which ends
     // the loop; each case consumes exactly one field's value.
-    while((num = b.ReadFieldHeader()) > 0) { switch (num) {
+    while((num = reader.ReadFieldHeader()) > 0) { switch (num) {
       case 1: {
         // Every case repeats this creation check because any field may arrive first; NoteObject
         // registers the new instance with the reader's object tracking.
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
-        string val = b.ReadString();
+        string val = reader.ReadString();
         if(val != null) {
-          a.id = val;
+          obj.id = val;
         }
-        a.idSpecified = true;
+        obj.idSpecified = true;
         break;
       }
       case 2: {
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
-        int val = b.ReadInt32();
-        a.oneTimeLimit = val;
+        int val = reader.ReadInt32();
+        obj.oneTimeLimit = val;
         // The flag is set even when the value read is 0, so a later Write emits field 2 again.
-        a.oneTimeLimitSpecified = true;
+        obj.oneTimeLimitSpecified = true;
         break;
       }
       case 3: {
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
-        int val = b.ReadInt32();
-        a.requestAmount = val;
-        a.requestAmountSpecified = true;
+        int val = reader.ReadInt32();
+        obj.requestAmount = val;
+        obj.requestAmountSpecified = true;
         break;
       }
       default: {
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         // Fields numbered other than 1 to 3 are copied into the instance's extension data instead
         // of being discarded; Write later re-emits them.
-        b.AppendExtensionData(a);
+        reader.AppendExtensionData(obj);
         break;
       }
     } }
     // A message with no fields at all still yields a new default instance, so this method never
     // returns null.
-    if((object)a == null) {
-      a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
-      global::ProtoBuf.ProtoReader.NoteObject(a, b);
+    if((object)obj == null) {
+      obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
+      global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
     }
-    return a;
+    return obj;
   }
   /// <summary>
   /// Writes fields 1, 2 and 3; the per-rarity list depends only on being non-null, while the two
   /// ints depend on their Specified flags.
   /// </summary>
-  private static void Write(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg a, global::ProtoBuf.ProtoWriter b) {
-    if((object)a.GetType() != (object)typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg), a.GetType());
-    if(a.dailyLimitSpecified) {
-      int val = a.dailyLimit;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+  private static void Write(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg obj, global::ProtoBuf.ProtoWriter writer) {
+    if((object)obj.GetType() != (object)typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg), obj.GetType());
+    if(obj.dailyLimitSpecified) {
+      int val = obj.dailyLimit;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
     // Each item gets its own header, 18 = (2 << 3) | 2, followed by a length prefix; an empty list
     // and a null list both write nothing.
-    if(a.limitsPerRarity != null) {
-      List<global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg> vals = a.limitsPerRarity;
+    if(obj.limitsPerRarity != null) {
+      List<global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg> vals = obj.limitsPerRarity;
       foreach(global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg val in vals) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
         // StartSubItem and EndSubItem bracket the nested write so that the item's byte length can
         // precede its contents; each token must be ended once, and calls must stay balanced.
-        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
+        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
 // Recurses into the per-rarity overload above, which also rejects subtypes and appends the item's
 // own extension data.
-Write(val, b);
-        global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+Write(val, writer);
+        global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
-    if(a.requestCooldownInSecondsSpecified) {
-      int val = a.requestCooldownInSeconds;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.requestCooldownInSecondsSpecified) {
+      int val = obj.requestCooldownInSeconds;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
-  private static global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg Read(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg a, global::ProtoBuf.ProtoReader b) {
+  private static global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg Read(global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg obj, global::ProtoBuf.ProtoReader reader) {
     int num;
-    while((num = b.ReadFieldHeader()) > 0) { switch (num) {
+    while((num = reader.ReadFieldHeader()) > 0) { switch (num) {
       case 1: {
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
-        int val = b.ReadInt32();
-        a.dailyLimit = val;
-        a.dailyLimitSpecified = true;
+        int val = reader.ReadInt32();
+        obj.dailyLimit = val;
+        obj.dailyLimitSpecified = true;
         break;
       }
       case 2: {
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         // When the instance already holds a list, decoded items are appended to it rather than
         // replacing it.
-        List<global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg> vals = a.limitsPerRarity;
+        List<global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg> vals = obj.limitsPerRarity;
         if(vals == null) {
           vals = new List<global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg>();
-          a.limitsPerRarity = vals;
+          obj.limitsPerRarity = vals;
         }
         // The field number is saved so that the loop keeps consuming consecutive field-2 entries;
         // TryReadFieldHeader advances only when the next header has that number, and otherwise
         // leaves it to the outer while loop.
-        int field = b.FieldNumber;
+        int field = reader.FieldNumber;
         do {
-          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(b);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
           // A null target makes the nested Read create a new item for every entry, and an empty
           // entry still produces a default item, so no null is added to vals.
-          global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg val = Read((global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg)null, b);
+          global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg val = Read((global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg)null, reader);
           // EndSubItem requires that the nested read stopped exactly at the item's length limit,
           // and it restores the outer limit.
-          global::ProtoBuf.ProtoReader.EndSubItem(token, b);
+          global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
           vals.Add(val);
-        } while(b.TryReadFieldHeader(field));
+        } while(reader.TryReadFieldHeader(field));
         break;
       }
       case 3: {
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
-        int val = b.ReadInt32();
-        a.requestCooldownInSeconds = val;
-        a.requestCooldownInSecondsSpecified = true;
+        int val = reader.ReadInt32();
+        obj.requestCooldownInSeconds = val;
+        obj.requestCooldownInSecondsSpecified = true;
         break;
       }
       default: {
-        if((object)a == null) {
-          a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
-          global::ProtoBuf.ProtoReader.NoteObject(a, b);
+        if((object)obj == null) {
+          obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
+          global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
-        b.AppendExtensionData(a);
+        reader.AppendExtensionData(obj);
         break;
       }
     } }
-    if((object)a == null) {
-      a = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
-      global::ProtoBuf.ProtoReader.NoteObject(a, b);
+    if((object)obj == null) {
+      obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
+      global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
     }
-    return a;
+    return obj;
   }
   /// <summary>
   /// Writes the 25 known settings fields; ints and strings depend on their Specified flags, while
   /// nested messages and lists depend only on being non-null.
   /// </summary>
-  private static void Write(global::Assets.Code.Model.Proto.Content.ClanSettingsMsg a, global::ProtoBuf.ProtoWriter b) {
-    if((object)a.GetType() != (object)typeof(global::Assets.Code.Model.Proto.Content.ClanSettingsMsg)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ClanSettingsMsg), a.GetType());
-    if(a.applicationTTLSpecified) {
-      int val = a.applicationTTL;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+  private static void Write(global::Assets.Code.Model.Proto.Content.ClanSettingsMsg obj, global::ProtoBuf.ProtoWriter writer) {
+    if((object)obj.GetType() != (object)typeof(global::Assets.Code.Model.Proto.Content.ClanSettingsMsg)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ClanSettingsMsg), obj.GetType());
+    if(obj.applicationTTLSpecified) {
+      int val = obj.applicationTTL;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.cardRequestReminderTimeSpecified) {
-      int val = a.cardRequestReminderTime;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.cardRequestReminderTimeSpecified) {
+      int val = obj.cardRequestReminderTime;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.clanChestCooldownSpecified) {
-      int val = a.clanChestCooldown;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.clanChestCooldownSpecified) {
+      int val = obj.clanChestCooldown;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.clanChestDurationSpecified) {
-      int val = a.clanChestDuration;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.clanChestDurationSpecified) {
+      int val = obj.clanChestDuration;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.clanChestStartTimeSpecified) {
-      int val = a.clanChestStartTime;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.clanChestStartTimeSpecified) {
+      int val = obj.clanChestStartTime;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
     // Nested messages have no Specified flag, so a non-null reference is the only condition; the
     // MinMaxMsg overload of Write encodes the contents inside the length-prefixed block.
-    if(a.clanDescriptionLength != null) {
-      global::Assets.Code.Model.Proto.Content.MinMaxMsg val = a.clanDescriptionLength;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, b);
-      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-      global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+    if(obj.clanDescriptionLength != null) {
+      global::Assets.Code.Model.Proto.Content.MinMaxMsg val = obj.clanDescriptionLength;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
+      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+      global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
     }
-    if(a.clanNameLength != null) {
-      global::Assets.Code.Model.Proto.Content.MinMaxMsg val = a.clanNameLength;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, b);
-      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-      global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+    if(obj.clanNameLength != null) {
+      global::Assets.Code.Model.Proto.Content.MinMaxMsg val = obj.clanNameLength;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
+      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+      global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
     }
     // The ints are written unpacked, each with its own header 64 = (8 << 3) | 0, so the list [100,
     // 200] becomes 0x40 0x64 0x40 0xC8 0x01.
-    if(a.clanRequiredThropiesThresholds != null) {
-      List<int> vals = a.clanRequiredThropiesThresholds;
+    if(obj.clanRequiredThropiesThresholds != null) {
+      List<int> vals = obj.clanRequiredThropiesThresholds;
       foreach(int val in vals) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
-        global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
       }
     }
-    if(a.clanSizeSpecified) {
-      int val = a.clanSize;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.clanSizeSpecified) {
+      int val = obj.clanSize;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.createPrice != null) {
-      global::Assets.Code.Model.Proto.Content.PriceModelMsg val = a.createPrice;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, b);
-      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-      global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+    if(obj.createPrice != null) {
+      global::Assets.Code.Model.Proto.Content.PriceModelMsg val = obj.createPrice;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, writer);
+      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+      global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
     }
-    if(a.donationRewards != null) {
-      List<global::Assets.Code.Model.Proto.Content.DonationRewardMsg> vals = a.donationRewards;
+    if(obj.donationRewards != null) {
+      List<global::Assets.Code.Model.Proto.Content.DonationRewardMsg> vals = obj.donationRewards;
       foreach(global::Assets.Code.Model.Proto.Content.DonationRewardMsg val in vals) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-        global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+        global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
-    if(a.donationStatsDurationSpecified) {
-      int val = a.donationStatsDuration;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.donationStatsDurationSpecified) {
+      int val = obj.donationStatsDuration;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.donationStatsFirstResetTimestampSpecified) {
-      int val = a.donationStatsFirstResetTimestamp;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.donationStatsFirstResetTimestampSpecified) {
+      int val = obj.donationStatsFirstResetTimestamp;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
     // The header for field 14 is (14 << 3) | 2 = 114, which still fits in one byte; single-byte
     // headers are possible only up to field 15.
-    if(a.idSpecified) {
-      string val = a.id;
+    if(obj.idSpecified) {
+      string val = obj.id;
       if(val != null) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.ProtoWriter.WriteString(val, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.ProtoWriter.WriteString(val, writer);
       }
     }
-    if(a.influenceOnRanking != null) {
-      List<global::Assets.Code.Model.Proto.Content.InfluenceOnClanRankingMsg> vals = a.influenceOnRanking;
+    if(obj.influenceOnRanking != null) {
+      List<global::Assets.Code.Model.Proto.Content.InfluenceOnClanRankingMsg> vals = obj.influenceOnRanking;
       foreach(global::Assets.Code.Model.Proto.Content.InfluenceOnClanRankingMsg val in vals) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-        global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+        global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
     // From field 16 on, headers take two varint bytes: (16 << 3) | 2 = 130 encodes as 0x82 0x01,
     // so each kick cooldown entry costs one byte more in framing.
-    if(a.kickCooldowns != null) {
-      List<global::Assets.Code.Model.Proto.Content.ClanKickCooldownMsg> vals = a.kickCooldowns;
+    if(obj.kickCooldowns != null) {
+      List<global::Assets.Code.Model.Proto.Content.ClanKickCooldownMsg> vals = obj.kickCooldowns;
       foreach(global::Assets.Code.Model.Proto.Content.ClanKickCooldownMsg val in vals) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-        global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+        global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
-    if(a.leagueRankingPlaceMessageLimitSpecified) {
-      int val = a.leagueRankingPlaceMessageLimit;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.leagueRankingPlaceMessageLimitSpecified) {
+      int val = obj.leagueRankingPlaceMessageLimit;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.lureRarityExchangeRates != null) {
-      List<global::Assets.Code.Model.Proto.Content.LureRarityExchangeRatesMsg> vals = a.lureRarityExchangeRates;
+    if(obj.lureRarityExchangeRates != null) {
+      List<global::Assets.Code.Model.Proto.Content.LureRarityExchangeRatesMsg> vals = obj.lureRarityExchangeRates;
       foreach(global::Assets.Code.Model.Proto.Content.LureRarityExchangeRatesMsg val in vals) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-        global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+        global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
-    if(a.maxWallMessageLengthSpecified) {
-      int val = a.maxWallMessageLength;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.maxWallMessageLengthSpecified) {
+      int val = obj.maxWallMessageLength;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.maximumClanSearchResultsCountSpecified) {
-      int val = a.maximumClanSearchResultsCount;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.maximumClanSearchResultsCountSpecified) {
+      int val = obj.maximumClanSearchResultsCount;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
     // As with id, the role string needs both a set flag and a non-null value; otherwise field 21
     // is omitted.
-    if(a.minimumRoleToEditSpecified) {
-      string val = a.minimumRoleToEdit;
+    if(obj.minimumRoleToEditSpecified) {
+      string val = obj.minimumRoleToEdit;
       if(val != null) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.ProtoWriter.WriteString(val, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.ProtoWriter.WriteString(val, writer);
       }
     }
-    if(a.minimumRoleToGetApplicationsSpecified) {
-      string val = a.minimumRoleToGetApplications;
+    if(obj.minimumRoleToGetApplicationsSpecified) {
+      string val = obj.minimumRoleToGetApplications;
       if(val != null) {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.String, b);
-        global::ProtoBuf.ProtoWriter.WriteString(val, b);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.ProtoWriter.WriteString(val, writer);
       }
     }
-    if(a.rankSizeSpecified) {
-      int val = a.rankSize;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.rankSizeSpecified) {
+      int val = obj.rankSize;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
-    if(a.wallAchievementsLimit != null) {
-      global::Assets.Code.Model.Proto.Content.ClanWallAchievementsLimitMsg val = a.wallAchievementsLimit;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.String, b);
-      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, b);
-Write(val, b);
-      global::ProtoBuf.ProtoWriter.EndSubItem(token, b);
+    if(obj.wallAchievementsLimit != null) {
+      global::Assets.Code.Model.Proto.Content.ClanWallAchievementsLimitMsg val = obj.wallAchievementsLimit;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.String, writer);
+      global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, writer);
+Write(val, writer);
+      global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
     }
     // The header for field 25 is (25 << 3) | 0 = 200, which is written as the two bytes 0xC8 0x01.
-    if(a.wallTrimValueSpecified) {
-      int val = a.wallTrimValue;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, b);
-      global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
+    if(obj.wallTrimValueSpecified) {
+      int val = obj.wallTrimValue;
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, writer);
+      global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     }
     // Extension data comes after field 25; Read dispatches on the field number in any order, so
     // this placement does not affect decoding.
-    global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
 }

@@ -21,110 +21,110 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// string is simply absent from the output, while an empty string still produces a header
 	/// followed by a zero-length body.
 	/// </summary>
-	private static void Write(Assets.Code.Model.Proto.AssetBundle a, ProtoWriter b)
+	private static void Write(Assets.Code.Model.Proto.AssetBundle value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		// Only the exact type is accepted, so a derived instance throws instead of being written
 		// without its extra members. The argument must be non-null, because GetType on null throws
 		// before the check runs.
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.AssetBundle))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AssetBundle), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AssetBundle), ((object)value).GetType());
 		}
-		string text = a.bundleName;
+		string text = value.bundleName;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		text = a.assetName;
+		text = value.assetName;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
 		// Extension data always goes after the known fields, so unknown fields captured by Read
 		// come back at the end of the message whatever their original position.
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
 	/// <summary>
-	/// Merges into a when a caller passes an existing instance; otherwise the object is created on
+	/// Merges into obj when a caller passes an existing instance; otherwise the object is created on
 	/// the first field seen. ReadFieldHeader returns zero at the end of the stream or the enclosing
 	/// sub-item, which ends the loop.
 	/// </summary>
-	private static global::Assets.Code.Model.Proto.AssetBundle Read(global::Assets.Code.Model.Proto.AssetBundle a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.AssetBundle Read(global::Assets.Code.Model.Proto.AssetBundle obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.AssetBundle val = new global::Assets.Code.Model.Proto.AssetBundle();
 					// Registers the new instance with the reader as soon as it exists, before any
 					// of its fields are filled, as every lazy-creation branch below does.
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				string text = b.ReadString();
+				string text = reader.ReadString();
 				// A null result leaves any existing bundleName unchanged rather than clearing it.
 				if (text != null)
 				{
-					a.bundleName = text;
+					obj.bundleName = text;
 				}
 				continue;
 			}
 			if (num != 2)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.AssetBundle val = new global::Assets.Code.Model.Proto.AssetBundle();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
 				// Any other field number, such as 3, is copied as raw data into the extension
 				// store instead of being skipped. This is what lets newer fields survive a round
 				// trip through Write.
-				b.AppendExtensionData((IExtensible)(object)a);
+				reader.AppendExtensionData((IExtensible)(object)obj);
 				continue;
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				global::Assets.Code.Model.Proto.AssetBundle val = new global::Assets.Code.Model.Proto.AssetBundle();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				obj = val;
 			}
-			string text2 = b.ReadString();
+			string text2 = reader.ReadString();
 			if (text2 != null)
 			{
-				a.assetName = text2;
+				obj.assetName = text2;
 			}
 		}
 		// Empty input, where the first header read is zero, still yields a fresh object, so this
 		// method never returns null.
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.AssetBundle val = new global::Assets.Code.Model.Proto.AssetBundle();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			obj = val;
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
 	/// Backpack uses field numbers 3, 5 and 6 for lures, buffs and boosters. Incoming fields
 	/// numbered 1, 2 or 4 therefore fall through to extension data when read.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.Backpack a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.Backpack value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.Backpack))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Backpack), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Backpack), ((object)value).GetType());
 		}
-		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure> list = a.lures;
+		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure> list = value.lures;
 		if (list != null)
 		{
 			global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure>.Enumerator enumerator = list.GetEnumerator();
@@ -135,17 +135,17 @@ public sealed partial class ProtoSerializer : TypeModel
 					// Repeated messages are written unpacked, with one header per element. For
 					// example, three lures produce three separate field-3 records. WireType.String
 					// marks each record as length-delimited.
-					ProtoWriter.WriteFieldHeader(3, WireType.String, b);
+					ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 					// The token from StartSubItem must be handed back to EndSubItem after the
 					// nested Write, because together they frame the nested message with its length
 					// prefix.
-					SubItemToken val = ProtoWriter.StartSubItem((object)current, b);
-					Write(current, b);
-					ProtoWriter.EndSubItem(val, b);
+					SubItemToken val = ProtoWriter.StartSubItem((object)current, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(val, writer);
 				}
 			}
 		}
-		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff> list2 = a.buffs;
+		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff> list2 = value.buffs;
 		if (list2 != null)
 		{
 			global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff>.Enumerator enumerator2 = list2.GetEnumerator();
@@ -153,14 +153,14 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (enumerator2.MoveNext())
 				{
 					global::Assets.Code.Model.Proto.Buff current2 = enumerator2.Current;
-					ProtoWriter.WriteFieldHeader(5, WireType.String, b);
-					SubItemToken val2 = ProtoWriter.StartSubItem((object)current2, b);
-					Write(current2, b);
-					ProtoWriter.EndSubItem(val2, b);
+					ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+					SubItemToken val2 = ProtoWriter.StartSubItem((object)current2, writer);
+					Write(current2, writer);
+					ProtoWriter.EndSubItem(val2, writer);
 				}
 			}
 		}
-		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster> list3 = a.boosters;
+		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster> list3 = value.boosters;
 		if (list3 != null)
 		{
 			global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster>.Enumerator enumerator3 = list3.GetEnumerator();
@@ -168,146 +168,146 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (enumerator3.MoveNext())
 				{
 					global::Assets.Code.Model.Proto.Booster current3 = enumerator3.Current;
-					ProtoWriter.WriteFieldHeader(6, WireType.String, b);
-					SubItemToken val3 = ProtoWriter.StartSubItem((object)current3, b);
-					Write(current3, b);
-					ProtoWriter.EndSubItem(val3, b);
+					ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+					SubItemToken val3 = ProtoWriter.StartSubItem((object)current3, writer);
+					Write(current3, writer);
+					ProtoWriter.EndSubItem(val3, writer);
 				}
 			}
 		}
 		// Extension data is appended after all three lists, mirroring the order used by every
 		// other Write.
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
 	/// <summary>
 	/// Each repeated field is read in its own branch. Unrecognised fields, including 1, 2 and 4, go
 	/// to extension data.
 	/// </summary>
-	private static global::Assets.Code.Model.Proto.Backpack Read(global::Assets.Code.Model.Proto.Backpack a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.Backpack Read(global::Assets.Code.Model.Proto.Backpack value, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 3)
 			{
-				if (a == null)
+				if (value == null)
 				{
 					global::Assets.Code.Model.Proto.Backpack val = new global::Assets.Code.Model.Proto.Backpack();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					value = val;
 				}
-				global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure> list = a.lures;
+				global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure> list = value.lures;
 				if (list == null)
 				{
 					list = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure>();
-					a.lures = list;
+					value.lures = list;
 				}
 				// The do-while loop reads a run of consecutive field-3 records. TryReadFieldHeader
 				// advances only when the next header has the same number, so a field-3 record that
 				// comes after some other field re-enters this branch as a new run.
-				int fieldNumber = b.FieldNumber;
+				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure> obj = list;
-					SubItemToken val2 = ProtoReader.StartSubItem(b);
+					SubItemToken val2 = ProtoReader.StartSubItem(reader);
 					// Passing null makes every element a fresh object, so elements never merge
 					// into one another.
-					global::Assets.Code.Model.Proto.Lure lure = Read((global::Assets.Code.Model.Proto.Lure)null, b);
-					ProtoReader.EndSubItem(val2, b);
+					global::Assets.Code.Model.Proto.Lure lure = Read((global::Assets.Code.Model.Proto.Lure)null, reader);
+					ProtoReader.EndSubItem(val2, reader);
 					obj.Add(lure);
 				}
-				while (b.TryReadFieldHeader(fieldNumber));
+				while (reader.TryReadFieldHeader(fieldNumber));
 				continue;
 			}
 			if (num == 5)
 			{
-				if (a == null)
+				if (value == null)
 				{
 					global::Assets.Code.Model.Proto.Backpack val = new global::Assets.Code.Model.Proto.Backpack();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					value = val;
 				}
-				global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff> list2 = a.buffs;
+				global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff> list2 = value.buffs;
 				if (list2 == null)
 				{
 					list2 = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff>();
-					a.buffs = list2;
+					value.buffs = list2;
 				}
-				int fieldNumber = b.FieldNumber;
+				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Buff> obj2 = list2;
-					SubItemToken val3 = ProtoReader.StartSubItem(b);
-					global::Assets.Code.Model.Proto.Buff buff = Read((global::Assets.Code.Model.Proto.Buff)null, b);
-					ProtoReader.EndSubItem(val3, b);
+					SubItemToken val3 = ProtoReader.StartSubItem(reader);
+					global::Assets.Code.Model.Proto.Buff buff = Read((global::Assets.Code.Model.Proto.Buff)null, reader);
+					ProtoReader.EndSubItem(val3, reader);
 					obj2.Add(buff);
 				}
-				while (b.TryReadFieldHeader(fieldNumber));
+				while (reader.TryReadFieldHeader(fieldNumber));
 				continue;
 			}
 			if (num == 6)
 			{
-				if (a == null)
+				if (value == null)
 				{
 					global::Assets.Code.Model.Proto.Backpack val = new global::Assets.Code.Model.Proto.Backpack();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					value = val;
 				}
-				global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster> list3 = a.boosters;
+				global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster> list3 = value.boosters;
 				if (list3 == null)
 				{
 					list3 = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster>();
-					a.boosters = list3;
+					value.boosters = list3;
 				}
 				// The same run-reading pattern is used for the booster list under field 6.
-				int fieldNumber = b.FieldNumber;
+				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Booster> obj3 = list3;
-					SubItemToken val4 = ProtoReader.StartSubItem(b);
-					global::Assets.Code.Model.Proto.Booster booster = Read((global::Assets.Code.Model.Proto.Booster)null, b);
-					ProtoReader.EndSubItem(val4, b);
+					SubItemToken val4 = ProtoReader.StartSubItem(reader);
+					global::Assets.Code.Model.Proto.Booster booster = Read((global::Assets.Code.Model.Proto.Booster)null, reader);
+					ProtoReader.EndSubItem(val4, reader);
 					obj3.Add(booster);
 				}
-				while (b.TryReadFieldHeader(fieldNumber));
+				while (reader.TryReadFieldHeader(fieldNumber));
 				continue;
 			}
-			if (a == null)
+			if (value == null)
 			{
 				global::Assets.Code.Model.Proto.Backpack val = new global::Assets.Code.Model.Proto.Backpack();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				value = val;
 			}
-			b.AppendExtensionData((IExtensible)(object)a);
+			reader.AppendExtensionData((IExtensible)(object)value);
 		}
-		if (a == null)
+		if (value == null)
 		{
 			global::Assets.Code.Model.Proto.Backpack val = new global::Assets.Code.Model.Proto.Backpack();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			value = val;
 		}
-		return a;
+		return value;
 	}
 
 	/// <summary>
 	/// Writes id as field 1 when it is non-null, then one length-delimited field-2 record for each
 	/// entry in boostersForFisheries.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.Booster a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.Booster value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.Booster))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Booster), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Booster), ((object)value).GetType());
 		}
-		string text = a.id;
+		string text = value.id;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery> list = a.boostersForFisheries;
+		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery> list = value.boostersForFisheries;
 		if (list != null)
 		{
 			global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery>.Enumerator enumerator = list.GetEnumerator();
@@ -315,33 +315,33 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (enumerator.MoveNext())
 				{
 					global::Assets.Code.Model.Proto.BoostersForFishery current = enumerator.Current;
-					ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-					SubItemToken val = ProtoWriter.StartSubItem((object)current, b);
-					Write(current, b);
-					ProtoWriter.EndSubItem(val, b);
+					ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+					SubItemToken val = ProtoWriter.StartSubItem((object)current, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(val, writer);
 				}
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
-	private static global::Assets.Code.Model.Proto.Booster Read(global::Assets.Code.Model.Proto.Booster a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.Booster Read(global::Assets.Code.Model.Proto.Booster value, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (value == null)
 				{
 					global::Assets.Code.Model.Proto.Booster val = new global::Assets.Code.Model.Proto.Booster();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					value = val;
 				}
-				string text = b.ReadString();
+				string text = reader.ReadString();
 				if (text != null)
 				{
-					a.id = text;
+					value.id = text;
 				}
 				continue;
 			}
@@ -349,47 +349,47 @@ public sealed partial class ProtoSerializer : TypeModel
 			// catches every other number and stores it as extension data.
 			if (num != 2)
 			{
-				if (a == null)
+				if (value == null)
 				{
 					global::Assets.Code.Model.Proto.Booster val = new global::Assets.Code.Model.Proto.Booster();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					value = val;
 				}
-				b.AppendExtensionData((IExtensible)(object)a);
+				reader.AppendExtensionData((IExtensible)(object)value);
 				continue;
 			}
-			if (a == null)
+			if (value == null)
 			{
 				global::Assets.Code.Model.Proto.Booster val = new global::Assets.Code.Model.Proto.Booster();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				value = val;
 			}
-			global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery> list = a.boostersForFisheries;
+			global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery> list = value.boostersForFisheries;
 			if (list == null)
 			{
 				list = new global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery>();
-				a.boostersForFisheries = list;
+				value.boostersForFisheries = list;
 			}
 			// Reads consecutive field-2 records in one pass, each framed by its own sub-item
 			// token.
-			int fieldNumber = b.FieldNumber;
+			int fieldNumber = reader.FieldNumber;
 			do
 			{
 				global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.BoostersForFishery> obj = list;
-				SubItemToken val2 = ProtoReader.StartSubItem(b);
-				global::Assets.Code.Model.Proto.BoostersForFishery boostersForFishery = Read((global::Assets.Code.Model.Proto.BoostersForFishery)null, b);
-				ProtoReader.EndSubItem(val2, b);
+				SubItemToken val2 = ProtoReader.StartSubItem(reader);
+				global::Assets.Code.Model.Proto.BoostersForFishery boostersForFishery = Read((global::Assets.Code.Model.Proto.BoostersForFishery)null, reader);
+				ProtoReader.EndSubItem(val2, reader);
 				obj.Add(boostersForFishery);
 			}
-			while (b.TryReadFieldHeader(fieldNumber));
+			while (reader.TryReadFieldHeader(fieldNumber));
 		}
-		if (a == null)
+		if (value == null)
 		{
 			global::Assets.Code.Model.Proto.Booster val = new global::Assets.Code.Model.Proto.Booster();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			value = val;
 		}
-		return a;
+		return value;
 	}
 
 	/// <summary>
@@ -398,74 +398,74 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// because the tag is 2 &lt;&lt; 3 | 0 = 16. A negative amount takes the ten-byte sign-extended
 	/// varint form used for protobuf int32.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.BoostersForFishery a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.BoostersForFishery value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.BoostersForFishery))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BoostersForFishery), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BoostersForFishery), ((object)value).GetType());
 		}
-		string text = a.fisheryId;
+		string text = value.fisheryId;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		int num = a.amount;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteInt32(num, b);
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		int num = value.amount;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
-	private static global::Assets.Code.Model.Proto.BoostersForFishery Read(global::Assets.Code.Model.Proto.BoostersForFishery a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.BoostersForFishery Read(global::Assets.Code.Model.Proto.BoostersForFishery obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.BoostersForFishery val = new global::Assets.Code.Model.Proto.BoostersForFishery();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				string text = b.ReadString();
+				string text = reader.ReadString();
 				if (text != null)
 				{
-					a.fisheryId = text;
+					obj.fisheryId = text;
 				}
 				continue;
 			}
 			if (num != 2)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.BoostersForFishery val = new global::Assets.Code.Model.Proto.BoostersForFishery();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				b.AppendExtensionData((IExtensible)(object)a);
+				reader.AppendExtensionData((IExtensible)(object)obj);
 				continue;
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				global::Assets.Code.Model.Proto.BoostersForFishery val = new global::Assets.Code.Model.Proto.BoostersForFishery();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				obj = val;
 			}
 			// If field 2 appears more than once, each read overwrites the previous one, so the
 			// last value wins.
-			int num2 = b.ReadInt32();
-			a.amount = num2;
+			int num2 = reader.ReadInt32();
+			obj.amount = num2;
 		}
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.BoostersForFishery val = new global::Assets.Code.Model.Proto.BoostersForFishery();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			obj = val;
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
@@ -473,45 +473,45 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// equippable (varint, field 3) are always written. For example, equippable false becomes 0x18
 	/// 0x00, and an amount of 300 becomes 0x10 0xAC 0x02.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.Buff a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.Buff value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.Buff))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Buff), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Buff), ((object)value).GetType());
 		}
-		string text = a.id;
+		string text = value.id;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		uint num = a.amount;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteUInt32(num, b);
-		bool num2 = a.equippable;
-		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-		ProtoWriter.WriteBoolean(num2, b);
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		uint num = value.amount;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+		ProtoWriter.WriteUInt32(num, writer);
+		bool num2 = value.equippable;
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+		ProtoWriter.WriteBoolean(num2, writer);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
-	private static global::Assets.Code.Model.Proto.Buff Read(global::Assets.Code.Model.Proto.Buff a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.Buff Read(global::Assets.Code.Model.Proto.Buff obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.Buff val = new global::Assets.Code.Model.Proto.Buff();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				string text = b.ReadString();
+				string text = reader.ReadString();
 				if (text != null)
 				{
-					a.id = text;
+					obj.id = text;
 				}
 				continue;
 			}
@@ -521,212 +521,212 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (num != 3)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						global::Assets.Code.Model.Proto.Buff val = new global::Assets.Code.Model.Proto.Buff();
-						ProtoReader.NoteObject(val, b);
-						a = val;
+						ProtoReader.NoteObject(val, reader);
+						obj = val;
 					}
-					b.AppendExtensionData((IExtensible)(object)a);
+					reader.AppendExtensionData((IExtensible)(object)obj);
 					continue;
 				}
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.Buff val = new global::Assets.Code.Model.Proto.Buff();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
 				// ReadBoolean treats any nonzero varint as true.
-				bool flag = b.ReadBoolean();
-				a.equippable = flag;
+				bool flag = reader.ReadBoolean();
+				obj.equippable = flag;
 			}
 			else
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.Buff val = new global::Assets.Code.Model.Proto.Buff();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				uint num2 = b.ReadUInt32();
-				a.amount = num2;
+				uint num2 = reader.ReadUInt32();
+				obj.amount = num2;
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.Buff val = new global::Assets.Code.Model.Proto.Buff();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			obj = val;
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
 	/// The result flag is always written as field 1, so false still costs two bytes. The reward is
 	/// written as a nested field-2 message only when it is non-null.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.BuyReply a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.BuyReply value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.BuyReply))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyReply), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyReply), ((object)value).GetType());
 		}
-		bool num = a.result;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteBoolean(num, b);
-		global::Assets.Code.Model.Proto.ClaimableReward reward = a.reward;
+		bool num = value.result;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		ProtoWriter.WriteBoolean(num, writer);
+		global::Assets.Code.Model.Proto.ClaimableReward reward = value.reward;
 		if (reward != null)
 		{
 			global::Assets.Code.Model.Proto.ClaimableReward obj2 = reward;
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-			SubItemToken val = ProtoWriter.StartSubItem((object)obj2, b);
-			Write(obj2, b);
-			ProtoWriter.EndSubItem(val, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			SubItemToken val = ProtoWriter.StartSubItem((object)obj2, writer);
+			Write(obj2, writer);
+			ProtoWriter.EndSubItem(val, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
 	/// <summary>
 	/// Uses a switch where the other Read methods use chained ifs; the dispatch on field number is
 	/// the same.
 	/// </summary>
-	private static global::Assets.Code.Model.Proto.BuyReply Read(global::Assets.Code.Model.Proto.BuyReply a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.BuyReply Read(global::Assets.Code.Model.Proto.BuyReply obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			switch (num)
 			{
 			case 1:
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.BuyReply val3 = new global::Assets.Code.Model.Proto.BuyReply();
-					ProtoReader.NoteObject(val3, b);
-					a = val3;
+					ProtoReader.NoteObject(val3, reader);
+					obj = val3;
 				}
-				bool flag = b.ReadBoolean();
-				a.result = flag;
+				bool flag = reader.ReadBoolean();
+				obj.result = flag;
 				break;
 			}
 			case 2:
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.BuyReply val = new global::Assets.Code.Model.Proto.BuyReply();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
 				// The current reward is handed to the nested Read, so a second field-2 record
 				// merges its fields into the object already read instead of replacing it.
-				global::Assets.Code.Model.Proto.ClaimableReward reward = a.reward;
-				SubItemToken val2 = ProtoReader.StartSubItem(b);
-				global::Assets.Code.Model.Proto.ClaimableReward claimableReward = Read(reward, b);
-				ProtoReader.EndSubItem(val2, b);
+				global::Assets.Code.Model.Proto.ClaimableReward reward = obj.reward;
+				SubItemToken val2 = ProtoReader.StartSubItem(reader);
+				global::Assets.Code.Model.Proto.ClaimableReward claimableReward = Read(reward, reader);
+				ProtoReader.EndSubItem(val2, reader);
 				global::Assets.Code.Model.Proto.ClaimableReward claimableReward2 = claimableReward;
 				if (claimableReward2 != null)
 				{
-					a.reward = claimableReward2;
+					obj.reward = claimableReward2;
 				}
 				break;
 			}
 			default:
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.BuyReply val2 = new global::Assets.Code.Model.Proto.BuyReply();
-					ProtoReader.NoteObject(val2, b);
-					a = val2;
+					ProtoReader.NoteObject(val2, reader);
+					obj = val2;
 				}
-				b.AppendExtensionData((IExtensible)(object)a);
+				reader.AppendExtensionData((IExtensible)(object)obj);
 				break;
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.BuyReply val2 = new global::Assets.Code.Model.Proto.BuyReply();
-			ProtoReader.NoteObject(val2, b);
-			a = val2;
+			ProtoReader.NoteObject(val2, reader);
+			obj = val2;
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
 	/// Writes packId as field 1 and priceId as field 2, each only when non-null. A request with
 	/// both values null is written as extension data alone.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.BuyRequest a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.BuyRequest value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.BuyRequest))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyRequest), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyRequest), ((object)value).GetType());
 		}
-		string text = a.packId;
+		string text = value.packId;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		text = a.priceId;
+		text = value.priceId;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
-	private static global::Assets.Code.Model.Proto.BuyRequest Read(global::Assets.Code.Model.Proto.BuyRequest a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.BuyRequest Read(global::Assets.Code.Model.Proto.BuyRequest obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.BuyRequest val = new global::Assets.Code.Model.Proto.BuyRequest();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				string text = b.ReadString();
+				string text = reader.ReadString();
 				if (text != null)
 				{
-					a.packId = text;
+					obj.packId = text;
 				}
 				continue;
 			}
 			if (num != 2)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.BuyRequest val = new global::Assets.Code.Model.Proto.BuyRequest();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				b.AppendExtensionData((IExtensible)(object)a);
+				reader.AppendExtensionData((IExtensible)(object)obj);
 				continue;
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				global::Assets.Code.Model.Proto.BuyRequest val = new global::Assets.Code.Model.Proto.BuyRequest();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				obj = val;
 			}
-			string text2 = b.ReadString();
+			string text2 = reader.ReadString();
 			if (text2 != null)
 			{
-				a.priceId = text2;
+				obj.priceId = text2;
 			}
 		}
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.BuyRequest val = new global::Assets.Code.Model.Proto.BuyRequest();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			obj = val;
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
@@ -734,243 +734,243 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// four-byte little-endian float in field 2. The weight's tag is 2 &lt;&lt; 3 | 5 = 21 (0x15),
 	/// followed by its four bytes. The fishSizeId is written as field 3 only when it is non-null.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.CaughtFishStats a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.CaughtFishStats value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.CaughtFishStats))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.CaughtFishStats), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.CaughtFishStats), ((object)value).GetType());
 		}
-		int num = a.points;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt32(num, b);
-		float num2 = a.weight;
-		ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, b);
-		ProtoWriter.WriteSingle(num2, b);
-		string text = a.fishSizeId;
+		int num = value.points;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		ProtoWriter.WriteInt32(num, writer);
+		float num2 = value.weight;
+		ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
+		ProtoWriter.WriteSingle(num2, writer);
+		string text = value.fishSizeId;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
-	private static global::Assets.Code.Model.Proto.CaughtFishStats Read(global::Assets.Code.Model.Proto.CaughtFishStats a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.CaughtFishStats Read(global::Assets.Code.Model.Proto.CaughtFishStats obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.CaughtFishStats val = new global::Assets.Code.Model.Proto.CaughtFishStats();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				int num2 = b.ReadInt32();
-				a.points = num2;
+				int num2 = reader.ReadInt32();
+				obj.points = num2;
 				continue;
 			}
 			if (num == 2)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.CaughtFishStats val = new global::Assets.Code.Model.Proto.CaughtFishStats();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
 				// The weight field is read as a 32-bit float, matching the Fixed32 wire type used
 				// by Write.
-				float num3 = b.ReadSingle();
-				a.weight = num3;
+				float num3 = reader.ReadSingle();
+				obj.weight = num3;
 				continue;
 			}
 			if (num == 3)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.CaughtFishStats val = new global::Assets.Code.Model.Proto.CaughtFishStats();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				string text = b.ReadString();
+				string text = reader.ReadString();
 				if (text != null)
 				{
-					a.fishSizeId = text;
+					obj.fishSizeId = text;
 				}
 				continue;
 			}
 			// Field numbers 1 to 3 have already continued the loop above, so only unrecognised
 			// numbers reach this point and go to extension data.
-			if (a == null)
+			if (obj == null)
 			{
 				global::Assets.Code.Model.Proto.CaughtFishStats val = new global::Assets.Code.Model.Proto.CaughtFishStats();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				obj = val;
 			}
-			b.AppendExtensionData((IExtensible)(object)a);
+			reader.AppendExtensionData((IExtensible)(object)obj);
 		}
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.CaughtFishStats val = new global::Assets.Code.Model.Proto.CaughtFishStats();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			obj = val;
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
 	/// Writes a single field: currentPlace as a varint in field 1, always present. A place of 0
 	/// still produces 0x08 0x00, so a reader cannot distinguish an explicit zero from the default.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.ChallengeDemotionMessage a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.ChallengeDemotionMessage value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage), ((object)value).GetType());
 		}
-		int num = a.currentPlace;
-		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-		ProtoWriter.WriteInt32(num, b);
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		int num = value.currentPlace;
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+		ProtoWriter.WriteInt32(num, writer);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
 	/// <summary>
 	/// Field 1 sets currentPlace and every other number is kept as extension data.
 	/// </summary>
-	private static global::Assets.Code.Model.Proto.ChallengeDemotionMessage Read(global::Assets.Code.Model.Proto.ChallengeDemotionMessage a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.ChallengeDemotionMessage Read(global::Assets.Code.Model.Proto.ChallengeDemotionMessage obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.ChallengeDemotionMessage val = new global::Assets.Code.Model.Proto.ChallengeDemotionMessage();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				int num2 = b.ReadInt32();
-				a.currentPlace = num2;
+				int num2 = reader.ReadInt32();
+				obj.currentPlace = num2;
 				continue;
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				global::Assets.Code.Model.Proto.ChallengeDemotionMessage val = new global::Assets.Code.Model.Proto.ChallengeDemotionMessage();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				obj = val;
 			}
-			b.AppendExtensionData((IExtensible)(object)a);
+			reader.AppendExtensionData((IExtensible)(object)obj);
 		}
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.ChallengeDemotionMessage val = new global::Assets.Code.Model.Proto.ChallengeDemotionMessage();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			obj = val;
 		}
-		return a;
+		return obj;
 	}
 
 	/// <summary>
 	/// Writes id as field 1 and fishSizeId as field 3, each only when non-null. The score is always
 	/// written as a varint in field 2 between them, keeping the output in field-number order.
 	/// </summary>
-	private static void Write(global::Assets.Code.Model.Proto.ChallengeFish a, ProtoWriter b)
+	private static void Write(global::Assets.Code.Model.Proto.ChallengeFish value, ProtoWriter writer)
 	{
-		object obj = a;
+		object obj = value;
 		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeFish))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeFish), ((object)a).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeFish), ((object)value).GetType());
 		}
-		string text = a.id;
+		string text = value.id;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		int num = a.score;
-		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-		ProtoWriter.WriteInt32(num, b);
-		text = a.fishSizeId;
+		int num = value.score;
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+		ProtoWriter.WriteInt32(num, writer);
+		text = value.fishSizeId;
 		if (text != null)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-			ProtoWriter.WriteString(text, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)a, b);
+		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
 	}
 
 	/// <summary>
 	/// Follows the same lazy-creation and extension-data pattern, with one branch for each of
 	/// fields 1 to 3.
 	/// </summary>
-	private static global::Assets.Code.Model.Proto.ChallengeFish Read(global::Assets.Code.Model.Proto.ChallengeFish a, ProtoReader b)
+	private static global::Assets.Code.Model.Proto.ChallengeFish Read(global::Assets.Code.Model.Proto.ChallengeFish obj, ProtoReader reader)
 	{
 		int num;
-		while ((num = b.ReadFieldHeader()) > 0)
+		while ((num = reader.ReadFieldHeader()) > 0)
 		{
 			if (num == 1)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.ChallengeFish val = new global::Assets.Code.Model.Proto.ChallengeFish();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				string text = b.ReadString();
+				string text = reader.ReadString();
 				if (text != null)
 				{
-					a.id = text;
+					obj.id = text;
 				}
 				continue;
 			}
 			if (num == 2)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.ChallengeFish val = new global::Assets.Code.Model.Proto.ChallengeFish();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				int num2 = b.ReadInt32();
-				a.score = num2;
+				int num2 = reader.ReadInt32();
+				obj.score = num2;
 				continue;
 			}
 			if (num == 3)
 			{
-				if (a == null)
+				if (obj == null)
 				{
 					global::Assets.Code.Model.Proto.ChallengeFish val = new global::Assets.Code.Model.Proto.ChallengeFish();
-					ProtoReader.NoteObject(val, b);
-					a = val;
+					ProtoReader.NoteObject(val, reader);
+					obj = val;
 				}
-				string text2 = b.ReadString();
+				string text2 = reader.ReadString();
 				if (text2 != null)
 				{
-					a.fishSizeId = text2;
+					obj.fishSizeId = text2;
 				}
 				continue;
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				global::Assets.Code.Model.Proto.ChallengeFish val = new global::Assets.Code.Model.Proto.ChallengeFish();
-				ProtoReader.NoteObject(val, b);
-				a = val;
+				ProtoReader.NoteObject(val, reader);
+				obj = val;
 			}
-			b.AppendExtensionData((IExtensible)(object)a);
+			reader.AppendExtensionData((IExtensible)(object)obj);
 		}
 		// An empty message yields a ChallengeFish that has only its default values and no
 		// extension data.
-		if (a == null)
+		if (obj == null)
 		{
 			global::Assets.Code.Model.Proto.ChallengeFish val = new global::Assets.Code.Model.Proto.ChallengeFish();
-			ProtoReader.NoteObject(val, b);
-			a = val;
+			ProtoReader.NoteObject(val, reader);
+			obj = val;
 		}
-		return a;
+		return obj;
 	}
 }

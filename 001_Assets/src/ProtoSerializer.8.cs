@@ -11,310 +11,310 @@
 using ProtoBuf; using ProtoBuf.Meta; using System; using System.Collections.Generic; using System.Linq; using System.Text; using Assets.Code.Model.Proto;
 public sealed partial class ProtoSerializer : TypeModel {
     /// <summary>
-    /// Reads fields 1 and 2 as strings into fishCollectionId and fisheryId. When a is non-null it
+    /// Reads fields 1 and 2 as strings into fishCollectionId and fisheryId. When obj is non-null it
     /// is filled in place, so a field missing from the input keeps the value the object already
     /// had.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimFishCollectionRequest Read(Assets.Code.Model.Proto.ClaimFishCollectionRequest a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimFishCollectionRequest Read(Assets.Code.Model.Proto.ClaimFishCollectionRequest obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
         // ReadFieldHeader returns the next field number, or 0 once the message or the current
         // sub-item's length is used up, and that 0 ends the loop.
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
                 // The object is created only once a field arrives. It is registered with the
                 // reader before any of its contents are read, and the same guard is repeated in
                 // every branch because any field may come first.
-                if (a == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    string v = b.ReadString();
+                if (obj == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    string v = reader.ReadString();
                     // A null string leaves the existing value alone. If field 1 appears twice, the
                     // later value overwrites the earlier one.
-                    if (v != null) a.fishCollectionId = v;
+                    if (v != null) obj.fishCollectionId = v;
                 continue;
             }
             if (fieldNumber == 2) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    string v = b.ReadString();
-                    if (v != null) a.fisheryId = v;
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    string v = reader.ReadString();
+                    if (v != null) obj.fisheryId = v;
                 continue;
             }
                                 // Any other field number, for example a field 3 this type does not
                                 // define, is copied raw into the object's extension data. This
                                 // call also consumes the field's payload, so the loop can move on
                                 // to the next header.
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
         // With zero fields on the wire, such as an empty buffer, the loop never runs. This line
         // still produces a default instance, so callers never get null back.
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimFishCollectionRequest newRef = new global::Assets.Code.Model.Proto.ClaimFishCollectionRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Writes result as field 1 and the nested reward as field 2, then any stored unknown fields.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimFreeRewardReply a, ProtoBuf.ProtoWriter b) {
+    private static void Write(Assets.Code.Model.Proto.ClaimFreeRewardReply obj, ProtoBuf.ProtoWriter writer) {
         // Only the exact declared type is accepted. A derived instance throws here instead of
         // being written with its extra members silently dropped.
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimFreeRewardReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFreeRewardReply), a.GetType());
-        bool v = a.result;
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimFreeRewardReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFreeRewardReply), obj.GetType());
+        bool v = obj.result;
         // result is written even when false, so a false reply still costs two bytes: tag (1<<3)|0
         // = 8, then value 0.
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoWriter.WriteBoolean(v, b);
-        Assets.Code.Model.Proto.ClaimableReward t = a.reward;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteBoolean(v, writer);
+        Assets.Code.Model.Proto.ClaimableReward t = obj.reward;
         // A null reward writes nothing. Otherwise tag (2<<3)|2 = 18 is followed by a length
         // prefix, which StartSubItem opens and EndSubItem completes once the recursive Write has
         // produced the body.
-        if (t != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, b); SubItemToken token = ProtoWriter.StartSubItem(t, b); Write(t, b); ProtoWriter.EndSubItem(token, b); }
+        if (t != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, writer); SubItemToken token = ProtoWriter.StartSubItem(t, writer); Write(t, writer); ProtoWriter.EndSubItem(token, writer); }
         // Unknown fields captured by an earlier Read go out last, after the known fields, so the
         // message passes through without losing them.
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Reads result from field 1 and a nested ClaimableReward from field 2. Everything else is kept
     /// as extension data.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimFreeRewardReply Read(Assets.Code.Model.Proto.ClaimFreeRewardReply a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimFreeRewardReply Read(Assets.Code.Model.Proto.ClaimFreeRewardReply obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
-                if (a == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
+                if (obj == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
                     // Any nonzero varint reads as true. The last occurrence of field 1 wins.
-                    bool v = b.ReadBoolean();
-                    a.result = v;
+                    bool v = reader.ReadBoolean();
+                    obj.result = v;
                 continue;
             }
             if (fieldNumber == 2) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
                     // The current reward, if any, is handed to the nested Read so that it merges
                     // into that object. StartSubItem limits the nested loop to the length prefix,
                     // so its ReadFieldHeader returns 0 at the end of the sub-item instead of
                     // running into the parent's fields.
-                    Assets.Code.Model.Proto.ClaimableReward s = a.reward; SubItemToken token = ProtoReader.StartSubItem(b); Assets.Code.Model.Proto.ClaimableReward id = Read(s, b); ProtoReader.EndSubItem(token, b);
+                    Assets.Code.Model.Proto.ClaimableReward s = obj.reward; SubItemToken token = ProtoReader.StartSubItem(reader); Assets.Code.Model.Proto.ClaimableReward id = Read(s, reader); ProtoReader.EndSubItem(token, reader);
                     Assets.Code.Model.Proto.ClaimableReward id2 = id;
-                    // Assigning the result back keeps a.reward pointing at the instance the nested
+                    // Assigning the result back keeps obj.reward pointing at the instance the nested
                     // Read filled. A second field-2 entry therefore merges into the same reward
                     // instead of replacing it.
-                    if (id2 != null) a.reward = id2;
+                    if (id2 != null) obj.reward = id2;
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardReply newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// This type has no known fields. Its encoding is only the stored unknown fields, so an
     /// instance with none encodes to zero bytes.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimFreeRewardRequest a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimFreeRewardRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFreeRewardRequest), a.GetType());
-        ProtoWriter.AppendExtensionData(a, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimFreeRewardRequest obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimFreeRewardRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFreeRewardRequest), obj.GetType());
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Every incoming field is unknown to this type and is kept whole in extension data. An empty
     /// payload still yields a fresh instance.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimFreeRewardRequest Read(Assets.Code.Model.Proto.ClaimFreeRewardRequest a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimFreeRewardRequest Read(Assets.Code.Model.Proto.ClaimFreeRewardRequest obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
-                        if (a == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardRequest newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+                        if (obj == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardRequest newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardRequest newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimFreeRewardRequest newRef = new global::Assets.Code.Model.Proto.ClaimFreeRewardRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Writes the single boolean result as field 1, always present, followed by stored unknown
     /// fields.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply), a.GetType());
-        bool v = a.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoWriter.WriteBoolean(v, b);
-        ProtoWriter.AppendExtensionData(a, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply), obj.GetType());
+        bool v = obj.result;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteBoolean(v, writer);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Decodes the boolean result from field 1. Repeated entries overwrite each other, and other
     /// fields are preserved.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply Read(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply Read(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    bool v = b.ReadBoolean();
-                    a.result = v;
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    bool v = reader.ReadBoolean();
+                    obj.result = v;
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Writes ministepId as field 1 only when it is non-null, so an unset id produces an empty body
     /// apart from any unknown fields.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest), a.GetType());
-        string v = a.ministepId;
-        if (v != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, b); ProtoWriter.WriteString(v, b); }
-        ProtoWriter.AppendExtensionData(a, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest), obj.GetType());
+        string v = obj.ministepId;
+        if (v != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, writer); ProtoWriter.WriteString(v, writer); }
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Because the writer skips a null ministepId, a missing field 1 here leaves ministepId
     /// unchanged on the target object.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest Read(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest Read(Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    string v = b.ReadString();
-                    if (v != null) a.ministepId = v;
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    string v = reader.ReadString();
+                    if (v != null) obj.ministepId = v;
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest newRef = new global::Assets.Code.Model.Proto.ClaimFrontendTutorialMinistepRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Same layout as the free-reward reply: result is always written as field 1, and reward is
     /// written as a length-delimited field 2 only when non-null.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply), a.GetType());
-        bool v = a.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoWriter.WriteBoolean(v, b);
-        Assets.Code.Model.Proto.ClaimableReward t = a.reward;
-        if (t != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, b); SubItemToken token = ProtoWriter.StartSubItem(t, b); Write(t, b); ProtoWriter.EndSubItem(token, b); }
-        ProtoWriter.AppendExtensionData(a, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply), obj.GetType());
+        bool v = obj.result;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteBoolean(v, writer);
+        Assets.Code.Model.Proto.ClaimableReward t = obj.reward;
+        if (t != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, writer); SubItemToken token = ProtoWriter.StartSubItem(t, writer); Write(t, writer); ProtoWriter.EndSubItem(token, writer); }
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Mirrors the free-reward reply reader. A field-2 reward is merged into any reward the object
     /// already holds.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply Read(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply Read(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
-                if (a == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    bool v = b.ReadBoolean();
-                    a.result = v;
+                if (obj == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    bool v = reader.ReadBoolean();
+                    obj.result = v;
                 continue;
             }
             if (fieldNumber == 2) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    Assets.Code.Model.Proto.ClaimableReward s = a.reward; SubItemToken token = ProtoReader.StartSubItem(b); Assets.Code.Model.Proto.ClaimableReward id = Read(s, b); ProtoReader.EndSubItem(token, b);
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    Assets.Code.Model.Proto.ClaimableReward s = obj.reward; SubItemToken token = ProtoReader.StartSubItem(reader); Assets.Code.Model.Proto.ClaimableReward id = Read(s, reader); ProtoReader.EndSubItem(token, reader);
                     Assets.Code.Model.Proto.ClaimableReward id2 = id;
-                    if (id2 != null) a.reward = id2;
+                    if (id2 != null) obj.reward = id2;
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// The request carries only an int32 index in field 1.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest), a.GetType());
+    private static void Write(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest), obj.GetType());
         // index is always written, including 0, as a varint. For example, 3 encodes as tag 8 and
         // then byte 3. A negative int32 is sign-extended to a ten-byte varint, as standard
         // protobuf int32 encoding does.
-        int v = a.index;
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoWriter.WriteInt32(v, b);
-        ProtoWriter.AppendExtensionData(a, b);
+        int v = obj.index;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteInt32(v, writer);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
-    private static Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest Read(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest Read(Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
                     // ReadInt32 pairs with the WriteInt32 above, and the value is stored exactly
                     // as read.
-                    int v = b.ReadInt32();
-                    a.index = v;
+                    int v = reader.ReadInt32();
+                    obj.index = v;
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest newRef = new global::Assets.Code.Model.Proto.ClaimOpenedTimedBoosterRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Writes the two ids of the claimed part, a 64-bit reward id and a 32-bit part id, both always
     /// present.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimRewardPartReply a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimRewardPartReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRewardPartReply), a.GetType());
+    private static void Write(Assets.Code.Model.Proto.ClaimRewardPartReply obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimRewardPartReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRewardPartReply), obj.GetType());
         // claimedRewardId goes out as a 64-bit varint. For example, 300 becomes tag 8 followed by
         // bytes 0xAC 0x02, seven payload bits per byte, lowest bits first.
-        long v = a.claimedRewardId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoWriter.WriteInt64(v, b);
-        int v2 = a.claimedPartId;
+        long v = obj.claimedRewardId;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteInt64(v, writer);
+        int v2 = obj.claimedPartId;
         // Field 2 with wire type varint gives tag (2<<3)|0 = 16.
-        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-        ProtoWriter.WriteInt32(v2, b);
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+        ProtoWriter.WriteInt32(v2, writer);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
-    private static Assets.Code.Model.Proto.ClaimRewardPartReply Read(Assets.Code.Model.Proto.ClaimRewardPartReply a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimRewardPartReply Read(Assets.Code.Model.Proto.ClaimRewardPartReply obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
-                if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
+                if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
                     // Field 1 is read as 64 bits to match WriteInt64, so ids larger than
                     // int.MaxValue come back intact.
-                    long v = b.ReadInt64();
-                    a.claimedRewardId = v;
+                    long v = reader.ReadInt64();
+                    obj.claimedRewardId = v;
                 continue;
             }
             if (fieldNumber == 2) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    int v = b.ReadInt32();
-                    a.claimedPartId = v;
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    int v = reader.ReadInt32();
+                    obj.claimedPartId = v;
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartReply newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Writes rewardId and partId as fields 1 and 2, then each drafted lure as its own field-3
     /// sub-message.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimRewardPartRequest a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimRewardPartRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRewardPartRequest), a.GetType());
-        long v = a.rewardId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoWriter.WriteInt64(v, b);
-        int v2 = a.partId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-        ProtoWriter.WriteInt32(v2, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimRewardPartRequest obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimRewardPartRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRewardPartRequest), obj.GetType());
+        long v = obj.rewardId;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteInt64(v, writer);
+        int v2 = obj.partId;
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+        ProtoWriter.WriteInt32(v2, writer);
         // A null list writes nothing, and so does an empty list. After a round trip the two cases
         // look the same to the reader.
-        List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures> s = a.draftedLures;
+        List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures> s = obj.draftedLures;
         if (s != null) {
             List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures> list = s;
             // Each element gets its own tag 26, (3<<3)|2, and its own length prefix, in list
             // order. This is the repeated, unpacked form that the reader's do/while expects.
-            foreach (Assets.Code.Model.Proto.ClaimRewardSingleDraftLures r in list) { ProtoWriter.WriteFieldHeader(3, WireType.String, b); SubItemToken token = ProtoWriter.StartSubItem(r, b); Write(r, b); ProtoWriter.EndSubItem(token, b); }
+            foreach (Assets.Code.Model.Proto.ClaimRewardSingleDraftLures r in list) { ProtoWriter.WriteFieldHeader(3, WireType.String, writer); SubItemToken token = ProtoWriter.StartSubItem(r, writer); Write(r, writer); ProtoWriter.EndSubItem(token, writer); }
         }
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Reads rewardId, partId and the repeated drafted lures. Scalars take the last value seen, and
@@ -373,101 +373,101 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// Writes a single draft pick: draftId is always written, and the lure string is written only
     /// when non-null.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures), a.GetType());
+    private static void Write(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures), obj.GetType());
         // draftId is written even when 0, so the reader always sees field 1 for every element this
         // writer produced.
-        int v = a.draftId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-        ProtoWriter.WriteInt32(v, b);
-        string v2 = a.lure;
-        if (v2 != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, b); ProtoWriter.WriteString(v2, b); }
-        ProtoWriter.AppendExtensionData(a, b);
+        int v = obj.draftId;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        ProtoWriter.WriteInt32(v, writer);
+        string v2 = obj.lure;
+        if (v2 != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, writer); ProtoWriter.WriteString(v2, writer); }
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Decodes one element of draftedLures. The caller always passes null, so a new object is built
     /// for each element.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimRewardSingleDraftLures Read(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimRewardSingleDraftLures Read(Assets.Code.Model.Proto.ClaimRewardSingleDraftLures obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
             if (fieldNumber == 1) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    int v = b.ReadInt32();
-                    a.draftId = v;
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    int v = reader.ReadInt32();
+                    obj.draftId = v;
                 continue;
             }
             if (fieldNumber == 2) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, b); a = newRef; }
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
                     // A null lure leaves the field at its existing value. A repeated field 2 keeps
                     // the last string.
-                    string v = b.ReadString();
-                    if (v != null) a.lure = v;
+                    string v = reader.ReadString();
+                    if (v != null) obj.lure = v;
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures newRef = new global::Assets.Code.Model.Proto.ClaimRewardSingleDraftLures(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Like the free-reward request, this message has no known fields and writes only stored
     /// unknown fields.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimRodoReply a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimRodoReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRodoReply), a.GetType());
-        ProtoWriter.AppendExtensionData(a, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimRodoReply obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimRodoReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRodoReply), obj.GetType());
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// All fields go to extension data, and an empty body still returns a new instance.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimRodoReply Read(Assets.Code.Model.Proto.ClaimRodoReply a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimRodoReply Read(Assets.Code.Model.Proto.ClaimRodoReply obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
-                        if (a == null) { global::Assets.Code.Model.Proto.ClaimRodoReply newRef = new global::Assets.Code.Model.Proto.ClaimRodoReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+                        if (obj == null) { global::Assets.Code.Model.Proto.ClaimRodoReply newRef = new global::Assets.Code.Model.Proto.ClaimRodoReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimRodoReply newRef = new global::Assets.Code.Model.Proto.ClaimRodoReply(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimRodoReply newRef = new global::Assets.Code.Model.Proto.ClaimRodoReply(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Field-less as well: the encoding consists solely of preserved unknown fields.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimRodoRequest a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimRodoRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRodoRequest), a.GetType());
-        ProtoWriter.AppendExtensionData(a, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimRodoRequest obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimRodoRequest)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimRodoRequest), obj.GetType());
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
     /// <summary>
     /// Same pattern as the other field-less readers. Every header is treated as unknown, and a
     /// non-null object is always returned.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimRodoRequest Read(Assets.Code.Model.Proto.ClaimRodoRequest a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimRodoRequest Read(Assets.Code.Model.Proto.ClaimRodoRequest obj, ProtoBuf.ProtoReader reader) {
         int fieldNumber;
-        while ((fieldNumber = b.ReadFieldHeader()) > 0) {
-                        if (a == null) { global::Assets.Code.Model.Proto.ClaimRodoRequest newRef = new global::Assets.Code.Model.Proto.ClaimRodoRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0) {
+                        if (obj == null) { global::Assets.Code.Model.Proto.ClaimRodoRequest newRef = new global::Assets.Code.Model.Proto.ClaimRodoRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimRodoRequest newRef = new global::Assets.Code.Model.Proto.ClaimRodoRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimRodoRequest newRef = new global::Assets.Code.Model.Proto.ClaimRodoRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Writes result, stepId and miniStepId as fields 1 to 3 in that order.
     /// </summary>
-    private static void Write(Assets.Code.Model.Proto.ClaimTutorialStepReply a, ProtoBuf.ProtoWriter b) {
-        if (a.GetType() != typeof(Assets.Code.Model.Proto.ClaimTutorialStepReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimTutorialStepReply), a.GetType());
-        bool v = a.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+    private static void Write(Assets.Code.Model.Proto.ClaimTutorialStepReply obj, ProtoBuf.ProtoWriter writer) {
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.ClaimTutorialStepReply)) TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.ClaimTutorialStepReply), obj.GetType());
+        bool v = obj.result;
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // result is always present on the wire, even when false.
-        ProtoWriter.WriteBoolean(v, b);
-        string v2 = a.stepId;
+        ProtoWriter.WriteBoolean(v, writer);
+        string v2 = obj.stepId;
         // stepId and miniStepId are each written only when non-null, as length-delimited strings
         // with tags 18 and 26.
-        if (v2 != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, b); ProtoWriter.WriteString(v2, b); }
-        string v3 = a.miniStepId;
-        if (v3 != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, b); ProtoWriter.WriteString(v3, b); }
+        if (v2 != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, writer); ProtoWriter.WriteString(v2, writer); }
+        string v3 = obj.miniStepId;
+        if (v3 != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, writer); ProtoWriter.WriteString(v3, writer); }
         // Stored unknown fields follow the three known fields.
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, writer);
     }
 
 }
