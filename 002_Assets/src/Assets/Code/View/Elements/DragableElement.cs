@@ -43,28 +43,28 @@ namespace Assets.Code.View.Elements
 			{
 				Vector3 rhs = ti.WorldPosition - this.getPosition(base.gameObject);
 				Vector3 vector = this.getPosition(base.gameObject);
-				Vector3 vector2 = this.getPosition(base.gameObject) + (rhs - this.offsetFromCenter);
-				vector2.z = vector.z;
+				Vector3 newPosition = this.getPosition(base.gameObject) + (rhs - this.offsetFromCenter);
+				newPosition.z = vector.z;
 				if (!this.moveX)
 				{
-					vector2.x = vector.x;
+					newPosition.x = vector.x;
 				}
 				if (!this.moveY)
 				{
-					vector2.y = vector.y;
+					newPosition.y = vector.y;
 				}
                 for (int i = 0; i < this.limits.Length; i++)
                 {
                     DragableElementLimit dragableElementLimit = this.limits[i];
-                    vector2 = dragableElementLimit.Filter(this, vector2);
+                    newPosition = dragableElementLimit.Filter(this, newPosition);
                 }
-                this.setPosition(base.gameObject, vector2);
-                Vector3 vector3 = base.gameObject.transform.parent.worldToLocalMatrix.MultiplyPoint(vector2);
+                this.setPosition(base.gameObject, newPosition);
+                Vector3 vector3 = base.gameObject.transform.parent.worldToLocalMatrix.MultiplyPoint(newPosition);
                 base.BroadcastEvent("drag", new object[] { 
-				"position", vector2, 
-				"position.x", vector2.x, 
-				"position.y", vector2.y, 
-				"position.z", vector2.z, 
+				"position", newPosition, 
+				"position.x", newPosition.x, 
+				"position.y", newPosition.y, 
+				"position.z", newPosition.z, 
 				"localPosition", vector3, 
 				"localPosition.x", vector3.x, 
 				"localPosition.y", vector3.y, 
