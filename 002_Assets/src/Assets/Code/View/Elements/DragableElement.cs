@@ -42,16 +42,16 @@ namespace Assets.Code.View.Elements
 			if (this.isPressed)
 			{
 				Vector3 rhs = ti.WorldPosition - this.getPosition(base.gameObject);
-				Vector3 vector = this.getPosition(base.gameObject);
+				Vector3 currentPosition = this.getPosition(base.gameObject);
 				Vector3 newPosition = this.getPosition(base.gameObject) + (rhs - this.offsetFromCenter);
-				newPosition.z = vector.z;
+				newPosition.z = currentPosition.z;
 				if (!this.moveX)
 				{
-					newPosition.x = vector.x;
+					newPosition.x = currentPosition.x;
 				}
 				if (!this.moveY)
 				{
-					newPosition.y = vector.y;
+					newPosition.y = currentPosition.y;
 				}
                 for (int i = 0; i < this.limits.Length; i++)
                 {
