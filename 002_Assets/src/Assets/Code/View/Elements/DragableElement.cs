@@ -59,16 +59,16 @@ namespace Assets.Code.View.Elements
                     newPosition = dragableElementLimit.Filter(this, newPosition);
                 }
                 this.setPosition(base.gameObject, newPosition);
-                Vector3 vector3 = base.gameObject.transform.parent.worldToLocalMatrix.MultiplyPoint(newPosition);
+                Vector3 localPosition = base.gameObject.transform.parent.worldToLocalMatrix.MultiplyPoint(newPosition);
                 base.BroadcastEvent("drag", new object[] { 
 				"position", newPosition, 
 				"position.x", newPosition.x, 
 				"position.y", newPosition.y, 
 				"position.z", newPosition.z, 
-				"localPosition", vector3, 
-				"localPosition.x", vector3.x, 
-				"localPosition.y", vector3.y, 
-				"localPosition.z", vector3.z
+				"localPosition", localPosition, 
+				"localPosition.x", localPosition.x, 
+				"localPosition.y", localPosition.y, 
+				"localPosition.z", localPosition.z
 				});
 			}
 			return base.OnPan(ti);
