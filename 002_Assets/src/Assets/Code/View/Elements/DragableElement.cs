@@ -41,9 +41,9 @@ namespace Assets.Code.View.Elements
 			}
 			if (this.isPressed)
 			{
-				Vector3 rhs = ti.WorldPosition - this.getPosition(base.gameObject);
+				Vector3 touchOffset = ti.WorldPosition - this.getPosition(base.gameObject);
 				Vector3 currentPosition = this.getPosition(base.gameObject);
-				Vector3 newPosition = this.getPosition(base.gameObject) + (rhs - this.offsetFromCenter);
+				Vector3 newPosition = this.getPosition(base.gameObject) + (touchOffset - this.offsetFromCenter);
 				newPosition.z = currentPosition.z;
 				if (!this.moveX)
 				{
