@@ -16,11 +16,11 @@ namespace Assets.Code.Controllers.Animations
             int layerMask = 1 << LayerMask.NameToLayer("Fish");
 
             Ray ray = cam.ScreenPointToRay(pos);
-            bool ray2 = Physics.Raycast(ray, out Info, rayLenght, layerMask);
+            bool hit = Physics.Raycast(ray, out Info, rayLenght, layerMask);
             
             if(Info.collider != null)
             Iname = Info.collider.gameObject.name;
-            return ray2;
+            return hit;
         }
         public static void checkCam()
         {
