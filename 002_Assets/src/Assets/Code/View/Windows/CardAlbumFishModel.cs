@@ -83,9 +83,9 @@ namespace Assets.Code.View.Windows
 		private void InitFishModel(Widget widget, bool visible)
 		{
 			this.initModelPosition = widget.transform.position;
-			Vector3 vector = new Vector3(this.distance, 0f, 0f);
-			this.leftModelPosition = this.initModelPosition - vector;
-			this.rightModelPosition = this.initModelPosition + vector;
+			Vector3 offset = new Vector3(this.distance, 0f, 0f);
+			this.leftModelPosition = this.initModelPosition - offset;
+			this.rightModelPosition = this.initModelPosition + offset;
 			widget.SetWorldPosition(visible ? this.initModelPosition : this.leftModelPosition);
 			widget.Revalidate();
 		}
