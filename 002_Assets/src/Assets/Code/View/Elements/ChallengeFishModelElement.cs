@@ -79,9 +79,9 @@ namespace Assets.Code.View.Elements
 		private void InitFishModel(Dallato.Widget widget, bool visible)
 		{
 			initModelPosition = widget.transform.position;
-			Vector3 vector = new Vector3(distance, 0f, 0f);
-			leftModelPosition = initModelPosition - vector;
-			rightModelPosition = initModelPosition + vector;
+			Vector3 offset = new Vector3(distance, 0f, 0f);
+			leftModelPosition = initModelPosition - offset;
+			rightModelPosition = initModelPosition + offset;
 			widget.SetWorldPosition((!visible) ? leftModelPosition : initModelPosition);
 			widget.Revalidate();
 		}
