@@ -27,10 +27,10 @@ namespace Assets.Code.View.Elements
             if (this.useLocalValues)
             {
                 Matrix4x4 worldToLocalMatrix = element.transform.parent.worldToLocalMatrix;
-                Vector3 vector = worldToLocalMatrix.MultiplyPoint(position);
-                vector = this.SetValue(vector, this.Filter(this.GetValue(vector)));
+                Vector3 localPosition = worldToLocalMatrix.MultiplyPoint(position);
+                localPosition = this.SetValue(localPosition, this.Filter(this.GetValue(localPosition)));
                 Matrix4x4 localToWorldMatrix = element.transform.parent.localToWorldMatrix;
-                return localToWorldMatrix.MultiplyPoint(vector);
+                return localToWorldMatrix.MultiplyPoint(localPosition);
             }
             position = this.SetValue(position, this.Filter(this.GetValue(position)));
             return position;
