@@ -83,14 +83,14 @@ namespace Assets.Code.Managers
             }
         }
 
-        int refreshTask = -1;
+        int refreshTask = Timer.UNINITIALIZED_TASK_ID;
 
         private void UpdateRefreshTask()
         {
-            if (refreshTask != -1)
+            if (refreshTask != Timer.UNINITIALIZED_TASK_ID)
             {
                 Timer.RemoveTask(refreshTask);
-                refreshTask = -1;
+                refreshTask = Timer.UNINITIALIZED_TASK_ID;
             }
             if (MyClanModel != null && MyClanModel.Chest.IsEnabled)
             {

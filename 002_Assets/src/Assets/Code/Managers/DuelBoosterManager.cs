@@ -11,7 +11,7 @@ namespace Assets.Code.Managers
 {
 	public class DuelBoosterManager : AbstractRequestGameManager
 	{
-		int refreshTimerId = -1;
+		int refreshTimerId = Timer.UNINITIALIZED_TASK_ID;
 
 		DuelBoosterInfoModel duelBoosterInfoModel;
 		public DuelBoosterInfoModel DuelBoosterInfoModel

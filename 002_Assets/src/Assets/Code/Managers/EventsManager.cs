@@ -14,7 +14,7 @@ namespace Assets.Code.Managers
     {
         public event Action<ShortEventsRewardsMessage> shortEventReward;
 
-        private int shortEventScheduleId = -1;
+        private int shortEventScheduleId = Timer.UNINITIALIZED_TASK_ID;
         private Dictionary<string, ShortEventModel> shortEvents = new Dictionary<string, ShortEventModel>();
         private Action onShortEventRefresh;
         private bool eventProgressChanged = false;

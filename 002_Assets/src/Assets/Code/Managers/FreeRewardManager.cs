@@ -9,7 +9,7 @@ namespace Assets.Code.Managers
     public class FreeRewardManager : AbstractRequestGameManager
     {
         private OrderedDelegate<ClaimableRewardModel> rewardReceivedCallback = new OrderedDelegate<ClaimableRewardModel>();
-        private int refreshTimerId = -1;
+        private int refreshTimerId = Timer.UNINITIALIZED_TASK_ID;
 
         public override void OnGameStarted()
         {

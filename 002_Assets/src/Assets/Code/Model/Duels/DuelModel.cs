@@ -316,7 +316,7 @@ namespace Assets.Code.Model.Duels
 		private bool wasLureChanged;
 		private bool canChatBeSend = true;
 		private int lureChangedTimerTaskId;
-		private int canChatBeSendTimerTaskId = -1;
+		private int canChatBeSendTimerTaskId = Timer.UNINITIALIZED_TASK_ID;
 		private float? fullDuelTime;
 		private bool isTutorialDuel;
 		private ContentModel content;

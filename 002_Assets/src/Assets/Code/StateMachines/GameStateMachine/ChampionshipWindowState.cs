@@ -10,7 +10,7 @@ namespace Assets.Code.StateMachines.GameStateMachine
 {
 	public class ChampionshipWindowState : AdvancedWindowState<ChampionshipWindow, ChampionshipWindow.Model>
 	{
-		private int refreshRankingTimerId = -1;
+		private int refreshRankingTimerId = Timer.UNINITIALIZED_TASK_ID;
 		private float currentChampionshipFinishTimestamp;
 		private float nextChampionshipTimestamp;
 

@@ -74,7 +74,7 @@ namespace Assets.Code.View.Elements
         [SerializeField]
         private ToggleStateSwitch shakeStateSwitch;
 
-        private int timerTaskId = -1;
+        private int timerTaskId = Timer.UNINITIALIZED_TASK_ID;
 
         private void Awake()
         {
@@ -153,7 +153,7 @@ namespace Assets.Code.View.Elements
         private void SetupTimer()
         {
             Timer.RemoveTask( timerTaskId );
-            timerTaskId = -1;
+            timerTaskId = Timer.UNINITIALIZED_TASK_ID;
 
             timer.Timestamp = model.OpeningTimestamp;
 

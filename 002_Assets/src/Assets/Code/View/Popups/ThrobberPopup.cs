@@ -18,7 +18,7 @@ namespace Assets.Code.View.Popups
         [SerializeField] private GameObject throbberPartRoot;
         [SerializeField] private float timeToShowWifiProblem = 5;
 
-        private int wifiProblemTaskId = -1;
+        private int wifiProblemTaskId = Timer.UNINITIALIZED_TASK_ID;
         private bool isOpen;
 
         private void Start()
@@ -39,7 +39,7 @@ namespace Assets.Code.View.Popups
 
         public void SetWifiProblem(bool hasWifiProblem)
         {
-            if (hasWifiProblem && wifiProblemTaskId == -1)
+            if (hasWifiProblem && wifiProblemTaskId == Timer.UNINITIALIZED_TASK_ID)
             {
                 wifiProblemTaskId = Timer.AddTask(ShowWifiProblem, timeToShowWifiProblem);
             }
@@ -48,7 +48,7 @@ namespace Assets.Code.View.Popups
             {
                 wifiStateSwitch.Switch(WifiIconVisibilityStateSwitch.State.BASIC);
                 Timer.RemoveTask(wifiProblemTaskId);
-                wifiProblemTaskId = -1;
+                wifiProblemTaskId = Timer.UNINITIALIZED_TASK_ID;
             }
         }
 

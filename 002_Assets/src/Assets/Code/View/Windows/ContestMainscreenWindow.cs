@@ -167,7 +167,7 @@ namespace Assets.Code.View.Windows
         /// Id returned by Timer.AddTask for the pending leave-button reveal, or -1 when no task is
         /// pending.
         /// </summary>
-        private int timerTaskShowBtnQuitDuel = -1;
+        private int timerTaskShowBtnQuitDuel = Timer.UNINITIALIZED_TASK_ID;
         
         public event Action leaveClicked;
         public event Action<LureModel> lureSelected;
@@ -221,10 +221,10 @@ namespace Assets.Code.View.Windows
         {
             // The -1 guard makes repeated calls harmless, and resetting afterwards marks that
             // nothing is pending.
-            if (timerTaskShowBtnQuitDuel != -1)
+            if (timerTaskShowBtnQuitDuel != Timer.UNINITIALIZED_TASK_ID)
             {
                 Timer.RemoveTask(timerTaskShowBtnQuitDuel);
-                timerTaskShowBtnQuitDuel = -1;
+                timerTaskShowBtnQuitDuel = Timer.UNINITIALIZED_TASK_ID;
             }
         }
 
@@ -248,7 +248,7 @@ namespace Assets.Code.View.Windows
             leaveStateSwitch.Switch(ElementVisibilityStateSwitch.State.VISIBLE);
             // The task has run, so the id is cleared to keep DisposeTimerShowButtonQuitDuel from
             // removing it again.
-            timerTaskShowBtnQuitDuel = -1;
+            timerTaskShowBtnQuitDuel = Timer.UNINITIALIZED_TASK_ID;
         }
 
         protected override void OnSharedElementsInitialized()

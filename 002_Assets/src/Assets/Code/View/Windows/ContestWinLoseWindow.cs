@@ -93,7 +93,7 @@ namespace Assets.Code.View.Windows
         /// <summary>
         /// Id of the scheduled rank animation task, or -1 before Setup runs.
         /// </summary>
-        private int timerTaskId = -1;
+        private int timerTaskId = Timer.UNINITIALIZED_TASK_ID;
         private ContestWinLooseWinnerAnimation playerSlotAnimation;
 
         /// <summary>

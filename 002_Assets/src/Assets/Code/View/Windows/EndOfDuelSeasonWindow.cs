@@ -38,7 +38,7 @@ namespace Assets.Code.View.Windows
 		private bool animationFinished = false;
 		private EndOfDuelSeasonModel model;
 
-		private int timerTaskId = -1;
+		private int timerTaskId = Timer.UNINITIALIZED_TASK_ID;
 
 		public void Setup(EndOfDuelSeasonModel model)
 		{

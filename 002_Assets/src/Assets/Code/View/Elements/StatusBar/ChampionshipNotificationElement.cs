@@ -24,7 +24,7 @@ namespace Assets.Code.View.Elements.StatusBar
         private ChampionshipProgressModel championshipProgressNotification;
         private bool isLocked = false;
 
-        private int refreshTaskId = -1;
+        private int refreshTaskId = Timer.UNINITIALIZED_TASK_ID;
 
         private void Awake()
         {
@@ -48,7 +48,7 @@ namespace Assets.Code.View.Elements.StatusBar
             if (refreshTaskId > 0)
             {
                 Timer.RemoveTask(refreshTaskId);
-                refreshTaskId = -1;
+                refreshTaskId = Timer.UNINITIALIZED_TASK_ID;
             }
 
             if (model == null)
@@ -77,7 +77,7 @@ namespace Assets.Code.View.Elements.StatusBar
         protected override void OnDisable()
         {
             Timer.RemoveTask(refreshTaskId);
-            refreshTaskId = -1;
+            refreshTaskId = Timer.UNINITIALIZED_TASK_ID;
         }
 
         protected override void OnDestroy()
