@@ -86,7 +86,7 @@ namespace Assets.Code.Managers.Network {
         }
 
         internal void Unregister<Response>(System.Action<Response> responseHandler){
-            responses.UnregisterResponse(null, -1, false, GetResponseHandler(responseHandler));
+            responses.UnregisterResponse(null, ASYNCHRONOUS_MESSAGE_SERIAL_NUMBER, false, GetResponseHandler(responseHandler));
         }
 
 
