@@ -23,11 +23,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(Assets.Code.Model.Proto.AssetBundle value, ProtoWriter writer)
 	{
-		object obj = value;
 		// Only the exact type is accepted, so a derived instance throws instead of being written
 		// without its extra members. The argument must be non-null, because GetType on null throws
 		// before the check runs.
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.AssetBundle))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.AssetBundle))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AssetBundle), ((object)value).GetType());
 		}
@@ -119,8 +118,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.Backpack value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.Backpack))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Backpack))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Backpack), ((object)value).GetType());
 		}
@@ -296,8 +294,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.Booster value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.Booster))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Booster))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Booster), ((object)value).GetType());
 		}
@@ -400,8 +397,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.BoostersForFishery value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.BoostersForFishery))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.BoostersForFishery))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BoostersForFishery), ((object)value).GetType());
 		}
@@ -475,8 +471,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.Buff value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.Buff))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Buff))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Buff), ((object)value).GetType());
 		}
@@ -567,8 +562,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.BuyReply value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.BuyReply))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.BuyReply))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyReply), ((object)value).GetType());
 		}
@@ -657,8 +651,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.BuyRequest value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.BuyRequest))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.BuyRequest))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyRequest), ((object)value).GetType());
 		}
@@ -736,8 +729,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.CaughtFishStats value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.CaughtFishStats))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.CaughtFishStats))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.CaughtFishStats), ((object)value).GetType());
 		}
@@ -827,8 +819,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.ChallengeDemotionMessage value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage), ((object)value).GetType());
 		}
@@ -881,8 +872,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(global::Assets.Code.Model.Proto.ChallengeFish value, ProtoWriter writer)
 	{
-		object obj = value;
-		if (((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeFish))
+		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeFish))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeFish), ((object)value).GetType());
 		}

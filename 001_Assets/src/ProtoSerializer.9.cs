@@ -23,12 +23,11 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Content.ChallengeMsg value, ProtoBuf.ProtoWriter writer)
     {
-        object obj = value;
         // Only the exact type is accepted, because this overload knows only ChallengeMsg's own
         // fields. A derived instance throws instead of silently losing its extra members.
-        if (obj.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChallengeMsg))
+        if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChallengeMsg))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChallengeMsg), obj.GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChallengeMsg), value.GetType());
         }
         // An int field is written only when its Specified flag is true, so a default 0 with the
         // flag cleared is left out of the output entirely. A 0 with the flag set is still written,
@@ -381,10 +380,9 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Content.ChallengeRewardMsg value, ProtoBuf.ProtoWriter writer)
     {
-        object obj = value;
-        if (obj.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardMsg))
+        if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardMsg))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardMsg), obj.GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardMsg), value.GetType());
         }
         if (value.maxPlaceSpecified)
         {
@@ -488,10 +486,9 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Content.ChallengeRewardsMsg value, ProtoBuf.ProtoWriter writer)
     {
-        object obj = value;
-        if (obj.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardsMsg))
+        if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardsMsg))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardsMsg), obj.GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChallengeRewardsMsg), value.GetType());
         }
         if (value.idSpecified)
         {
@@ -598,10 +595,9 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Content.ChampionshipBagFisheryMsg value, ProtoBuf.ProtoWriter writer)
     {
-        object obj = value;
-        if (obj.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagFisheryMsg))
+        if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagFisheryMsg))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagFisheryMsg), obj.GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagFisheryMsg), value.GetType());
         }
         if (value.amountSpecified)
         {
@@ -730,10 +726,9 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Content.ChampionshipBagMsg value, ProtoBuf.ProtoWriter writer)
     {
-        object obj = value;
-        if (obj.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagMsg))
+        if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagMsg))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagMsg), obj.GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChampionshipBagMsg), value.GetType());
         }
         List<global::Assets.Code.Model.Proto.Content.ChampionshipBagFisheryMsg> fisheries = value.fisheries;
         if (fisheries != null)
@@ -832,10 +827,9 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Content.ChampionshipMsg value, ProtoBuf.ProtoWriter writer)
     {
-        object obj = value;
-        if (obj.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChampionshipMsg))
+        if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Content.ChampionshipMsg))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChampionshipMsg), obj.GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Content.ChampionshipMsg), value.GetType());
         }
         List<global::Assets.Code.Model.Proto.Content.BasketMsg> baskets = value.baskets;
         if (baskets != null)
