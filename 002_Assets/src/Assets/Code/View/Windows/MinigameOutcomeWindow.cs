@@ -290,8 +290,8 @@ namespace Assets.Code.View.Windows
         {
             if(stateNameHash == END_STATE_NAME_HASH)
             {
-                int a = minigame.SoftCurrencyReward;
-                softCurrencyRewardText.Setup(a, a);
+                int softCurrencyReward = minigame.SoftCurrencyReward;
+                softCurrencyRewardText.Setup(softCurrencyReward, softCurrencyReward);
                 blende.SetActive(false);
                 endStateAchieved = true;
                 if(animateAd)
