@@ -23,8 +23,8 @@ namespace Dallato
 
         public GameObject Pop(GameObject prefab)
         {
-            bool b;
-            return Pop(prefab, out b);
+            bool wasCreated;
+            return Pop(prefab, out wasCreated);
         }
 
         public GameObject Pop(GameObject prefab, out bool wasCreated)
