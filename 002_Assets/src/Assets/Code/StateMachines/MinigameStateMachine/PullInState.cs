@@ -67,21 +67,21 @@ namespace Assets.Code.StateMachines.MinigameStateMachine
 
 		protected void Update()
 		{
-			float v = ((Time.time - startTime) * fishSpeed)/distance;
+			float progress = ((Time.time - startTime) * fishSpeed)/distance;
 
 			minigame.FishPosition = Vector3.Lerp(
 				startPosition,
 				targetPosition,
-				v
+				progress
 			);
-			minigame.PullInProgress = v;
+			minigame.PullInProgress = progress;
 
 			minigame.LineTension = Mathf.Lerp(minigame.LineTension, pullInLineTension, pullInLineTensionChange * Time.deltaTime);
 			minigame.ReelTension = Mathf.Lerp(minigame.ReelTension, pullInReelTension, pullInReelTensionChange * Time.deltaTime);
 
 			minigame.Updated();
 
-			if (v >= 1)
+			if (progress >= 1)
 			{
 				ChangeStateAndRemoveMeFromHistory<PullOutState>();
 			}
