@@ -337,13 +337,13 @@ public sealed partial class ProtoSerializer : TypeModel
 			// four members, such as a cast from 9, throws through ThrowEnumException after the
 			// field header has already been written.
 			if (tmpEnum == Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.PLAYER)
-				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			else if (tmpEnum == Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.CLAN)
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			else if (tmpEnum == Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.BOTH)
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			else if (tmpEnum == Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.TROPHIES)
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			else
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmpEnum);
 		}

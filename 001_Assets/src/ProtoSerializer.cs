@@ -179,11 +179,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
         // fail the write.
         switch (field1)
         { case global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage.Status.STATUS_CHOOSE_A_FISH:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
             case global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage.Status.STATUS_IN_DUEL:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
             case global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage.Status.STATUS_OPPONENT_IN_DUEL:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
             default:
             ProtoBuf.ProtoWriter.ThrowEnumException(dest, field1); break;
         }
@@ -320,11 +320,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (instance)
         { case global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage.Status.STATUS_CHOOSE_A_FISH:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
             case global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage.Status.STATUS_IN_DUEL:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
             case global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage.Status.STATUS_OPPONENT_IN_DUEL:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
             default:
             ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance); break;
         }
@@ -455,21 +455,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
         // standalone Status pair repeat this table and must stay in step with it.
         switch (field1)
         { case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_APPLIED:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_WRONG_CLAN_ID:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_TOO_MANY_APPLICATIONS:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_CLAN_IS_FULL:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_ALREADY_MEMBER:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_NO_MATCH:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_APPLICATIONS_CLOSED:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_ALREADY_APPLIED:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
             default:
             ProtoBuf.ProtoWriter.ThrowEnumException(dest, field1); break;
         }
@@ -577,21 +577,21 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (instance)
         { case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_APPLIED:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(1, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_WRONG_CLAN_ID:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(2, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_TOO_MANY_APPLICATIONS:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(3, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_CLAN_IS_FULL:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(4, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_ALREADY_MEMBER:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)5, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(5, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_NO_MATCH:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)6, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(6, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_APPLICATIONS_CLOSED:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)7, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(7, dest); break; }
             case global::Assets.Code.Model.Proto.ApplyToClanReply.Status.STATUS_ALREADY_APPLIED:
-            { ProtoBuf.ProtoWriter.WriteInt32((int)8, dest); break; }
+            { ProtoBuf.ProtoWriter.WriteInt32(8, dest); break; }
             default:
             ProtoBuf.ProtoWriter.ThrowEnumException(dest, instance); break;
         }

@@ -22,7 +22,7 @@
 			string val;
 			while ((val = obj.buffId) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.ProtoWriter.WriteString(val, dest);
 				break;
 			}
@@ -74,42 +74,42 @@
 			if ((object)obj.GetType() != (object)typeof(global::Assets.Code.Model.Proto.UnlockedFeatureMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.UnlockedFeatureMessage), obj.GetType());
 			// The header is written before the value is chosen, so an unmapped value throws after
 			// the header has already gone to dest.
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (obj.type)
 			{
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Unknown:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Market:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Shop:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 					break;
 				// For example, Gear is sent as varint 4, and the Read below maps 4 back to Gear.
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Gear:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Gems:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Premium4H:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.SocialScreen:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.UnlockInviteFriends:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.League:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Upgrades:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
 					break;
 				case global::Assets.Code.Model.Proto.LockedFeatureType.Fish:
-					global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
 					break;
 				default:
 					// Any value outside the eleven listed members, such as an integer cast to the
@@ -194,14 +194,14 @@
 			string val;
 			while ((val = obj.fisheryId) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.ProtoWriter.WriteString(val, dest);
 				break;
 			}
 			global::Assets.Code.Model.Proto.ClaimableReward claimableReward;
 			while ((claimableReward = obj.reward) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 				// StartSubItem and EndSubItem bracket the nested message so its length can be
 				// recorded around it. The token from Start must be passed to the matching End.
 				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem((object)claimableReward, dest);
@@ -259,7 +259,7 @@
 			if (obj.resultSpecified)
 			{
 				bool val = obj.result;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
@@ -297,7 +297,7 @@
 				string val;
 				while ((val = obj.id) != null)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(val, dest);
 					break;
 				}
@@ -307,7 +307,7 @@
 				string val;
 				while ((val = obj.price_id) != null)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(val, dest);
 					break;
 				}
@@ -356,7 +356,7 @@
 		{
 			if ((object)obj.GetType() != (object)typeof(global::Assets.Code.Model.Proto.UpgradeLureReply)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.UpgradeLureReply), obj.GetType());
 			bool val = obj.result;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
 		}
@@ -390,14 +390,14 @@
 			string val;
 			while ((val = obj.lureId) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.ProtoWriter.WriteString(val, dest);
 				break;
 			}
 			string val2;
 			while ((val2 = obj.priceId) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.ProtoWriter.WriteString(val2, dest);
 				break;
 			}
@@ -441,12 +441,12 @@
 			string val;
 			while ((val = obj.id) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.ProtoWriter.WriteString(val, dest);
 				break;
 			}
 			int val2 = obj.timesToShow;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			// Encoded as a varint. A small positive count takes one byte, while a negative count
 			// takes ten bytes under the protobuf encoding of negative int32.
 			global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
@@ -488,7 +488,7 @@
 			global::Assets.Code.Model.Proto.CaughtFishStats fish;
 			while ((fish = obj.fish) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)fish, dest);
 				global::ProtoSerializer.Write(fish, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
@@ -497,12 +497,12 @@
 			// place is written even when it is zero, so a decoded entry cannot tell an unset place
 			// from place 0.
 			int val2 = obj.place;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 			global::Assets.Code.Model.Proto.PlayerGeneralInfo playerInfo;
 			while ((playerInfo = obj.playerInfo) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)playerInfo, dest);
 				global::ProtoSerializer.Write(playerInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
@@ -572,7 +572,7 @@
 					// Entries are not packed: each repeats the field-1 header and carries its own
 					// length prefix, in list order. For example, three entries produce three
 					// consecutive field-1 items.
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)item, dest);
 					global::ProtoSerializer.Write(item, dest);
 					global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
@@ -583,7 +583,7 @@
 			// myRecord is written as nested CaughtFishStats only when it is non-null.
 			while ((myRecord = obj.myRecord) != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 				global::ProtoBuf.SubItemToken val = global::ProtoBuf.ProtoWriter.StartSubItem((object)myRecord, dest);
 				global::ProtoSerializer.Write(myRecord, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(val, dest);
@@ -594,7 +594,7 @@
 			if (obj.placeSpecified)
 			{
 				int val = obj.place;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 			}
 			// Unknown fields are appended last, after all the known fields.

@@ -398,37 +398,37 @@ using ProtoBuf;
                     switch (feature)
                     {
                         case Assets.Code.Model.Proto.LockedFeatureType.AstrologyFeature:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)1), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((1), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.BridgeEvent:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)2), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((2), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.InfinityMode:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)3), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((3), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.Key:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)4), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((4), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.Attacks:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)5), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((5), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.Jetpack:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)6), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((6), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.Resurrection:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)7), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((7), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.SneakyNinja:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)8), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((8), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.Meat:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)9), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((9), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.Monetize:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)10), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((10), writer);
                             break;
                         case Assets.Code.Model.Proto.LockedFeatureType.Championship:
-                            ProtoBuf.ProtoWriter.WriteInt32(((int)11), writer);
+                            ProtoBuf.ProtoWriter.WriteInt32((11), writer);
                             break;
                         default:
                             // Any value outside the eleven mapped members raises an error through

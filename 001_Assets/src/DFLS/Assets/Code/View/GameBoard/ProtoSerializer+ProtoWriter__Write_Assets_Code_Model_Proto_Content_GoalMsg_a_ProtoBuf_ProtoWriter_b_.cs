@@ -32,64 +32,64 @@
                 switch (val)
                 {
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.None:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.CatchMonsterOfType:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.CatchRainbowMonster:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.EloquentCatch:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.MostConsecutiveCatches:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.CatchInNConsecutiveWins:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.Win:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.WinWithMonsterType:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.WinNConsecutive:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.WinWithSingleMonsterType:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.PayFinancier:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.BuyAnything:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.WinWithComboWithMonsterBefore:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)12, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.TotalWonMoney:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)13, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.WinOutOfMaximumPossible:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)14, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.WinOverMoneyNProbability:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)15, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.TierCatch:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)16, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.Pay:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)17, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.ExotisCollect:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)18, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.QuestGoalTypeEnumProto.WinNConsecutiveOfGivenType:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)19, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                         break;
                     // Any value that matches none of the twenty listed members, such as an int
                     // cast into the enum, makes the writer throw instead of emitting an unreadable

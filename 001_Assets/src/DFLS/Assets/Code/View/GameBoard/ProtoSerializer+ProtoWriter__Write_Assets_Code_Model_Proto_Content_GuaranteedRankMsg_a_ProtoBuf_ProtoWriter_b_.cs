@@ -49,22 +49,22 @@
                 switch (val)
                 {
                     case global::Assets.Code.Model.Proto.Content.RarityEnumProto.Common:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.RarityEnumProto.Rare:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.RarityEnumProto.Epic:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.RarityEnumProto.Legendary:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.RarityEnumProto.Mythic:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.RarityEnumProto.None:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);

@@ -117,19 +117,19 @@
                     // Stores map to explicit wire numbers 0 to 3, and Undefined is written as 4
                     // rather than 0. An unlisted value throws after its header has been written.
                     case global::Assets.Code.Model.Proto.Content.StoreEnumProto.ApplePopupStore:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.StoreEnumProto.GooglePopupStore:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.StoreEnumProto.CrossPromotionPopupStore:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.StoreEnumProto.RafPopupStore:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.StoreEnumProto.Undefined:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
@@ -156,16 +156,16 @@
                 switch (val)
                 {
                     case global::Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.Normal:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.Offers:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.PromotionStore:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     case global::Assets.Code.Model.Proto.Content.PurchasePackTypeEnumProto.WinbackStore:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+                        global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
