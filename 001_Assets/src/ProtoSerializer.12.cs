@@ -418,7 +418,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// the three fields it knows. Fields go out in ascending number order.
     /// </summary>
     private static void Write(Assets.Code.Model.Proto.Content.ClanWallAchievementsLimitMsg obj, ProtoBuf.ProtoWriter writer) {
-        if (((object)obj).GetType() != typeof(Assets.Code.Model.Proto.Content.ClanWallAchievementsLimitMsg)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ClanWallAchievementsLimitMsg), ((object)obj).GetType());
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ClanWallAchievementsLimitMsg)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ClanWallAchievementsLimitMsg), obj.GetType());
         // Only fields whose Specified flag is set are written. For example, championshipMinPlace =
         // 5 becomes the tag byte 0x08 (field 1 shifted left 3, wire type Variant 0) followed by
         // the varint 0x05.
@@ -504,7 +504,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// together.
     /// </summary>
     private static void Write(Assets.Code.Model.Proto.Content.ColorMsg obj, ProtoBuf.ProtoWriter writer) {
-        if (((object)obj).GetType() != typeof(Assets.Code.Model.Proto.Content.ColorMsg)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ColorMsg), ((object)obj).GetType());
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ColorMsg)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ColorMsg), obj.GetType());
         if (obj.bSpecified) {
             float num = obj.b;
             // Tag for field 1 with wire type Fixed32 (5) is 0x0D, and field 3 gives 0x1D, each
@@ -582,7 +582,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// the enum's underlying values.
     /// </summary>
     private static void Write(Assets.Code.Model.Proto.Content.ConditionMsg obj, ProtoBuf.ProtoWriter writer) {
-        if (((object)obj).GetType() != typeof(Assets.Code.Model.Proto.Content.ConditionMsg)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ConditionMsg), ((object)obj).GetType());
+        if (obj.GetType() != typeof(Assets.Code.Model.Proto.Content.ConditionMsg)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.Content.ConditionMsg), obj.GetType());
         // The header is written first, then the switch picks the integer for the current member.
         // For example, EarnTrophy is sent as the varint 6 after the tag byte 0x08.
         if (obj.conditionTypeSpecified) {

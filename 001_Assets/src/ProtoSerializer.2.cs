@@ -28,7 +28,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		// before the check runs.
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.AssetBundle))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AssetBundle), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AssetBundle), value.GetType());
 		}
 		string text = value.bundleName;
 		if (text != null)
@@ -120,7 +120,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Backpack))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Backpack), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Backpack), value.GetType());
 		}
 		global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.Lure> list = value.lures;
 		if (list != null)
@@ -296,7 +296,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Booster))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Booster), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Booster), value.GetType());
 		}
 		string text = value.id;
 		if (text != null)
@@ -399,7 +399,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.BoostersForFishery))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BoostersForFishery), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BoostersForFishery), value.GetType());
 		}
 		string text = value.fisheryId;
 		if (text != null)
@@ -473,7 +473,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.Buff))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Buff), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Buff), value.GetType());
 		}
 		string text = value.id;
 		if (text != null)
@@ -564,7 +564,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.BuyReply))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyReply), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyReply), value.GetType());
 		}
 		bool num = value.result;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
@@ -653,7 +653,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.BuyRequest))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyRequest), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.BuyRequest), value.GetType());
 		}
 		string text = value.packId;
 		if (text != null)
@@ -731,7 +731,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.CaughtFishStats))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.CaughtFishStats), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.CaughtFishStats), value.GetType());
 		}
 		int num = value.points;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
@@ -821,7 +821,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeDemotionMessage), value.GetType());
 		}
 		int num = value.currentPlace;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
@@ -874,7 +874,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		if (value.GetType() != typeof(global::Assets.Code.Model.Proto.ChallengeFish))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeFish), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ChallengeFish), value.GetType());
 		}
 		string text = value.id;
 		if (text != null)

@@ -23,8 +23,8 @@ public sealed partial class ProtoSerializer : TypeModel {
         // The exact-type comparison makes any subclass instance throw rather than be written as a
         // plain FishingDetails; a null obj throws a NullReferenceException at this GetType call
         // before anything is written.
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.FishingDetails))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FishingDetails), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.FishingDetails))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FishingDetails), obj.GetType());
         // Each header must be written just before its payload and in this order, because the
         // writer encodes the following value according to the wire type the header declared.
         global::System.Int32 val0 = obj.pointsForLevel;
@@ -155,8 +155,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// left out entirely when null, so a reader sees the field as absent rather than empty.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.FishInstance obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.FishInstance))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FishInstance), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.FishInstance))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FishInstance), obj.GetType());
         global::System.String val0 = obj.fishId;
         if(val0 != null) {
             // Header 0x0A is field 1 with wire type 2; WriteString then writes the UTF-8 byte
@@ -256,8 +256,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// written next as varint field 2, after every list element.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.FishToChooseInfo obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.FishToChooseInfo))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FishToChooseInfo), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.FishToChooseInfo))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FishToChooseInfo), obj.GetType());
         global::System.Collections.Generic.List<global::Assets.Code.Model.Proto.DuelSelectFishInfo> list0 = obj.fish;
         if(list0 != null)
             {
@@ -363,8 +363,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// carries; a new instance serializes to zero bytes.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.ForceFinishStoryQuest obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.ForceFinishStoryQuest))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ForceFinishStoryQuest), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.ForceFinishStoryQuest))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ForceFinishStoryQuest), obj.GetType());
         // This single call is the whole body of the message.
         ProtoWriter.AppendExtensionData(obj,dest);
     }
@@ -403,8 +403,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// Writes token as varint field 1 with header 0x08, even when it is zero.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.ForceHproxyToken obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.ForceHproxyToken))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ForceHproxyToken), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.ForceHproxyToken))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ForceHproxyToken), obj.GetType());
         global::System.Int32 val0 = obj.token;
         ProtoWriter.WriteFieldHeader( 1, global::ProtoBuf.WireType.Variant,dest);
         ProtoWriter.WriteInt32(val0,dest);
@@ -457,8 +457,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// timeToNextReward 0 encode as 0x10 0x03 0x18 0x00.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.FreeReward obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.FreeReward))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FreeReward), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.FreeReward))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.FreeReward), obj.GetType());
         // A null id leaves out field 1, while an empty string is still written as 0x0A 0x00.
         global::System.String val0 = obj.id;
         if(val0 != null) {
@@ -545,8 +545,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// own; a request with only gameCenterId set writes just field 1.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.GameCenterIdResolveRequest obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.GameCenterIdResolveRequest))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameCenterIdResolveRequest), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.GameCenterIdResolveRequest))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameCenterIdResolveRequest), obj.GetType());
         // Each field checks only its own value, so the fields can be set in any mix.
         global::System.String val0 = obj.gameCenterId;
         if(val0 != null) {
@@ -697,8 +697,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// still written as header 0x0A with length 0x00.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.GameModelReply obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.GameModelReply))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameModelReply), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.GameModelReply))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameModelReply), obj.GetType());
         // The array is written as it stands, with no copy taken first.
         global::System.Byte[] val0 = obj.model;
         if(val0 != null) {
@@ -758,8 +758,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// is zero bytes long.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.GameModelRequest obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.GameModelRequest))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameModelRequest), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.GameModelRequest))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameModelRequest), obj.GetType());
         ProtoWriter.AppendExtensionData(obj,dest);
     }
     /// <summary>
@@ -796,8 +796,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// still writes 0x10 0x00, while a cleared flag writes nothing whatever the value.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.GameObject obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.GameObject))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameObject), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.GameObject))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.GameObject), obj.GetType());
         // A null name leaves out field 1, whatever the flags say.
         global::System.String val0 = obj.name;
         if(val0 != null)
@@ -898,8 +898,8 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// field 4 whenever the list is not null, and finally extension data.
     /// </summary>
     private static void Write(global::Assets.Code.Model.Proto.Gear obj, global::ProtoBuf.ProtoWriter dest) {
-        if(((object)obj).GetType() != typeof(global::Assets.Code.Model.Proto.Gear))
-            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Gear), ((object)obj).GetType());
+        if(obj.GetType() != typeof(global::Assets.Code.Model.Proto.Gear))
+            TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.Gear), obj.GetType());
         // profficencyPoints is written as an unsigned varint with header 0x08 only when its flag
         // is set.
         if(obj.profficencyPointsSpecified)

@@ -113,7 +113,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// body between StartSubItem and EndSubItem, which gives the body its byte-length prefix.
     /// Stored extension data goes last.
     /// </summary>
-    private static void Write(global::Assets.Code.Model.Proto.AfterLoginClaimableRewards instance, global::ProtoBuf.ProtoWriter dest) { if(((object)instance).GetType() != typeof(global::Assets.Code.Model.Proto.AfterLoginClaimableRewards)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AfterLoginClaimableRewards), ((object)instance).GetType());
+    private static void Write(global::Assets.Code.Model.Proto.AfterLoginClaimableRewards instance, global::ProtoBuf.ProtoWriter dest) { if(instance.GetType() != typeof(global::Assets.Code.Model.Proto.AfterLoginClaimableRewards)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AfterLoginClaimableRewards), instance.GetType());
         // A null list and an empty list both write nothing and read back as no rewards. Entries go
         // out in list order with one header per item.
         System.Collections.Generic.List<global::Assets.Code.Model.Proto.ClaimableReward> list = instance.rewards;
@@ -171,7 +171,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// written only when non-null. Fields go out in order 1 to 5, followed by stored extension
     /// data.
     /// </summary>
-    private static void Write(global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage instance, global::ProtoBuf.ProtoWriter dest) { if(((object)instance).GetType() != typeof(global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage), ((object)instance).GetType());
+    private static void Write(global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage instance, global::ProtoBuf.ProtoWriter dest) { if(instance.GetType() != typeof(global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage), instance.GetType());
         global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage.Status field1 = instance.status;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // The three statuses map to wire numbers 1, 2 and 3. For STATUS_IN_DUEL the bytes are the
@@ -352,7 +352,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// non-null, in field order 1, 2, 3. A set flag with a null value writes nothing, and a value
     /// whose flag is cleared is dropped too, so the flags decide what appears on the wire.
     /// </summary>
-    private static void Write(global::Assets.Code.Model.Proto.AppLinkData instance, global::ProtoBuf.ProtoWriter dest) { if(((object)instance).GetType() != typeof(global::Assets.Code.Model.Proto.AppLinkData)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AppLinkData), ((object)instance).GetType());
+    private static void Write(global::Assets.Code.Model.Proto.AppLinkData instance, global::ProtoBuf.ProtoWriter dest) { if(instance.GetType() != typeof(global::Assets.Code.Model.Proto.AppLinkData)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.AppLinkData), instance.GetType());
         if(instance.urlSpecified)
         {string field1 = instance.url;
         if(field1 != null)
@@ -447,7 +447,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// Always writes status as field 1. It then writes info as a length-prefixed field 2 only when
     /// present, and finally the stored extension data.
     /// </summary>
-    private static void Write(global::Assets.Code.Model.Proto.ApplyToClanReply instance, global::ProtoBuf.ProtoWriter dest) { if(((object)instance).GetType() != typeof(global::Assets.Code.Model.Proto.ApplyToClanReply)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ApplyToClanReply), ((object)instance).GetType());
+    private static void Write(global::Assets.Code.Model.Proto.ApplyToClanReply instance, global::ProtoBuf.ProtoWriter dest) { if(instance.GetType() != typeof(global::Assets.Code.Model.Proto.ApplyToClanReply)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ApplyToClanReply), instance.GetType());
         global::Assets.Code.Model.Proto.ApplyToClanReply.Status field1 = instance.status;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // Maps the eight statuses to wire numbers 1 through 8. For example, STATUS_CLAN_IS_FULL is
@@ -628,7 +628,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
     /// uses plain int64 varint encoding, so a positive id such as 300 takes two bytes (0xAC 0x02),
     /// while any negative id takes ten.
     /// </summary>
-    private static void Write(global::Assets.Code.Model.Proto.ApplyToClanRequest instance, global::ProtoBuf.ProtoWriter dest) { if(((object)instance).GetType() != typeof(global::Assets.Code.Model.Proto.ApplyToClanRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ApplyToClanRequest), ((object)instance).GetType());
+    private static void Write(global::Assets.Code.Model.Proto.ApplyToClanRequest instance, global::ProtoBuf.ProtoWriter dest) { if(instance.GetType() != typeof(global::Assets.Code.Model.Proto.ApplyToClanRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Assets.Code.Model.Proto.ApplyToClanRequest), instance.GetType());
         long field1 = instance.clanId;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(field1, dest);
