@@ -44,7 +44,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		// Extension data always goes after the known fields, so unknown fields captured by Read
 		// come back at the end of the message whatever their original position.
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	/// <summary>
@@ -86,7 +86,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				// Any other field number, such as 3, is copied as raw data into the extension
 				// store instead of being skipped. This is what lets newer fields survive a round
 				// trip through Write.
-				reader.AppendExtensionData((IExtensible)(object)obj);
+				reader.AppendExtensionData(obj);
 				continue;
 			}
 			if (obj == null)
@@ -175,7 +175,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		// Extension data is appended after all three lists, mirroring the order used by every
 		// other Write.
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	/// <summary>
@@ -277,7 +277,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				ProtoReader.NoteObject(val, reader);
 				value = val;
 			}
-			reader.AppendExtensionData((IExtensible)(object)value);
+			reader.AppendExtensionData(value);
 		}
 		if (value == null)
 		{
@@ -319,7 +319,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	private static global::Assets.Code.Model.Proto.Booster Read(global::Assets.Code.Model.Proto.Booster value, ProtoReader reader)
@@ -352,7 +352,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(val, reader);
 					value = val;
 				}
-				reader.AppendExtensionData((IExtensible)(object)value);
+				reader.AppendExtensionData(value);
 				continue;
 			}
 			if (value == null)
@@ -410,7 +410,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		int num = value.amount;
 		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	private static global::Assets.Code.Model.Proto.BoostersForFishery Read(global::Assets.Code.Model.Proto.BoostersForFishery obj, ProtoReader reader)
@@ -441,7 +441,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(val, reader);
 					obj = val;
 				}
-				reader.AppendExtensionData((IExtensible)(object)obj);
+				reader.AppendExtensionData(obj);
 				continue;
 			}
 			if (obj == null)
@@ -487,7 +487,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		bool num2 = value.equippable;
 		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(num2, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	private static global::Assets.Code.Model.Proto.Buff Read(global::Assets.Code.Model.Proto.Buff obj, ProtoReader reader)
@@ -522,7 +522,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						ProtoReader.NoteObject(val, reader);
 						obj = val;
 					}
-					reader.AppendExtensionData((IExtensible)(object)obj);
+					reader.AppendExtensionData(obj);
 					continue;
 				}
 				if (obj == null)
@@ -578,7 +578,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			Write(obj2, writer);
 			ProtoWriter.EndSubItem(val, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	/// <summary>
@@ -632,7 +632,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(val2, reader);
 					obj = val2;
 				}
-				reader.AppendExtensionData((IExtensible)(object)obj);
+				reader.AppendExtensionData(obj);
 				break;
 			}
 		}
@@ -667,7 +667,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	private static global::Assets.Code.Model.Proto.BuyRequest Read(global::Assets.Code.Model.Proto.BuyRequest obj, ProtoReader reader)
@@ -698,7 +698,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(val, reader);
 					obj = val;
 				}
-				reader.AppendExtensionData((IExtensible)(object)obj);
+				reader.AppendExtensionData(obj);
 				continue;
 			}
 			if (obj == null)
@@ -745,7 +745,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	private static global::Assets.Code.Model.Proto.CaughtFishStats Read(global::Assets.Code.Model.Proto.CaughtFishStats obj, ProtoReader reader)
@@ -802,7 +802,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				ProtoReader.NoteObject(val, reader);
 				obj = val;
 			}
-			reader.AppendExtensionData((IExtensible)(object)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if (obj == null)
 		{
@@ -826,7 +826,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		int num = value.currentPlace;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(num, writer);
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	/// <summary>
@@ -855,7 +855,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				ProtoReader.NoteObject(val, reader);
 				obj = val;
 			}
-			reader.AppendExtensionData((IExtensible)(object)obj);
+			reader.AppendExtensionData(obj);
 		}
 		if (obj == null)
 		{
@@ -891,7 +891,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)(object)value, writer);
+		ProtoWriter.AppendExtensionData(value, writer);
 	}
 
 	/// <summary>
@@ -951,7 +951,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				ProtoReader.NoteObject(val, reader);
 				obj = val;
 			}
-			reader.AppendExtensionData((IExtensible)(object)obj);
+			reader.AppendExtensionData(obj);
 		}
 		// An empty message yields a ChallengeFish that has only its default values and no
 		// extension data.
