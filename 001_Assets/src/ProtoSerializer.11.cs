@@ -54,7 +54,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
       case 1: {
         // Every case repeats this creation check because any field may arrive first; NoteObject
         // registers the new instance with the reader's object tracking.
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -66,7 +66,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         break;
       }
       case 2: {
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -77,7 +77,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         break;
       }
       case 3: {
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -87,7 +87,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         break;
       }
       default: {
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -99,7 +99,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
     } }
     // A message with no fields at all still yields a new default instance, so this method never
     // returns null.
-    if((object)obj == null) {
+    if(obj == null) {
       obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestLimitsPerRarityMsg();
       global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
     }
@@ -142,7 +142,7 @@ Write(val, writer);
     int num;
     while((num = reader.ReadFieldHeader()) > 0) { switch (num) {
       case 1: {
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -152,7 +152,7 @@ Write(val, writer);
         break;
       }
       case 2: {
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -180,7 +180,7 @@ Write(val, writer);
         break;
       }
       case 3: {
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -190,7 +190,7 @@ Write(val, writer);
         break;
       }
       default: {
-        if((object)obj == null) {
+        if(obj == null) {
           obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
           global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
@@ -198,7 +198,7 @@ Write(val, writer);
         break;
       }
     } }
-    if((object)obj == null) {
+    if(obj == null) {
       obj = new global::Assets.Code.Model.Proto.Content.ClanLureRequestsModelMsg();
       global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
     }

@@ -35,7 +35,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     // The instance is created on the first field rather than up front. NoteObject
                     // registers it with the reader so that reference tracking can resolve it, and
                     // the same guard repeats in every case below.
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StartingResourceMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -50,7 +50,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.amountSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StartingResourceMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -84,7 +84,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 // Field numbers this reader does not know fall through to here.
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StartingResourceMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -99,7 +99,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
         // An empty message still produces a fresh registered instance, so this method returns null
         // in no path shown here.
-        if ((object)obj == null)
+        if (obj == null)
         {
             obj = new global::Assets.Code.Model.Proto.Content.StartingResourceMsg();
             ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -242,7 +242,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StorePurchasePriceMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -256,7 +256,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.idSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StorePurchasePriceMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -291,7 +291,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.storeSpecified = true;
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StorePurchasePriceMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -302,7 +302,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             }
         }
 
-        if ((object)obj == null)
+        if (obj == null)
         {
             obj = new global::Assets.Code.Model.Proto.Content.StorePurchasePriceMsg();
             ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -350,7 +350,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestLureMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -362,7 +362,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.idSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestLureMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -375,7 +375,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.levelSpecified = true;
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestLureMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -386,7 +386,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             }
         }
 
-        if ((object)obj == null)
+        if (obj == null)
         {
             obj = new global::Assets.Code.Model.Proto.Content.StoryQuestLureMsg();
             ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -502,7 +502,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -514,7 +514,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.characterIDSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -539,7 +539,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     while (source.TryReadFieldHeader(number));
                     break;
                 case 3:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -550,7 +550,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.orderSpecified = true;
                     break;
                 case 4:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -568,7 +568,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     while (source.TryReadFieldHeader(number));
                     break;
                 case 5:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -580,7 +580,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.questDescriptionIdSpecified = true;
                     break;
                 case 6:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -593,7 +593,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 case 7:
                     {
-                        if ((object)obj == null)
+                        if (obj == null)
                         {
                             obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -615,7 +615,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 8:
                     {
-                        if ((object)obj == null)
+                        if (obj == null)
                         {
                             obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                             ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -633,7 +633,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         break;
                     }
                 case 9:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -645,7 +645,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.titleTranslationIdSpecified = true;
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -656,7 +656,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             }
         }
 
-        if ((object)obj == null)
+        if (obj == null)
         {
             obj = new global::Assets.Code.Model.Proto.Content.StoryQuestMsg();
             ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -710,7 +710,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             switch (field)
             {
                 case 1:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestsGroupMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -722,7 +722,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     obj.idSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestsGroupMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -750,7 +750,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     while (source.TryReadFieldHeader(fieldNumber));
                     break;
                 default:
-                    if ((object)obj == null)
+                    if (obj == null)
                     {
                         obj = new global::Assets.Code.Model.Proto.Content.StoryQuestsGroupMsg();
                         ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -761,7 +761,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             }
         }
 
-        if ((object)obj == null)
+        if (obj == null)
         {
             obj = new global::Assets.Code.Model.Proto.Content.StoryQuestsGroupMsg();
             ProtoBuf.ProtoReader.NoteObject(obj, source);

@@ -29,7 +29,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 // The instance is created only when a field arrives, and NoteObject registers it
                 // with the reader before any of its fields are filled. Every branch repeats this
                 // check, because any field number can come first.
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice result = new Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -41,7 +41,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 2) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice result2 = new Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -58,12 +58,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 // The SinglePrice reader always returns an instance if it follows the same pattern
                 // as the Read methods here, so this assignment is what attaches a newly created
                 // price to the message.
-                if ((object)singlePrice3 != null) {
+                if (singlePrice3 != null) {
                     obj.price = singlePrice3;
                 }
                 continue;
             } else {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice result3 = new Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice();
                     global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
                     obj = result3;
@@ -75,7 +75,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         }
         // An empty message, or a zero-length sub-item, has no fields to trigger creation, so a
         // default instance is made here and registered in the same way.
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice result4 = new Assets.Code.Model.Proto.TimedBoosterInstantOpenPrice();
             global::ProtoBuf.ProtoReader.NoteObject(result4, reader);
             obj = result4;
@@ -123,7 +123,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
             if (num == 1) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimedBoosterReward result = new Assets.Code.Model.Proto.TimedBoosterReward();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -137,7 +137,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 2) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimedBoosterReward result2 = new Assets.Code.Model.Proto.TimedBoosterReward();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -147,7 +147,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             } else {
                 if (num == 3) {
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         Assets.Code.Model.Proto.TimedBoosterReward result3 = new Assets.Code.Model.Proto.TimedBoosterReward();
                         global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
                         obj = result3;
@@ -158,7 +158,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                     }
                     continue;
                 }
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimedBoosterReward result4 = new Assets.Code.Model.Proto.TimedBoosterReward();
                     global::ProtoBuf.ProtoReader.NoteObject(result4, reader);
                     obj = result4;
@@ -166,7 +166,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             }
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.TimedBoosterReward result5 = new Assets.Code.Model.Proto.TimedBoosterReward();
             global::ProtoBuf.ProtoReader.NoteObject(result5, reader);
             obj = result5;
@@ -229,7 +229,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
             if (num == 1) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -241,7 +241,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 2) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result2 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -251,7 +251,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 3) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result3 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
                     obj = result3;
@@ -261,7 +261,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 4) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result4 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result4, reader);
                     obj = result4;
@@ -271,7 +271,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 5) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result5 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result5, reader);
                     obj = result5;
@@ -284,7 +284,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 6) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result6 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result6, reader);
                     obj = result6;
@@ -297,7 +297,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 7) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result7 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result7, reader);
                     obj = result7;
@@ -308,7 +308,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 obj.receivabilityChangeInSpecified =  true;
                 continue;
             } else {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TimeLimitedLureInfo result8 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result8, reader);
                     obj = result8;
@@ -316,7 +316,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             }
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.TimeLimitedLureInfo result9 = new Assets.Code.Model.Proto.TimeLimitedLureInfo();
             global::ProtoBuf.ProtoReader.NoteObject(result9, reader);
             obj = result9;
@@ -362,7 +362,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
             if (num == 1) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.Tutorial result = new Assets.Code.Model.Proto.Tutorial();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -374,7 +374,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 2) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.Tutorial result2 = new Assets.Code.Model.Proto.Tutorial();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -386,7 +386,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 3) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.Tutorial result3 = new Assets.Code.Model.Proto.Tutorial();
                     global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
                     obj = result3;
@@ -400,7 +400,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 obj.miniStepIdSpecified =  true;
                 continue;
             } else {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.Tutorial result4 = new Assets.Code.Model.Proto.Tutorial();
                     global::ProtoBuf.ProtoReader.NoteObject(result4, reader);
                     obj = result4;
@@ -408,7 +408,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             }
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.Tutorial result5 = new Assets.Code.Model.Proto.Tutorial();
             global::ProtoBuf.ProtoReader.NoteObject(result5, reader);
             obj = result5;
@@ -434,14 +434,14 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
     private static Assets.Code.Model.Proto.TutorialChampionshipRankingRequest Read(Assets.Code.Model.Proto.TutorialChampionshipRankingRequest obj, global::ProtoBuf.ProtoReader reader) {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
-            if ((object)obj == null) {
+            if (obj == null) {
                 Assets.Code.Model.Proto.TutorialChampionshipRankingRequest result = new Assets.Code.Model.Proto.TutorialChampionshipRankingRequest();
                 global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                 obj = result;
             }
             reader.AppendExtensionData(obj);
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.TutorialChampionshipRankingRequest result2 = new Assets.Code.Model.Proto.TutorialChampionshipRankingRequest();
             global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
             obj = result2;
@@ -460,7 +460,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         Assets.Code.Model.Proto.TutorialDuelOpponentInfo tutorialDuelOpponentInfo = obj.opponentProfile;
         // A null opponent is left out. A non-null one is framed by StartSubItem and EndSubItem,
         // which supply the length prefix that WireType.String requires.
-        if ((object)tutorialDuelOpponentInfo != null) {
+        if (tutorialDuelOpponentInfo != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(tutorialDuelOpponentInfo, writer);
             ProtoSerializer.Write(tutorialDuelOpponentInfo, writer);
@@ -491,7 +491,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
             if (num == 1) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelChooseFishMessage result = new Assets.Code.Model.Proto.TutorialDuelChooseFishMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -503,13 +503,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 Assets.Code.Model.Proto.TutorialDuelOpponentInfo tutorialDuelOpponentInfo2 = ProtoSerializer.Read(tutorialDuelOpponentInfo, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                 Assets.Code.Model.Proto.TutorialDuelOpponentInfo tutorialDuelOpponentInfo3 = tutorialDuelOpponentInfo2;
-                if ((object)tutorialDuelOpponentInfo3 != null) {
+                if (tutorialDuelOpponentInfo3 != null) {
                     obj.opponentProfile = tutorialDuelOpponentInfo3;
                 }
                 continue;
             }
             if (num == 2) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelChooseFishMessage result2 = new Assets.Code.Model.Proto.TutorialDuelChooseFishMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -535,7 +535,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 } while (reader.TryReadFieldHeader(fieldNumber));
                 continue;
             } else {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelChooseFishMessage result3 = new Assets.Code.Model.Proto.TutorialDuelChooseFishMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
                     obj = result3;
@@ -543,7 +543,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             }
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.TutorialDuelChooseFishMessage result4 = new Assets.Code.Model.Proto.TutorialDuelChooseFishMessage();
             global::ProtoBuf.ProtoReader.NoteObject(result4, reader);
             obj = result4;
@@ -562,7 +562,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         // This message has its own opponentProfile, but its type is PlayerGeneralInfo, written by
         // that type's own Write overload inside a length-prefixed sub-item.
         Assets.Code.Model.Proto.PlayerGeneralInfo playerGeneralInfo = obj.opponentProfile;
-        if ((object)playerGeneralInfo != null) {
+        if (playerGeneralInfo != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(playerGeneralInfo, writer);
             ProtoSerializer.Write(playerGeneralInfo, writer);
@@ -589,7 +589,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
             if (num == 1) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelOpponentInfo result = new Assets.Code.Model.Proto.TutorialDuelOpponentInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -601,13 +601,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 Assets.Code.Model.Proto.PlayerGeneralInfo playerGeneralInfo2 = ProtoSerializer.Read(playerGeneralInfo, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                 Assets.Code.Model.Proto.PlayerGeneralInfo playerGeneralInfo3 = playerGeneralInfo2;
-                if ((object)playerGeneralInfo3 != null) {
+                if (playerGeneralInfo3 != null) {
                     obj.opponentProfile = playerGeneralInfo3;
                 }
                 continue;
             }
             if (num == 2) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelOpponentInfo result2 = new Assets.Code.Model.Proto.TutorialDuelOpponentInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -619,7 +619,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 3) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelOpponentInfo result3 = new Assets.Code.Model.Proto.TutorialDuelOpponentInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
                     obj = result3;
@@ -630,7 +630,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 }
                 continue;
             } else {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelOpponentInfo result4 = new Assets.Code.Model.Proto.TutorialDuelOpponentInfo();
                     global::ProtoBuf.ProtoReader.NoteObject(result4, reader);
                     obj = result4;
@@ -638,7 +638,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             }
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.TutorialDuelOpponentInfo result5 = new Assets.Code.Model.Proto.TutorialDuelOpponentInfo();
             global::ProtoBuf.ProtoReader.NoteObject(result5, reader);
             obj = result5;
@@ -655,7 +655,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Assets.Code.Model.Proto.TutorialDuelStartMessage), obj.GetType());
         }
         Assets.Code.Model.Proto.TutorialDuelOpponentInfo tutorialDuelOpponentInfo = obj.opponentProfile;
-        if ((object)tutorialDuelOpponentInfo != null) {
+        if (tutorialDuelOpponentInfo != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
             SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(tutorialDuelOpponentInfo, writer);
             ProtoSerializer.Write(tutorialDuelOpponentInfo, writer);
@@ -667,7 +667,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
             global::ProtoBuf.ProtoWriter.WriteString(fisheryId, writer);
         }
         Assets.Code.Model.Proto.InDuelInfo inDuelInfo = obj.inDuelInfo;
-        if ((object)inDuelInfo != null) {
+        if (inDuelInfo != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
             SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(inDuelInfo, writer);
             ProtoSerializer.Write(inDuelInfo, writer);
@@ -685,7 +685,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
             if (num == 1) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelStartMessage result = new Assets.Code.Model.Proto.TutorialDuelStartMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -695,13 +695,13 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 Assets.Code.Model.Proto.TutorialDuelOpponentInfo tutorialDuelOpponentInfo2 = ProtoSerializer.Read(tutorialDuelOpponentInfo, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                 Assets.Code.Model.Proto.TutorialDuelOpponentInfo tutorialDuelOpponentInfo3 = tutorialDuelOpponentInfo2;
-                if ((object)tutorialDuelOpponentInfo3 != null) {
+                if (tutorialDuelOpponentInfo3 != null) {
                     obj.opponentProfile = tutorialDuelOpponentInfo3;
                 }
                 continue;
             }
             if (num == 2) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelStartMessage result2 = new Assets.Code.Model.Proto.TutorialDuelStartMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -713,7 +713,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 continue;
             }
             if (num == 3) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelStartMessage result3 = new Assets.Code.Model.Proto.TutorialDuelStartMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
                     obj = result3;
@@ -726,12 +726,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 Assets.Code.Model.Proto.InDuelInfo inDuelInfo2 = ProtoSerializer.Read(inDuelInfo, reader);
                 global::ProtoBuf.ProtoReader.EndSubItem(subItemToken2, reader);
                 Assets.Code.Model.Proto.InDuelInfo inDuelInfo3 = inDuelInfo2;
-                if ((object)inDuelInfo3 != null) {
+                if (inDuelInfo3 != null) {
                     obj.inDuelInfo = inDuelInfo3;
                 }
                 continue;
             } else {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.TutorialDuelStartMessage result4 = new Assets.Code.Model.Proto.TutorialDuelStartMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(result4, reader);
                     obj = result4;
@@ -739,7 +739,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             }
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.TutorialDuelStartMessage result5 = new Assets.Code.Model.Proto.TutorialDuelStartMessage();
             global::ProtoBuf.ProtoReader.NoteObject(result5, reader);
             obj = result5;
@@ -770,7 +770,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
             if (num == 1) {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.UnequipBuffReply result = new Assets.Code.Model.Proto.UnequipBuffReply();
                     global::ProtoBuf.ProtoReader.NoteObject(result, reader);
                     obj = result;
@@ -779,7 +779,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
                 obj.result =  flag;
                 continue;
             } else {
-                if ((object)obj == null) {
+                if (obj == null) {
                     Assets.Code.Model.Proto.UnequipBuffReply result2 = new Assets.Code.Model.Proto.UnequipBuffReply();
                     global::ProtoBuf.ProtoReader.NoteObject(result2, reader);
                     obj = result2;
@@ -789,7 +789,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
         }
         // A reply with no fields at all still produces an instance here, so callers never receive
         // null from this method.
-        if ((object)obj == null) {
+        if (obj == null) {
             Assets.Code.Model.Proto.UnequipBuffReply result3 = new Assets.Code.Model.Proto.UnequipBuffReply();
             global::ProtoBuf.ProtoReader.NoteObject(result3, reader);
             obj = result3;

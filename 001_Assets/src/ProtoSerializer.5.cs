@@ -31,7 +31,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     // registers it with the reader before its fields are filled. Every branch and
                     // the exit path repeat this guard because any of them can be the first to need
                     // the object.
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRankingReply tmp = new global::Assets.Code.Model.Proto.ChampionshipRankingReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -52,12 +52,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     global::Assets.Code.Model.Proto.ChampionshipRanking __pbn__current_value = __pbn__current_init;
                     // A null result from the nested Read leaves the property as it was instead of
                     // clearing it.
-                    if ((object)__pbn__current_value != null) {
+                    if (__pbn__current_value != null) {
                         obj.current = __pbn__current_value;
                     }
                     break;
                 case 2:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRankingReply tmp3 = new global::Assets.Code.Model.Proto.ChampionshipRankingReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp3, reader);
                         obj = tmp3;
@@ -70,12 +70,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     global::Assets.Code.Model.Proto.ChampionshipRanking __pbn__previous_init = Read(__pbn__previous, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                     global::Assets.Code.Model.Proto.ChampionshipRanking __pbn__previous_value = __pbn__previous_init;
-                    if ((object)__pbn__previous_value != null) {
+                    if (__pbn__previous_value != null) {
                         obj.previous = __pbn__previous_value;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRankingReply tmp5 = new global::Assets.Code.Model.Proto.ChampionshipRankingReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp5, reader);
                         obj = tmp5;
@@ -88,7 +88,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     global::Assets.Code.Model.Proto.CurrentChampionshipInfo __pbn__info_init = Read(__pbn__info, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(token3, reader);
                     global::Assets.Code.Model.Proto.CurrentChampionshipInfo __pbn__info_value = __pbn__info_init;
-                    if ((object)__pbn__info_value != null) {
+                    if (__pbn__info_value != null) {
                         obj.info = __pbn__info_value;
                     }
                     break;
@@ -96,7 +96,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                 // type into the object's extension store. A later Write of the same object then
                 // emits it again after the known fields.
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRankingReply tmp7 = new global::Assets.Code.Model.Proto.ChampionshipRankingReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp7, reader);
                         obj = tmp7;
@@ -108,7 +108,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         }
         // Reached when the loop saw no fields at all. A zero-length message on the wire still
         // produces a new, registered reply rather than null.
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChampionshipRankingReply tmp = new global::Assets.Code.Model.Proto.ChampionshipRankingReply();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;
@@ -140,7 +140,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
     {
         int num;
         while ((num = reader.ReadFieldHeader()) > 0) {
-            if ((object)obj == null) {
+            if (obj == null) {
                 global::Assets.Code.Model.Proto.ChampionshipRankingRequest tmp = new global::Assets.Code.Model.Proto.ChampionshipRankingRequest();
                 global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                 obj = tmp;
@@ -150,7 +150,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         }
         // Covers the empty-stream case, so the caller always receives an instance even when
         // nothing was read.
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChampionshipRankingRequest tmp2 = new global::Assets.Code.Model.Proto.ChampionshipRankingRequest();
             global::ProtoBuf.ProtoReader.NoteObject(tmp2, reader);
             obj = tmp2;
@@ -213,7 +213,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         while ((num = reader.ReadFieldHeader()) > 0) {
             switch (num) {
                 case 1:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRewardMessage tmp = new global::Assets.Code.Model.Proto.ChampionshipRewardMessage();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -226,7 +226,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     obj.placeSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRewardMessage tmp3 = new global::Assets.Code.Model.Proto.ChampionshipRewardMessage();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp3, reader);
                         obj = tmp3;
@@ -238,12 +238,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     global::Assets.Code.Model.Proto.ClaimableReward __pbn__reward_init = Read(__pbn__reward, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     global::Assets.Code.Model.Proto.ClaimableReward __pbn__reward_value = __pbn__reward_init;
-                    if ((object)__pbn__reward_value != null) {
+                    if (__pbn__reward_value != null) {
                         obj.reward = __pbn__reward_value;
                     }
                     break;
                 case 3:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRewardMessage tmp5 = new global::Assets.Code.Model.Proto.ChampionshipRewardMessage();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp5, reader);
                         obj = tmp5;
@@ -257,7 +257,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     }
                     break;
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipRewardMessage tmp7 = new global::Assets.Code.Model.Proto.ChampionshipRewardMessage();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp7, reader);
                         obj = tmp7;
@@ -267,7 +267,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             }
             continue;
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChampionshipRewardMessage tmp = new global::Assets.Code.Model.Proto.ChampionshipRewardMessage();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;
@@ -310,7 +310,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         while ((num = reader.ReadFieldHeader()) > 0) {
             switch (num) {
                 case 1:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage tmp = new global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -320,7 +320,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     obj.placeSpecified = true;
                     break;
                 case 2:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage tmp3 = new global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp3, reader);
                         obj = tmp3;
@@ -332,7 +332,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     obj.scoreSpecified = true;
                     break;
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage tmp5 = new global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp5, reader);
                         obj = tmp5;
@@ -342,7 +342,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             }
             continue;
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage tmp = new global::Assets.Code.Model.Proto.ChampionshipScoreUpdatedMessage();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;
@@ -406,7 +406,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             switch (num) {
                 case 1:
                 {
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply tmp = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -440,7 +440,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 break;
                 case 2:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply tmp4 = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp4, reader);
                         obj = tmp4;
@@ -452,12 +452,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     global::Assets.Code.Model.Proto.DetailedClanInfo __pbn__info_init = Read(__pbn__info, reader);
                     global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     global::Assets.Code.Model.Proto.DetailedClanInfo __pbn__info_value = __pbn__info_init;
-                    if ((object)__pbn__info_value != null) {
+                    if (__pbn__info_value != null) {
                         obj.info = __pbn__info_value;
                     }
                     break;
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply tmp5 = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp5, reader);
                         obj = tmp5;
@@ -467,7 +467,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             }
             continue;
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply tmp = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleReply();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;
@@ -580,7 +580,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         while ((num = reader.ReadFieldHeader()) > 0) {
             switch (num) {
                 case 1:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest tmp = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -592,7 +592,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     break;
                 case 2:
                 {
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest tmp3 = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp3, reader);
                         obj = tmp3;
@@ -623,7 +623,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 break;
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest tmp5 = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp5, reader);
                         obj = tmp5;
@@ -633,7 +633,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             }
             continue;
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest tmp = new global::Assets.Code.Model.Proto.ChangeClanMemberRoleRequest();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;
@@ -667,7 +667,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         while ((num = reader.ReadFieldHeader()) > 0) {
             switch (num) {
                 case 1:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeFisheryReply tmp = new global::Assets.Code.Model.Proto.ChangeFisheryReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -678,7 +678,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     obj.result = result;
                     break;
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeFisheryReply tmp3 = new global::Assets.Code.Model.Proto.ChangeFisheryReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp3, reader);
                         obj = tmp3;
@@ -688,7 +688,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             }
             continue;
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChangeFisheryReply tmp = new global::Assets.Code.Model.Proto.ChangeFisheryReply();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;
@@ -726,7 +726,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         while ((num = reader.ReadFieldHeader()) > 0) {
             switch (num) {
                 case 1:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeFisheryRequest tmp = new global::Assets.Code.Model.Proto.ChangeFisheryRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -739,7 +739,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     }
                     break;
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChangeFisheryRequest tmp3 = new global::Assets.Code.Model.Proto.ChangeFisheryRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp3, reader);
                         obj = tmp3;
@@ -749,7 +749,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             }
             continue;
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChangeFisheryRequest tmp = new global::Assets.Code.Model.Proto.ChangeFisheryRequest();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;
@@ -783,7 +783,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
         while ((num = reader.ReadFieldHeader()) > 0) {
             switch (num) {
                 case 1:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChooseShuffledGearPerkReply tmp = new global::Assets.Code.Model.Proto.ChooseShuffledGearPerkReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
                         obj = tmp;
@@ -792,7 +792,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
                     obj.result = result;
                     break;
                 default:
-                    if ((object)obj == null) {
+                    if (obj == null) {
                         global::Assets.Code.Model.Proto.ChooseShuffledGearPerkReply tmp3 = new global::Assets.Code.Model.Proto.ChooseShuffledGearPerkReply();
                         global::ProtoBuf.ProtoReader.NoteObject(tmp3, reader);
                         obj = tmp3;
@@ -802,7 +802,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel
             }
             continue;
         }
-        if ((object)obj == null) {
+        if (obj == null) {
             global::Assets.Code.Model.Proto.ChooseShuffledGearPerkReply tmp = new global::Assets.Code.Model.Proto.ChooseShuffledGearPerkReply();
             global::ProtoBuf.ProtoReader.NoteObject(tmp, reader);
             obj = tmp;

@@ -258,7 +258,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     // own header loop stops at the child's end instead of consuming the parent's
                     // remaining fields. The result is assigned back only when the nested Read
                     // returns non-null.
-                    global::Assets.Code.Model.Proto.PlayerGeneralInfo currentValue = instance.opponentProfile; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.PlayerGeneralInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if ((object)newValue != null) instance.opponentProfile = newValue;
+                    global::Assets.Code.Model.Proto.PlayerGeneralInfo currentValue = instance.opponentProfile; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.PlayerGeneralInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if (newValue != null) instance.opponentProfile = newValue;
                 break;
                 }
                     case 3: {
@@ -280,7 +280,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     instance = new global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 }
-                    global::Assets.Code.Model.Proto.FishToChooseInfo currentValue = instance.fishToChooseInfo; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.FishToChooseInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if ((object)newValue != null) instance.fishToChooseInfo = newValue;
+                    global::Assets.Code.Model.Proto.FishToChooseInfo currentValue = instance.fishToChooseInfo; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.FishToChooseInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if (newValue != null) instance.fishToChooseInfo = newValue;
                 break;
                 }
                     case 5:
@@ -290,7 +290,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                     instance = new global::Assets.Code.Model.Proto.AfterLoginDuelStatusMessage();
                     global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 }
-                    global::Assets.Code.Model.Proto.InDuelInfo currentValue = instance.inDuelInfo; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.InDuelInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if ((object)newValue != null) instance.inDuelInfo = newValue;
+                    global::Assets.Code.Model.Proto.InDuelInfo currentValue = instance.inDuelInfo; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.InDuelInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if (newValue != null) instance.inDuelInfo = newValue;
                 break;
                 }
                 // Unknown numbers are captured rather than skipped, so writing the object out
@@ -551,7 +551,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
                 }
                     // If info was already set on the passed instance, the nested Read updates its
                     // fields in place instead of replacing it.
-                    global::Assets.Code.Model.Proto.DetailedClanInfo currentValue = instance.info; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.DetailedClanInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if ((object)newValue != null) instance.info = newValue;
+                    global::Assets.Code.Model.Proto.DetailedClanInfo currentValue = instance.info; global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source); global::Assets.Code.Model.Proto.DetailedClanInfo newValue = ProtoSerializer.Read(currentValue, source); global::ProtoBuf.ProtoReader.EndSubItem(token, source); if (newValue != null) instance.info = newValue;
                 break;
                 }
                 default:
