@@ -22,7 +22,7 @@ namespace Assets.Code.View.Tutorial
 		public static PositionMode AutoChoosePosition(Vector3 screenPosition)
 		{
 			float edgeMargin = 0.3f;
-			screenPosition = new Vector3(screenPosition.x / (float)Screen.width, screenPosition.y / (float)Screen.height, screenPosition.z);
+			screenPosition = new Vector3(screenPosition.x / Screen.width, screenPosition.y / Screen.height, screenPosition.z);
 			if (screenPosition.x < edgeMargin)
 			{
 				return ((screenPosition.y < edgeMargin) ? PositionMode.LeftBottom : ((!(screenPosition.y > 1f - edgeMargin)) ? PositionMode.MiddleLeft : PositionMode.LeftTop));
