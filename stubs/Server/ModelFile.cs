@@ -15,14 +15,14 @@ namespace Server
 {
 	public static class ModelFile
 	{
-		public const string ModelPath = "002_Assets/src/Assets/Resources/model.bytes";
+		public const string ModelPath = "src/Assets/Resources/model.bytes";
 
-		// The folder that holds 002_Assets, found from the running program's folder or the current one; null where none is.
+		// The folder that holds src, found from the running program's folder or the current one; null where none is.
 		public static string ProjectRoot()
 		{
 			foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
 				for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-					if (Directory.Exists(Path.Combine(dir.FullName, "002_Assets"))) return dir.FullName;
+					if (Directory.Exists(Path.Combine(dir.FullName, "src"))) return dir.FullName;
 			return null;
 		}
 

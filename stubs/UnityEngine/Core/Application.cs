@@ -63,7 +63,7 @@ namespace UnityEngine
 			}
 		}
 
-		public static string streamingAssetsPath { get { return Path.Combine(Resources.ProjectRoot, "002_Assets", "StreamingAssets"); } }
+		public static string streamingAssetsPath { get { return Path.Combine(Resources.ProjectRoot, "src", "StreamingAssets"); } }
 
 		public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod) { return false; }
 

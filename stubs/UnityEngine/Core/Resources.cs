@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's API (UnityEngine.Resources): reads the project's Resources
-// folders (any folder named Resources under 002_Assets); a file found there is a TextAsset, and a
+// folders (any folder named Resources under src); a file found there is a TextAsset, and a
 // path with no file gives a blank object of the type asked (a GameObject is a blank prefab).
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace UnityEngine
 		private static string projectRoot;
 		private static string[] resourceFolders;
 
-		// The folder that holds 002_Assets, found from the running program's folder or the current one.
+		// The folder that holds src, found from the running program's folder or the current one.
 		internal static string ProjectRoot
 		{
 			get
@@ -21,7 +21,7 @@ namespace UnityEngine
 				if (projectRoot != null) return projectRoot;
 				foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory() })
 					for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-						if (Directory.Exists(Path.Combine(dir.FullName, "002_Assets"))) return projectRoot = dir.FullName;
+						if (Directory.Exists(Path.Combine(dir.FullName, "src"))) return projectRoot = dir.FullName;
 				return projectRoot = Directory.GetCurrentDirectory();
 			}
 		}
@@ -52,7 +52,7 @@ namespace UnityEngine
 
 		private static string FindFile(string path)
 		{
-			string assets = Path.Combine(ProjectRoot, "002_Assets");
+			string assets = Path.Combine(ProjectRoot, "src");
 			if (resourceFolders == null)
 				resourceFolders = Directory.Exists(assets) ? Directory.GetDirectories(assets, "Resources", SearchOption.AllDirectories) : new string[0];
 			foreach (string folder in resourceFolders)
