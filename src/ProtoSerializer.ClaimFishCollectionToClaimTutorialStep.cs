@@ -320,54 +320,54 @@ public sealed partial class ProtoSerializer : TypeModel {
     /// Reads rewardId, partId and the repeated drafted lures. Scalars take the last value seen, and
     /// list entries are appended.
     /// </summary>
-    private static Assets.Code.Model.Proto.ClaimRewardPartRequest Read(Assets.Code.Model.Proto.ClaimRewardPartRequest a, ProtoBuf.ProtoReader b) {
+    private static Assets.Code.Model.Proto.ClaimRewardPartRequest Read(Assets.Code.Model.Proto.ClaimRewardPartRequest obj, ProtoBuf.ProtoReader reader) {
         int tag;
-        while ((tag = b.ReadFieldHeader()) > 0) {
+        while ((tag = reader.ReadFieldHeader()) > 0) {
             long rewardId;
             int partId;
             if (tag == 1) {
-                if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
+                if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
                     // rewardId is decoded as 64 bits to pair with the WriteInt64 in the writer.
-                    rewardId = b.ReadInt64();
-                    a.rewardId = rewardId;
+                    rewardId = reader.ReadInt64();
+                    obj.rewardId = rewardId;
                 continue;
             }
             if (tag == 2) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-                    partId = b.ReadInt32();
-                    a.partId = partId;
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+                    partId = reader.ReadInt32();
+                    obj.partId = partId;
                 continue;
             }
             if (tag == 3) {
-                    if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
+                    if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
                     // New elements are added to the list the object already holds. Reading into an
                     // existing request therefore extends its draftedLures instead of replacing
                     // them.
-                    List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures> lures = a.draftedLures;
-                    if (lures == null) { lures = new List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures>(); a.draftedLures = lures; }
-                    // b.FieldNumber is 3 here. TryReadFieldHeader(3) consumes the next header only
+                    List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures> lures = obj.draftedLures;
+                    if (lures == null) { lures = new List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures>(); obj.draftedLures = lures; }
+                    // reader.FieldNumber is 3 here. TryReadFieldHeader(3) consumes the next header only
                     // when it is field 3 again, so a run of consecutive entries is read in one
                     // pass and the first different field is left for the outer loop.
-                    int fieldNumber = b.FieldNumber;
+                    int fieldNumber = reader.FieldNumber;
                     do {
                         List<Assets.Code.Model.Proto.ClaimRewardSingleDraftLures> target = lures;
-                        SubItemToken token = ProtoReader.StartSubItem(b);
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
                         // Passing null makes every element a fresh ClaimRewardSingleDraftLures, so
                         // separate entries never merge into one object. Three field-3 entries give
                         // three list items in wire order.
-                        Assets.Code.Model.Proto.ClaimRewardSingleDraftLures lure = Read((Assets.Code.Model.Proto.ClaimRewardSingleDraftLures)null, b);
+                        Assets.Code.Model.Proto.ClaimRewardSingleDraftLures lure = Read((Assets.Code.Model.Proto.ClaimRewardSingleDraftLures)null, reader);
                         // EndSubItem closes the element's length-bounded region before the next
                         // header is checked.
-                        ProtoReader.EndSubItem(token, b);
+                        ProtoReader.EndSubItem(token, reader);
                         target.Add(lure);
-                    } while (b.TryReadFieldHeader(fieldNumber));
+                    } while (reader.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-                                if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-            b.AppendExtensionData(a);
+                                if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+            reader.AppendExtensionData(obj);
 }
-        if (a == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, b); a = newRef; }
-        return a;
+        if (obj == null) { global::Assets.Code.Model.Proto.ClaimRewardPartRequest newRef = new global::Assets.Code.Model.Proto.ClaimRewardPartRequest(); ProtoReader.NoteObject(newRef, reader); obj = newRef; }
+        return obj;
     }
     /// <summary>
     /// Writes a single draft pick: draftId is always written, and the lure string is written only
