@@ -22,7 +22,7 @@ namespace Assets.Code.Model.Player
         private int openingIndex = -1;
         private float openingTimestamp;
 
-        private int timerTaskId = -1;
+        private int timerTaskId = Timer.UNINITIALIZED_TASK_ID;
 
         private List<Price> prices;
         private List<TimedBoosterInstantOpenPrice> openPrices;
@@ -58,10 +58,10 @@ namespace Assets.Code.Model.Player
                 this.Content = contentModel.GetTimedBooster(this.Id);
             }
 
-            if (this.timerTaskId != -1)
+            if (this.timerTaskId != Timer.UNINITIALIZED_TASK_ID)
             {
                 Timer.RemoveTask(this.timerTaskId);
-                this.timerTaskId = -1;
+                this.timerTaskId = Timer.UNINITIALIZED_TASK_ID;
             }
 
             if (index == this.openingIndex)
@@ -86,10 +86,10 @@ namespace Assets.Code.Model.Player
             this.UpdateValue(ref this.openingTimestamp, openingTimestamp);
             if (openingIndex == this.Index && this.openingIndex != openingIndex && this.openPrices != null)
             {
-                if (this.timerTaskId != -1)
+                if (this.timerTaskId != Timer.UNINITIALIZED_TASK_ID)
                 {
                     Timer.RemoveTask(this.timerTaskId);
-                    this.timerTaskId = -1;
+                    this.timerTaskId = Timer.UNINITIALIZED_TASK_ID;
                 }
 
                 int now = (int)Timer.TimeFromStart;

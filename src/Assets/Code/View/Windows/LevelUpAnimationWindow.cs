@@ -26,7 +26,7 @@ namespace Assets.Code.View.Windows
         [SerializeField]
         private PackLayout rewardPackLayout;
 
-        private int timerTaskId = -1;
+        private int timerTaskId = Timer.UNINITIALIZED_TASK_ID;
         private Semaphore sem;
 
         protected override void Awake()
