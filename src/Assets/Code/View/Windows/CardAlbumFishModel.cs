@@ -129,12 +129,10 @@ namespace Assets.Code.View.Windows
 		}
 		private void OnFishModelLoaded()
 		{
-			bool flag = this.onFishModelLoaded != null;
-			if (flag)
+			if (this.onFishModelLoaded != null)
 			{
 				this.fishAnimationController = this.fishModel.Object.AddComponent<FishAnimationController>();
-				bool flag2 = this.lureModel != this.lastLureModel || this.fishVisible != this.lastFishVisible;
-				if (flag2)
+				if (this.lureModel != this.lastLureModel || this.fishVisible != this.lastFishVisible)
 				{
 					this.ResizeFishModel();
 				}
