@@ -158,8 +158,8 @@ namespace Assets.Code.Gui
 
 		private void InsertData(IEnumerable data)
 		{
-			int num = 0;
-			foreach (object obj in data)
+			int siblingIndex = 0;
+			foreach (object item in data)
 			{
 				bool isNew = false;
 				Button button = null;
@@ -171,30 +171,30 @@ namespace Assets.Code.Gui
 					button.transform.parent = packLayout.transform;
 					button.transform.localPosition = Vector3.zero;
 					button.transform.localScale = buttonPrefab.transform.localScale;
-					gameObjectToData.Add(button.gameObject, obj);
+					gameObjectToData.Add(button.gameObject, item);
 				}
 				else
 				{
 					ButtonInjector buttonInjector = pool.Pop(buttonInjectorPrefab.gameObject, out isNew).GetComponent<ButtonInjector>();
 					buttonInjector.transform.parent = null;
 					buttonInjector.transform.parent = packLayout.transform;
-					buttonInjector.transform.SetSiblingIndex(num);
+					buttonInjector.transform.SetSiblingIndex(siblingIndex);
 					buttonInjector.transform.localPosition = Vector3.zero;
 					buttonInjector.transform.localScale = buttonInjectorPrefab.transform.localScale;
 					button = buttonInjector.Component;
-					gameObjectToData.Add(buttonInjector.gameObject, obj);
+					gameObjectToData.Add(buttonInjector.gameObject, item);
 				}
-				buttonToData.Add(button, obj);
-				dataToButton.Add(obj, button);
-				SetupText(button, obj);
+				buttonToData.Add(button, item);
+				dataToButton.Add(item, button);
+				SetupText(button, item);
 				if (isNew)
 				{
 					button.clicked += new Action<global::Assets.Code.Gui.Button>(OnButtonClicked);
 					button.toggled += new Action<global::Assets.Code.Gui.Button>(OnButtonClicked);
 					OnButtonCreated.Invoke(this, button);
 				}
-				OnButtonSetup.Invoke(this, button, obj);
-				num++;
+				OnButtonSetup.Invoke(this, button, item);
+				siblingIndex++;
 			}
 			packLayout.Revalidate();
 		}
