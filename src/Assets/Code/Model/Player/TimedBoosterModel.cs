@@ -66,11 +66,7 @@ namespace Assets.Code.Model.Player
 
             if (index == this.openingIndex)
             {
-                int now = (int)Timer.TimeFromStart;
-                this.prices = openPrices.ConvertAll(p => new Price { price = new SinglePriceContentModel(p.price), timestamp = now + p.time });
-                this.prices.Sort((p1, p2) => p2.timestamp.CompareTo(p1.timestamp));
-
-                this.UpdateCurrentPriceIndex();
+                this.SetupPrices();
             }
 
             if (wasNull && !this.IsNull)
@@ -92,13 +88,18 @@ namespace Assets.Code.Model.Player
                     this.timerTaskId = Timer.UNINITIALIZED_TASK_ID;
                 }
 
-                int now = (int)Timer.TimeFromStart;
-                this.prices = this.openPrices.ConvertAll(p => new Price { price = new SinglePriceContentModel(p.price), timestamp = now + p.time });
-                this.prices.Sort((p1, p2) => p2.timestamp.CompareTo(p1.timestamp));
-
-                this.UpdateCurrentPriceIndex();
+                this.SetupPrices();
             }
             this.UpdateValue(ref this.openingIndex, openingIndex);
+        }
+
+        private void SetupPrices()
+        {
+            int now = (int)Timer.TimeFromStart;
+            this.prices = this.openPrices.ConvertAll(p => new Price { price = new SinglePriceContentModel(p.price), timestamp = now + p.time });
+            this.prices.Sort((p1, p2) => p2.timestamp.CompareTo(p1.timestamp));
+
+            this.UpdateCurrentPriceIndex();
         }
 
         public void UpdateClaimed()
