@@ -60,10 +60,7 @@ namespace Assets.Code.Managers
                 else
                 {
                     LogUninitialized(logLevel, context, message);
-                    lock (logQueue)
-                    {
-                        logQueue.Enqueue(new LogEntry(logLevel, context, message));
-                    }
+                    EnqueueLogEntry(new LogEntry(logLevel, context, message));
                 }
             }
         }
@@ -86,10 +83,7 @@ namespace Assets.Code.Managers
                 else
                 {
                     LogExceptionUninitialized(context, message, exception);
-                    lock (logQueue)
-                    {
-                        logQueue.Enqueue(new LogEntry(LogLevel.Exception, context, message, exception));
-                    }
+                    EnqueueLogEntry(new LogEntry(LogLevel.Exception, context, message, exception));
                 }
             }
         }
@@ -195,6 +189,15 @@ namespace Assets.Code.Managers
             }
         }
 
+        // Entries come from other threads too (logMessageReceivedThreaded), so the queue is locked.
+        private void EnqueueLogEntry(LogEntry logEntry)
+        {
+            lock (logQueue)
+            {
+                logQueue.Enqueue(logEntry);
+            }
+        }
+
         public bool IsInitialized
         {
             get { return numLoggers > 0; }
@@ -276,10 +279,7 @@ namespace Assets.Code.Managers
             }
             else if (!IsLoggerUninitializedMessage(logEntry))
             {
-                lock (logQueue)
-                {
-                    logQueue.Enqueue(new LogEntry(GetLogLevelFromLogType(logType), null, logEntry));
-                }
+                EnqueueLogEntry(new LogEntry(GetLogLevelFromLogType(logType), null, logEntry));
             }
         }
 
