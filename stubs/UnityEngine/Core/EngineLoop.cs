@@ -33,6 +33,9 @@ namespace UnityEngine
 		internal static readonly Stopwatch clock = Stopwatch.StartNew();
 		private static double lastFrame;
 
+		// True while a scene's objects are destroyed before the next scene is built: the scene holds no object to find then.
+		internal static bool unloading;
+
 		// Runs one frame; deltaTime is the frame's length in seconds, or the real time since the last frame when negative.
 		public static void RunFrame(float deltaTime = -1f)
 		{
@@ -201,8 +204,12 @@ namespace UnityEngine
 				var scene = pendingScenes[0];
 				pendingScenes.RemoveAt(0);
 				if (!scene.additive)
+				{
+					unloading = true;
 					foreach (GameObject go in SceneObjects())
 						if (go.transform.parentTransform == null && !go.persistent) DestroyNow(go);
+					unloading = false;
+				}
 				BuildScene?.Invoke(scene.name);
 				if (scene.operation != null) scene.operation.isDone = true;
 			}

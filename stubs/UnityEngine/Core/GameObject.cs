@@ -157,9 +157,10 @@ namespace UnityEngine
 		}
 
 		// The tagged scene object; else the one carrying a component named as the tag (as the scene's
-		// tags name them); else a blank object carrying the tag.
+		// tags name them); else a blank object carrying the tag; none while a scene is unloaded.
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
+			if (EngineLoop.unloading) return null;
 			GameObject byComponent = null;
 			foreach (GameObject go in EngineLoop.SceneObjects())
 			{
