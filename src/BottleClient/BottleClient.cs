@@ -86,7 +86,7 @@ namespace BottleClient
 		private void WriteFrame(Frame frame)
 		{
             outputQueue.Enqueue(frame);
-            while (outputQueue.Count > OUTPUT_BUFFER_SIZE)
+            while (state == State.CONNECTED && outputQueue.Count > OUTPUT_BUFFER_SIZE)
             {
                 outputQueue.Dequeue();
             }
