@@ -72,7 +72,7 @@ namespace Assets.Code.Model
 			if (reply.chest != null)
 				chest.Update(Members, reply.chest);
 			else
-				chest.Dispose();
+				chest.NotifyDisabled();
 		}
 
 		public void Update(DetailedClanInfo info, ContentModel content)
