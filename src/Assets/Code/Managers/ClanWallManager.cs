@@ -619,7 +619,10 @@ namespace Assets.Code.Managers
         void OnClanWallEntryLikedMessage(ClanWallEntryLikedMessage msg)
         {
             var message = (wallModel.Messages.Find(m => m.Order == msg.entryNumber)) as ClanMemberActionWallMessage;
-            message.Update(msg);
+            if (message != null)
+            {
+                message.Update(msg);
+            }
         }
 
 
