@@ -9,6 +9,7 @@ using Assets.Code.Model.Equipement;
 using Assets.Code.Model.Player;
 using Assets.Code.Model.Proto;
 using Assets.Code.View.Elements;
+using Assets.Code.View.Panels;
 using Dallato;
 using Xunit;
 
@@ -110,6 +111,12 @@ namespace Game.Tests
 				run.Frames(2, () => slot.State == GearPerkSlotState.FULL); // the popup goes back at once; the slot fills at the server's reply
 				Assert.Equal(GearPerkSlotState.FULL, slot.State);
 				Assert.Same(shuffled[0].Model.PerkModel, slot.PerkModel.PerkModel);
+				// The panel of drawn perks with no listener: once a chosen perk's hide animation is over, input is unlocked all the same.
+				var panel = new UnityEngine.GameObject("perks", typeof(Widget)).AddComponent<SelectMultiplePerkPanel>();
+				panel.Setup(shuffled.ConvertAll(element => element.Model));
+				run.Tap(Created<ShuffledGearPerkSlotElement>(panel).First());
+				run.Frames(2);
+				Assert.Equal(0, (int)Field(Root.GetInstance(), "inputBlocks"));
 
 				run.Catch(15);
 				run.Catch(15);

@@ -97,9 +97,9 @@ namespace Assets.Code.View.Panels
 
 		private void OnHideAnimationFinished()
 		{
+			Root.GetInstance().UnlockInput();
 			if (perkSelected != null)
 			{
-				Root.GetInstance().UnlockInput();
 				perkSelected(new GearWindowConfirmPopup.ChoosenPerkModel(choosenElement.Model, choosenElement.gameObject.transform.position));
 			}
 		}
