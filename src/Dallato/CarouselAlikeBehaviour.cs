@@ -86,14 +86,13 @@ namespace Dallato {
                     }
 
                     if (options.UseRotation) {
-                        go.transform.localRotation = Quaternion.Euler(0, 0, options.RotationDynamic.Evaluate(t));
+                        go.transform.localRotation = Quaternion.Euler(0, 0, directionFactor * options.RotationDynamic.Evaluate(t));
                     }
 
                     var pivotPos = Util.GetPosition(eBounds, options.Pivot);
                     var elPivotPos = Util.GetPosition(go.GetComponent<Widget>().volume.GetWorldBounds(go.transform), options.Pivot);
                     go.transform.position += new Vector3(pivotPos.x - elPivotPos.x, pivotPos.y - elPivotPos.y, 0);
 
-                    go.transform.localRotation = Quaternion.Euler(0, 0, directionFactor * options.RotationDynamic.Evaluate(t));
                     modifiedElements.Add(new ModifiedElement {
                         element = e,
                         gameObject = go,

@@ -63,6 +63,49 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void CarouselRotatesAnElementNearItsAnchorOnlyWhenAskedKeepingItsPivotInPlace()
+        {
+            var defaults = new GameObject("defaults", typeof(DefaultCarouselAlikeBehaviourOptions));
+            var anchor = new GameObject("anchor", typeof(Widget)).GetComponent<Widget>();
+            anchor.transform.position = new Vector3(-100, 0, 0);
+            VirtualElementGroup group = CreateGroup<HorizontalVirtualElementLayout>(new VirtualPadding(), new Vector3(0f, 0.5f, 0.5f));
+            var options = new CarouselAlikeBehaviourOptions();
+            void Set<T>(string name, T value) => ((Dallato.Options.Option<T>)options.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(options)).Setup(Dallato.Options.OptionSource.Value, value);
+            Set("maxDistance", 1000f);
+            Set("useResize", false);
+            Set("pivot", Vector2.zero);
+            Set("useRotation", false);
+            Set("rotationDynamic", AnimationCurve.Linear(0, 0, 1, 30));
+            Set("zExpansion", 0f);
+            Set("resizeOnUpdate", false);
+            group.gameObject.SetActive(false);
+            var carousel = group.gameObject.AddComponent<CarouselAlikeBehaviour>();
+            SetField(carousel, "options", options);
+            SetField(carousel, "anchor", anchor);
+            group.gameObject.SetActive(true);
+            var prefab = new GameObject("cell", typeof(Widget));
+            prefab.GetComponent<Widget>().pivot = Vector3.zero;
+            prefab.GetComponent<Widget>().volume = new Volume { Width = 20, Height = 10 };
+            group.AddWithData(prefab, new[] { new Vector3(20, 10, 0) }, (size, e) => e.GetSizeAlgorithm = _ => size);
+            group.NotifyElementListChanged();
+            Transform element = group.GetGameObject(group.elements[0]).transform;
+
+            carousel.Resize();
+            Assert.Equal(Quaternion.identity, element.localRotation);
+            Vector2 pivot = Util.GetPosition(element.GetComponent<Widget>().volume.GetWorldBounds(element), Vector2.zero);
+
+            // Rotated towards the anchor on its left, the element keeps the corner that the pivot names where it was.
+            Set("useRotation", true);
+            carousel.Resize();
+            Assert.True(element.localRotation.eulerAngles.z > 180);
+            Vector2 rotatedPivot = Util.GetPosition(element.GetComponent<Widget>().volume.GetWorldBounds(element), Vector2.zero);
+            Assert.Equal(pivot.x, rotatedPivot.x, 3);
+            Assert.Equal(pivot.y, rotatedPivot.y, 3);
+            Object.DestroyImmediate(group.transform.parent.gameObject);
+            Object.DestroyImmediate(defaults);
+        }
+
+        [Fact]
         public void TweenMovesFromStartToEndOverTheFramesAndFinishesOnce()
         {
             var go = new GameObject("moved");
