@@ -62,6 +62,28 @@ namespace Game.Tests
             Assert.Equal(61f, padded.Content.Width);
         }
 
+        // An element's data that hears the element set up, made from the listener adapter.
+        class SetupsHeard : VirtualElementDataListenerAdapter
+        {
+            public readonly List<GameObject> setups = new List<GameObject>();
+
+            public override void OnSetup(VirtualElementGroup virtualGroup, VirtualElement element, GameObject gameObject)
+            {
+                setups.Add(gameObject);
+            }
+        }
+
+        [Fact]
+        public void ElementDataMadeFromTheListenerAdapterHearsItsElementSetUp()
+        {
+            VirtualElementGroup group = CreateGroup<VerticalVirtualElementLayout>(new VirtualPadding(), new Vector3(0.5f, 1f, 0.5f));
+            var data = new SetupsHeard();
+            group.AddWithData(new GameObject("cell", typeof(Widget)), new[] { data }, (d, e) => e.GetSizeAlgorithm = _ => new Vector3(100, 20, 0));
+            group.NotifyElementListChanged();
+
+            Assert.Equal(new[] { group.GetGameObject(group.elements[0]) }, data.setups);
+        }
+
         [Fact]
         public void CarouselRotatesAnElementNearItsAnchorOnlyWhenAskedKeepingItsPivotInPlace()
         {
