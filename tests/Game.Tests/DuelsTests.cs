@@ -17,6 +17,9 @@ namespace Game.Tests
 				run.Frames(1);
 				run.Tap(Field(Window, "duelButton"));
 				run.Until("SearchForOpponentState");
+				int staleCalls = 0; // a search left before its duel starts: what waited on it must not wait on the next duel
+				Game.DuelsManager.OnDuelStarted(() => staleCalls++);
+				Game.DuelsManager.OnFishSelected(fish => staleCalls++);
 				run.Tap(Field(Window, "cancelButton"));
 				run.Until("MainscreenWindowState");
 
@@ -31,6 +34,7 @@ namespace Game.Tests
 				run.Frames(2, () => Game.DuelsManager.Model != null);
 				run.Until("ContestMainscreenState");
 				Assert.Equal(2, Game.DuelsManager.Model.Fish.Count);
+				Assert.Equal(0, staleCalls);
 
 				run.Tap(Field(Window, "leaveButton"));
 				run.Until("ContestWinLoseState");

@@ -220,6 +220,8 @@ namespace Assets.Code.Managers
             isTutorial = tutorial;
 
             onFishChooseStarted = null;
+            onDuelStarted = null;
+            fishSelected = null;
 
             onStartMatchingFailure = onFailure;
 
