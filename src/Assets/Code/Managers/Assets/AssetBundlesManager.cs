@@ -99,6 +99,8 @@ namespace Assets.Code.Managers.Assets
                 Log.Warning(gameObject, TAG, "Asset bundle manifest load failed: " + request.Error);
                 SignalAssetBundleManifestLoadFailed();
 
+                yield return new WaitForSeconds(1f);
+
                 yield return StartCoroutine(TryToLoadAssetBundleManifestCoroutine(attempt + 1));
             }
         }
