@@ -95,6 +95,8 @@ namespace Game.Tests
 				Assert.Equal(10, shortEvent.Progress);
 				Assert.Equal(2, shortEvent.TargetsGroups.Single().Goals.Single().AchievedNumber);
 				Assert.True(shortEvent.Thresholds.Single().Achieved);
+				// A perk goal's text names the perk by its translation, as the other goals name theirs.
+				Assert.Equal(Assets.Code.Utils.Lockit.GetLockit("perk_perch"), Game.content.GetShortEventGoal("event_perch_perk", "PERK").Translate("{eg_perk}"));
 
 				run.Tap(((Dallato.VirtualElementGroup)Field(Field(GameRun.State, "window"), "virtualGroup")).elements.Single().gameObject);
 				run.Until("ShortEventWindowStateRedesign");

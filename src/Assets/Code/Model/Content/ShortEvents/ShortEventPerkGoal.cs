@@ -13,7 +13,7 @@ namespace Assets.Code.Model.Content.ShortEvents
             : base(proto.id, targetId, targetType, proto.translationId, proto.points, proto.limit, conditions)
         {
             Id = proto.perkId;
-            if (IfContentItemlId(Id)) transformer.Add("{eg_perk}", delegate {return content.GetRodPerk(Id).TranslationId; });
+            if (IfContentItemlId(Id)) transformer.Add("{eg_perk}", delegate {return Lockit.GetLockit(content.GetRodPerk(Id).TranslationId); });
             transformer.Add("{eg_perk_amount}", delegate {return ParamsAmount.ToString(); });
         }
 
@@ -22,7 +22,7 @@ namespace Assets.Code.Model.Content.ShortEvents
         {
             ParamsAmount = other.ParamsAmount;
             Id = other.Id;
-            if (IfContentItemlId(Id)) transformer.Add("{eg_perk}", delegate {return content.GetRodPerk(Id).TranslationId; });
+            if (IfContentItemlId(Id)) transformer.Add("{eg_perk}", delegate {return Lockit.GetLockit(content.GetRodPerk(Id).TranslationId); });
             transformer.Add("{eg_perk_amount}", delegate {return ParamsAmount.ToString(); });
         }
     }
