@@ -167,7 +167,7 @@ namespace Server
 			Later(EventSeconds, EndEvents);
 		}
 
-		// Each player who scored gets the rewards of the thresholds reached and of the ranking place; the events start again.
+		// Each player who scored gets the rewards of the thresholds reached, of the ranking place and of his clan's place; the events start again.
 		private void EndEvents()
 		{
 			var ended = new Dictionary<Player, EventsInfo>();
@@ -188,6 +188,10 @@ namespace Server
 					EventRankRewardRange range = RankRewardRanges(shortEvent).FirstOrDefault(r => r.firstPlaceInclusive <= place && place <= r.lastPlaceInclusive);
 					if (range != null)
 						rewards.rankingReward = new GivenRankingShortEventReward { place = place, reward = player.Reward(player.Claimable(content.shortEventRankingTable.First(r => r.id == Basket(shortEvent).rankingId).rewards.First(r => r.id == range.id).rewardId)) };
+					int clanPlace = EventClansRanked(shortEvent).IndexOf(player.clan) + 1;
+					EventRankRewardRange clanRange = RankRewardRanges(shortEvent, true).FirstOrDefault(r => r.firstPlaceInclusive <= clanPlace && clanPlace <= r.lastPlaceInclusive);
+					if (clanRange != null)
+						rewards.clanRankingReward = new GivenRankingShortEventReward { place = clanPlace, reward = player.Reward(player.Claimable(content.shortEventRankingTable.First(r => r.id == Basket(shortEvent).rankingId).clanRewards.First(r => r.id == clanRange.id).rewardId)) };
 					given[player].rewards.Add(rewards);
 				}
 			}
@@ -213,6 +217,7 @@ namespace Server
 				var single = new SingleEventInfo { id = EventId(shortEvent), basketId = Basket(shortEvent).id, status = status, progress = player.EventPoints(shortEvent.id), myPlace = EventRanked(shortEvent).IndexOf(player) + 1, achievedThreshold = AchievedThreshold(player, shortEvent) };
 				if (status == SingleEventInfo.Status.Active) single.timeToEnd = info.nextRefreshTime;
 				single.rankRewardRanges.AddRange(RankRewardRanges(shortEvent));
+				single.rankClanRewardRanges.AddRange(RankRewardRanges(shortEvent, true));
 				double elapsed = EventSeconds - info.nextRefreshTime;
 				foreach (ShortEventTargetsGroupMsg group in Basket(shortEvent).targetsGroup.Where(g => g.startTime <= elapsed))
 				{
@@ -265,14 +270,20 @@ namespace Server
 			return Known.Where(p => p.EventPoints(shortEvent.id) > 0).OrderByDescending(p => p.EventPoints(shortEvent.id)).ToList();
 		}
 
-		// The places that each ranking reward of the event covers, in its order: up to its place, or its percent of the players who scored.
-		private List<EventRankRewardRange> RankRewardRanges(ShortEventMsg shortEvent)
+		// The clans whose members scored in the event, the most points first.
+		private List<Clan> EventClansRanked(ShortEventMsg shortEvent)
+		{
+			return clans.Where(c => c.Members.Sum(m => m.EventPoints(shortEvent.id)) > 0).OrderByDescending(c => c.Members.Sum(m => m.EventPoints(shortEvent.id))).ToList();
+		}
+
+		// The places that each ranking reward of the event (or each clan ranking reward) covers, in its order: up to its place, or its percent of the players (clans) who scored.
+		private List<EventRankRewardRange> RankRewardRanges(ShortEventMsg shortEvent, bool ofClans = false)
 		{
 			var ranges = new List<EventRankRewardRange>();
 			ShortEventRankingMsg ranking = content.shortEventRankingTable.FirstOrDefault(r => r.id == Basket(shortEvent).rankingId);
 			if (ranking == null) return ranges;
-			int last = 0, scored = EventRanked(shortEvent).Count;
-			foreach (ShortEventRankingRewardMsg reward in ranking.rewards.OrderBy(r => r.order))
+			int last = 0, scored = ofClans ? EventClansRanked(shortEvent).Count : EventRanked(shortEvent).Count;
+			foreach (ShortEventRankingRewardMsg reward in (ofClans ? ranking.clanRewards : ranking.rewards).OrderBy(r => r.order))
 			{
 				int first = last + 1;
 				last = Math.Max(first, reward.rangeInPercent ? (int)Math.Ceiling(scored * reward.rangeMax / 100.0) : reward.rangeMax);

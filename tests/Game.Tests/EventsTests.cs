@@ -114,6 +114,26 @@ namespace Game.Tests
 				run.Until("MainscreenWindowState");
 				Assert.Equal(1100, Game.PlayerManager.Player.Resources.SoftCurrency.Amount);
 				Assert.Equal(55, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
+
+				// The next run: the player joins a clan, and a member of another clan scores more; the reward shows each place.
+				Game.ClanWallManager.ApplyToClan(1, result => { });
+				run.Frames(2, () => Game.PlayerManager.Player.Profile.IsInClan);
+				// The player's third catch brings the ask to rate the game, which he closes.
+				run.Catch(0);
+				run.Until("RateUsState");
+				run.Tap(WindowField("closeButton"));
+				run.Until("MainscreenWindowState");
+				object otherClanMember = ((IList)Field(((IList)Field(Field(run.Server, "players"), "clans"))[1], "Members"))[0];
+				for (int i = 0; i < 3; i++)
+					run.RunOnServer("Caught", otherClanMember, new FishInstance { fishId = "perch", stats = new CaughtFishStats { points = 0, fishSizeId = "small" } });
+				run.RunOnServer("EndEvents");
+				run.Until("ClaimShortEventRewardsWindowState");
+				object element = Component(((IList)Field(Field(GameRun.State, "window"), "elements"))[0]);
+				Assert.Equal("1", ((Dallato.TextContent)Field(element, "yourPlaceText")).Text);
+				Assert.Equal("2", ((Dallato.TextContent)Field(element, "yourClanPlaceText")).Text);
+				run.Tap(((IList)Field(Field(GameRun.State, "window"), "elements"))[0]);
+				run.Until("MainscreenWindowState");
+				Assert.Equal(65, Game.PlayerManager.Player.Resources.HardCurrency.Amount);
 			}
 		}
 

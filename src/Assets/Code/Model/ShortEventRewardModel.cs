@@ -40,6 +40,7 @@ namespace Assets.Code.Model
             ClanRankingRewardsGained = clanRankingReward != null;
             if (ClanRankingRewardsGained)
             {
+                ClanPlace = clanRankingReward.place;
                 ClanRankingReward = ClaimableRewardModel.Create(clanRankingReward.reward);
             }
         }
@@ -61,5 +62,6 @@ namespace Assets.Code.Model
 
         public bool ClanRankingRewardsGained { get; private set; }
         public ClaimableRewardModel ClanRankingReward { get; private set; }
+        public int ClanPlace { get; private set; }
     }
 }

@@ -101,7 +101,7 @@ namespace Assets.Code.View.Elements
 			clanRankingRewardsStateSwitch.Switch(model.ClanRankingRewardsGained);
 			if (model.ClanRankingRewardsGained)
 			{
-				yourClanPlaceText.Text = model.Place.ToString();
+				yourClanPlaceText.Text = model.ClanPlace.ToString();
 				SetupRewards(clanRankingRewards, clanRankingRewardsPackLayout, model.ClanRankingReward);
 			}
 		}
