@@ -44,6 +44,7 @@ namespace Game.Tests
 				Call("OnClanLeaveButtonClicked");
 				run.Tap(Field(Window, "yesButton"));
 				run.Until("MainscreenWindowState");
+				run.Frames(2, () => !Game.PlayerManager.Player.Profile.IsInClan); // the main screen comes back at once; the clan goes at the server's reply
 				Assert.False(Game.PlayerManager.Player.Profile.IsInClan);
 
 				run.Tap(Field(Window, "clanButton"));
