@@ -184,14 +184,8 @@ namespace Server
 						ShortEventThresholdMsg threshold = content.shortEventThresholdTable.First(t => t.id == reached.id);
 						rewards.guaranteedReward.Add(new GivenGuaranteedShortEventReward { transactionId = threshold.titleId, color = threshold.color, score = reached.goal, order = rewards.guaranteedReward.Count + 1, reward = player.Reward(player.Claimable(threshold.reward)) });
 					}
-					int place = EventRanked(shortEvent).IndexOf(player) + 1;
-					EventRankRewardRange range = RankRewardRanges(shortEvent).FirstOrDefault(r => r.firstPlaceInclusive <= place && place <= r.lastPlaceInclusive);
-					if (range != null)
-						rewards.rankingReward = new GivenRankingShortEventReward { place = place, reward = player.Reward(player.Claimable(content.shortEventRankingTable.First(r => r.id == Basket(shortEvent).rankingId).rewards.First(r => r.id == range.id).rewardId)) };
-					int clanPlace = EventClansRanked(shortEvent).IndexOf(player.clan) + 1;
-					EventRankRewardRange clanRange = RankRewardRanges(shortEvent, true).FirstOrDefault(r => r.firstPlaceInclusive <= clanPlace && clanPlace <= r.lastPlaceInclusive);
-					if (clanRange != null)
-						rewards.clanRankingReward = new GivenRankingShortEventReward { place = clanPlace, reward = player.Reward(player.Claimable(content.shortEventRankingTable.First(r => r.id == Basket(shortEvent).rankingId).clanRewards.First(r => r.id == clanRange.id).rewardId)) };
+					rewards.rankingReward = RankingReward(player, shortEvent, EventRanked(shortEvent).IndexOf(player) + 1, false);
+					rewards.clanRankingReward = RankingReward(player, shortEvent, EventClansRanked(shortEvent).IndexOf(player.clan) + 1, true);
 					given[player].rewards.Add(rewards);
 				}
 			}
@@ -290,6 +284,15 @@ namespace Server
 				ranges.Add(new EventRankRewardRange { id = reward.id, firstPlaceInclusive = first, lastPlaceInclusive = last });
 			}
 			return ranges;
+		}
+
+		// The reward of the ranking place (or of the clan's place), given to the player; none where no range covers the place.
+		private GivenRankingShortEventReward RankingReward(Player player, ShortEventMsg shortEvent, int place, bool ofClans)
+		{
+			EventRankRewardRange range = RankRewardRanges(shortEvent, ofClans).FirstOrDefault(r => r.firstPlaceInclusive <= place && place <= r.lastPlaceInclusive);
+			if (range == null) return null;
+			ShortEventRankingMsg ranking = content.shortEventRankingTable.First(r => r.id == Basket(shortEvent).rankingId);
+			return new GivenRankingShortEventReward { place = place, reward = player.Reward(player.Claimable((ofClans ? ranking.clanRewards : ranking.rewards).First(r => r.id == range.id).rewardId)) };
 		}
 
 		private GetEventRankingReply EventRanking(Player player, ShortEventMsg shortEvent)
